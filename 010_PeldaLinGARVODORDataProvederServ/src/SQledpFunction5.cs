@@ -1,0 +1,19 @@
+using System;
+using System.Data.SQLite;
+
+namespace PeldaLin.GARVODOR.DataProveder.Service
+{
+    [SQLiteFunctionAttribute(Name = "month", Arguments = 1,
+        FuncType = FunctionType.Scalar)]
+    public class SQledpFunction5 : SQLiteFunction
+    {
+        public override object Invoke(object[] args)
+        {
+            DateTime num;
+            // When parsing fails, num stays DateTime.MinValue, so the result is month 1.
+            DateTime.TryParse(args[0].ToString(), out num);
+            
+            return num.Month;
+        }
+    }
+}

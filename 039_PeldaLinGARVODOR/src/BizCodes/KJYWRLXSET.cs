@@ -1,0 +1,27 @@
+namespace PeldaLin.GARVODOR.BizCodes
+{
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "2.0.50727.42")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true)]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace = "", IsNullable = false)]
+    public class KJYWRLXSET
+    {
+
+        private KJYWRLXSETKJYWRLX[] itemsField;
+
+        [System.Xml.Serialization.XmlElementAttribute("KJYURLX", Form = System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public KJYWRLXSETKJYWRLX[] Items
+        {
+            get
+            {
+                return this.itemsField;
+            }
+            set
+            {
+                this.itemsField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,27 @@
+namespace PeldaLin.GARVODOR.BizCodes
+{
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "2.0.50727.42")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true)]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace = "", IsNullable = false)]
+    public class XLSET
+    {
+
+        private XLSETXL[] itemsField;
+
+        [System.Xml.Serialization.XmlElementAttribute("XL", Form = System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public XLSETXL[] Items
+        {
+            get
+            {
+                return this.itemsField;
+            }
+            set
+            {
+                this.itemsField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace JalveTro
+{
+	public class ThreadParams
+	{
+                public string FileName;
+		public string Title;
+		public bool ShowTitle;
+	}
+}

@@ -1,0 +1,13 @@
+using GlobalInfo;
+namespace telnozo.util
+{
+	/// <summary>
+	/// Has no members beyond a constructor that does nothing.
+	/// </summary>
+	public class ConnectionManager
+	{
+		public ConnectionManager()
+		{
+		}
+	}
+}
