@@ -8,23 +8,27 @@ namespace PeldaLin.GARVODOR.AppConfigService
         /// <summary>
         /// MsSql
         /// </summary>
-        MsSql,
+        MS_SQL,
         /// <summary>
         /// Odbc
         /// </summary>
-        Odbc,
+        ODBC,
         /// <summary>
         /// OleDb
         /// </summary>
-        OleDb,
+        OLE,
         /// <summary>
         /// Oracle
         /// </summary>
-        Oracle,
+        ORACLE,
         /// <summary>
         /// SQLite
         /// </summary>
-        SQLite
+        SQLITE,
+        /// <summary>
+        /// Jet OLE DB (Access)
+        /// </summary>
+        MICROSOFTJETOLEDB
     }
 
     /// <summary>
