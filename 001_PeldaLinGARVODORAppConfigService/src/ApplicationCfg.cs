@@ -95,10 +95,13 @@ namespace PeldaLin.GARVODOR.AppConfigService
         {
             Trace.Assert(!string.IsNullOrEmpty(secname) && setsec != null);
 
-            // A new T is built from its parameterless constructor and gets every writable property
-            // copied from setsec. The object added to the file is therefore never the one passed
-            // in, which may already belong to a configuration.
-            T sec = typeof(T).InvokeMember(typeof(T).Name,
+            // An existing section gets every writable property copied from setsec and is saved in
+            // place (Mono keeps a removed section's declaration, so remove-then-add fails there).
+            // Otherwise a new T is built from its parameterless constructor and added.
+            T sec = this.GetCustomSection<T>(secname);
+            bool exists = sec != null;
+            if (!exists)
+            sec = typeof(T).InvokeMember(typeof(T).Name,
                 BindingFlags.Instance | BindingFlags.Public |
                 BindingFlags.NonPublic | BindingFlags.CreateInstance,
                 null, null, null) as T;
@@ -113,9 +116,11 @@ namespace PeldaLin.GARVODOR.AppConfigService
                 }
             }
 
-            // Replacing is remove-then-add, so the file is saved twice. If the add fails, the old
-            // section is already gone from the saved file.
-            this.RemoveSection(secname);
+            if (exists)
+            {
+                this.config.Save();
+                return;
+            }
             this.AddSection(secname, sec);
         }
 

@@ -51,6 +51,18 @@ namespace PeldaLin.GARVODOR.AppConfigService
         /// <summary>
         /// SQLite
         /// </summary>
-        SQLite = 3
+        SQLite = 3,
+        ACCESS = Access,
+        MSAccess = Access,
+        LOCAL = Access,
+        SqlServer = SQLServer,
+        SqlServer2005 = SQLServer,
+        MsSql = SQLServer,
+        SQL = SQLServer,
+        Sqlite = SQLite,
+        MSSQL,
+        MySql,
+        DB2,
+        SqlType
     }
 }

@@ -42,6 +42,10 @@ namespace PeldaLin.GARVODOR.AppConfigService
         /// <summary>
         /// 局级审计
         /// </summary>
-        Bureau
+        Bureau,
+        None = Unknown,
+        Client, ClientEx, ClientEdition, ClientStandard, ClientPersonal, Independent,
+        PRTax, PRTaxMID, Tax200, Service, Web, WebEx, OnlineBalance, BalanceCenter, TS_PeldaLin,
+        T2_LOCAL, T2_LOCAL_CLIENT, T2_LOCAL_WH, T2_NET_SERVER, T2_NET_CLIENT, T2_NET_WH
     }
 }

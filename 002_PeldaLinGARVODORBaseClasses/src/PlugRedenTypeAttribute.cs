@@ -31,8 +31,8 @@ namespace PeldaLin.GARVODOR.BaseClasses
     public enum PlugRedenType
     {
         /// <summary>
-        /// Embed or PopUp tells the host how to show the marked plug-in class.
+        /// Tells the host how to show the marked plug-in class.
         /// </summary>
-        Embed, PopUp
+        Embed, PopUp, MDI, Plug, MainForm, Normal, PlugIn, Dialog, OnlyShowBizStatus
     }
 }

@@ -73,6 +73,11 @@ namespace PeldaLin.GARVODOR.BaseClasses
 
         private static uint workthreadId;
 
+        public static Form ProgressForm
+        {
+            get { return progressForm; }
+        }
+
         #region Method
         private static RefreshMsgInvk refreshMsgMethod;
         private static SetVisibleInvk setVisibleMethod;
@@ -97,21 +102,14 @@ namespace PeldaLin.GARVODOR.BaseClasses
 
         /// <summary>
         /// Runs on the worker thread: the form is created here so that this thread owns its handle,
-        /// and it pumps messages until WM_QUIT.
+        /// and it pumps messages until the form is closed.
         /// </summary>
         private static void ShowP()
         {
             //show the tip
             progressForm = new ProgressUi();
             progressForm.Show();
-            // The id is stored so End can post a quit message to this thread's queue.
-            workthreadId = GetWindowThreadProcessId(progressForm.Handle,0);
-            MSG m = new MSG();
-            while (GetMessage(ref m, IntPtr.Zero, 0, 0))
-            {
-                TranslateMessage(ref m);
-                DispatchMessage(ref m);
-            }
+            Application.Run(progressForm);
             // Clearing the field is the signal that End waits for to know the loop has ended.
             progressForm = null;
         }
@@ -127,7 +125,7 @@ namespace PeldaLin.GARVODOR.BaseClasses
         {
             // Only an open form of this application that matches the foreground window becomes the
             // parent. If the foreground belongs to another process, nothing is disabled.
-            IntPtr fornTop = GetForegroundWindow();
+            IntPtr fornTop = Form.ActiveForm != null ? Form.ActiveForm.Handle : IntPtr.Zero;
             if (fornTop != IntPtr.Zero)
             {
                 foreach (Form frm in Application.OpenForms)
@@ -222,8 +220,8 @@ namespace PeldaLin.GARVODOR.BaseClasses
 
             if (!isruning)
                 return;
-            //send quit message
-            PostThreadMessage(workthreadId, 18, 0, 0);
+            //close the form, which ends its message loop
+            progressForm.BeginInvoke(new MethodInvoker(progressForm.Close));
             // Blocks while pumping this thread's messages until ShowP clears progressForm. The
             // parent is re-enabled only after the pop-up is gone.
             while (progressForm != null)

@@ -1266,7 +1266,7 @@ namespace PeldaLin.GARVODOR.DataProveder.Service
                     System.Data.SqlClient.SqlConnection.ClearPool(this.connection as SqlConnection);
                     break;
                 case DBDriver.ORACLE:
-                    System.Data.OracleClient.OracleConnection.ClearPool(this.connection as OracleConnection);
+                    ClearOraclePool();
                     break;
                 case DBDriver.SQLITE:
                     System.Data.SQLite.SQLiteConnection.ClearPool(this.connection as System.Data.SQLite.SQLiteConnection);
@@ -1276,6 +1276,13 @@ namespace PeldaLin.GARVODOR.DataProveder.Service
                     // this throws.
                     throw new NotImplementedException();
             }
+        }
+
+        // Mono's System.Data.OracleClient has no ClearPool: kept in its own method so CloseAndClear compiles there.
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private void ClearOraclePool()
+        {
+            System.Data.OracleClient.OracleConnection.ClearPool(this.connection as OracleConnection);
         }
 
         public virtual void KillProcess()

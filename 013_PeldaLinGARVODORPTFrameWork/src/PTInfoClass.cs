@@ -20,7 +20,7 @@ namespace PeldaLin.GARVODOR.PTFrameWork
 	/// 获取状态的状态
 	/// </summary>
 	public enum LoadState
-	{ History=1 ,Cancel=2, Employee=3, Exist = 4, BFGZ=6,Exit = 7,Relate = 8}
+	{ History=1 ,Cancel=2, Employee=3, Exist = 4, BFGZ=6,Exit = 7,Relate = 8, DefaultNet, Forced}
 	
 	public enum TableState
 	{ New = 1 ,Open=2, Sent=3}

@@ -73,8 +73,8 @@ namespace PeldaLin.GARVODOR.Generic.Compression
 		{
 			byte[] btCompressBytes;
 
-			// Bytes come from the system default code page before compressing.
-			byte[] btBytes = System.Text.Encoding.Default.GetBytes(inString);
+			// Bytes are GB2312, the code page GZipUnCompress reads back (the default code page of a Chinese Windows).
+			byte[] btBytes = System.Text.Encoding.GetEncoding("gb2312").GetBytes(inString);
 			btCompressBytes = GZipCompress(btBytes);
 			// Base64 keeps the compressed bytes transportable as plain text.
 			return Convert.ToBase64String(btCompressBytes);

@@ -22,7 +22,9 @@ namespace PeldaLin.GARVODOR.LogServices
         系统用户,
         发票管理,
         远程备份,
-        委托代征
+        委托代征,
+        SYSTEM, System, ERR, ERROR, Error, Exception, SysException, Debug, debug, INFO, Normal,
+        AppLog, NetManagement, HandleTaxData, FPMANAGEMENT, User, General, Module, Operation
     }
     #endregion
 

@@ -632,7 +632,7 @@ namespace PeldaLin.GARVODOR.GlobalInfo
                 long currentID = 0;
 
 				// This branch keeps the counter in CurrentID, unlike Id_Value on Access and MySql.
-				DataTable dt = service.GetTable("SELECT T CurrentID FROM GARVODOR_ID ORDER BY CurrentID DESC LIMIT 1");
+				DataTable dt = service.GetTable("SELECT CurrentID FROM GARVODOR_ID ORDER BY CurrentID DESC LIMIT 1");
 				if(dt != null && dt.Rows.Count > 0)
 				{
 					currentID = long.Parse(dt.Rows[0][0].ToString());

@@ -10,6 +10,6 @@ namespace telnozo.Data
 		/// <summary>
 		/// Implicit values MSSQL 0, Oracle 1, OleDB 2; reordering renumbers them.
 		/// </summary>
-		MSSQL,Oracle,OleDB
+		MSSQL,Oracle,OleDB,GARVODOR
 	}
 }

@@ -70,7 +70,7 @@ namespace PeldaLin.GARVODOR.GGSrv
         {
             try
             {
-                string root = Path.GetFullPath(basePath).TrimEnd('\\', '/') + "\\";
+                string root = Path.GetFullPath(basePath).TrimEnd('\\', '/') + Path.DirectorySeparatorChar;
                 string full = Path.GetFullPath(path);
                 return full.StartsWith(root, StringComparison.OrdinalIgnoreCase);
             }

@@ -5,7 +5,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using PeldaLin.GARVODOR.LoginService;
-using PeldaLin.GARVODOR.PfLayoutService;
 using PeldaLin.GARVODOR.MsgService;
 using PeldaLin.GARVODOR.GlobalInfo;
 using PeldaLin.GARVODOR.BaseClasses;

@@ -99,26 +99,16 @@ namespace PeldaLin.GARVODOR.Main
             // Created on the worker thread, so the form's handle and all calls to it belong to
             // that thread.
             progressForm = new SplashFormNew();
-            progressForm.Show();
 
-            // The id of the thread that created the window, i.e. this worker. End needs it to post
-            // WM_QUIT.
-            workthreadId = GetWindowThreadProcessId(progressForm.Handle, 0);
-
-            MSG msg = new MSG();
-            // GetMessage returns false on WM_QUIT, which ends this loop.
-            while (GetMessage(ref msg, IntPtr.Zero, 0, 0))
-            {
-                TranslateMessage(ref msg);
-                DispatchMessage(ref msg);
-            }
+            // Shows the form and runs this worker's message loop until End closes it.
+            Application.Run(progressForm);
             // Clearing this is the signal End waits for.
             progressForm = null;
         }
 
         private static Form GetGarvodorTop()
         {
-            IntPtr Hd = GetForegroundWindow();
+            IntPtr Hd = Form.ActiveForm != null ? Form.ActiveForm.Handle : IntPtr.Zero;
             if (Hd == IntPtr.Zero)
                 return null;
             // Returns a form only when the foreground window is one of this application's open
@@ -215,8 +205,8 @@ namespace PeldaLin.GARVODOR.Main
             if (isruning == false)
                 return;
 
-            // Makes ShowP's GetMessage loop exit on the worker thread.
-            PostThreadMessage(workthreadId, (uint)SpecialMessages.WM_QUIT, 0, 0);
+            // Closes the form on the worker thread, which ends ShowP's message loop.
+            progressForm.BeginInvoke(new MethodInvoker(progressForm.Close));
             // Waits, still pumping messages, until ShowP clears progressForm.
             while (progressForm != null)
                 Application.DoEvents();

@@ -18,7 +18,7 @@ namespace PeldaLin.GARVODOR.Net
         /// </summary>
         public static PTFrameWork.LoadState GetPTDataInputMethod()
         {
-            SystemCfg cfg = SystemCfg.Instance;
+            SystemCfg cfg = BaseClasses.Singleton<SystemCfg>.Instance;
             BizParamSection customConfig = cfg.GetCustomSection<BizParamSection>("BizParamSection");
             // No null check here, unlike the save methods: a missing section throws instead of
             // returning a default.
@@ -31,7 +31,7 @@ namespace PeldaLin.GARVODOR.Net
         {
             try
             {
-                SystemCfg cfg = SystemCfg.Instance;
+                SystemCfg cfg = BaseClasses.Singleton<SystemCfg>.Instance;
                 BizParamSection customConfig = cfg.GetCustomSection<BizParamSection>("BizParamSection");
                 // An empty or missing FPPACKAGE value falls back to "3000".
                 if (string.IsNullOrEmpty(customConfig.FPPACKAGE))
@@ -59,7 +59,7 @@ namespace PeldaLin.GARVODOR.Net
             {
                 method = PTFrameWork.LoadState.Forced;
             }
-            SystemCfg cfg = SystemCfg.Instance;
+            SystemCfg cfg = BaseClasses.Singleton<SystemCfg>.Instance;
             BizParamSection customConfig = cfg.GetCustomSection<BizParamSection>("BizParamSection");
             // Saving creates the section when it does not exist yet, so a first save works on an
             // empty configuration.
@@ -77,7 +77,7 @@ namespace PeldaLin.GARVODOR.Net
         /// </summary>
         public static bool GetSFYGKZWJSYGS()
         {
-            SystemCfg cfg = SystemCfg.Instance;
+            SystemCfg cfg = BaseClasses.Singleton<SystemCfg>.Instance;
             BizParamSection customConfig = cfg.GetCustomSection<BizParamSection>("BizParamSection");
             // Throws when the section is missing; there is no fallback value.
             return customConfig.YGKZWJSYGS;
@@ -88,7 +88,7 @@ namespace PeldaLin.GARVODOR.Net
         /// </summary>
         public static bool GetFGZDRSFQBFG()
         {
-            SystemCfg cfg = SystemCfg.Instance;
+            SystemCfg cfg = BaseClasses.Singleton<SystemCfg>.Instance;
             BizParamSection customConfig = cfg.GetCustomSection<BizParamSection>("BizParamSection");
             // This flag has a getter but no save method in this class.
             return customConfig.FGZDRSFQBFG;
@@ -99,7 +99,7 @@ namespace PeldaLin.GARVODOR.Net
         /// </summary>
         public static void SaveSFYGKZWJSYGS(bool val)
         {
-            SystemCfg cfg = SystemCfg.Instance;
+            SystemCfg cfg = BaseClasses.Singleton<SystemCfg>.Instance;
             BizParamSection customConfig = cfg.GetCustomSection<BizParamSection>("BizParamSection");
             if (customConfig == null)
             {

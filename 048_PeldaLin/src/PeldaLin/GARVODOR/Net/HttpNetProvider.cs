@@ -471,6 +471,13 @@ namespace PeldaLin.GARVODOR.Net
             return returnData;
         }
 
+        public override string NetPost(byte[] sendData, bool isAsync, TransType transType, int timeout)
+        {
+            GetNetEnv();
+            TIME_OUT = timeout;
+            return SyncNetPost(DATA_SERVER, sendData, transType);
+        }
+
         /// <summary>
         /// 同步方式网络传输数据。
         /// </summary>

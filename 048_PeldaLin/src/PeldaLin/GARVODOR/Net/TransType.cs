@@ -8,6 +8,18 @@ namespace PeldaLin.GARVODOR.Net
     {
         HTTP = 0,
         HTTPS,
-        AUTO
+        AUTO,
+        CA,
+        HAND_PORT,
+        SUB_PORT,
+        SEC_PORT,
+        HUKUAN,
+        TransType_310,
+        GovRequest,
+        dkdj,
+        dkdj_fkcx,
+        GZIP,
+        BizImp,
+        transService
     }
 }

@@ -67,9 +67,9 @@ namespace PeldaLin.GARVODOR.StartUp
 
             DecryptedBytes = new byte[toDecryptBytes.Length];
 
-            mstream.Read(DecryptedBytes, 0, DecryptedBytes.Length);
+            int n = cs.Read(DecryptedBytes, 0, DecryptedBytes.Length);
 
-            decryptedString = ascend.GetString(DecryptedBytes);
+            decryptedString = ascend.GetString(DecryptedBytes, 0, n);
 
             return decryptedString;
         }

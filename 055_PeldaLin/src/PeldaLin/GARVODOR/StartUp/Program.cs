@@ -7,6 +7,7 @@ using System.Threading;
 using System.Runtime.InteropServices;
 using System.IO;
 using System.Data;
+using PeldaLin.GARVODOR.BaseClasses;
 namespace PeldaLin.GARVODOR.StartUp
 {
   static class Program
@@ -392,7 +393,7 @@ namespace PeldaLin.GARVODOR.StartUp
         }
         try
         {
-          File.Copy(bussniessupdatefile, Application.StartupPath + "\\updateSql.sql");
+          File.Copy(bussniessupdatefile, Application.StartupPath + "\\updateSql.sql", true);
         }
         catch
         {
@@ -443,7 +444,7 @@ namespace PeldaLin.GARVODOR.StartUp
     {
       UpdateProgress.SetMessage("STARTIEDP_CUR");
       Process p = new Process();
-      p.StartInfo.FileName = Application.StartupPath + Path.DirectorySeparatorChar + "GARVODOR.Exe";
+      p.StartInfo.FileName = Application.StartupPath + Path.DirectorySeparatorChar + "GARVODOR.exe";
 
       p.StartInfo.Arguments = "89A2885A-0421-4037-A7FD-B83C0A2052A3";
       if (isrelog)

@@ -5,6 +5,7 @@ using System.Xml;
 using System.IO;
 using System.Windows.Forms;
 
+using PeldaLin.GARVODOR.BaseClasses;
 namespace PeldaLin.GARVODOR.StartUp
 {
     public  class Updater

@@ -58,12 +58,12 @@ namespace PeldaLin.GARVODOR.ComManagement.Message
                 {
                     // SUB_PORT and SEC_PORT read NetParamSection on every access, so configuration
                     // changes take effect without a restart.
-                    NetParamSection netParamSection = ApplicationCfg.Instance.GetCustomSection<NetParamSection>("NetParamSection");
+                    NetParamSection netParamSection = Singleton<ApplicationCfg>.Instance.GetCustomSection<NetParamSection>("NetParamSection");
                     url = netParamSection.DataServer;
                 }
                 if (transType == TransType.SEC_PORT)
                 {
-                    NetParamSection netParamSection = ApplicationCfg.Instance.GetCustomSection<NetParamSection>("NetParamSection");
+                    NetParamSection netParamSection = Singleton<ApplicationCfg>.Instance.GetCustomSection<NetParamSection>("NetParamSection");
                     url = netParamSection.SecurityDataServer;
                 }
                 return url;
@@ -294,6 +294,16 @@ namespace PeldaLin.GARVODOR.ComManagement.Message
         djxxjc = 5033,
         wjdjxxjc = 5034,
         clxxjc = 5035,
+        None,
+        GSCX,
+        EntInfoNetTaxAll,
+        EntInfoNetTaxAllUpdate,
+        NSRXX,
+        SBB,
+        CoreProcess,
+        ETAX_EAI,
+        S12N6432,
+        SERVICEIDTYPE_NSRXT,
     }
     /// <summary>
     /// Marked Serializable so instances can be binary-serialized; the Hashtable members must then

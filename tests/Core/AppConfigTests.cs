@@ -1,0 +1,44 @@
+using System.Configuration;
+using System.IO;
+using System.Windows.Forms;
+using PeldaLin.GARVODOR.AppConfigService;
+using PeldaLin.GARVODOR.BaseClasses;
+using Xunit;
+
+namespace Enterprise.Tests.Core
+{
+    public class AppConfigTests
+    {
+        [Fact]
+        public void ReadsShippedSectionsAndWritesOneBack()
+        {
+            TestDatabase.Reset();
+            DataBaseSection db = Singleton<ApplicationCfg>.Instance.GetCustomSection<DataBaseSection>("DataBaseSection");
+            Assert.Equal(DBDriver.SQLITE, db.DataBaseProvider);
+            Assert.Equal(DataBaseType.SQLite, db.DataBaseType);
+            Assert.Equal("Data Source=" + Application.StartupPath + "\\..\\Data\\GSIDP.DB;", db.ConnectionString);
+
+            string file = Path.Combine(TestDatabase.Bin, "PeldaLin.System.Config");
+            string saved = File.ReadAllText(file);
+            SystemCfg cfg = Singleton<SystemCfg>.Instance;
+            SystemInfoSection sec = cfg.GetCustomSection<SystemInfoSection>("ApplicationSection");
+            Assert.Equal(EditionType.Standard, sec.EditionType);
+            string version = sec.Version;
+            try
+            {
+                sec.Version = "9.9";
+                cfg.SetSection("ApplicationSection", sec);
+                var map = new ExeConfigurationFileMap { ExeConfigFilename = Path.Combine(Application.StartupPath, "PeldaLin.System.Config") };
+                var reread = (SystemInfoSection)ConfigurationManager.OpenMappedExeConfiguration(map, ConfigurationUserLevel.None).GetSection("ApplicationSection");
+                Assert.Equal("9.9", reread.Version);
+                Assert.Equal(EditionType.Standard, reread.EditionType);
+            }
+            finally
+            {
+                sec.Version = version;
+                cfg.SetSection("ApplicationSection", sec);
+                File.WriteAllText(file, saved);
+            }
+        }
+    }
+}

@@ -1,0 +1,32 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+
+namespace Enterprise.Tests
+{
+    /// <summary>Runs an action on the test thread and answers every modal form it opens (MessageBox included); returns their title + "\n" + message.</summary>
+    public static class ModalDialogs
+    {
+        public static List<string> Run(Action action, DialogResult answer = DialogResult.OK)
+        {
+            var shown = new List<string>();
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (!f.Modal) continue;
+                    FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                    shown.Add(f.Text + "\n" + (text != null ? text.GetValue(f) : ""));
+                    f.DialogResult = answer;
+                }
+            };
+            timer.Start();
+            try { action(); }
+            finally { timer.Stop(); timer.Dispose(); }
+            return shown;
+        }
+    }
+}

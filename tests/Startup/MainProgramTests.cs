@@ -1,0 +1,298 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraBars;
+using DevExpress.XtraEditors;
+using PeldaLin.GARVODOR.AppConfigService;
+using PeldaLin.GARVODOR.BaseClasses;
+using PeldaLin.GARVODOR.DataProveder.Service;
+using PeldaLin.GARVODOR.Generic.Security.Cryptography;
+using PeldaLin.GARVODOR.GlobalInfo;
+using PeldaLin.GARVODOR.LoginService;
+using PeldaLin.GARVODOR.Main;
+using PeldaLin.GARVODOR.Net;
+using PeldaLin.GARVODOR.UserAdmin;
+using Xunit;
+
+namespace Enterprise.Tests.Startup
+{
+    /// <summary>GARVODOR.exe from Program.Main on: taxpayer registration, login, sync, workbench, user administration.</summary>
+    [Collection("Database")]
+    public class MainProgramTests
+    {
+        const string Nsrsbh = "91210100MA0000001X", Djxh = "10012101000000001";
+
+        // Runs run(); each form that opens meanwhile is handed once to handle, from the message loop.
+        // A failing handler closes every form and its exception is thrown here.
+        static void Drive(Action<Form> handle, Action run)
+        {
+            HashSet<Form> seen = new HashSet<Form>();
+            Exception error = null;
+            Timer t = new Timer { Interval = 150 };
+            t.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+                    if (f.Visible && f.IsHandleCreated && seen.Add(f))
+                        f.BeginInvoke(new MethodInvoker(() =>
+                        {
+                            try { handle(f); }
+                            catch (Exception ex)
+                            {
+                                error = error ?? ex;
+                                foreach (Form o in Application.OpenForms.Cast<Form>().ToArray()) o.Close();
+                            }
+                        }));
+            };
+            t.Start();
+            try { run(); }
+            finally { t.Dispose(); }
+            if (error != null) throw error;
+        }
+
+        static void Main(Action<Form> handle)
+        {
+            Drive(handle, () => typeof(Login).Assembly.EntryPoint.Invoke(null, new object[] { new string[0] }));
+        }
+
+        static T Field<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+        }
+
+        static void Click(object o, string handler)
+        {
+            o.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { null, EventArgs.Empty });
+        }
+
+        static string Scalar(string sql)
+        {
+            return Convert.ToString(Singleton<DataProviderService>.Instance.GetScalar(sql));
+        }
+
+        static void LogIn(Form f, string user, string pwd)
+        {
+            Field<ComboBoxEdit>(f, "txtUsername").Text = user;
+            Field<TextEdit>(f, "txtPassword").Text = pwd;
+            Click(f, "btnOK_Click");
+        }
+
+        // A left click as the X server delivers it (XplatUI.SendMessage into the window procedure), so an
+        // error in its handler reaches Application.ThreadException as a user's click does.
+        static void MouseClick(ToolStripItem item)
+        {
+            Type xplat = typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUI"), msg = typeof(Form).Assembly.GetType("System.Windows.Forms.Msg");
+            MethodInfo send = xplat.GetMethod("SendMessage", BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public, null, new[] { typeof(IntPtr), msg, typeof(IntPtr), typeof(IntPtr) }, null);
+            IntPtr at = (IntPtr)(((item.Bounds.Y + 3) << 16) | (item.Bounds.X + 3));
+            send.Invoke(null, new object[] { item.Owner.Handle, Enum.ToObject(msg, 0x200), IntPtr.Zero, at });
+            send.Invoke(null, new object[] { item.Owner.Handle, Enum.ToObject(msg, 0x201), (IntPtr)1, at });
+            send.Invoke(null, new object[] { item.Owner.Handle, Enum.ToObject(msg, 0x202), IntPtr.Zero, at });
+        }
+
+        static ToolStripMenuItem Item(Form w, string menu, string item)
+        {
+            return ((ToolStripMenuItem)w.MainMenuStrip.Items.Cast<ToolStripItem>().First(i => i.Text == menu)).DropDownItems.Cast<ToolStripMenuItem>().First(i => i.Text == item);
+        }
+
+        // stubs/TaxServer on the ports the shipped config names: the start path reads them from the file.
+        static Process TaxServer(out string dir)
+        {
+            NetParamSection n = Singleton<ApplicationCfg>.Instance.GetCustomSection<NetParamSection>("NetParamSection");
+            string stub = Path.GetFullPath(Path.Combine(TestDatabase.Bin, "..", "stubs", "TaxServer"));
+            dir = Path.Combine(Path.GetTempPath(), "taxsrv-" + Guid.NewGuid().ToString("N"));
+            TaxServerProcess.Copy(Path.Combine(stub, "data"), Path.Combine(dir, "data"));
+            Process p = Process.Start(new ProcessStartInfo("mono", string.Format("\"{0}\" {1} {2} \"{3}/data\" \"{3}/store\"",
+                Path.Combine(stub, "out", "TaxServer.exe"), new Uri(n.DataServer).Port, n.UpdateServer.Split(':').Last(), dir))
+            { UseShellExecute = false, RedirectStandardOutput = true });
+            p.StandardOutput.ReadLine();
+            return p;
+        }
+
+        // Job 2: with no taxpayer, frmGetKHXX fetches and saves one; the next start opens Login first.
+        [Fact]
+        public void FirstStartRegistersTaxpayerNextStartGoesToLogin()
+        {
+            TestDatabase.Reset();
+            string dir;
+            using (Process srv = TaxServer(out dir))
+            {
+                List<string> shown = new List<string>();
+                Action<Form> handle = f =>
+                {
+                    shown.Add(f.Name);
+                    if (f is frmGetKHXX)
+                    {
+                        Field<TextBox>(f, "txtNSRSBH").Text = Nsrsbh;
+                        Field<TextBox>(f, "txtTXMM").Text = "123456";
+                        Click(f, "btnOK_Click");
+                    }
+                    else
+                        f.Close();
+                };
+                Main(handle);
+                Assert.Equal(new[] { "frmGetKHXX", "Login" }, shown);
+                Assert.Equal(Djxh, Scalar("select NSRDZDAH from GARVODOR_KJYWRJCXX"));
+                Assert.Equal("123456", new CryptoUtils().DecryptRC2(Scalar("select CREDIT from GARVODOR_KJYWRJCXX")));
+
+                shown.Clear();
+                Main(handle);
+                Assert.Equal(new[] { "Login" }, shown);
+                srv.Kill();
+            }
+        }
+
+        // Job 3: a wrong password is refused with its message; the right one logs in and is remembered.
+        [Fact]
+        public void LoginChecksSaltedPasswordAndRemembersUser()
+        {
+            TestDatabase.Reset();
+            Users.addUser(2, "zhang", "张会计", "pw1", null, 1, "Y", "Y");
+            Singleton<LogInService>.Instance.SaveLoginUser("admin");
+            Singleton<LogInService>.Instance.CurrentUser = null;
+            List<string> texts = new List<string>();
+            DialogResult r = DialogResult.None;
+            Drive(f =>
+            {
+                if (f is Login)
+                {
+                    texts.Add(Field<ComboBoxEdit>(f, "txtUsername").Text);
+                    LogIn(f, "zhang", "wrong");
+                    texts.Add(Singleton<LogInService>.Instance.CurrentUser == null ? "" : Singleton<LogInService>.Instance.CurrentUser.UserName);
+                    LogIn(f, "zhang", "pw1");
+                }
+                else
+                {
+                    texts.Add(f.Text);
+                    f.Close();
+                }
+            }, () => r = new Login().ShowDialog());
+            Assert.Equal(DialogResult.OK, r);
+            Assert.Equal(new[] { "admin", "错误信息", "" }, texts.Take(3));
+            Assert.Equal("zhang", Singleton<LogInService>.Instance.CurrentUser.UserName);
+            Assert.Equal("张会计", SysInfo.CurrentOperatorName);
+            Assert.Equal("Y", Scalar("select login from GARVODOR_Users where UserName='zhang'"));
+
+            string last = null;
+            Drive(f => { last = Field<ComboBoxEdit>(f, "txtUsername").Text; f.Close(); }, () => new Login().ShowDialog());
+            Assert.Equal("zhang", last);
+        }
+
+        // Job 4 and 5: after login the taxpayer and tax tables come from the server and bulletins are fetched;
+        // the workbench shows the status bar and the user's modules; an unhandled error shows ExceptionBox and is logged.
+        [Fact]
+        public void StartSyncsWithServerAndOpensWorkbench()
+        {
+            TestDatabase.Reset();
+            Singleton<DataProviderService>.Instance.ExcuteCommandWithNonData(new[] {
+                "insert into GARVODOR_KJYWRJCXX(NSRDZDAH,NSRSBH,MC,CREDIT) values('" + Djxh + "','" + Nsrsbh + "','示例科技有限公司','" + new CryptoUtils().EncryptRC2("123456") + "')",
+                "insert into GARVODOR_modules(ModuleCode,ModuleName,ParentCode,IsLastLevel) values('0199','未配置模块','',1)",
+                "insert into GARVODOR_RoleModule(roleid,ModuleCode) values(1,'0199')" });
+            string log = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "ErrorLog.txt");
+            File.Delete(log);
+            string[] status = null, menu = null;
+            List<string> boxes = new List<string>();
+            string dir;
+            using (Process srv = TaxServer(out dir))
+            {
+                Main(f =>
+                {
+                    if (f is Login)
+                        LogIn(f, "admin", "");
+                    else if (f is EdpWorkbench)
+                    {
+                        status = Field<BarManager>(f, "barManager").Items.Cast<BarItem>().Select(i => i.Caption).ToArray();
+                        menu = f.MainMenuStrip.Items.Cast<ToolStripMenuItem>().SelectMany(m => new[] { m.Text }.Concat(m.DropDownItems.Cast<ToolStripItem>().Select(i => "-" + i.Text))).ToArray();
+                        MouseClick(f.MainMenuStrip.Items[1]);
+                        f.Close();
+                    }
+                    else if (!(f is SplashFormNew))
+                    {
+                        boxes.Add(f.GetType().Name);
+                        f.Close();
+                    }
+                });
+                srv.Kill();
+            }
+            Assert.Equal("12101000000", Scalar("select ZGSWJG_DM from GARVODOR_KJYWRJCXX"));
+            Assert.Equal("2", Scalar("select count(*) from GARVODOR_DM_SL"));
+            Assert.Equal("关于个人所得税扣缴申报的公告", Scalar("select BT from GARVODOR_GGInfos"));
+            Assert.True(File.Exists(Path.Combine(Application.StartupPath, "..", "Bulletin", "2026", "12", "gg0001.txt")));
+            Assert.Equal(new[] { "当前用户：admin", "当前日期：" + DateTime.Now.ToString("yyyy年MM月dd日"), "软件版本：" + SysInfo.VersionNo, "企业：示例科技有限公司" }, status);
+            Assert.Equal(new[] { "系统管理", "-添加用户", "-添加角色", "未配置模块" }, menu);
+            // Each Program.Main run in this process adds StartUp's ThreadException handler once more.
+            Assert.Equal("ExceptionBox", boxes.Distinct().Single());
+            Assert.Contains("PulgSection.GetPulgPath", File.ReadAllText(log));
+        }
+
+        // Job 4: a server that does not answer stops none of the start: its messages are shown and the workbench opens.
+        [Fact]
+        public void StartWithoutServerStillOpensWorkbench()
+        {
+            TestDatabase.Reset();
+            Singleton<DataProviderService>.Instance.ExcuteCommandWithNonData("insert into GARVODOR_KJYWRJCXX(NSRDZDAH,NSRSBH,MC) values('" + Djxh + "','" + Nsrsbh + "','示例科技有限公司')");
+            List<string> shown = new List<string>();
+            Main(f =>
+            {
+                shown.Add(f.Name);
+                if (f is Login)
+                    LogIn(f, "admin", "");
+                else if (!(f is SplashFormNew))
+                    f.Close();
+            });
+            Assert.Equal(new[] { "Login", "", "", "EdpWorkbench" }, shown.Where(n => n != "SplashFormNew"));
+            Assert.Equal("0", Scalar("select count(*) from GARVODOR_DM_SL"));
+        }
+
+        // Job 6: admin adds a role and a user through the workbench's dialogs, the role gets one module,
+        // and the new user logs in and sees just that module.
+        [Fact]
+        public void NewUserWithNewRoleSeesOnlyItsModules()
+        {
+            TestDatabase.Reset();
+            Singleton<LogInService>.Instance.CurrentUser = new User("admin", "");
+            List<string> shown = new List<string>();
+            EdpWorkbench admin = new EdpWorkbench();
+            Drive(f =>
+            {
+                shown.Add(f.Name);
+                if (f is RoleAdd)
+                {
+                    Field<TextBox>(f, "txt_RoleName").Text = "出纳";
+                    Field<TextBox>(f, "txt_RoleDescription").Text = "只管角色";
+                    Click(f, "btn_ok_Click");
+                }
+                else if (f is UserAdd)
+                {
+                    Field<TextBox>(f, "txtAccount").Text = "li";
+                    Field<TextBox>(f, "txtName").Text = "李出纳";
+                    Field<TextBox>(f, "txtPassword").Text = Field<TextBox>(f, "txtCheckPwd").Text = "pw2";
+                    Field<ComboBox>(f, "cmbModule").SelectedItem = "出纳";
+                    Click(f, "btn_ok_Click");
+                }
+                else if (f == admin)
+                {
+                    Item(f, "系统管理", "添加角色").PerformClick();
+                    modules.addRolemodule(Scalar("select ID from GARVODOR_Roles where Description='出纳'"), "0102");
+                    Item(f, "系统管理", "添加用户").PerformClick();
+                    f.Close();
+                }
+                else
+                    f.Close();
+            }, () => Application.Run(admin));
+            Assert.Equal(new[] { "EdpWorkbench", "RoleAdd", "", "UserAdd", "" }, shown);
+            Assert.Equal("出纳", Scalar("select r.Description from GARVODOR_Users u join GARVODOR_UserRole ur on ur.UserID=u.ID join GARVODOR_Roles r on r.ID=ur.RoleID where u.UserName='li'"));
+
+            Drive(f => { if (f is Login) LogIn(f, "li", "pw2"); else f.Close(); }, () => new Login().ShowDialog());
+            Assert.Equal("li", Singleton<LogInService>.Instance.CurrentUser.UserName);
+            using (EdpWorkbench w = new EdpWorkbench())
+            {
+                ToolStripMenuItem m = (ToolStripMenuItem)w.MainMenuStrip.Items.Cast<ToolStripItem>().Single();
+                Assert.Equal("系统管理", m.Text);
+                Assert.Equal("添加角色", m.DropDownItems.Cast<ToolStripItem>().Single().Text);
+            }
+        }
+    }
+}
