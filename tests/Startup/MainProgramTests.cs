@@ -26,7 +26,7 @@ namespace Enterprise.Tests.Startup
     {
         const string Nsrsbh = "91210100MA0000001X", Djxh = "10012101000000001";
 
-        // Runs run(); each form that opens meanwhile is handed once to handle, from the message loop.
+        // Runs run(); each form this thread opens meanwhile is handed once to handle, from the message loop.
         // A failing handler closes every form and its exception is thrown here.
         static void Drive(Action<Form> handle, Action run)
         {
@@ -36,7 +36,7 @@ namespace Enterprise.Tests.Startup
             t.Tick += (s, e) =>
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
-                    if (f.Visible && f.IsHandleCreated && seen.Add(f))
+                    if (f.Visible && f.IsHandleCreated && !f.InvokeRequired && seen.Add(f))
                         f.BeginInvoke(new MethodInvoker(() =>
                         {
                             try { handle(f); }
@@ -111,7 +111,8 @@ namespace Enterprise.Tests.Startup
             return p;
         }
 
-        // Job 2: with no taxpayer, frmGetKHXX fetches and saves one; the next start opens Login first.
+        // Job 2: with no taxpayer, frmGetKHXX fetches and saves one (an unknown one is refused with the
+        // server's message); the next start opens Login first.
         [Fact]
         public void FirstStartRegistersTaxpayerNextStartGoesToLogin()
         {
@@ -125,15 +126,17 @@ namespace Enterprise.Tests.Startup
                     shown.Add(f.Name);
                     if (f is frmGetKHXX)
                     {
-                        Field<TextBox>(f, "txtNSRSBH").Text = Nsrsbh;
                         Field<TextBox>(f, "txtTXMM").Text = "123456";
+                        Field<TextBox>(f, "txtNSRSBH").Text = "000000000000000";
+                        Click(f, "btnOK_Click");
+                        Field<TextBox>(f, "txtNSRSBH").Text = Nsrsbh;
                         Click(f, "btnOK_Click");
                     }
                     else
                         f.Close();
                 };
                 Main(handle);
-                Assert.Equal(new[] { "frmGetKHXX", "Login" }, shown);
+                Assert.Equal(new[] { "frmGetKHXX", "", "Login" }, shown);
                 Assert.Equal(Djxh, Scalar("select NSRDZDAH from GARVODOR_KJYWRJCXX"));
                 Assert.Equal("123456", new CryptoUtils().DecryptRC2(Scalar("select CREDIT from GARVODOR_KJYWRJCXX")));
 
@@ -208,7 +211,7 @@ namespace Enterprise.Tests.Startup
                         MouseClick(f.MainMenuStrip.Items[1]);
                         f.Close();
                     }
-                    else if (!(f is SplashFormNew))
+                    else
                     {
                         boxes.Add(f.GetType().Name);
                         f.Close();
@@ -239,10 +242,10 @@ namespace Enterprise.Tests.Startup
                 shown.Add(f.Name);
                 if (f is Login)
                     LogIn(f, "admin", "");
-                else if (!(f is SplashFormNew))
+                else
                     f.Close();
             });
-            Assert.Equal(new[] { "Login", "", "", "EdpWorkbench" }, shown.Where(n => n != "SplashFormNew"));
+            Assert.Equal(new[] { "Login", "", "", "EdpWorkbench" }, shown);
             Assert.Equal("0", Scalar("select count(*) from GARVODOR_DM_SL"));
         }
 
