@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using System.Drawing;
 using DevExpress.XtraEditors;
 using PeldaLin.GARVODOR.BaseClasses;
-using PeldaLin.GARVODOR.MessageService;
+using PeldaLin.GARVODOR.MsgService;
 using PeldaLin.GARVODOR.DataProveder.Service;
 using PeldaLin.GARVODOR.BizCodes;
 using PeldaLin.GARVODOR.AppConfigService;
@@ -162,7 +162,7 @@ namespace PeldaLin.GARVODOR.PTFrameWork
             {
                 DataRow drState = dataInfoSet.Tables[0].Rows[0];
 
-                if (drState["IsReadOnly"] == null)
+                if (drState["IsReadOnly"] == DBNull.Value)
                 {
                     return TableState.New;
                 }
@@ -1420,6 +1420,47 @@ namespace PeldaLin.GARVODOR.PTFrameWork
         public static decimal GetConrolValue(Control con)
         {
             return decimal.Parse(string.IsNullOrEmpty(con.Text.Trim()) ? "0" : con.Text.Trim());
+        }
+
+        public static int SumNSRS(int pclsh)
+        {
+            return Convert.ToInt32(SumKJB("count(distinct v)", "NSRID", pclsh));
+        }
+
+        public static decimal getSRE(int pclsh)
+        {
+            return Convert.ToDecimal(SumKJB("sum(v)", "SRE", pclsh));
+        }
+
+        public static decimal getNSE(int pclsh)
+        {
+            return Convert.ToDecimal(SumKJB("sum(v)", "SJYNSE", pclsh));
+        }
+
+        /// <summary>
+        /// Aggregates the report column kjbField (TableInfo.m_RelateKJBFields) over the valid rows of batch pclsh
+        /// of the current period in every form.
+        /// </summary>
+        private static object SumKJB(string agg, string kjbField, int pclsh)
+        {
+            List<string> sqls = new List<string>();
+            foreach (TableName tn in Enum.GetValues(typeof(TableName)))
+            {
+                string col = new TableInfo(tn).m_RelateKJBFields[kjbField] as string;
+                if (!string.IsNullOrEmpty(col))
+                    sqls.Add("select " + col + " as v from " + tn + " where PCLSH=@p and cYear=@y and cPeriod=@m and YXBZ='Y'");
+            }
+            DataProviderService _service = Singleton<DataProviderService>.Instance;
+            IDbDataParameter[] pa = new IDbDataParameter[3];
+            object[] values = { pclsh, SysInfo.GSSKSSYear, SysInfo.GSSKSSMonth };
+            for (int i = 0; i < 3; i++)
+            {
+                pa[i] = _service.GetDbFactory().CreateParameter();
+                pa[i].ParameterName = new[] { "@p", "@y", "@m" }[i];
+                pa[i].Value = values[i];
+            }
+            object o = _service.DoDataSet("select " + agg + " from (" + string.Join(" union all ", sqls.ToArray()) + ") t", pa).Tables[0].Rows[0][0];
+            return o == DBNull.Value ? 0 : o;
         }
 
         private static string SqlLiteral(string value)

@@ -809,8 +809,8 @@ namespace PeldaLin.GARVODOR.PTFrameWork
             finally
             {
                 string msg = "";
-                IOSrvice.ClearAndDeleteDir(zip_tmp, ref msg);
-                IOSrvice.ClearAndDeleteDir(oper_log, ref msg);
+                IOSrvice.ClearAndDeleteDir(zip_tmp, out msg);
+                IOSrvice.ClearAndDeleteDir(oper_log, out msg);
             }
 
             // allYnse keeps adding across calls on the same instance, so a second export repeats

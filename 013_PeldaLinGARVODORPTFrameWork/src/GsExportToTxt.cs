@@ -1,9 +1,9 @@
 using PeldaLin.GARVODOR.BaseClasses;
-using PeldaLin.GARVODOR.CodeRelationService.Service;
+using PeldaLin.GARVODOR.CodeRelationService;
 using PeldaLin.GARVODOR.DataProveder.Service;
 using PeldaLin.GARVODOR.GlobalInfo;
 using PeldaLin.GARVODOR.IOService;
-using PeldaLin.GARVODOR.MessageService.Service;
+using PeldaLin.GARVODOR.MsgService;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -1853,8 +1853,8 @@ namespace PeldaLin.GARVODOR.PTFrameWork
                 // The working folders are removed on success, on failure, and when the user
                 // cancels the folder dialog. Nothing from a previous run is left to be picked up
                 // by the next zip.
-                IOSrvice.ClearAndDeleteDir(mxPath, ref stm);
-                IOSrvice.ClearAndDeleteDir(hzPath, ref stm);
+                IOSrvice.ClearAndDeleteDir(mxPath, out stm);
+                IOSrvice.ClearAndDeleteDir(hzPath, out stm);
             }
             return true;
         }
@@ -1985,8 +1985,8 @@ namespace PeldaLin.GARVODOR.PTFrameWork
             }
             finally
             {
-                IOSrvice.ClearAndDeleteDir(mxPath, ref stm);
-                IOSrvice.ClearAndDeleteDir(hzPath, ref stm);
+                IOSrvice.ClearAndDeleteDir(mxPath, out stm);
+                IOSrvice.ClearAndDeleteDir(hzPath, out stm);
             }
 
             // The check runs after the finally block, so the total appears only when the try block
@@ -2046,7 +2046,7 @@ namespace PeldaLin.GARVODOR.PTFrameWork
             }
             finally
             {
-                IOSrvice.ClearAndDeleteDir(hzPath, ref stm);
+                IOSrvice.ClearAndDeleteDir(hzPath, out stm);
             }
 
             if (this.allYnse > new decimal(0))

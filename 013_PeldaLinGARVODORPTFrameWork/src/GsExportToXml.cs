@@ -2151,8 +2151,8 @@ namespace PeldaLin.GARVODOR.PTFrameWork
                 string str = null;
                 // The temp folders are cleared whether the export succeeded, failed the check, or
                 // threw.
-                IOSrvice.ClearAndDeleteDir(dzbFile, ref str);
-                IOSrvice.ClearAndDeleteDir(dzbFileZip, ref str);
+                IOSrvice.ClearAndDeleteDir(dzbFile, out str);
+                IOSrvice.ClearAndDeleteDir(dzbFileZip, out str);
             }
             // allYnse is only ever added to. A new instance starts at zero, so each export should
             // use a fresh object or the total carries over.

@@ -677,7 +677,7 @@ public class TableInfo
       this.m_RelateKJBFields.Add("SSKCS","F05005130");
       this.m_RelateKJBFields.Add("YNSE","F05005140");
       this.m_RelateKJBFields.Add("YJKSE","");
-      this.m_RelateKJBFields.Add("SJYNSE","F05013170");
+      this.m_RelateKJBFields.Add("SJYNSE","F05005170");
       this.m_RelateKJBFields.Add("NSRID","NSRID");
       this.m_RelateKJBFields.Add("NSRDZDAH","cTaxRegCode");
       this.m_RelateKJBFields.Add("cYear","cYear");
@@ -992,7 +992,7 @@ public class TableInfo
       this.m_RelateKJBFields.Add("SSKCS","F05009210");
       this.m_RelateKJBFields.Add("YNSE","F05009220");
       this.m_RelateKJBFields.Add("YJKSE","");
-      this.m_RelateKJBFields.Add("SJYNSE","05009912");
+      this.m_RelateKJBFields.Add("SJYNSE","F05009912");
       this.m_RelateKJBFields.Add("NSRID","NSRID");
       this.m_RelateKJBFields.Add("NSRDZDAH","cTaxRegCode");
       this.m_RelateKJBFields.Add("cYear","cYear");
@@ -1519,15 +1519,5 @@ public class TableInfo
     
   
 
-}
-/// <summary>
-/// Marks whose rows a form holds. IsChinese is the default, and only the cases that assign iFlag
-/// change it.
-/// </summary>
-public enum Flag
-{
- IsChinese,
- IsForeign,
- All
 }
 }

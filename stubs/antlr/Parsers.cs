@@ -42,10 +42,9 @@ namespace antlr
 
 		public virtual void reportError(RecognitionException ex) { Console.Error.WriteLine(ex.Message); }
 
-		/// <summary>Skips the offending token, then every token up to one the rule's caller can go on with (or EOF).</summary>
+		/// <summary>Skips tokens up to one the rule's caller can go on with (or EOF).</summary>
 		public virtual void recover(RecognitionException ex, BitSet follow)
 		{
-			consume();
 			while (LA(1) != Token.EOF_TYPE && !follow.member(LA(1))) consume();
 		}
 	}

@@ -97,18 +97,24 @@ namespace Enterprise.Tests.Startup
             return ((ToolStripMenuItem)w.MainMenuStrip.Items.Cast<ToolStripItem>().First(i => i.Text == menu)).DropDownItems.Cast<ToolStripMenuItem>().First(i => i.Text == item);
         }
 
-        // stubs/TaxServer on the ports the shipped config names: the start path reads them from the file.
-        static Process TaxServer(out string dir)
+        // Runs run() while stubs/TaxServer listens on the ports the shipped config names (the start path reads them from the file).
+        static void WithTaxServer(Action run)
         {
             NetParamSection n = Singleton<ApplicationCfg>.Instance.GetCustomSection<NetParamSection>("NetParamSection");
             string stub = Path.GetFullPath(Path.Combine(TestDatabase.Bin, "..", "stubs", "TaxServer"));
-            dir = Path.Combine(Path.GetTempPath(), "taxsrv-" + Guid.NewGuid().ToString("N"));
+            string dir = Path.Combine(Path.GetTempPath(), "taxsrv-" + Guid.NewGuid().ToString("N"));
             TaxServerProcess.Copy(Path.Combine(stub, "data"), Path.Combine(dir, "data"));
             Process p = Process.Start(new ProcessStartInfo("mono", string.Format("\"{0}\" {1} {2} \"{3}/data\" \"{3}/store\"",
                 Path.Combine(stub, "out", "TaxServer.exe"), new Uri(n.DataServer).Port, n.UpdateServer.Split(':').Last(), dir))
             { UseShellExecute = false, RedirectStandardOutput = true });
             p.StandardOutput.ReadLine();
-            return p;
+            try { run(); }
+            finally
+            {
+                p.Kill();
+                p.WaitForExit();
+                Directory.Delete(dir, true);
+            }
         }
 
         // Job 2: with no taxpayer, frmGetKHXX fetches and saves one (an unknown one is refused with the
@@ -117,8 +123,7 @@ namespace Enterprise.Tests.Startup
         public void FirstStartRegistersTaxpayerNextStartGoesToLogin()
         {
             TestDatabase.Reset();
-            string dir;
-            using (Process srv = TaxServer(out dir))
+            WithTaxServer(() =>
             {
                 List<string> shown = new List<string>();
                 Action<Form> handle = f =>
@@ -143,8 +148,7 @@ namespace Enterprise.Tests.Startup
                 shown.Clear();
                 Main(handle);
                 Assert.Equal(new[] { "Login" }, shown);
-                srv.Kill();
-            }
+            });
         }
 
         // Job 3: a wrong password is refused with its message; the right one logs in and is remembered.
@@ -197,28 +201,23 @@ namespace Enterprise.Tests.Startup
             File.Delete(log);
             string[] status = null, menu = null;
             List<string> boxes = new List<string>();
-            string dir;
-            using (Process srv = TaxServer(out dir))
+            WithTaxServer(() => Main(f =>
             {
-                Main(f =>
+                if (f is Login)
+                    LogIn(f, "admin", "");
+                else if (f is EdpWorkbench)
                 {
-                    if (f is Login)
-                        LogIn(f, "admin", "");
-                    else if (f is EdpWorkbench)
-                    {
-                        status = Field<BarManager>(f, "barManager").Items.Cast<BarItem>().Select(i => i.Caption).ToArray();
-                        menu = f.MainMenuStrip.Items.Cast<ToolStripMenuItem>().SelectMany(m => new[] { m.Text }.Concat(m.DropDownItems.Cast<ToolStripItem>().Select(i => "-" + i.Text))).ToArray();
-                        MouseClick(f.MainMenuStrip.Items[1]);
-                        f.Close();
-                    }
-                    else
-                    {
-                        boxes.Add(f.GetType().Name);
-                        f.Close();
-                    }
-                });
-                srv.Kill();
-            }
+                    status = Field<BarManager>(f, "barManager").Items.Cast<BarItem>().Select(i => i.Caption).ToArray();
+                    menu = f.MainMenuStrip.Items.Cast<ToolStripMenuItem>().SelectMany(m => new[] { m.Text }.Concat(m.DropDownItems.Cast<ToolStripItem>().Select(i => "-" + i.Text))).ToArray();
+                    MouseClick(f.MainMenuStrip.Items[1]);
+                    f.Close();
+                }
+                else
+                {
+                    boxes.Add(f.GetType().Name);
+                    f.Close();
+                }
+            }));
             Assert.Equal("12101000000", Scalar("select ZGSWJG_DM from GARVODOR_KJYWRJCXX"));
             Assert.Equal("2", Scalar("select count(*) from GARVODOR_DM_SL"));
             Assert.Equal("关于个人所得税扣缴申报的公告", Scalar("select BT from GARVODOR_GGInfos"));

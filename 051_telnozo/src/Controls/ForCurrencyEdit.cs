@@ -4,8 +4,8 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
-using BaseClasses;
-using GlobalInfo;
+using PeldaLin.GARVODOR.BaseClasses;
+using PeldaLin.GARVODOR.GlobalInfo;
 namespace telnozo.Controls
 {
 	/// <summary>

@@ -7,7 +7,7 @@ using System.Text;
 
 
 using PeldaLin.GARVODOR.BaseClasses;
-using PeldaLin.GARVODOR.BaseClasses.Util;
+//using PeldaLin.GARVODOR.BaseClasses.Util; (declared nowhere)
 
 using PeldaLin.GARVODOR.DataProveder.Service;
 
@@ -731,7 +731,7 @@ namespace telnozo.Data
 				{
                     if (ltd.TableName == "T05002")
                     {
-                        if (dr["F05002050"].ToString() == string.Empty)
+                        if (dr["F05002050", dr.RowState == DataRowState.Deleted ? DataRowVersion.Original : DataRowVersion.Default].ToString() == string.Empty)
                             continue;
                     }
 

@@ -3,7 +3,7 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Data;
-using telnozo.sql;
+//using telnozo.sql; (declared nowhere)
 using telnozo.util;
 namespace telnozo.WinForm
 {
