@@ -1,5 +1,9 @@
 using System;
 using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using ICSharpCode.SharpZipLib.Zip;
 using System.Windows.Forms;
 using PeldaLin.GARVODOR.BaseClasses;
 using PeldaLin.GARVODOR.DataProveder.Service;
@@ -119,27 +123,78 @@ namespace Enterprise.Tests.PTFrameWork
             Assert.Equal(0m, Declaration.getSRE(4));
         }
 
+        static string Wage(int cid, string gh, string scbz)
+        {
+            return "insert into T05001(cid,NSRID,cTaxRegCode,cYear,cPeriod,YXBZ,scbz,SDXM_DM,F05001001,F05001002,F05001003,F05001004,F05001005,F05001006,F05001008,F05001009,F05001010,F05001011,F05001012,F05001013,F05001014,F05001015,F05001016,F05001018,F05001019,F05001020,F05001021,F05001022,F05001023,F05001024,F05001025,F05001026)"
+                + " values(" + cid + ",7,'1001','2020','03','Y'," + (scbz == null ? "null" : "'" + scbz + "'") + ",'0101','" + gh + "','张三','身份证','11010519491231002X','2020-03-01','2020-03-31',6000,400,100,20,300,0,0,0,3500,820,1680,0.03,0,50.4,40,10.4,0,50.4)";
+        }
+
+        [Fact]
+        public void ExportToDataSetMarksPeriodUploaded()
+        {
+            TestDatabase.Reset();
+            Period();
+            DataProviderService dps = Db(Wage(1, "A01", null) + "|insert into T05001(cTaxRegCode,cYear,cPeriod,YXBZ) values('1001','2020','02','Y')");
+            Assert.True(new GsExportToDataSet().updateScbz());
+            Assert.Equal("03", dps.GetScalar("select group_concat(cPeriod) from T05001 where scbz='Y'"));
+        }
+
         [Fact]
         public void ExportToXmlBuildsDeclarationOrRejectsBadIds()
         {
             TestDatabase.Reset();
             Period();
             SysInfo.CurrentNSRSBH = "91110000TEST";
-            DataProviderService dps = Db("insert into GARVODOR_NSRXX(ID,wjrybz,gh,sfzzlx,sfzzhm,xmzw,xb) values(7,'N','A01','身份证','11010519491231002X','张三','男')"
-                + "|insert into T05001(cid,NSRID,cTaxRegCode,cYear,cPeriod,YXBZ,SDXM_DM,F05001001,F05001002,F05001003,F05001004,F05001005,F05001006,F05001008,F05001009,F05001010,F05001011,F05001012,F05001014,F05001015,F05001016,F05001018,F05001019,F05001020,F05001021,F05001022,F05001023,F05001024,F05001025,F05001026)"
-                + " values(1,7,'1001','2020','03','Y','0101','A01','张三','身份证','11010519491231002X','2020-03-01','2020-03-31',6000,400,100,20,300,0,0,3500,820,1680,0.03,0,50.4,40,10.4,0,50.4)");
+            Db("insert into GARVODOR_NSRXX(ID,wjrybz,gh,sfzzlx,sfzzhm,xmzw,xb) values(7,'N','A01','身份证','11010519491231002X','张三','男')|" + Wage(1, "A01", null));
             string scxml = null;
             var shown = ModalDialogs.Run(() => Assert.True(new GsExportToXml().ExportToXml("2020-03-01", "2020-03-31", out scxml)));
             Assert.Equal(2, shown.Count);
             Assert.Contains("50.4元", shown[1]);
             Assert.Matches("<NSRJBXX><ITEM>.*<zjlx>10</zjlx><zjhm>11010519491231002X</zjhm><nsrxm>张三</nsrxm>.*<xb>1</xb>", scxml);
-            Assert.Matches("<gsmxxx>\\s*<ITEM>.*<m_xtbh>000001</m_xtbh>.*<jbgz>6000</jbgz>.*<yjse>50.4</yjse>.*</gsmxxx>", scxml);
+            Assert.Matches("<gsmxxx>\\s*<ITEM>.*<m_xtbh>000001</m_xtbh>.*<jbgz>6000</jbgz>.*<yjse>50.4</yjse><jmse>0</jmse><ykjse>50.4</ykjse></ITEM>\\s*</gsmxxx>", scxml);
             Assert.Matches("<HZSBB>.*<SSSQ_Q>2020-03-01</SSSQ_Q>.*<SDXM>01 工资薪金所得</SDXM><NSRS>1</NSRS><JBGZ>6000</JBGZ>.*<YKJSE>50.4</YKJSE>", scxml);
 
             Db("insert into GARVODOR_NSRXX(ID,wjrybz,sfzzlx,sfzzhm,xmzw) values(8,'N','身份证','1234567890','李四')");
             shown = ModalDialogs.Run(() => Assert.False(new GsExportToXml().ExportToXml("2020-03-01", "2020-03-31", out scxml)));
             Assert.Equal(new[] { "检查结果\n" }, shown);
             Assert.Equal("", scxml);
+        }
+
+        [Fact]
+        public void ExportToZipWritesPasswordedArchiveToChosenFolder()
+        {
+            TestDatabase.Reset();
+            Period();
+            SysInfo.CurrentNSRSBH = "91110000TEST";
+            Db("insert into GARVODOR_NSRXX(ID,wjrybz,gh,sfzzlx,sfzzhm,xmzw,xb) values(7,'N','A01','身份证','11010519491231002X','张三','男')|" + Wage(1, "A01", null));
+            string dir = Path.Combine(Path.GetTempPath(), "gszip" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (o, e) =>
+            {
+                foreach (Form f in Application.OpenForms)
+                {
+                    if (!f.Modal) continue;
+                    FieldInfo owner = typeof(CommonDialog).GetNestedTypes(BindingFlags.NonPublic).Select(t => t.GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic)).FirstOrDefault(fi => fi != null && fi.DeclaringType.IsInstanceOfType(f));
+                    var fbd = owner == null ? null : owner.GetValue(f) as FolderBrowserDialog;
+                    if (fbd != null) fbd.SelectedPath = dir;
+                    f.DialogResult = DialogResult.OK;
+                    break;
+                }
+            };
+            timer.Start();
+            try { Assert.True(new GsExportToTxt().ExportToZip("2020-03-01", "2020-03-31")); }
+            finally { timer.Stop(); }
+            string zip = Assert.Single(Directory.GetFiles(dir));
+            using (var zf = new ZipFile(zip) { Password = "ZIP_PASSWORD_PLACEHOLDER" })
+            {
+                var names = zf.Cast<ZipEntry>().Select(en => en.Name).OrderBy(n => n).ToArray();
+                Assert.Equal(2, names.Length);
+                Assert.StartsWith("HZ_91110000TEST_", names[0]);
+                Assert.StartsWith("MX_91110000TEST_", names[1]);
+                Assert.Contains("<NSRS>1</NSRS>", new StreamReader(zf.GetInputStream(zf.GetEntry(names[0]))).ReadToEnd());
+            }
+            Directory.Delete(dir, true);
         }
 
         [Fact]
