@@ -33,7 +33,9 @@ namespace PeldaLin.GARVODOR.PTFrameWork
 		Local = 1,
 		LocalProxy = 2,
 		NoLocal = 3,
-		NoLocalProxy = 4
+		NoLocalProxy = 4,
+		NF_DiDIANotice,
+		NF_DiDIANoticeProxy
 	}
 
 	public struct YearMonth

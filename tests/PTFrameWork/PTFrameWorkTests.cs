@@ -58,6 +58,23 @@ namespace Enterprise.Tests.PTFrameWork
         }
 
         [Fact]
+        public void RegistryDuplicateChecksAndDelete()
+        {
+            TestDatabase.Reset();
+            Period();
+            new NSRXX();
+            DataProviderService dps = Db("insert into GARVODOR_NSRXX(ID,NSRDZDAH,gh,sfzzlx,sfzzhm,gj,zt) values(1,'1001','A01','身份证','X1','156',0)"
+                + "|insert into GARVODOR_NSRXX(ID,NSRDZDAH,gh,sfzzlx,sfzzhm,gj,zt) values(2,'1001','A01','身份证','X1','156',2)"
+                + "|insert into GARVODOR_nsrxx_gd(nsr_id) values(1)|insert into GARVODOR_NSRXX_WJ(NSR_ID,NSRBM) values(1,'B1')|insert into GARVODOR_QTRZDW_WJ(nsr_id) values(1)|insert into GARVODOR_NSRXX_WJ(NSR_ID) values(2)");
+            Assert.Equal(1, NSRXX.GetNSRXX("身份证", "X1", 1001m, "156"));
+            Assert.Equal(0, NSRXX.GetNSRXX(1, "身份证", "X1", "156"));
+            Assert.Equal(1, NSRXX.GetNSRXXGH(2, "A01"));
+            Assert.Equal(1, NSRXX.GetWJNSRXXBM("B1"));
+            NSRXX.DELNSRXX(1, "Y", "Y");
+            Assert.Equal("2|0|1|0", dps.GetScalar("select (select group_concat(ID) from GARVODOR_NSRXX)||'|'||(select count(*) from GARVODOR_nsrxx_gd)||'|'||(select count(*) from GARVODOR_NSRXX_WJ)||'|'||(select count(*) from GARVODOR_QTRZDW_WJ)"));
+        }
+
+        [Fact]
         public void TableInfoDescribesFormsAndDeletesPersonRows()
         {
             Assert.Equal(Flag.IsChinese, new TableInfo(TableName.T05001).iFlag);
@@ -216,10 +233,7 @@ namespace Enterprise.Tests.PTFrameWork
         {
             TestDatabase.Reset();
             DataSet ds = WJRYJNWSRMX.GetWJRYXX(5, "T05002", 9);
-            Assert.Empty(ds.Tables[0].Rows);
-            DataRow r = ds.Tables[0].NewRow();
-            r["WJRYID"] = 5; r["TableCode"] = "T05002"; r["CID"] = 9;
-            ds.Tables[0].Rows.Add(r);
+            ds.Tables[0].Rows.Add(null, 9, 5, "T05002");
             Assert.True(WJRYJNWSRMX.UpdateSet(ds));
             Assert.Single(WJRYJNWSRMX.GetWJRYXX(5, "T05002", 9).Tables[0].Rows);
             Assert.Empty(WJRYJNWSRMX.GetWJRYXX(5, "T05002", 8).Tables[0].Rows);

@@ -254,6 +254,10 @@ namespace Enterprise.Tests.Startup
         public void NewUserWithNewRoleSeesOnlyItsModules()
         {
             TestDatabase.Reset();
+            // The workbench opens after the start has loaded the taxpayer (its status bar shows it).
+            Singleton<DataProviderService>.Instance.ExcuteCommandWithNonData("insert into GARVODOR_KJYWRJCXX(NSRDZDAH,NSRSBH,MC) values('" + Djxh + "','" + Nsrsbh + "','示例科技有限公司')");
+            SysInfo.CurrentNSRDZDAH = SysInfo.GetUniqueNSRDZDAH();
+            SysInfo.GetBizInfos();
             Singleton<LogInService>.Instance.CurrentUser = new User("admin", "");
             List<string> shown = new List<string>();
             EdpWorkbench admin = new EdpWorkbench();
