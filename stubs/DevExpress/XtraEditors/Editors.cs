@@ -206,6 +206,11 @@ namespace DevExpress.XtraEditors
         public void SelectAll() { if (Box != null) Box.SelectAll(); else ((ComboBox)Inner).SelectAll(); }
     }
 
+    /// <summary>A plain label (013 Declaration skips it when it enables a form's inputs).</summary>
+    public class LabelControl : Label
+    {
+    }
+
     /// <summary>A text editor shown as a link (031 Login colours it on mouse enter/leave).</summary>
     public class HyperLinkEdit : TextEdit
     {
