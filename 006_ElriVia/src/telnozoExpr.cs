@@ -40,7 +40,7 @@ namespace ElriVia
 			TIVList.Clear();
 			BargetNameList.Clear();
 		}
-		private ElriVia.WfcExp m_Exp = new ElriVia.WfcExp();
+		private telnozo.Expression.WfcExp m_Exp = new telnozo.Expression.WfcExp();
 		public Hashtable BargetList = new Hashtable();
 		public Hashtable CellList = new Hashtable();
 		public Hashtable MVList = new Hashtable(); 
@@ -49,120 +49,120 @@ namespace ElriVia
 
 		public telnozoExpr()
 		{
-			m_Exp.Functions.Add("GLACCT",new ElriVia.WfcExpFunctionHandler(this.GLACCT));//科目本期发生函数
-			m_Exp.Functions.Add("TAXBARGET",new ElriVia.WfcExpFunctionHandler(this.TAXBARGET));//科目引用函数
-			m_Exp.Functions.Add("EB",new ElriVia.WfcExpFunctionHandler(this.EB));
-			m_Exp.Functions.Add("EC",new ElriVia.WfcExpFunctionHandler(this.EC));
-			m_Exp.Functions.Add("EL",new ElriVia.WfcExpFunctionHandler(this.EL));
-			m_Exp.Functions.Add("MAX",new ElriVia.WfcExpFunctionHandler(this.MAX));
-			m_Exp.Functions.Add("MIN",new ElriVia.WfcExpFunctionHandler(this.MIN));
+			m_Exp.Functions.Add("GLACCT",new telnozo.Expression.WfcExpFunctionHandler(this.GLACCT));//科目本期发生函数
+			m_Exp.Functions.Add("TAXBARGET",new telnozo.Expression.WfcExpFunctionHandler(this.TAXBARGET));//科目引用函数
+			m_Exp.Functions.Add("EB",new telnozo.Expression.WfcExpFunctionHandler(this.EB));
+			m_Exp.Functions.Add("EC",new telnozo.Expression.WfcExpFunctionHandler(this.EC));
+			m_Exp.Functions.Add("EL",new telnozo.Expression.WfcExpFunctionHandler(this.EL));
+			m_Exp.Functions.Add("MAX",new telnozo.Expression.WfcExpFunctionHandler(this.MAX));
+			m_Exp.Functions.Add("MIN",new telnozo.Expression.WfcExpFunctionHandler(this.MIN));
 			
 			
-			m_Exp.Functions.Add("CY",new ElriVia.WfcExpFunctionHandler(this.CY));//当前年
-			m_Exp.Functions.Add("CP",new ElriVia.WfcExpFunctionHandler(this.CP));//当前期间
+			m_Exp.Functions.Add("CY",new telnozo.Expression.WfcExpFunctionHandler(this.CY));//当前年
+			m_Exp.Functions.Add("CP",new telnozo.Expression.WfcExpFunctionHandler(this.CP));//当前期间
 			
 
-			m_Exp.Functions.Add("TIV",new ElriVia.WfcExpFunctionHandler(this.TIV));//中间指标引用函数
-			m_Exp.Functions.Add("TIVD",new ElriVia.WfcExpFunctionHandler(this.TIVD));//中间指标引用函数
-			m_Exp.Functions.Add("TIVW",new ElriVia.WfcExpFunctionHandler(this.TIVW));//中间指标写入函数
+			m_Exp.Functions.Add("TIV",new telnozo.Expression.WfcExpFunctionHandler(this.TIV));//中间指标引用函数
+			m_Exp.Functions.Add("TIVD",new telnozo.Expression.WfcExpFunctionHandler(this.TIVD));//中间指标引用函数
+			m_Exp.Functions.Add("TIVW",new telnozo.Expression.WfcExpFunctionHandler(this.TIVW));//中间指标写入函数
 
-			m_Exp.Functions.Add("CS",new ElriVia.WfcExpFunctionHandler(this.CS));//取科目代码
-			m_Exp.Functions.Add("SD",new ElriVia.WfcExpFunctionHandler(this.SD));//取科目余额方向
-			m_Exp.Functions.Add("CSDV",new ElriVia.WfcExpFunctionHandler(this.CSDV));//取科目借方余额
-			m_Exp.Functions.Add("CSCV",new ElriVia.WfcExpFunctionHandler(this.CSCV));//取科目贷方余额
-			m_Exp.Functions.Add("CSV",new ElriVia.WfcExpFunctionHandler(this.CSV));//取科目当前余额
+			m_Exp.Functions.Add("CS",new telnozo.Expression.WfcExpFunctionHandler(this.CS));//取科目代码
+			m_Exp.Functions.Add("SD",new telnozo.Expression.WfcExpFunctionHandler(this.SD));//取科目余额方向
+			m_Exp.Functions.Add("CSDV",new telnozo.Expression.WfcExpFunctionHandler(this.CSDV));//取科目借方余额
+			m_Exp.Functions.Add("CSCV",new telnozo.Expression.WfcExpFunctionHandler(this.CSCV));//取科目贷方余额
+			m_Exp.Functions.Add("CSV",new telnozo.Expression.WfcExpFunctionHandler(this.CSV));//取科目当前余额
 
-			m_Exp.Functions.Add("BFVS",new ElriVia.WfcExpFunctionHandler(this.BFVS));//指标取值
-			m_Exp.Functions.Add("BFVD",new ElriVia.WfcExpFunctionHandler(this.BFVD));//指标取值
-			m_Exp.Functions.Add("BFVDS",new ElriVia.WfcExpFunctionHandler(this.BFVDS));//指标间数值运算
-			m_Exp.Functions.Add("IF",new ElriVia.WfcExpFunctionHandler(this.IF));//IF函数
+			m_Exp.Functions.Add("BFVS",new telnozo.Expression.WfcExpFunctionHandler(this.BFVS));//指标取值
+			m_Exp.Functions.Add("BFVD",new telnozo.Expression.WfcExpFunctionHandler(this.BFVD));//指标取值
+			m_Exp.Functions.Add("BFVDS",new telnozo.Expression.WfcExpFunctionHandler(this.BFVDS));//指标间数值运算
+			m_Exp.Functions.Add("IF",new telnozo.Expression.WfcExpFunctionHandler(this.IF));//IF函数
 
-			m_Exp.Functions.Add("IFS",new ElriVia.WfcExpFunctionHandler(this.IFS));//IF函数
-			m_Exp.Functions.Add("SUBSTRING",new ElriVia.WfcExpFunctionHandler(this.SubString));
+			m_Exp.Functions.Add("IFS",new telnozo.Expression.WfcExpFunctionHandler(this.IFS));//IF函数
+			m_Exp.Functions.Add("SUBSTRING",new telnozo.Expression.WfcExpFunctionHandler(this.SubString));
 			
-			m_Exp.Functions.Add("TAXCODE",new ElriVia.WfcExpFunctionHandler(this.TaxCode));
-			m_Exp.Functions.Add("ENPNAME",new ElriVia.WfcExpFunctionHandler(this.EnpName));
-			m_Exp.Functions.Add("DATE",new ElriVia.WfcExpFunctionHandler(this.Date));
+			m_Exp.Functions.Add("TAXCODE",new telnozo.Expression.WfcExpFunctionHandler(this.TaxCode));
+			m_Exp.Functions.Add("ENPNAME",new telnozo.Expression.WfcExpFunctionHandler(this.EnpName));
+			m_Exp.Functions.Add("DATE",new telnozo.Expression.WfcExpFunctionHandler(this.Date));
 
-			m_Exp.Functions.Add("WHENIF",new ElriVia.WfcExpFunctionHandler(this.WHENIF)); 
-			m_Exp.Functions.Add("WHENIFS",new ElriVia.WfcExpFunctionHandler(this.WHENIFS)); 
+			m_Exp.Functions.Add("WHENIF",new telnozo.Expression.WfcExpFunctionHandler(this.WHENIF)); 
+			m_Exp.Functions.Add("WHENIFS",new telnozo.Expression.WfcExpFunctionHandler(this.WHENIFS)); 
 
-			m_Exp.Functions.Add("CELLS",new ElriVia.WfcExpFunctionHandler(this.CellS));
-			m_Exp.Functions.Add("CELLD",new ElriVia.WfcExpFunctionHandler(this.CellD));
+			m_Exp.Functions.Add("CELLS",new telnozo.Expression.WfcExpFunctionHandler(this.CellS));
+			m_Exp.Functions.Add("CELLD",new telnozo.Expression.WfcExpFunctionHandler(this.CellD));
 
-			m_Exp.Functions.Add("RECORD",new ElriVia.WfcExpFunctionHandler(this.Record));
-			m_Exp.Functions.Add("RECORDVD",new ElriVia.WfcExpFunctionHandler(this.RecordVD));
+			m_Exp.Functions.Add("RECORD",new telnozo.Expression.WfcExpFunctionHandler(this.Record));
+			m_Exp.Functions.Add("RECORDVD",new telnozo.Expression.WfcExpFunctionHandler(this.RecordVD));
 			
-			m_Exp.Functions.Add("RECORDVS",new ElriVia.WfcExpFunctionHandler(this.RecordVS));
-			m_Exp.Functions.Add("RM",new ElriVia.WfcExpFunctionHandler(this.RM));
-			m_Exp.Functions.Add("PTD",new ElriVia.WfcExpFunctionHandler(this.PTD));
-			m_Exp.Functions.Add("CELLSC",new ElriVia.WfcExpFunctionHandler(this.CellSC));			
-			m_Exp.Functions.Add("CELLSR",new ElriVia.WfcExpFunctionHandler(this.CellSR));
-			m_Exp.Functions.Add("ABS",new ElriVia.WfcExpFunctionHandler(this.Abs));
+			m_Exp.Functions.Add("RECORDVS",new telnozo.Expression.WfcExpFunctionHandler(this.RecordVS));
+			m_Exp.Functions.Add("RM",new telnozo.Expression.WfcExpFunctionHandler(this.RM));
+			m_Exp.Functions.Add("PTD",new telnozo.Expression.WfcExpFunctionHandler(this.PTD));
+			m_Exp.Functions.Add("CELLSC",new telnozo.Expression.WfcExpFunctionHandler(this.CellSC));			
+			m_Exp.Functions.Add("CELLSR",new telnozo.Expression.WfcExpFunctionHandler(this.CellSR));
+			m_Exp.Functions.Add("ABS",new telnozo.Expression.WfcExpFunctionHandler(this.Abs));
 			
-			m_Exp.Functions.Add("BDVD",new ElriVia.WfcExpFunctionHandler(this.BDVD));
-			m_Exp.Functions.Add("BDVS",new ElriVia.WfcExpFunctionHandler(this.BDVS));
-			m_Exp.Functions.Add("MVD",new ElriVia.WfcExpFunctionHandler(this.MVD));
-			m_Exp.Functions.Add("MVS",new ElriVia.WfcExpFunctionHandler(this.MVS));
-			m_Exp.Functions.Add("TZVALUE",new ElriVia.WfcExpFunctionHandler(this.TZValue));
-			m_Exp.Functions.Add("TAXS",new ElriVia.WfcExpFunctionHandler(this.TaxS));
-			m_Exp.Functions.Add("USQL",new ElriVia.WfcExpFunctionHandler(this.USQL));
-			m_Exp.Functions.Add("ROUND",new ElriVia.WfcExpFunctionHandler(this.Round));
+			m_Exp.Functions.Add("BDVD",new telnozo.Expression.WfcExpFunctionHandler(this.BDVD));
+			m_Exp.Functions.Add("BDVS",new telnozo.Expression.WfcExpFunctionHandler(this.BDVS));
+			m_Exp.Functions.Add("MVD",new telnozo.Expression.WfcExpFunctionHandler(this.MVD));
+			m_Exp.Functions.Add("MVS",new telnozo.Expression.WfcExpFunctionHandler(this.MVS));
+			m_Exp.Functions.Add("TZVALUE",new telnozo.Expression.WfcExpFunctionHandler(this.TZValue));
+			m_Exp.Functions.Add("TAXS",new telnozo.Expression.WfcExpFunctionHandler(this.TaxS));
+			m_Exp.Functions.Add("USQL",new telnozo.Expression.WfcExpFunctionHandler(this.USQL));
+			m_Exp.Functions.Add("ROUND",new telnozo.Expression.WfcExpFunctionHandler(this.Round));
 			
-			m_Exp.Functions.Add("WHENIFX",new ElriVia.WfcExpFunctionHandler(this.WHENIFX));
-			m_Exp.Functions.Add("WHENIFSX",new ElriVia.WfcExpFunctionHandler(this.WHENIFSX));
-			m_Exp.Functions.Add("IVADJUST",new ElriVia.WfcExpFunctionHandler(this.IVAdjust));
-			m_Exp.Functions.Add("IVMONEY",new ElriVia.WfcExpFunctionHandler(this.IVMoney));
-			m_Exp.Functions.Add("IVTAX",new ElriVia.WfcExpFunctionHandler(this.IVTax));
-			m_Exp.Functions.Add("PVL",new ElriVia.WfcExpFunctionHandler(this.PVL));
-			m_Exp.Functions.Add("REGMONEY",new ElriVia.WfcExpFunctionHandler(this.RegMoney));
-			m_Exp.Functions.Add("FLOOR",new ElriVia.WfcExpFunctionHandler(this.Floor));
-			m_Exp.Functions.Add("KL",new ElriVia.WfcExpFunctionHandler(this.KL));
-			m_Exp.Functions.Add("LIKE",new ElriVia.WfcExpFunctionHandler(this.Like));
-			m_Exp.Functions.Add("ISNULL",new ElriVia.WfcExpFunctionHandler(this.IsNull));
-			m_Exp.Functions.Add("SQL",new ElriVia.WfcExpFunctionHandler(this.SQL));
-			m_Exp.Functions.Add("TZSVALUE",new ElriVia.WfcExpFunctionHandler(this.TZSValue));
-			m_Exp.Functions.Add("SQLADD",new ElriVia.WfcExpFunctionHandler(this.SQLAdd));
-			m_Exp.Functions.Add("ENPTRADE",new ElriVia.WfcExpFunctionHandler(this.EnpTrade));
-			m_Exp.Functions.Add("TAXRATE",new ElriVia.WfcExpFunctionHandler(this.TaxRate));
-			m_Exp.Functions.Add("TTAXRATE",new ElriVia.WfcExpFunctionHandler(this.TTaxRate));
-			m_Exp.Functions.Add("TENPTYPE",new ElriVia.WfcExpFunctionHandler(this.TEnpType));
-			m_Exp.Functions.Add("GETCELLVALUE",new ElriVia.WfcExpFunctionHandler(this.GetCellValue));
-			m_Exp.Functions.Add("GETCELLVALUES",new ElriVia.WfcExpFunctionHandler(this.GetCellValueS));
-			m_Exp.Functions.Add("ZSFS",new ElriVia.WfcExpFunctionHandler(this.ZSFS));
-			m_Exp.Functions.Add("YSSDL",new ElriVia.WfcExpFunctionHandler(this.YSSDL));
-			m_Exp.Functions.Add("ZJLR",new ElriVia.WfcExpFunctionHandler(this.ZJLR));
-			m_Exp.Functions.Add("TOSTR",new ElriVia.WfcExpFunctionHandler(this.ToStr));
-			m_Exp.Functions.Add("XD",new ElriVia.WfcExpFunctionHandler(this.XD));
-			m_Exp.Functions.Add("CDC",new ElriVia.WfcExpFunctionHandler(this.CDC));
-			m_Exp.Functions.Add("GJ",new ElriVia.WfcExpFunctionHandler(this.GJ));
-			m_Exp.Functions.Add("BNV",new ElriVia.WfcExpFunctionHandler(this.BNV));
-			m_Exp.Functions.Add("ENPTRADEX",new ElriVia.WfcExpFunctionHandler(this.EnpTradeX));
-			m_Exp.Functions.Add("TZVALUES",new ElriVia.WfcExpFunctionHandler(this.TZValueS));
-			m_Exp.Functions.Add("YJFS",new ElriVia.WfcExpFunctionHandler(this.YJFS));
-			m_Exp.Functions.Add("YJZQ",new ElriVia.WfcExpFunctionHandler(this.YJZQ));
-			m_Exp.Functions.Add("DATEEX",new ElriVia.WfcExpFunctionHandler(this.DateEx));
-			m_Exp.Functions.Add("HDSE",new ElriVia.WfcExpFunctionHandler(this.HDSE));
-			m_Exp.Functions.Add("GETTAXATIONPERIOD",new ElriVia.WfcExpFunctionHandler(this.GetTaxationPeriod));
-			m_Exp.Functions.Add("ZFZJGLX",new ElriVia.WfcExpFunctionHandler(this.ZFZJGLX));
-			m_Exp.Functions.Add("TAXRATE2008",new ElriVia.WfcExpFunctionHandler(this.TaxRate2008));
-			m_Exp.Functions.Add("GETZJGINFO",new ElriVia.WfcExpFunctionHandler(this.GetZJGInfo));
-			m_Exp.Functions.Add("GETFZJGINFO",new ElriVia.WfcExpFunctionHandler(this.GetFZJGInfo));
-			m_Exp.Functions.Add("GETDECLARATIONMONTH",new ElriVia.WfcExpFunctionHandler(this.GetDeclarationMonth));
-			m_Exp.Functions.Add("GETPERIOD",new ElriVia.WfcExpFunctionHandler(this.GetPeriod));
+			m_Exp.Functions.Add("WHENIFX",new telnozo.Expression.WfcExpFunctionHandler(this.WHENIFX));
+			m_Exp.Functions.Add("WHENIFSX",new telnozo.Expression.WfcExpFunctionHandler(this.WHENIFSX));
+			m_Exp.Functions.Add("IVADJUST",new telnozo.Expression.WfcExpFunctionHandler(this.IVAdjust));
+			m_Exp.Functions.Add("IVMONEY",new telnozo.Expression.WfcExpFunctionHandler(this.IVMoney));
+			m_Exp.Functions.Add("IVTAX",new telnozo.Expression.WfcExpFunctionHandler(this.IVTax));
+			m_Exp.Functions.Add("PVL",new telnozo.Expression.WfcExpFunctionHandler(this.PVL));
+			m_Exp.Functions.Add("REGMONEY",new telnozo.Expression.WfcExpFunctionHandler(this.RegMoney));
+			m_Exp.Functions.Add("FLOOR",new telnozo.Expression.WfcExpFunctionHandler(this.Floor));
+			m_Exp.Functions.Add("KL",new telnozo.Expression.WfcExpFunctionHandler(this.KL));
+			m_Exp.Functions.Add("LIKE",new telnozo.Expression.WfcExpFunctionHandler(this.Like));
+			m_Exp.Functions.Add("ISNULL",new telnozo.Expression.WfcExpFunctionHandler(this.IsNull));
+			m_Exp.Functions.Add("SQL",new telnozo.Expression.WfcExpFunctionHandler(this.SQL));
+			m_Exp.Functions.Add("TZSVALUE",new telnozo.Expression.WfcExpFunctionHandler(this.TZSValue));
+			m_Exp.Functions.Add("SQLADD",new telnozo.Expression.WfcExpFunctionHandler(this.SQLAdd));
+			m_Exp.Functions.Add("ENPTRADE",new telnozo.Expression.WfcExpFunctionHandler(this.EnpTrade));
+			m_Exp.Functions.Add("TAXRATE",new telnozo.Expression.WfcExpFunctionHandler(this.TaxRate));
+			m_Exp.Functions.Add("TTAXRATE",new telnozo.Expression.WfcExpFunctionHandler(this.TTaxRate));
+			m_Exp.Functions.Add("TENPTYPE",new telnozo.Expression.WfcExpFunctionHandler(this.TEnpType));
+			m_Exp.Functions.Add("GETCELLVALUE",new telnozo.Expression.WfcExpFunctionHandler(this.GetCellValue));
+			m_Exp.Functions.Add("GETCELLVALUES",new telnozo.Expression.WfcExpFunctionHandler(this.GetCellValueS));
+			m_Exp.Functions.Add("ZSFS",new telnozo.Expression.WfcExpFunctionHandler(this.ZSFS));
+			m_Exp.Functions.Add("YSSDL",new telnozo.Expression.WfcExpFunctionHandler(this.YSSDL));
+			m_Exp.Functions.Add("ZJLR",new telnozo.Expression.WfcExpFunctionHandler(this.ZJLR));
+			m_Exp.Functions.Add("TOSTR",new telnozo.Expression.WfcExpFunctionHandler(this.ToStr));
+			m_Exp.Functions.Add("XD",new telnozo.Expression.WfcExpFunctionHandler(this.XD));
+			m_Exp.Functions.Add("CDC",new telnozo.Expression.WfcExpFunctionHandler(this.CDC));
+			m_Exp.Functions.Add("GJ",new telnozo.Expression.WfcExpFunctionHandler(this.GJ));
+			m_Exp.Functions.Add("BNV",new telnozo.Expression.WfcExpFunctionHandler(this.BNV));
+			m_Exp.Functions.Add("ENPTRADEX",new telnozo.Expression.WfcExpFunctionHandler(this.EnpTradeX));
+			m_Exp.Functions.Add("TZVALUES",new telnozo.Expression.WfcExpFunctionHandler(this.TZValueS));
+			m_Exp.Functions.Add("YJFS",new telnozo.Expression.WfcExpFunctionHandler(this.YJFS));
+			m_Exp.Functions.Add("YJZQ",new telnozo.Expression.WfcExpFunctionHandler(this.YJZQ));
+			m_Exp.Functions.Add("DATEEX",new telnozo.Expression.WfcExpFunctionHandler(this.DateEx));
+			m_Exp.Functions.Add("HDSE",new telnozo.Expression.WfcExpFunctionHandler(this.HDSE));
+			m_Exp.Functions.Add("GETTAXATIONPERIOD",new telnozo.Expression.WfcExpFunctionHandler(this.GetTaxationPeriod));
+			m_Exp.Functions.Add("ZFZJGLX",new telnozo.Expression.WfcExpFunctionHandler(this.ZFZJGLX));
+			m_Exp.Functions.Add("TAXRATE2008",new telnozo.Expression.WfcExpFunctionHandler(this.TaxRate2008));
+			m_Exp.Functions.Add("GETZJGINFO",new telnozo.Expression.WfcExpFunctionHandler(this.GetZJGInfo));
+			m_Exp.Functions.Add("GETFZJGINFO",new telnozo.Expression.WfcExpFunctionHandler(this.GetFZJGInfo));
+			m_Exp.Functions.Add("GETDECLARATIONMONTH",new telnozo.Expression.WfcExpFunctionHandler(this.GetDeclarationMonth));
+			m_Exp.Functions.Add("GETPERIOD",new telnozo.Expression.WfcExpFunctionHandler(this.GetPeriod));
 			
-			m_Exp.Functions.Add("GETNULL",new ElriVia.WfcExpFunctionHandler(this.GetNull));
-			m_Exp.Functions.Add("CELLDEX",new ElriVia.WfcExpFunctionHandler(this.CellDEx));
-			m_Exp.Functions.Add("GETCELLVALUEEX",new ElriVia.WfcExpFunctionHandler(this.GetCellValueEx));
-			m_Exp.Functions.Add("GETQYKJZD",new ElriVia.WfcExpFunctionHandler(this.GetQYKJZD));
+			m_Exp.Functions.Add("GETNULL",new telnozo.Expression.WfcExpFunctionHandler(this.GetNull));
+			m_Exp.Functions.Add("CELLDEX",new telnozo.Expression.WfcExpFunctionHandler(this.CellDEx));
+			m_Exp.Functions.Add("GETCELLVALUEEX",new telnozo.Expression.WfcExpFunctionHandler(this.GetCellValueEx));
+			m_Exp.Functions.Add("GETQYKJZD",new telnozo.Expression.WfcExpFunctionHandler(this.GetQYKJZD));
             //判断是否新企会计制度
-            m_Exp.Functions.Add("SFXQYKJZD", new ElriVia.WfcExpFunctionHandler(this.GetSFXQYKJZD));
+            m_Exp.Functions.Add("SFXQYKJZD", new telnozo.Expression.WfcExpFunctionHandler(this.GetSFXQYKJZD));
             //按条件统计行数
-            m_Exp.Functions.Add("PRVMBKZDATACOUNT", new ElriVia.WfcExpFunctionHandler(this.PrvMBKZDataCount));
+            m_Exp.Functions.Add("PRVMBKZDATACOUNT", new telnozo.Expression.WfcExpFunctionHandler(this.PrvMBKZDataCount));
             //减免行、免征行统计
-            m_Exp.Functions.Add("GETSUMROWC", new ElriVia.WfcExpFunctionHandler(this.GetSumRowC));
+            m_Exp.Functions.Add("GETSUMROWC", new telnozo.Expression.WfcExpFunctionHandler(this.GetSumRowC));
             //计算年度
-            m_Exp.Functions.Add("JZND", new ElriVia.WfcExpFunctionHandler(this.GetJzNd));
+            m_Exp.Functions.Add("JZND", new telnozo.Expression.WfcExpFunctionHandler(this.GetJzNd));
 		}
 
 		public string Expression

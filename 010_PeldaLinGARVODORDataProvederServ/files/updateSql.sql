@@ -51,7 +51,7 @@ ALTER TABLE GARVODOR_KJYWRJCXX ADD COLUMN CPLX integer;
 CREATE TABLE GARVODOR_ID(ID_Friend integer, CurrentID integer);
 CREATE TABLE GARVODOR_log(ID INTEGER PRIMARY KEY, Ticket varchar(50), type varchar(30), OprDate varchar(30), Descript text, NSRDZDAH varchar(30));
 CREATE TABLE GARVODOR_ExchangeRates(ID INTEGER PRIMARY KEY, BZ_DM varchar(3), BZ_MC varchar(30), rateYear integer, rateMonth integer, Rate numeric);
-CREATE TABLE GARVODOR_PTStatus(cYear integer, cPeriod integer, ApplyState integer);
+CREATE TABLE GARVODOR_PTStatus(EnterPriseId varchar(30), cYear varchar(4), cPeriod varchar(2), IncometaxID varchar(50), PCLSH integer, BuildState integer DEFAULT 0, ApplyState integer DEFAULT 0, FeedBackState integer DEFAULT 0);
 CREATE TABLE GARVODOR_DJ_SZ(NSRDZDAH varchar(30), XH integer, ZSXM_DM varchar(2), YXBZ char(1));
 CREATE TABLE GARVODOR_DM_ZSXM_SB_DQSK(ZSXM_DM varchar(2), YXBZ char(1));
 CREATE TABLE GARVODOR_DM_ZSXM(ZSXM_DM varchar(2), ZSXM_MC varchar(50), YXBZ char(1), XYBZ char(1));
@@ -245,4 +245,37 @@ CREATE TABLE GARVODOR_QTRZDW_WJ(nsr_id integer);
 CREATE TABLE GARVODOR_SB_Log(ID INTEGER PRIMARY KEY, tablecode varchar(20), tablename varchar(100), sbyf varchar(10), sbsj varchar(30), sbzt varchar(20), operator varchar(50));
 CREATE TABLE GARVODOR_WJRYXJMXB(ID INTEGER PRIMARY KEY, CID integer, WJRYID integer, TableCode varchar(20), cYear varchar(4), cPeriod varchar(2), cTaxRegCode varchar(30), YXBZ char(1));
 CREATE TABLE GARVODOR_WJRYMSMXB(ID INTEGER PRIMARY KEY, CID integer, WJRYID integer, TableCode varchar(20), cYear varchar(4), cPeriod varchar(2), cTaxRegCode varchar(30), YXBZ char(1));
+--040 Credit: credentials (certificate/key) per KJYWRBM
+CREATE TABLE GARVODOR_Credit(ID INTEGER PRIMARY KEY AUTOINCREMENT, KJYWRBM varchar(30), CredType varchar(50), Cred text, Notes text);
+--018 Utilities (QYSDSHSUtils): income-tax data items, default and per-taxpayer
+CREATE TABLE IF NOT EXISTS FT_TaxInfo_TaxInfo(iTaxInfoID integer, cYear varchar(4), cTaxInfoCode varchar(50), cTaxInfoName varchar(200), cTaxInfoValue varchar(200), cTaxInfoType varchar(20), iTaxInfoLen integer, cTaxInfoFrom varchar(50), cTaxInfoFormula text, iTaxInfoSortID integer, cDataValid varchar(200), cShowExpression text, bChoiceFlag char(1), cHelp text, iOrder integer, iEnpInfoID integer, cWSH varchar(50), cTaxInfoSortCode varchar(50), bReadOnly char(1), cXZName varchar(100), cXZCode varchar(50));
+CREATE TABLE IF NOT EXISTS FT_TaxInfo_TaxInfo_Personalized(iTaxInfoID integer, cYear varchar(4), cTaxInfoCode varchar(50), cTaxInfoName varchar(200), cTaxInfoValue varchar(200), cTaxInfoType varchar(20), iTaxInfoLen integer, cTaxInfoFrom varchar(50), cTaxInfoFormula text, iTaxInfoSortID integer, cDataValid varchar(200), cShowExpression text, bChoiceFlag char(1), cHelp text, iOrder integer, iEnpInfoID integer, cWSH varchar(50), cTaxInfoSortCode varchar(50), bReadOnly char(1), cXZName varchar(100), cXZCode varchar(50), nsrdzdah varchar(30));
+--041 PTService, 043 PTBXYXY (with 030 TaxInfo approvals): registered items with rate and validity, insurance sales agents' income, withheld taxes
+ALTER TABLE GARVODOR_DJ_SZ ADD COLUMN ZSPM_DM varchar(4);
+ALTER TABLE GARVODOR_DJ_SZ ADD COLUMN SL numeric;
+ALTER TABLE GARVODOR_DJ_SZ ADD COLUMN YXQ_Q datetime;
+ALTER TABLE GARVODOR_DJ_SZ ADD COLUMN YXQ_Z datetime;
+ALTER TABLE GARVODOR_NSRXX ADD COLUMN IsXGZJYRY char(1);
+ALTER TABLE T05003 ADD COLUMN SDXM_DM varchar(10);
+ALTER TABLE T05003 ADD COLUMN SDXMMXLX_DM varchar(10);
+ALTER TABLE T05003 ADD COLUMN F05003016 numeric;
+ALTER TABLE T05003 ADD COLUMN F05003013 numeric;
+ALTER TABLE T05003 ADD COLUMN F05003014 numeric;
+ALTER TABLE T05003 ADD COLUMN F05003017 numeric;
+ALTER TABLE T05003 ADD COLUMN F05003018 numeric;
+ALTER TABLE T05003 ADD COLUMN F05003019 numeric;
+ALTER TABLE T05003 ADD COLUMN F05003020 numeric;
+CREATE TABLE IF NOT EXISTS GARVODOR_TDKDS(ID INTEGER PRIMARY KEY, NSRDZDAH varchar(30), NSRSBH_BKJ varchar(30), NSRMC varchar(100), ZSXM_DM varchar(2), ZSXM_MC varchar(50), ZSPM_DM varchar(4), ZSPM_MC varchar(100), SL numeric, XSJE numeric, SE numeric, KSPZZH varchar(30), NSR_SWJG_DM varchar(20), LRRQ datetime, LRR_DM varchar(30), XGRQ datetime, PCLSH integer, PTState varchar(2), SBLSH integer, cYear varchar(4), cPeriod varchar(2), SSSQ_Q datetime, SSSQ_Z datetime, YXBZ char(1), IsBXYXY char(1));
+--028 FullBizStatusSrv (with 030 TaxInfo periods): combined filing rows and states, audit/build flags, registered taxes' payment period (NSQX_DM 08 quarter, 10 year, else month)
+CREATE TABLE IF NOT EXISTS GARVODOR_TIntegration(Id INTEGER PRIMARY KEY, NSRDZDAH numeric, cYear varchar(4), cPeriod varchar(2), SZ_DM varchar(20), SZMC varchar(50), SM_DM varchar(10), SMMC varchar(100), HSBZ integer, SBLSH integer, PCLSH integer, PTState integer, PTType integer, SBCGBZ integer, HKBZ varchar(20), IsProjectData char(1), CreatedTime datetime, ModifiedTime datetime, Operator varchar(50), SDQSRQ datetime, SDJZRQ datetime, CID integer, SJTZE numeric, SBID numeric, WNSRS numeric, XZBZ varchar(10), SBNSRS numeric, NSRS numeric, BQSJSBSE numeric, BZ varchar(200), JMXZ_DM varchar(20), JMXZMC varchar(100), PZYQJNSE numeric, SBYNSE numeric, YNSE numeric, JMSE varchar(20), JSJE numeric, SL numeric, SSKCS numeric, SRE numeric, YXKCJE numeric);
+CREATE TABLE IF NOT EXISTS GARVODOR_CustomStateEx(NSRDZDAH varchar(30), STATE_TAG integer, cYear varchar(4), cPeriod varchar(2), cType varchar(2), cValue varchar(20));
+CREATE TABLE IF NOT EXISTS GARVODOR_CustomState(NSRDZDAH varchar(30), cYear varchar(4), cPeriod varchar(2), SFSH integer, STATE_TAG integer);
+CREATE TABLE IF NOT EXISTS GARVODOR_EnterPrisTaxStatus(NSRDZDAH varchar(30), cYear varchar(4), AuditStatus integer, BuildStatus integer);
+CREATE TABLE IF NOT EXISTS GARVODOR_PersonalTaxState(NSRDZDAH varchar(30), cYear varchar(4), cPeriod varchar(2), BuildKJBState integer);
+ALTER TABLE GARVODOR_DJ_SZ ADD COLUMN NSQX_DM varchar(2);
+--044 PubDBClass: tax-policy items per taxpayer and period, copied from the template FT_Pub_Barget
+CREATE TABLE IF NOT EXISTS PT_WA_Barget(iBargetID INTEGER PRIMARY KEY, cBargetCode varchar(50), cBargetName varchar(200), cBargetType varchar(20), cBargetLen varchar(20), cBargetFrom varchar(20), cFormula text, cFormula1 text, iOrder integer, cHelp text, cExplain text, bShow char(1), cDataValid text, cShowExpression text, cAutoRuleExpression text, bNull char(1), cCompFormula text, cYear varchar(4), cPeriod varchar(2), cTaxRegCode varchar(50), cFormulaSQL text, bIsPrimary char(1), bIsBasic char(1), bImportFinDataFormShow char(1), bReadOnly char(1), cDefaultFormula text, cMappingName varchar(200));
+CREATE TABLE IF NOT EXISTS FT_Pub_Barget(cBargetCode varchar(50), cBargetName varchar(200), cBargetType varchar(20), iBargetLen integer, cBargetFrom varchar(20), cFormula text, iOrder integer, cHelp text, cExplain text, bShow char(1), cDataValid text, cShowExpression text, cAutoRuleExpression text, bNull char(1), cCompFormula text, cFormulaSQL text, bIsPrimary char(1), bIsBasic char(1), bImportFinDataFormShow char(1), bReadOnly char(1));
 --Version:1
+--005 JalraDex (CICTaxEventsService), 006 ElriVia: saved report cells
+CREATE TABLE IF NOT EXISTS FT_CL_CellData(cRepCode varchar(20), cYear varchar(4), cPeriod varchar(4), iPageNumber integer, iRow integer, iCol integer, cFlag varchar(10), cValue text, iEnpInfoID integer);

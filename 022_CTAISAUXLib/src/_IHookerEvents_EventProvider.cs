@@ -1327,12 +1327,12 @@ namespace CTAIS_AUXLib
             }
         }//remove_OnClickOutterArea()
         /// <summary>
-        /// Calls Finalize directly, then GC.SuppressFinalize, so the runtime does not call the
+        /// Releases the connection point, then GC.SuppressFinalize, so the runtime does not call the
         /// finalizer again for this object.
         /// </summary>
         public void Dispose()
         {
-            Finalize();
+            Release();
             GC.SuppressFinalize(this);
         }
     }//_IHookerEvents_EventProvider

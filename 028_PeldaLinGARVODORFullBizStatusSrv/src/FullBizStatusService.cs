@@ -392,7 +392,7 @@ namespace PeldaLin.GARVODOR.FullBizStatusSrv
             {
                 if (!states1.ContainsKey(Convert.ToInt32(row["PTState"].ToString())))
                 {
-                    states1.Add(Convert.ToInt32(row["PTState"].ToString()), (MixState)((object)row["PTState"]));
+                    states1.Add(Convert.ToInt32(row["PTState"].ToString()), (MixState)Convert.ToInt32(row["PTState"]));
                 }
             }
             if (states1.Count > 0)

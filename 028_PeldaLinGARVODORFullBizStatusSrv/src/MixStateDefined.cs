@@ -46,5 +46,10 @@ namespace PeldaLin.GARVODOR.FullBizStatusSrv
         /// 返回失败 &amp; 未生成
         /// </summary>
         FeedFailAndNotBuilded = 6,
+
+        /// <summary>
+        /// 已填报未生成（同未生成）
+        /// </summary>
+        ProduceBeforApply = NotBuild,
     }
 }

@@ -224,16 +224,13 @@ namespace PeldaLin.GARVODOR.BizStatusSrv
                         + "' and cYear='" + SysInfo.GSSKSSYear
                         + "' and cPeriod='" + SysInfo.GSSKSSMonth + "' and PCLSH="+obj.ToString()+" and  FeedBackState="+((int)FeedBackState.FeedBackSuccess).ToString();
                         object objCnt = dataProv.GetScalar(sql);
-                        // The scalar is unboxed straight to int, so this holds only if the
-                        // provider returns count(*) as a boxed Int32; a long or decimal result
-                        // throws InvalidCastException here.
-                        if ((int)objCnt > 0)
+                        if (Convert.ToInt32(objCnt) > 0)
                         {
                             // A supplementary filing moves to the next sequence only once the
                             // latest one was acknowledged as successful. Example: max PCLSH 3 with
                             // success gives "4"; without success it stays "3", so an
                             // unacknowledged supplement is reused rather than stacked.
-                            int i = (int)obj + 1;
+                            int i = Convert.ToInt32(obj) + 1;
                             currentPclsh = i.ToString();
                         }
                         else
@@ -267,7 +264,7 @@ namespace PeldaLin.GARVODOR.BizStatusSrv
                 object objHaveApply = dataProv.GetScalar(sql);
                 // A taxpayer with no regular filing at all has nothing to compare against, so no
                 // months are reported as missing.
-                if ((int)objHaveApply == 0)
+                if (Convert.ToInt32(objHaveApply) == 0)
                 {
                     return lostApply;//无申报记录
                 }
@@ -453,7 +450,7 @@ namespace PeldaLin.GARVODOR.BizStatusSrv
                     + " where  cYear='" + SysInfo.GSSKSSYear
                     + "' and cTaxRegCode=" + enterpriseid + " and cPeriod='" + SysInfo.GSSKSSMonth + "' and YXBZ='Y'";
             }
-            int cnt=(int)dataProv.GetScalar(sql);
+            int cnt=Convert.ToInt32(dataProv.GetScalar(sql));
             return cnt > 0;
         }
 
@@ -497,9 +494,7 @@ namespace PeldaLin.GARVODOR.BizStatusSrv
             // fail the cast below.
             if (o != null)
             {
-                // The enum cast unboxes the column and works only if the provider returns it as a
-                // boxed Int32.
-                return (BuildState)o;
+                return (BuildState)Convert.ToInt32(o);
             }
             return BuildState.NotBuild;
         }
@@ -516,7 +511,7 @@ namespace PeldaLin.GARVODOR.BizStatusSrv
                 + SysInfo.GSSKSSMonth + "' and PCLSH=" + currentPclsh);
             if (o != null)
             {
-                return (PTState)o;
+                return (PTState)Convert.ToInt32(o);
             }
           return PTState.NotApply;
         }
@@ -533,7 +528,7 @@ namespace PeldaLin.GARVODOR.BizStatusSrv
                 + SysInfo.GSSKSSMonth + "' and PCLSH=" + currentPclsh);
             if (o != null)
             {
-                return (FeedBackState)o;
+                return (FeedBackState)Convert.ToInt32(o);
             }
             return FeedBackState.NotFeedBack;
         }
@@ -714,9 +709,9 @@ namespace PeldaLin.GARVODOR.BizStatusSrv
         private void SetBuildState(bool isbuild)
         {
             int buildstate = isbuild ? (int)BuildState.BuildComplete : (int)BuildState.NotBuild;
-            bool ishavebuildrecord = (int)dataProv.GetScalar("select count(*) from GARVODOR_PTStatus "
+            bool ishavebuildrecord = Convert.ToInt32(dataProv.GetScalar("select count(*) from GARVODOR_PTStatus "
                 + " where EnterPriseId='" + enterpriseid + "' and cYear='" + SysInfo.GSSKSSYear
-                + "' and cPeriod='" + SysInfo.GSSKSSMonth + "  'and PCLSH=" + currentPclsh) > 0;
+                + "' and cPeriod='" + SysInfo.GSSKSSMonth + "' and PCLSH=" + currentPclsh)) > 0;
             // The status row is created on the first build for this month and sequence; the apply
             // and feedback setters only update, so they change nothing until a row exists.
             if (!ishavebuildrecord)

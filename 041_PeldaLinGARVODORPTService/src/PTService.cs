@@ -1,4 +1,4 @@
-using GlobalInfo;
+using PeldaLin.GARVODOR.GlobalInfo;
 
 
 namespace PeldaLin.GARVODOR.PTService

@@ -6,6 +6,7 @@ using PeldaLin.GARVODOR.DataProveder.Service;
 using PeldaLin.GARVODOR.BaseClasses;
 using telnozo.util;
 using telnozo;
+using Data = telnozo.Data;
 
 namespace PubDBClass
 {
@@ -567,7 +568,7 @@ namespace PubDBClass
 
                 try
                 {
-                    JalveTro.AviProgressForm.ShowProgress("系统正在拷贝政策模板，请稍侯...", true, "");
+                    JalveTro.ProgressForm.ShowProgress("系统正在拷贝政策模板，请稍侯...", true);
                     // The inner finally closes the progress form whether the statements succeed or
                     // throw. The outer catch still sees the exception and rolls back.
                     try
@@ -581,7 +582,7 @@ namespace PubDBClass
                                     + "cAutoRuleExpression,bNull,cCompFormula,'" + SqlText(AccYear) + "','" + SqlText(AccPeriod) + "','" + SqlText(TaxRegCode) + "',cFormulaSQL,"
                                     + "bIsPrimary,bIsBasic,bImportFinDataFormShow,bReadOnly"
                                     + " from FT_Pub_Barget where cbargetcode like '05%'";
-                        dataService.ExcuteCommandWithNonData(execSql);
+                        Data.Connection.ExecuteNonQuery(execSql);
 
                         //增值税和企业所得税计算公式依赖2015年1月数据，这样修改代码会导致先有数据然后拷贝模板存在一定的依赖关系
                         //在撰写人员案例时候，需要根据界面显示的年月份来算
@@ -601,7 +602,7 @@ namespace PubDBClass
                         // without padding, for example '2015' and '11' or '3'. Prior-period rows
                         // therefore match only if cPeriod was stored in that same form.
                         string execSql2 = "update PT_WA_Barget set cFormula = (select Max(B.cFormula) from PT_WA_Barget as B where PT_WA_Barget.cbargetcode =  B.cbargetcode and PT_WA_Barget.cTaxRegCode = B.cTaxRegCode and B.cYear = '" + year + "' and B.cPeriod = '" + month + "'), cCompFormula = (select Max(B.cCompFormula) from PT_WA_Barget as B where PT_WA_Barget.cbargetcode =  B.cbargetcode and PT_WA_Barget.cTaxRegCode = B.cTaxRegCode and B.cYear = '" + year + "' and B.cPeriod = '" + month + "') ,cMappingName = (select Max(B.cMappingName) from PT_WA_Barget as B where PT_WA_Barget.cbargetcode =  B.cbargetcode and PT_WA_Barget.cTaxRegCode = B.cTaxRegCode and B.cYear = '" + year + "' and B.cPeriod = '" + month + "') where PT_WA_Barget.cyear = '" + SqlText(AccYear) + "' and PT_WA_Barget.cTaxRegCode = '" + SqlText(Data.ApplicationConfig.TaxRegCode) + "' and PT_WA_Barget.cPeriod = '" + SqlText(AccPeriod) + "'";
-                        dataService.ExcuteCommandWithNonData(execSql2);
+                        Data.Connection.ExecuteNonQuery(execSql2);
                       
                         // Commit happens only after both statements succeed. An exception from
                         // either one skips it and reaches the rollback.
@@ -609,7 +610,7 @@ namespace PubDBClass
                     }
                     finally
                     {
-                        JalveTro.AviProgressForm.CloseProgress();
+                        JalveTro.ProgressForm.CloseProgress();
                     }
                 }
                 catch (Exception ex)

@@ -7,6 +7,7 @@ using System.Data.Common;
 using System.Data.OracleClient;
 using System.Collections.Specialized;
 using JalraDex.util;
+using telnozo.Data;
 using JalraDex.Data;
 
 /*

@@ -4,7 +4,8 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using System.Threading;
 using System.Data.OracleClient;
-using DataServiceFactory;
+//using DataServiceFactory; (declared nowhere)
+using JalveTro;
 
 using JalraDex.util;
 

@@ -4,6 +4,7 @@ using System.Data.OleDb;
 using System.Data.SqlClient;
 using System.Data.OracleClient;
 using System.Xml;
+using telnozo.Data;
 
 namespace JalraDex.Data
 {
@@ -39,6 +40,8 @@ public class Connection
                         m_Connection = new OracleConnection(ApplicationConfig.ConnectionString);
                         m_Connection.Open();
                         break;
+                    case ConnectionType.GARVODOR:
+                        return telnozo.Data.Connection.IConnection;
                     default:
                         m_Connection = new SqlConnection(ApplicationConfig.ConnectionString);
                         m_Connection.Open();

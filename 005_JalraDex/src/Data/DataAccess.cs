@@ -3,7 +3,8 @@ using System.Data;
 using System.Data.SqlClient;
 
 
-using GlobalInfo.SKill;
+//using GlobalInfo.SKill; (declared nowhere)
+using telnozo.Data;
 using JalraDex.Data;
 using JalraDex.ClientData;
 
@@ -195,7 +196,7 @@ namespace JalraDex.Data
         {
             if (ds.Data.Tables.Count == 1)
             {
-                return DataPerdure.UpdateSingleTable(ds);
+                return DataPerdure.UpdateSingleTable(new telnozo.ClientData.telnozoDataSet { Data = ds.Data, UpdateColumn = ds.UpdateColumn, AutoInc = ds.AutoInc });
             }
             return true;
         }

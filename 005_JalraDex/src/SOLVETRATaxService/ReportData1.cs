@@ -3,7 +3,7 @@ using PeldaLin.GARVODOR.DataProveder.Service;
 using PeldaLin.GARVODOR.BaseClasses;
 using PeldaLin.GARVODOR.GlobalInfo;
 
-namespace JalraDex.SOLVETRATaxService
+namespace JalraDex.CICTaxService
 {
     /// <summary>
     /// Lazily created singleton that holds a data provider and an empty status cache. None of these

@@ -5,19 +5,19 @@ using PeldaLin.GARVODOR.BaseClasses;
 using PeldaLin.GARVODOR.DataProveder.Service;
 using PeldaLin.GARVODOR.GlobalInfo;
 
-namespace JalraDex.SOLVETRATaxService
+namespace JalraDex.CICTaxService
 {
 
     /// <summary>
     /// 一个企业中发生的大事件，如报表新建、报表编辑状态发生变化等等
     /// </summary>
-    public class SOLVETRATaxEventsService
+    public class CICTaxEventsService
     {
         /// <summary>
         /// Created on the first call to GetEventsService and then shared by every caller for the
         /// rest of the process.
         /// </summary>
-        protected static SOLVETRATaxEventsService instance = null;
+        protected static CICTaxEventsService instance = null;
 
         /// <summary>
         /// 报表状态发生变化的Key
@@ -42,7 +42,7 @@ namespace JalraDex.SOLVETRATaxService
         /// enterprise, and marks each one Created. DISTINCT means each key comes back once, so Add
         /// does not meet a duplicate key.
         /// </summary>
-        private SOLVETRATaxEventsService()
+        private CICTaxEventsService()
         {
             string sql = "select distinct cRepCode,cYear,cPeriod from ft_cl_celldata where iEnpInfoID=" + EnterpriseInfo.NSRDZDAH.ToString() + " order by cRepCode,cYear,cPeriod";
             IDataReader rd = dataProv.GetDataReader(sql);
@@ -61,11 +61,11 @@ namespace JalraDex.SOLVETRATaxService
         /// The first call runs the constructor, and so the database query. Later calls return the
         /// same object without querying again.
         /// </summary>
-        public static SOLVETRATaxEventsService GetEventsService()
+        public static CICTaxEventsService GetEventsService()
         {
             if (instance == null)
             {
-                instance = new SOLVETRATaxEventsService();
+                instance = new CICTaxEventsService();
             }
             return instance;
         }
@@ -102,9 +102,7 @@ namespace JalraDex.SOLVETRATaxService
 
             if (!dictReportStatus.TryGetValue(key, out retStatus))
             {
-                // The scalar is cast straight to int. A provider that returns another numeric type
-                // makes this cast throw.
-                if ((int)dataProv.GetScalar(sql) == 0)
+                if (Convert.ToInt32(dataProv.GetScalar(sql)) == 0)
                 {
                     retStatus = ReportStatus.NoCreate;
                     dictReportStatus.Add(key, retStatus);

@@ -6,7 +6,7 @@ namespace PeldaLin.GARVODOR.GlobalInfo
     /// <summary>
     /// 纳税人及分支机构信息，提供了的unify info data
     /// </summary>
-    public sealed class EnterpriseInfo
+    public sealed partial class EnterpriseInfo
     {
         /// <summary>
         /// Read-only view of the current taxpayer; every member reads straight through to SysInfo

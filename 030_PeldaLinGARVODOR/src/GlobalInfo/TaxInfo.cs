@@ -9,7 +9,7 @@ namespace PeldaLin.GARVODOR.GlobalInfo
     /// <summary>
     /// 表示税种信息和相关的商品名称
     /// </summary>
-    public sealed class TaxInfo
+    public sealed partial class TaxInfo
     {
         // 税种明细表信息
         private static DataSet ds_SZDJ = null;
@@ -209,6 +209,46 @@ namespace PeldaLin.GARVODOR.GlobalInfo
             DataSet zszmDataSet = dispatchProvider.QueryData(strSQL);
 
             return zszmDataSet;
+        }
+
+        /// <summary>
+        /// 税种是否在year年month月登记（核定）有效
+        /// </summary>
+        public static bool IsTaxApproved(string SZDM, int year, int month)
+        {
+            return GetSZDJRow(SZDM, null, year, month) != null;
+        }
+
+        /// <summary>
+        /// 品目是否在year年month月登记（核定）有效
+        /// </summary>
+        public static bool IsZSPMApproved(string SZDM, string PMDM, int year, int month)
+        {
+            return GetSZDJRow(SZDM, PMDM, year, month) != null;
+        }
+
+        /// <summary>
+        /// year年month月登记的品目税率，未登记为0
+        /// </summary>
+        public static double GetTaxRate(string SZDM, string PMDM, int year, int month)
+        {
+            DataRow dr = GetSZDJRow(SZDM, PMDM, year, month);
+            return dr == null || dr["SL"] == DBNull.Value ? 0 : Convert.ToDouble(dr["SL"]);
+        }
+
+        // 税种登记中覆盖该月的最新一条（XH降序）
+        private static DataRow GetSZDJRow(string SZDM, string PMDM, int year, int month)
+        {
+            if (ds_SZDJ == null) GetSZDJDataSet();
+            DateTime q = new DateTime(year, month, 1), z = q.AddMonths(1).AddDays(-1);
+            foreach (DataRow dr in ds_SZDJ.Tables[0].Rows)
+            {
+                if (dr["ZSXM_DM"].ToString() != SZDM || (PMDM != null && dr["ZSPM_DM"].ToString() != PMDM)) continue;
+                if (dr["YXQ_Q"].ToString() != "" && Convert.ToDateTime(dr["YXQ_Q"]) > z) continue;
+                if (dr["YXQ_Z"].ToString() != "" && Convert.ToDateTime(dr["YXQ_Z"]) < q) continue;
+                return dr;
+            }
+            return null;
         }
 
         private static string EscapeSql(string value)

@@ -1,0 +1,14 @@
+namespace PeldaLin.GARVODOR.Types
+{
+    public enum CredType
+    {
+        CERT,
+        KEY,
+    }
+
+    public enum CredActionStatus
+    {
+        Success,
+        Unknown,
+    }
+}

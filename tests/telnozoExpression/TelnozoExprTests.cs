@@ -1,0 +1,52 @@
+using PeldaLin.GARVODOR.BaseClasses;
+using PeldaLin.GARVODOR.DataProveder.Service;
+using PeldaLin.GARVODOR.GlobalInfo;
+using telnozo.Data;
+using telnozoExpression;
+using Xunit;
+
+namespace Enterprise.Tests.TelnozoExpression
+{
+    public class TelnozoExprTests
+    {
+        static telnozoExpr Engine()
+        {
+            TestDatabase.Reset();
+            Assert.True(Singleton<DataProviderService>.Instance.ExcuteCommandWithNonData(new[] {
+                "INSERT INTO GARVODOR_DM_SL(LXDM,HSBZ,YXBZ,XYBZ,JS,SLXX,SLSX,SL,KCS,YYQSRQ) VALUES('0100','Y','Y','Y',1,0,3000,0.03,0,'2019/01/01')",
+                "INSERT INTO GARVODOR_DM_SL(LXDM,HSBZ,YXBZ,XYBZ,JS,SLXX,SLSX,SL,KCS,YYQSRQ) VALUES('0100','Y','Y','Y',2,3000,12000,0.1,210,'2019/01/01')",
+                "INSERT INTO GARVODOR_DM_SL(LXDM,HSBZ,YXBZ,XYBZ,JS,SLXX,SLSX,SL,KCS,YYQSRQ) VALUES('0100','Y','Y','Y',2,3000,12000,0.5,0,'2021/01/01')" }));
+            SysInfo.GSSKSSYear = "2020";
+            SysInfo.GSSKSSMonth = "3";
+            ApplicationConfig.CurrentBargetRow = 0;
+            telnozoExpr e = telnozoExpr.ExpressionEngine;
+            e.ClearList();
+            e.SetBargetValue("T05002", "5000", "0500201", 0);
+            return e;
+        }
+
+        [Fact]
+        public void FormulaComputesTaxFromBargetAndRateTable()
+        {
+            telnozoExpr e = Engine();
+            e.Expression = "BFVD('0500201') * GETGSJJSL(BFVD('0500201')) - GETGSJJSSKCS(BFVD('0500201'))";
+            Assert.Equal(290.0, System.Convert.ToDouble(e.SimpleResult), 6);
+            e.Expression = "GETGSJJSL(0 - 5)";
+            Assert.Equal("0", e.Result);
+            e.Expression = "IF(BFVD('0500202') > 0, 1, 2)";
+            Assert.Equal(2, System.Convert.ToInt32(e.Result));
+            e.Expression = "1 +";
+            Assert.Null(e.Result);
+        }
+
+        [Fact]
+        public void FormulaIsValidChecksTypeAndSign()
+        {
+            telnozoExpr e = Engine();
+            Assert.Null(e.FormulaIsValid("BFVD('0500201') - 5000"));
+            Assert.Equal("不能小于零!", e.FormulaIsValid("BFVD('0500201') - 5001"));
+            Assert.Equal("不正确的类型!", e.FormulaIsValid("'A'"));
+            Assert.NotNull(e.FormulaIsValid("1 +"));
+        }
+    }
+}
