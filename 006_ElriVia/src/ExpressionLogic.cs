@@ -11,7 +11,7 @@ namespace ElriVia
     /// Evaluates a formula by wrapping it in a generated class, compiling it in memory and calling
     /// it.
     /// </summary>
-    internal sealed class ExpressionLogic
+    public sealed class ExpressionLogic
     {
 
         /// <summary>

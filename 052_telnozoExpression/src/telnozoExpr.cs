@@ -478,7 +478,7 @@ namespace telnozoExpression
 			}
 			string s = opnd[0].ToString();
 			s = DoExpression(s);
-			object o = ExpressionLogic.Eval(s);
+			object o = ElriVia.ExpressionLogic.Eval(s);
 			if(o == null)
 			{
 				return 0.0;

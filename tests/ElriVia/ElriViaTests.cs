@@ -1,4 +1,6 @@
 using ElriVia;
+using JalraDex.Data;
+using JalraDex.util;
 using PeldaLin.GARVODOR.BaseClasses;
 using PeldaLin.GARVODOR.DataProveder.Service;
 using PeldaLin.GARVODOR.GlobalInfo;
@@ -34,6 +36,29 @@ namespace Enterprise.Tests.ElriVia
             engine.Expression = "TTAXRATE() * 100 + 1";
             Assert.Equal(26.0, engine.Result);
             Assert.Equal(0.25, telnozoFormula.GetFTTaxInfoEnpInfo().DTaxRate);
+        }
+
+        // Tax-info values are read for the current year and carried into the next year (TIVW "YN")
+        // on the program's connection.
+        [Fact]
+        public void TaxInfoValuesReadAndCarryForward()
+        {
+            TestDatabase.Reset();
+            telnozo.Data.Connection.IConnection = Singleton<DataProviderService>.Instance.CurrentDbConnection;
+            ApplicationConfig.DatabaseType = telnozo.Data.ConnectionType.GARVODOR;
+            ApplicationConfig.AccYear = "2025"; ApplicationConfig.AccPeriod = "-1"; ApplicationConfig.EnpInfoID = 1001;
+            Singleton<DataProviderService>.Instance.ExcuteCommandWithNonData(new[] {
+                "insert into FT_TaxInfo_TaxInfo(cYear,cTaxInfoCode,cTaxInfoValue,iEnpInfoID) values('2025','A01','100',1001)",
+                "insert into FT_TaxInfo_TaxInfo(cYear,cTaxInfoCode,cTaxInfoValue,iEnpInfoID) values('2026','A01','0',1001)" });
+
+            telnozoExpr engine = telnozoExpr.ExpressionEngine;
+            engine.ClearList();
+            engine.Expression = "TIVD('A01') * 2";
+            Assert.Equal(200.0, engine.Result);
+            engine.Expression = "TIVW('A01', '250')";
+            Assert.Equal("250", engine.Result);
+            Assert.Equal("250", DataUtil.GetSFromSQL("select cTaxInfoValue from FT_TaxInfo_TaxInfo where cYear = '2026'"));
+            Assert.Equal("100", DataUtil.GetSFromSQL("select cTaxInfoValue from FT_TaxInfo_TaxInfo where cYear = '2025'"));
         }
     }
 }

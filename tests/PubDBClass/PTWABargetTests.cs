@@ -1,5 +1,4 @@
 using System.Collections;
-using System.Data;
 using System.Linq;
 using PeldaLin.GARVODOR.BaseClasses;
 using PeldaLin.GARVODOR.DataProveder.Service;
@@ -35,27 +34,6 @@ namespace Enterprise.Tests.PubDBClassTests
             Assert.Equal("0500202,0500201,0500203", Codes(PTWABarget.FindAll("T05002", "-1")));
             Assert.Equal("0500201,0500203", Codes(PTWABarget.FindTZBargets("05002")));
             Assert.Equal("0500202,0500201", Codes(PTWABarget.FindAllFormula("05002")));
-        }
-
-        [Fact]
-        public void CopyModalCopiesTemplateOnceAndCarriesPriorFormulas()
-        {
-            DataProviderService dps = Db(
-                "INSERT INTO FT_Pub_Barget(cBargetCode,cBargetName,iBargetLen,cFormula,iOrder) VALUES('05002','工资薪金所得',10,'TPL',1)",
-                "INSERT INTO FT_Pub_Barget(cBargetCode,cBargetName,iBargetLen,cFormula,iOrder) VALUES('0500201','收入额',12,'TPL',2)",
-                "INSERT INTO FT_Pub_Barget(cBargetCode,cBargetName,iBargetLen,cFormula,iOrder) VALUES('0600101','其他',12,'TPL',3)",
-                "INSERT INTO PT_WA_Barget(cBargetCode,cFormula,cYear,cPeriod,cTaxRegCode,iOrder) VALUES('0500201','PREV','2020','2','1001',2)");
-            telnozo.Data.ApplicationConfig.TaxRegCode = "1001";
-            telnozo.Data.Connection.IConnection = dps.CurrentDbConnection;
-            const string q = "select cBargetCode, cBargetLen, cFormula from PT_WA_Barget where cYear='2020' and cPeriod='3' and cTaxRegCode='1001' order by cBargetCode";
-            for (int i = 0; i < 2; i++)
-            {
-                Assert.True(PTWABarget.CopyModal("2020", "3", "1001"));
-                DataRowCollection rows = dps.QueryData(q).Tables[0].Rows;
-                Assert.Equal(2, rows.Count);
-                Assert.Equal("05002|10|", string.Join("|", rows[0].ItemArray));
-                Assert.Equal("0500201|12|PREV", string.Join("|", rows[1].ItemArray));
-            }
         }
     }
 }

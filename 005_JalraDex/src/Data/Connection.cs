@@ -143,6 +143,8 @@ public class Connection
                 return new OleDbDataAdapter((OleDbCommand)command);
             case ConnectionType.Oracle:
                 return new OracleDataAdapter((OracleCommand)command);
+            case ConnectionType.GARVODOR:
+                return telnozo.Data.Connection.CreateDataAdapter(command);
             default:
                 return new SqlDataAdapter((SqlCommand)command);
         }
