@@ -20,8 +20,6 @@ namespace Enterprise.Tests.Startup
         {
             string stub = Path.GetFullPath(Path.Combine(TestDatabase.Bin, "..", "stubs", "TaxServer"));
             string exe = Path.Combine(stub, "out", "TaxServer.exe");
-            if (!File.Exists(exe))
-                Process.Start("dotnet", "build \"" + Path.Combine(stub, "TaxServer.csproj") + "\"").WaitForExit();
             Copy(Path.Combine(stub, "data"), Data);
             proc = Process.Start(new ProcessStartInfo("mono", string.Format("\"{0}\" {1} {2} \"{3}\" \"{4}\"", exe, HttpPort, FtpPort, Data, Store))
             { UseShellExecute = false, RedirectStandardOutput = true });
