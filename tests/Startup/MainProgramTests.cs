@@ -22,55 +22,11 @@ namespace Enterprise.Tests.Startup
 {
     /// <summary>GARVODOR.exe from Program.Main on: taxpayer registration, login, sync, workbench, user administration.</summary>
     [Collection("Database")]
-    public class MainProgramTests
+    public class MainProgramTests : Workbench
     {
-        const string Nsrsbh = "91210100MA0000001X", Djxh = "10012101000000001";
-
-        // Runs run(); each form this thread opens meanwhile is handed once to handle, from the message loop.
-        // A failing handler closes every form and its exception is thrown here.
-        static void Drive(Action<Form> handle, Action run)
-        {
-            HashSet<Form> seen = new HashSet<Form>();
-            Exception error = null;
-            Timer t = new Timer { Interval = 150 };
-            t.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
-                    if (f.Visible && f.IsHandleCreated && !f.InvokeRequired && seen.Add(f))
-                        f.BeginInvoke(new MethodInvoker(() =>
-                        {
-                            try { handle(f); }
-                            catch (Exception ex)
-                            {
-                                error = error ?? ex;
-                                foreach (Form o in Application.OpenForms.Cast<Form>().ToArray()) o.Close();
-                            }
-                        }));
-            };
-            t.Start();
-            try { run(); }
-            finally { t.Dispose(); }
-            if (error != null) throw error;
-        }
-
         static void Main(Action<Form> handle)
         {
             Drive(handle, () => typeof(Login).Assembly.EntryPoint.Invoke(null, new object[] { new string[0] }));
-        }
-
-        static T Field<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-        }
-
-        static void Click(object o, string handler)
-        {
-            o.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { null, EventArgs.Empty });
-        }
-
-        static string Scalar(string sql)
-        {
-            return Convert.ToString(Singleton<DataProviderService>.Instance.GetScalar(sql));
         }
 
         static void LogIn(Form f, string user, string pwd)
@@ -253,12 +209,8 @@ namespace Enterprise.Tests.Startup
         [Fact]
         public void NewUserWithNewRoleSeesOnlyItsModules()
         {
-            TestDatabase.Reset();
             // The workbench opens after the start has loaded the taxpayer (its status bar shows it).
-            Singleton<DataProviderService>.Instance.ExcuteCommandWithNonData("insert into GARVODOR_KJYWRJCXX(NSRDZDAH,NSRSBH,MC) values('" + Djxh + "','" + Nsrsbh + "','示例科技有限公司')");
-            SysInfo.CurrentNSRDZDAH = SysInfo.GetUniqueNSRDZDAH();
-            SysInfo.GetBizInfos();
-            Singleton<LogInService>.Instance.CurrentUser = new User("admin", "");
+            LoggedIn();
             List<string> shown = new List<string>();
             EdpWorkbench admin = new EdpWorkbench();
             Drive(f =>

@@ -1,0 +1,81 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using PeldaLin.GARVODOR.BaseClasses;
+using PeldaLin.GARVODOR.DataProveder.Service;
+using PeldaLin.GARVODOR.GlobalInfo;
+using PeldaLin.GARVODOR.LoginService;
+using PeldaLin.GARVODOR.Main;
+
+namespace Enterprise.Tests
+{
+    /// <summary>Drives the program's forms as a user does: the workbench opens a module from its plug-in table, each form it shows is handed to the test.</summary>
+    public class Workbench
+    {
+        public const string Nsrsbh = "91210100MA0000001X", Djxh = "10012101000000001";
+
+        // Runs run(); each form this thread opens meanwhile is handed once to handle, from the message loop.
+        // A failing handler closes every form and its exception is thrown here.
+        public static void Drive(Action<Form> handle, Action run)
+        {
+            HashSet<Form> seen = new HashSet<Form>();
+            Exception error = null;
+            Timer t = new Timer { Interval = 150 };
+            t.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+                    if (f.Visible && f.IsHandleCreated && !f.InvokeRequired && seen.Add(f))
+                        f.BeginInvoke(new MethodInvoker(() =>
+                        {
+                            try { handle(f); }
+                            catch (Exception ex)
+                            {
+                                error = error ?? ex;
+                                foreach (Form o in Application.OpenForms.Cast<Form>().ToArray()) o.Close();
+                            }
+                        }));
+            };
+            t.Start();
+            try { run(); }
+            finally { t.Dispose(); }
+            if (error != null) throw error;
+        }
+
+        // A fresh database with the taxpayer loaded and admin logged in, as after the start.
+        public static void LoggedIn()
+        {
+            TestDatabase.Reset();
+            Singleton<DataProviderService>.Instance.ExcuteCommandWithNonData("insert into GARVODOR_KJYWRJCXX(NSRDZDAH,NSRSBH,MC) values('" + Djxh + "','" + Nsrsbh + "','示例科技有限公司')");
+            SysInfo.CurrentNSRDZDAH = SysInfo.GetUniqueNSRDZDAH();
+            SysInfo.GetBizInfos();
+            Singleton<LogInService>.Instance.CurrentUser = new User("admin", "");
+        }
+
+        // Opens the module from the workbench's menu entry (its Plug entry and its row in GARVODOR_modules);
+        // every form shown meanwhile, the module's own first, is handed to handle; the workbench closes after.
+        public static void Open(string moduleCode, Action<Form> handle)
+        {
+            EdpWorkbench w = new EdpWorkbench();
+            ToolStripMenuItem item = w.MainMenuStrip.Items.Cast<ToolStripItem>().OfType<ToolStripMenuItem>()
+                .SelectMany(m => new[] { m }.Concat(m.DropDownItems.OfType<ToolStripMenuItem>())).First(m => (m.Tag as string) == moduleCode);
+            Drive(f => { if (f == w) { item.PerformClick(); w.Close(); } else handle(f); }, () => Application.Run(w));
+        }
+
+        public static T Field<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+        }
+
+        public static void Click(object o, string handler)
+        {
+            o.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { null, EventArgs.Empty });
+        }
+
+        public static string Scalar(string sql)
+        {
+            return Convert.ToString(Singleton<DataProviderService>.Instance.GetScalar(sql));
+        }
+    }
+}
