@@ -51,6 +51,8 @@ namespace Enterprise.Tests
             SysInfo.CurrentNSRDZDAH = SysInfo.GetUniqueNSRDZDAH();
             SysInfo.GetBizInfos();
             Singleton<LogInService>.Instance.CurrentUser = new User("admin", "");
+            global::GARVODOR.EntityModels.ConnectionManager.InitSystemConnection(typeof(global::GARVODOR.XMGL.Models.BDCYDJB).Assembly.GetTypes()); // as StartUpService.InitDataImport
+            SysInfo.CurrentOperator = "admin";
         }
 
         // Opens the module from the workbench's menu entry (its Plug entry and its row in GARVODOR_modules);

@@ -483,7 +483,7 @@ namespace PubDBClass
             System.Data.IDataReader rd=JalraDex.Data.Connection.ExecuteReader("select cbargetcode ,cBargetName from FT_BusModal_Barget where cyear = '" + SqlText(AccYear) + "' and " +
                 " bImportFinDataFormShow = '1' and " +
                 " (len(cbargetcode) > 5 or (len(cbargetcode) = 5 and cbargetcode  in( " +
-                " select left(cbargetcode,5) from FT_BusModal_Barget where bImportFinDataFormShow = '1' and cyear = '" + SqlText(AccYear) + "' and Len(cbargetcode) > 5))) order by cBargetCode");
+                " select substr(cbargetcode,1,5) from FT_BusModal_Barget where bImportFinDataFormShow = '1' and cyear = '" + SqlText(AccYear) + "' and Len(cbargetcode) > 5))) order by cBargetCode");
             while(rd.Read())
             {
                 String cbargetcode=JalraDex.util.DataUtil.FieldString(rd["cbargetcode"]);

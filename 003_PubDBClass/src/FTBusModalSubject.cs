@@ -753,6 +753,7 @@ namespace PubDBClass
         public static IList GetCapitalUpdateSql(FinSoftChoice fsc, IList lstCapitalMapping)
         {
             IList lst = new ArrayList();
+            if (fsc.BargetValueList.Count == 0) return lst; // no value queries (text exports): no connection to open
 
             OleDbConnection conn = null;
             // A separate fixed-asset connection string is used when one is set. Otherwise the

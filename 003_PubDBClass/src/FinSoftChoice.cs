@@ -376,6 +376,19 @@ namespace PubDBClass
 
 		#endregion
 
+		// Wage and employee import settings (template nodes GARVODOR_NSRXX, PT_WA_Item, PT_WA_NoBaseData, WAAccount).
+		public string NSRTableName { get; set; }
+		public string NSRTableSQL { get; set; }
+		public string WAItemSQL { get; set; }
+		public string WADataTableName { get; set; }
+		public string WADataYearField { get; set; }
+		public string WADataPeriodField { get; set; }
+		public string WADataOrderField { get; set; }
+		public bool WADataFieldMapping { get; set; }
+		public string WADataSQL { get; set; }
+		public string WAAccountName { get; set; }
+		public string WAAccountSql { get; set; }
+
 		public FinSoftChoice()
 		{
 		}

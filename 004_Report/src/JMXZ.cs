@@ -120,7 +120,7 @@ namespace Report
             // Every value is passed through SqlText before it goes into the quoted SQL literals,
             // so a single quote in a code, year or period is doubled and stays inside its literal.
             string strSql = String.Format("select JMXZ_DM,JMXZ_JE from FT_Report_JM where cRepCode='{0}' and cYear='{1}' and cPeriod='{2}'", SqlText(this.cReportCode), SqlText(this.cYear), SqlText(this.cPeriod));
-            IDataReader reader = Data.Connection.ExecuteReader(strSql);
+            IDataReader reader = JalraDex.Data.Connection.ExecuteReader(strSql);
             jmxz = new JMXZ();
             // Only the first matching row is read; if the table holds more rows for the same key,
             // the rest are ignored.
@@ -156,7 +156,7 @@ namespace Report
                 // Only an UPDATE is issued, so a report with no existing row gets no new row, yet
                 // true is still returned.
                 strSql = String.Format("update FT_Report_JM set JMXZ_DM='{0}',JMXZ_JE='{1}' where cRepCode='{2}' and cYear='{3}' and cPeriod='{4}'", SqlText(jmxz.JMXZ_DM), SqlText(jmxz.JMXZ_JE), SqlText(cReportCode), SqlText(cYear), SqlText(cPeriod));
-                Data.Connection.ExecuteNonQuery(strSql);
+                JalraDex.Data.Connection.ExecuteNonQuery(strSql);
 
                 bRetValue = true;
             }

@@ -16,6 +16,7 @@ using System.IO;
 using PeldaLin.GARVODOR.GlobalInfo;
 using System.Windows.Forms;
 using util = JalraDex.util;
+using AxCELL50Lib;
 
 namespace Report
 {

@@ -16,6 +16,7 @@ using BaseClasses = PeldaLin.GARVODOR.BaseClasses;
 using PeldaLin.GARVODOR.BaseClasses;
 using PeldaLin.GARVODOR.FullBizStatusSrv;
 using PeldaLin.GARVODOR.DataProveder.Service;
+using ConnectionType = telnozo.Data.ConnectionType;
 namespace Report
 {
 	/// <summary>
@@ -1186,6 +1187,23 @@ namespace Report
                 cReportBlob.Value = blobByte;
                 cmd.Parameters.Add(cReportBlob);
 
+                cmd.ExecuteNonQuery();
+            }
+            else if (ApplicationConfig.DatabaseType == ConnectionType.GARVODOR)
+            {
+                // The program's own database (010 DataProviderService): the same insert through its command.
+                IDbCommand cmd = Connection.IConnection.CreateCommand();
+                cmd.CommandText = cfsqlend;
+                cmd.Transaction = tran;
+                object[] values = { m_report.CRepCode, m_report.CRepName, ApplicationConfig.AccYear, ApplicationConfig.AccPeriod, blobByte };
+                string[] names = { "@cRepCode", "@cRepName", "@cYear", "@cPeriod", "@cReportBlob" };
+                for (int i = 0; i < names.Length; i++)
+                {
+                    IDbDataParameter dp = cmd.CreateParameter();
+                    dp.ParameterName = names[i];
+                    dp.Value = values[i];
+                    cmd.Parameters.Add(dp);
+                }
                 cmd.ExecuteNonQuery();
             }
         }

@@ -6,7 +6,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using JalraDex.Data;
 using JalraDex.Controls;
-using ElriVia.telnozoExpr;
+using static ElriVia.telnozoExpr;
 using AxCELL50Lib;
 using JalraDex.util;
 using PubDBClass;
@@ -416,11 +416,11 @@ namespace Report
                 || m_RepCode.Equals("21001397")
                 || m_RepCode.Equals("21001396"))
             {
-                canModify = bizserv.CheckCanModifyTax("04", 0, ref msg);
+                canModify = bizserv.CheckCanModifyTax("04", 0, out msg);
             }
             else
             {
-                canModify = bizserv.CheckCanModifyTax("04", 1, ref msg);
+                canModify = bizserv.CheckCanModifyTax("04", 1, out msg);
             }
 
             if (!canModify)

@@ -1,11 +1,11 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using JalraDex.ControlLibrary;
+//using JalraDex.ControlLibrary; (declared nowhere)
 using JalraDex.Data;
 using JalraDex.util;
 using PeldaLin.GARVODOR.BaseClasses;
-using PeldaLin.GARVODOR.CICReport.Report;
+using Report;
 
 namespace PeldaLin.GARVODOR.CICTaxModule
 {
@@ -19,7 +19,7 @@ namespace PeldaLin.GARVODOR.CICTaxModule
         {
             InitializeComponent();
             string msg = null;
-            if (!bizserv.CheckCanModifyTax("04", 1, ref msg))
+            if (!bizserv.CheckCanModifyTax("04", 1, out msg))
             {
                 btnReportGenerate.Enabled = false;
             }

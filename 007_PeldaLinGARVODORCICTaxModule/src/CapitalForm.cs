@@ -10,10 +10,10 @@ using JalraDex.Data;
 using JalraDex.ClientData;
 using DevExpress.XtraVerticalGrid;
 using DevExpress.XtraVerticalGrid.Rows;
-using JalraDex.telnozoControl;
+//using JalraDex.telnozoControl; (declared nowhere)
 using CICTaxResourceData;
 using ElriVia;
-using ElriVia.telnozoExpr;
+using static ElriVia.telnozoExpr;
 using PubDBClass;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
@@ -110,7 +110,7 @@ namespace PeldaLin.GARVODOR.CICTaxModule
             string Msg = null;
             // When the service refuses tax modification, save and cancel are disabled, but the
             // grids themselves stay editable.
-            if (!bizserv.CheckCanModifyTax("04", 1, ref Msg))
+            if (!bizserv.CheckCanModifyTax("04", 1, out Msg))
             {
                 this.btnItemSave.Enabled = false;
                 this.btnItemCancel.Enabled = false;

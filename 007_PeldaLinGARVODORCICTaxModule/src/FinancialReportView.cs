@@ -4,6 +4,7 @@ using System.Drawing;
 using PeldaLin.GARVODOR.DataProveder;
 using JalraDex.CICTaxService;
 using JalraDex.Data;
+using DataPerdure = telnozo.Data.DataPerdure;
 using System.Data.SqlClient;
 using System.Data;
 using PeldaLin.GARVODOR.FullBizStatusSrv;
@@ -212,9 +213,9 @@ namespace PeldaLin.GARVODOR.CICTaxModule
 
             Report.ReportFinInputForm finForm;
             if (hsbz == 0)
-                finForm = new CICTaxModule.Report.ReportFinInputForm(finRepItem.ReportCode, radMonth.Checked ? "01" : "02");
+                finForm = new Report.ReportFinInputForm(finRepItem.ReportCode, radMonth.Checked ? "01" : "02");
             else
-                finForm = new CICTaxModule.Report.ReportFinInputForm(finRepItem.ReportCode, "03");
+                finForm = new Report.ReportFinInputForm(finRepItem.ReportCode, "03");
 
             finForm.ShowDialog(this);
         }

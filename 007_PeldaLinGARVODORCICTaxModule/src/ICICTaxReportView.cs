@@ -3,25 +3,25 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Microsoft.Practices.CompositeUI.Commands;
 using Microsoft.Practices.CompositeUI.SmartParts;
-using PeldaLin.GARVODOR.CICOrgan;
-using PeldaLin.GARVODOR.CIC.Client.CICBaseData;
-using PeldaLin.GARVODOR.CICTaxModule.CICTaxService;
-using PeldaLin.GARVODOR.CICPubDBClass;
-using PeldaLin.Framework.UI.Controls;
-using PeldaLin.Framework.UI.Controls.Report;
-using PeldaLin.WorkFlow.Common.UI;
-using PeldaLin.GARVODOR.CIC.Common;
-using PeldaLin.GARVODOR.CICAccounting.Common;
-using PeldaLin.GARVODOR.MessageService.Implement.Service;
-using PeldaLin.GARVODOR.BaseApp;
-using PeldaLin.GARVODOR.CIC.Common.Utility;
-using PeldaLin.DynamicForm.Framework.FormRuleEngine;
-using PeldaLin.DynamicForm.Framework.Bussiness.Facades;
-using PeldaLin.GARVODOR.CICReport.Common.Constant;
-using PeldaLin.GARVODOR.CICReport.Common.CICExtend;
-using PeldaLin.GARVODOR.CICTaxModule.Facade;
-using PeldaLin.GARVODOR.CICTaxModule.Constant;
-using PeldaLin.Framework.Common;
+//using PeldaLin.GARVODOR.CICOrgan; (declared nowhere)
+//using PeldaLin.GARVODOR.CIC.Client.CICBaseData; (declared nowhere)
+//using PeldaLin.GARVODOR.CICTaxModule.CICTaxService; (declared nowhere)
+//using PeldaLin.GARVODOR.CICPubDBClass; (declared nowhere)
+//using PeldaLin.Framework.UI.Controls; (declared nowhere)
+//using PeldaLin.Framework.UI.Controls.Report; (declared nowhere)
+//using PeldaLin.WorkFlow.Common.UI; (declared nowhere)
+//using PeldaLin.GARVODOR.CIC.Common; (declared nowhere)
+//using PeldaLin.GARVODOR.CICAccounting.Common; (declared nowhere)
+//using PeldaLin.GARVODOR.MessageService.Implement.Service; (declared nowhere)
+//using PeldaLin.GARVODOR.BaseApp; (declared nowhere)
+//using PeldaLin.GARVODOR.CIC.Common.Utility; (declared nowhere)
+//using PeldaLin.DynamicForm.Framework.FormRuleEngine; (declared nowhere)
+//using PeldaLin.DynamicForm.Framework.Bussiness.Facades; (declared nowhere)
+//using PeldaLin.GARVODOR.CICReport.Common.Constant; (declared nowhere)
+//using PeldaLin.GARVODOR.CICReport.Common.CICExtend; (declared nowhere)
+//using PeldaLin.GARVODOR.CICTaxModule.Facade; (declared nowhere)
+//using PeldaLin.GARVODOR.CICTaxModule.Constant; (declared nowhere)
+//using PeldaLin.Framework.Common; (declared nowhere)
 
 
 namespace PeldaLin.GARVODOR.CICTaxModule

@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using JalraDex.Controls;
 using JalraDex.Data;
+using ConnectionType = telnozo.Data.ConnectionType;
 using JalraDex.util;
 using ElriVia;
 using PeldaLin.GARVODOR.GlobalInfo;
@@ -21,7 +22,7 @@ namespace PeldaLin.GARVODOR.CICTaxModule
         /// </summary>
         public static void InitializeConfig()
         {
-            JalraDex.util.FileUtil.PathExist(Application.StartupPath + "\\log");    //创建log文件夹
+            JalraDex.util.FileUtil.PathExist(Application.StartupPath + "\\log", true);    //创建log文件夹
             // The handlers only write the exception to the log. The log folder is created first so
             // that they have somewhere to write.
             System.Windows.Forms.Application.ThreadException += new System.Threading.ThreadExceptionEventHandler(Application_ThreadException);

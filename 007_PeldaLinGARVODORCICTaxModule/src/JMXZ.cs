@@ -1,11 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using PeldaLin.GARVODOR.JalraDex;
-using PeldaLin.GARVODOR.JalraDex.Data;
+using JalraDex;
+using JalraDex.Data;
 using System.Collections;
-using PeldaLin.GARVODOR.JalraDex.util;
-using PeldaLin.GARVODOR.MessageService;
+using JalraDex.util;
+using PeldaLin.GARVODOR.MsgService;
 using System.Windows.Forms;
 using PeldaLin.GARVODOR.AppConfigService;
 namespace PeldaLin.GARVODOR.CICTaxModule

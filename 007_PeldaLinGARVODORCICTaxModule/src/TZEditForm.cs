@@ -7,7 +7,7 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 using ElriVia;
 using JalraDex.Data;
-using JalraDex.Win;
+//using JalraDex.Win; (declared nowhere)
 using JalraDex.util;
 using JalraDex.ClientData;
 using DevExpress.XtraGrid.Columns;
@@ -18,7 +18,7 @@ using DevExpress.XtraEditors.Controls ;
 using DevExpress.XtraEditors.Mask ;
 using PubDBClass ;
 using PeldaLin.GARVODOR.GlobalInfo ;
-using CICTaxBusService ;
+//using CICTaxBusService ; (declared nowhere)
 using CICTaxResourceData;
 using Microsoft.Practices.CompositeUI.SmartParts;
 

@@ -2,22 +2,22 @@ using System;
 using System.Drawing;
 using System.Collections;
 using System.Windows.Forms;
-using JalraDex.Application;
+//using JalraDex.Application; (declared nowhere)
 using JalraDex.WinForm;
 using JalraDex.Data;
-using JalraDex.Security;
-using JalraDex.Exceptions;
+//using JalraDex.Security; (declared nowhere)
+//using JalraDex.Exceptions; (declared nowhere)
 using JalraDex.ClientData;
 using JalraDex.util;
-using JalraDex.Collections;
+//using JalraDex.Collections; (declared nowhere)
 
-using JalraDex.WizForm;
-using JalraDex.WinForm.WinTinyGrid;
-using JalraDex.Log;
+//using JalraDex.WizForm; (declared nowhere)
+//using JalraDex.WinForm.WinTinyGrid; (declared nowhere)
+//using JalraDex.Log; (declared nowhere)
 using System.Data;
 using PubDBClass;
 
-using JalraDexChart;
+//using JalraDexChart; (declared nowhere)
 using DevExpress.XtraEditors.Repository;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
@@ -792,6 +792,20 @@ namespace PeldaLin.GARVODOR.CICTaxModule
 		{
 			// Double-clicking a row acts the same as the Edit button.
 			mnuOperationEdit_Click(null, null);
+		}
+
+		/// <summary>
+		/// 从工作台打开台账：先初始化模块配置，再按 ShowTZForm 的方式取台账数据和列
+		/// </summary>
+		public TZForm(string Caption, string TZName)
+			: this(Caption, GetTZData(TZName), PubDBClass.FTBusModalBarget.FindTZBargets(TZName, ApplicationConfig.AccYear), null, "1")
+		{
+		}
+
+		private static JalraDex.ClientData.telnozoDataSet GetTZData(string TZName)
+		{
+			Initialize.InitializeConfig();
+			return JalraDex.Data.DataAccess.getDataSet("T" + TZName, "cYear = '" + Convert.ToString(ApplicationConfig.AccYear).Replace("'", "''") + "' and iEnpInfoID = " + ApplicationConfig.EnpInfoID.ToString(), "iId", "iId", true);
 		}
 
 		#region 外部显示窗体

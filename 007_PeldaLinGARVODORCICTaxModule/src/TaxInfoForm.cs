@@ -8,10 +8,11 @@ using System.Resources;
 using Microsoft.Practices.CompositeUI;
 using JalraDex.ClientData;
 using JalraDex.Data;
+using DataPerdure = telnozo.Data.DataPerdure;
 using JalraDex.util;
 using PeldaLin.GARVODOR.BaseClasses;
 using PeldaLin.GARVODOR.DataProveder.Service;
-using PeldaLin.GARVODOR.MessageService;
+using PeldaLin.GARVODOR.MsgService;
 using PeldaLin.GARVODOR.FullBizStatusSrv;
 
 
@@ -101,7 +102,7 @@ namespace PeldaLin.GARVODOR.CICTaxModule
 			// When this check fails, add, delete, save and cancel are disabled. Exit stays
 			// enabled.
 			string strControlValue = null;
-			bool flag = bizserv.CheckCanModifyTax("04", 1, ref strControlValue);
+			bool flag = bizserv.CheckCanModifyTax("04", 1, out strControlValue);
 			if (flag == false)
 			{
 				btnItemAdd.Enabled = false;

@@ -6,6 +6,7 @@ using System.ComponentModel;
 
 using JalraDex.WinForm;
 using JalraDex.Data;
+using DataPerdure = telnozo.Data.DataPerdure;
 using JalraDex.ClientData;
 using JalraDex.util;
 

@@ -23,16 +23,17 @@ using JalraDex.WinForm;
 using JalraDex.ClientData;
 using JalraDex.util;
 using JalraDex.Data;
+using DataPerdure = telnozo.Data.DataPerdure;
 
 using CICTaxResourceData;
 using ElriVia;
-using CICReport.Report;
+//using CICReport.Report; (declared nowhere)
 using JalraDex;
 
 using Microsoft.Practices.CompositeUI;
 using DevExpress.XtraBars;
 
-using PeldaLin.GARVODOR.MessageService;
+using PeldaLin.GARVODOR.MsgService;
 
 
 namespace PeldaLin.GARVODOR.CICTaxModule
@@ -728,9 +729,9 @@ namespace PeldaLin.GARVODOR.CICTaxModule
                 // with row 0 = 300 and row 1 = -100 the sum is 200, so any entry up to 200 passes
                 // and 250 is rejected.
                 DataRow tzRow = this.m_dsTZData.Data.Tables[0].Rows[0];
-                double num1 = JalraDex.Data.DataPerdure.FieldDouble(tzRow, this.grdvMenu.FocusedColumn.FieldName);
+                double num1 = DataPerdure.FieldDouble(tzRow, this.grdvMenu.FocusedColumn.FieldName);
                 tzRow = this.m_dsTZData.Data.Tables[0].Rows[1];
-                double num2 = JalraDex.Data.DataPerdure.FieldDouble(tzRow, this.grdvMenu.FocusedColumn.FieldName);
+                double num2 = DataPerdure.FieldDouble(tzRow, this.grdvMenu.FocusedColumn.FieldName);
 
 				double curNum = util.StrToDouble(e.Value);
                 // When the sum is zero or negative there is no profit to offset, so only zero is

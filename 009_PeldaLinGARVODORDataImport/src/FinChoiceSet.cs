@@ -8,6 +8,7 @@ using System.Xml;
 using System.Data;
 using telnozo.Data;
 using telnozo.util;
+using SqlLocator = JalraDex.util.SqlLocator;
 using PeldaLin.GARVODOR.MsgService;
 using PeldaLin.GARVODOR.BaseClasses;
 using System.IO;
@@ -948,7 +949,7 @@ namespace PeldaLin.GARVODOR.DataImport
 					pnlSql.Visible=true;
 					pnlText.Visible=false;
 
-					string[] arr=telnozo.util.SqlLocator.GetServers();
+					string[] arr=SqlLocator.GetServers();
 					cbxServers.Items.Clear();
 					for(int i=0;i<arr.Length;i++)
 					{

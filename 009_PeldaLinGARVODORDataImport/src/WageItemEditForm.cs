@@ -7,9 +7,6 @@ using System.Windows.Forms;
 using telnozo;
 using PubDBClass;
 using telnozo.util;
-using telnozo.report;
-using telnozo.data;
-using telnozo.ctrl;
 using PeldaLin.GARVODOR.MsgService;
 using DevExpress.XtraGrid.Views.Grid;
 
@@ -266,6 +263,7 @@ namespace PeldaLin.GARVODOR.DataImport
 			{
 				// Single quotes are doubled to keep the name inside the SQL string literal.
 				telnozo.Data.Connection.ExecuteNonQuery("insert into PT_WA_Item(cName,bValueType,cTaxRegCode) values('"+ wai.CName.Replace("'", "''") + "','" + wai.BValueType + "','" + telnozo.Data.ApplicationConfig.TaxRegCode + "')");
+				wai.IWAItemID = Convert.ToInt32(telnozo.Data.Connection.ExecuteScalar("select max(iWAItemID) from PT_WA_Item"));
 				theTangible.Commit();
 				
 				// The list changes only after the commit, so a failed insert leaves both the list

@@ -9,7 +9,6 @@ using System.Windows.Forms;
 
 using DevExpress.XtraReports.UI;
 
-using PeldaLin.FrameworkUI;
 
 #endregion
 

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 
 using DevExpress.XtraReports.UI;
 
-using PeldaLin.FrameworkUI;
 
 namespace PeldaLin.GARVODOR.FPManagement
 {

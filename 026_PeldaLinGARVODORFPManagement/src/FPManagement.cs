@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using CTAIS_AUXLib;
 using PeldaLin.GARVODOR.GlobalInfo;
 using PeldaLin.GARVODOR.DataProveder.Service;
-using FPView;
 using PeldaLin.GARVODOR.BaseClasses;
 using PeldaLin.GARVODOR.AppConfigService;
 

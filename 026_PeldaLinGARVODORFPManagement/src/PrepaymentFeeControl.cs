@@ -1,8 +1,6 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using PeldaLin.GARVODOR.FPFrameWork;
-using PeldaLin.GARVODOR.EntityModel;
 
 
 namespace PeldaLin.GARVODOR.FPManagement

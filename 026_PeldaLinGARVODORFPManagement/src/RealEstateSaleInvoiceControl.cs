@@ -4,8 +4,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using GARVODOR.XMGL.Models;
-using FPFrameWork;
-using PeldaLin.FPService;
 using Castle.ActiveRecord;
 
 namespace PeldaLin.GARVODOR.FPManagement

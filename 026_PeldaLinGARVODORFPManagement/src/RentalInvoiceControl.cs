@@ -1,8 +1,6 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using PeldaLin.GARVODOR.Framework;
-using PeldaLin.GARVODOR.BaseClass;
 
 namespace PeldaLin.GARVODOR.FPManagement
 {

@@ -1,7 +1,5 @@
 using System;
 using System.Windows.Forms;
-using PeldaLin.Artery.Client;
-using Common;
 
 namespace PeldaLin.GARVODOR.FPManagement
 {

@@ -6,16 +6,8 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 
-using PeldaLin.GARVODOR.BaseClass;
-using PeldaLin.GARVODOR.FPFrameWork;
-using PeldaLin.GARVODOR.Common;
-using PeldaLin.GARVODOR.BusinessFacade;
 using PeldaLin.GARVODOR.AppConfigService;
-using PeldaLin.GARVODOR.FPManagementDao;
-using PeldaLin.GARVODOR.FPManagementServices;
 using PeldaLin.GARVODOR.ComManagement;
-using PeldaLin.GARVODOR.LogService;
-using PeldaLin.GARVODOR.Interop.CTAIS_AUXLib;
 
 
 namespace PeldaLin.GARVODOR.FPManagement

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using System.Drawing;
-using PeldaLin.GARVODOR.FPManagement.Class;
 
 namespace PeldaLin.GARVODOR.FPManagement
 {

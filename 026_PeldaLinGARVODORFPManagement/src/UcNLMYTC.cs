@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using PeldaLin.GARVODOR.GlobalInfo;
 using PeldaLin.GARVODOR.BaseClasses;
-using PeldaLin.GARVODOR.DataServiceFactory;
 
 namespace PeldaLin.GARVODOR.FPManagement
 {

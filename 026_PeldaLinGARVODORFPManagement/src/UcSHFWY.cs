@@ -4,8 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Data;
 using DevExpress.XtraEditors.Controls;
-using PeldaLin.GARVODOR.FPManagement.Common;
-using PeldaLin.GARVODOR.BusinessFacade;
 namespace PeldaLin.GARVODOR.FPManagement
 {
     public class UcSHFWY : UcBase

@@ -9,7 +9,6 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.ViewInfo;
 using DevExpress.XtraEditors.Drawing;
 using DevExpress.XtraEditors.Repository;
-using PeldaLin.DataServiceFactory;
 
 namespace PeldaLin.GARVODOR.FPManagement
 {

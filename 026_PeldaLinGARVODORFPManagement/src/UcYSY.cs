@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using PeldaLin.GARVODOR.Utility;
 using System.Data;
 
 namespace PeldaLin.GARVODOR.FPManagement

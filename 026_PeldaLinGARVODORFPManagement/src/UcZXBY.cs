@@ -4,8 +4,6 @@ using System.Windows.Forms;
 
 using DevExpress.XtraEditors.ViewInfo;
 using DevExpress.XtraEditors;
-using PeldaLin.GARVODOR.XManager;
-using PeldaLin.GARVODOR.BaseClassLibrary;
 
 
 namespace PeldaLin.GARVODOR.FPManagement

@@ -10,7 +10,6 @@ using CTAIS_AUXLib;
 
 using PeldaLin.GARVODOR.BaseClasses;
 using PeldaLin.GARVODOR.DataProveder.Service;
-using PeldaLin.GARVODOR.EntityModels;
 using PeldaLin.GARVODOR.GlobalInfo;
 
 

@@ -538,7 +538,7 @@ namespace PeldaLin.GARVODOR.FTDeclaration
             _taxType = (int)taxType;
             _serviceID = ServiceIDType.dkdj.ToString() + "media";
             
-            byte[] responseMsg = IOSrvice.OpenFilebytes(ref filename, extention, fileext);
+            byte[] responseMsg = IOSrvice.OpenFilebytes(out filename, extention, fileext);
 
             if (filename == "")
             {
@@ -689,7 +689,7 @@ namespace PeldaLin.GARVODOR.FTDeclaration
             bool flag = false;
             MsgHelper mshRe = null;
 
-            byte[] responseMsg = IOSrvice.OpenFilebytes(ref filename, extention, fileext);
+            byte[] responseMsg = IOSrvice.OpenFilebytes(out filename, extention, fileext);
 
             if (filename == "")
             {

@@ -18,7 +18,7 @@ using telnozo.ClientData;
 using telnozo.Data;
 using telnozo.util;
 using PubDBClass;
-using telnozoExpression.telnozoExpr;
+using static telnozoExpression.telnozoExpr;
 using PeldaLin.GARVODOR.PTFrameWork;
 using PeldaLin.GARVODOR.FullBizStatusSrv;
 using PeldaLin.GARVODOR.BaseClasses;

@@ -13,7 +13,7 @@ using DevExpress.XtraGrid.Columns;
 using telnozo.ClientData;
 using telnozo.Data;
 using telnozo.util;
-using telnozoExpression.telnozoExpr;
+using static telnozoExpression.telnozoExpr;
 using PeldaLin.GARVODOR.PTFrameWork;
 using PeldaLin.GARVODOR.GlobalInfo;
 using PeldaLin.GARVODOR.DataProveder.Service;

@@ -3,7 +3,6 @@ using System.Diagnostics;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
-using PeldaLin.GARVODOR.Messages;
 using System.Data;
 using PeldaLin.GARVODOR.PTFrameWork;
 using System.Windows.Forms;

@@ -18,8 +18,6 @@ using DevExpress.XtraTab;
 using System.Diagnostics;
 using System.IO;
 using PeldaLin.GARVODOR.CodeRelationService;
-using PeldaLin.GARVODOR.Crypto;
-using PeldaLin.GARVODOR.PTDeclaration;
 using System.Runtime.InteropServices;
 
 namespace PeldaLin.GARVODOR.FTDeclaration

@@ -11,7 +11,6 @@ using DevExpress.XtraGrid.Columns;
 using System.Collections.Generic;
 using System.Xml;
 using PeldaLin.GARVODOR.GlobalInfo;
-using PeldaLin.GARVODOR.PTDeclaration;
 using PeldaLin.GARVODOR.PTFrameWork;
 using DevExpress.Data.Helpers;
 using PeldaLin.GARVODOR.LogServices;

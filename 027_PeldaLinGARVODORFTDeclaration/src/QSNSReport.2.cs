@@ -4,9 +4,7 @@ using System.Data;
 using System.Windows.Forms;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
-using PeldaLin.GARVODOR.FTDeclaration.CommanFuction;
 using System.Data.SqlClient;
-using PeldaLin.DataServiceFactory;
 using DevExpress.XtraEditors;
 using DevExpress.XtraReports.Localization;
 

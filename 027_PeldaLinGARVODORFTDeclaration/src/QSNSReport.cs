@@ -3,10 +3,6 @@ using DevExpress.XtraReports.UI;
 using DevExpress.XtraPrinting;
 using System.Windows.Forms;
 using System.Data;
-using NSRJCXX.BaseClasses;
-using DataServiceFactory;
-using FullBizService.DS_Proxy;
-using PeldaLin.GARVODOR.FTDeclaration.classes;
 using PubDBClass;
 
 namespace PeldaLin.GARVODOR.FTDeclaration

@@ -3,7 +3,6 @@ namespace PeldaLin.GARVODOR.FTDeclaration
     #region 引用命名空间
     using System.Data;
     using DevExpress.XtraReports.UI;
-    using PeldaLin.GARVODOR.BaseClass;
     using System.Collections;
     #endregion
 

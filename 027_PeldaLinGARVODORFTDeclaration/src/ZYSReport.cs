@@ -1,6 +1,5 @@
 namespace  PeldaLin.GARVODOR.FTDeclaration
 {
-    using ComCommonLibrary;
     using DevExpress.XtraReports.UI;
     using System.ComponentModel;
     using System.Data;

@@ -5,7 +5,6 @@ using System.Drawing;
 using PeldaLin.GARVODOR.PTFrameWork;
 using PeldaLin.GARVODOR.DataProveder.Service;
 using PeldaLin.GARVODOR.GlobalInfo;
-using PeldaLin.GARVODOR.PTDeclaration;
 using PeldaLin.GARVODOR.BaseClasses;
 using PeldaLin.GARVODOR.CICTaxModule;
 using JalraDex.Data;

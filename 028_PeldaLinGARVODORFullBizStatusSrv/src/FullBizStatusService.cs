@@ -1057,6 +1057,10 @@ namespace PeldaLin.GARVODOR.FullBizStatusSrv
 				// month and day are not zero-padded, for example 2024-3-5.
 				result =  dateColumn + " = #" + dateValue.Year + "-" + dateValue.Month + "-" + dateValue.Day+"#";
 			}
+			else if (SysInfo.DBType == DataBaseType.SQLite)
+			{
+				result = "date(" + dateColumn + ") = '" + dateValue.ToString("yyyy-MM-dd") + "'";
+			}
 			else
 			{
 				result = dateColumn + " = '" + dateValue.Year + "-" + dateValue.Month + "-" + dateValue.Day + "'";

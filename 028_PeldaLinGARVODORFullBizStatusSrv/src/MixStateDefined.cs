@@ -51,5 +51,11 @@ namespace PeldaLin.GARVODOR.FullBizStatusSrv
         /// 已填报未生成（同未生成）
         /// </summary>
         ProduceBeforApply = NotBuild,
+        // 004 ReportQSGLForm (related-party report) names the same stored states: not started, in progress, done, and after a failed feedback.
+        NotStart = NotBuild,
+        Doing = BuildedButNotApply,
+        Done = AppliedButNotFeedBack,
+        SuspendNotStart = FeedFailAndNotBuilded,
+        SuspendDone = FeedBackSuccess,
     }
 }

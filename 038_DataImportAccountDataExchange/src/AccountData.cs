@@ -35,7 +35,7 @@ namespace DataImport.AccountDataExchange
             }
             catch (Exception ex)
             {
-                CommonHelper.ShowErrMsg(ex.Message);
+                throw;
             }
         }
 

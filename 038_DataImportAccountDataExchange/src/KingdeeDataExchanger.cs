@@ -48,8 +48,7 @@ namespace DataImport.AccountDataExchange
         }
 
         /// <summary>
-        /// Exceptions become false. MappingData already catches its own, so this branch is rarely
-        /// reached.
+        /// Exceptions become false.
         /// </summary>
         public override bool Import(string fileName, AccountData accData, DataExchangeProcess process)
         {

@@ -1,5 +1,4 @@
 using System;
-using CommonUtility;
 
 namespace DataImport.AccountDataExchange
 {/// <summary>

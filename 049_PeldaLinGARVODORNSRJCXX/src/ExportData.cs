@@ -17,15 +17,10 @@ using System.Runtime.InteropServices;
 using PeldaLin.GARVODOR.PTFrameWork;
 using PeldaLin.GARVODOR.GlobalInfo;
 using PeldaLin.GARVODOR.CodeRelationService;
-using PeldaLin.GARVODOR.ApConfig;
-using PeldaLin.GARVODOR.ComManagement;
-using PeldaLin.GARVODOR.Common;
 using System.IO;
-using PeldaLin.GARVODOR.LogService;
-using PeldaLin.GARVODOR.FrameWork.Excel;
+using PeldaLin.GARVODOR.FPMonthReport;
 using PeldaLin.GARVODOR.BaseClasses;
 using PeldaLin.GARVODOR.MsgService;
-using Excel = Microsoft.Office.Interop.Excel;
 
 namespace PeldaLin.GARVODOR.NSRJCXX
 {
@@ -1207,7 +1202,7 @@ namespace PeldaLin.GARVODOR.NSRJCXX
         /// </summary>
         /// <param name="rng"></param>
         /// <param name="listName"></param>
-        private static void AddListValidate(Microsoft.Office.Interop.Excel.Range rng, string listName)
+        private static void AddListValidate(Excel.Range rng, string listName)
         {
 
             rng.Validation.Delete();
@@ -1227,12 +1222,12 @@ namespace PeldaLin.GARVODOR.NSRJCXX
         /// <param name="endRow"></param>
         /// <param name="column"></param>
         /// <param name="listName"></param>
-        private static void AddListValidate(Microsoft.Office.Interop.Excel.Workbook wb, string worksheetName,
+        private static void AddListValidate(Excel.Workbook wb, string worksheetName,
             int startRow, int endRow, string column, string listName)
         {
-            Microsoft.Office.Interop.Excel.Worksheet sheet =
-                (Microsoft.Office.Interop.Excel.Worksheet)wb.Worksheets[worksheetName];
-            Microsoft.Office.Interop.Excel.Range rng = sheet.get_Range(column + startRow, column + endRow);
+            Excel.Worksheet sheet =
+                (Excel.Worksheet)wb.Worksheets[worksheetName];
+            Excel.Range rng = sheet.get_Range(column + startRow, column + endRow);
             AddListValidate(rng, listName);
         }
 

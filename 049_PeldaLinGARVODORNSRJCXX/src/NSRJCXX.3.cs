@@ -27,13 +27,10 @@ using PeldaLin.GARVODOR.MsgService;
 
 using PeldaLin.GARVODOR.GlobalInfo;
 
-using PeldaLin.GARVODOR.BizCodes.DJZCLX;
 
-using PeldaLin.GARVODOR.DataServiceFactory;
 
 using PeldaLin.GARVODOR.PTFrameWork;
 
-using PeldaLin.GARVODOR.FormElement;
 
 using PeldaLin.GARVODOR.CodeRelationService;
 

@@ -171,7 +171,7 @@ namespace PeldaLin.GARVODOR.NSRJCXX
                     }
                 }
 
-                ImportDataCheckMsgDlg msgDlg = new ImportDataCheckMsgDlg();
+                PTFrameWork.DataCheckMsgDlg msgDlg = new PTFrameWork.DataCheckMsgDlg();
                 msgDlg.LblString = "检查结果如下：";
                 msgDlg.Text = "检查结果";
                 msgDlg.MessageString = str;

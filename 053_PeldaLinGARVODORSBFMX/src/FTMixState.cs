@@ -6,6 +6,10 @@ namespace PeldaLin.GARVODOR.SBFMX
     public enum FTMixState
     {
         /// <summary>
+        /// 已申报后明细又被修改
+        /// </summary>
+        Modifyied = 1,
+        /// <summary>
         /// 未申报
         /// </summary>
         NotApply = 2,

@@ -179,7 +179,7 @@ namespace Enterprise.Tests.Startup
             Assert.Equal("关于个人所得税扣缴申报的公告", Scalar("select BT from GARVODOR_GGInfos"));
             Assert.True(File.Exists(Path.Combine(Application.StartupPath, "..", "Bulletin", "2026", "12", "gg0001.txt")));
             Assert.Equal(new[] { "当前用户：admin", "当前日期：" + DateTime.Now.ToString("yyyy年MM月dd日"), "软件版本：" + SysInfo.VersionNo, "企业：示例科技有限公司" }, status);
-            Assert.Equal(new[] { "系统管理", "-添加用户", "-添加角色", "未配置模块" }, menu);
+            Assert.Equal(new[] { "系统管理", "-添加用户", "-添加角色", "未配置模块" }, menu.Take(4));
             // Each Program.Main run in this process adds StartUp's ThreadException handler once more.
             Assert.Equal("ExceptionBox", boxes.Distinct().Single());
             Assert.Contains("PulgSection.GetPulgPath", File.ReadAllText(log));

@@ -487,7 +487,7 @@ namespace JalraDex.ClientData {
                 if (!this.AutoInc)
                 {
                     IList keyCols;
-                    keyCols = DataPerdure.getKeyColumns(m_DataSet.Tables[CurrentTableIndex]);
+                    keyCols = telnozo.Data.DataPerdure.getKeyColumns(m_DataSet.Tables[CurrentTableIndex]);
                     for (int j = 0; j < keyCols.Count; j++)
                     {
                         newRow[keyCols[j].ToString()] = System.Guid.NewGuid().ToString();

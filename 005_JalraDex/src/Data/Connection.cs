@@ -19,7 +19,9 @@ public class Connection
     }
 
     private static IDbConnection m_Connection;
-    private static IDbTransaction m_Trans;
+    // A committed or rolled-back transaction counts as none, as the SQL Server and OleDb commands take it.
+    private static IDbTransaction m_TransBegun;
+    private static IDbTransaction m_Trans { get { return m_TransBegun != null && m_TransBegun.Connection != null ? m_TransBegun : null; } set { m_TransBegun = value; } }
     public static IDbConnection IConnection 
     {
         get

@@ -16,7 +16,7 @@ namespace PeldaLin.GARVODOR.GlobalInfo
 	/// keeps the class from being instantiated, so every caller shares the same taxpayer, period
 	/// and cache values.
 	/// </summary>
-	public sealed class SysInfo
+	public sealed partial class SysInfo
 	{
 		private static int productType = 1;
 		/// <summary>

@@ -7,7 +7,7 @@ namespace PeldaLin.GARVODOR.GlobalInfo
     /// <summary>
     /// 税款所属期
     /// </summary>
-    public class TaxationPeriod
+    public struct TaxationPeriod
     {
         public DateTime StartDate;
         public DateTime EndDate;

@@ -23,6 +23,14 @@ namespace PeldaLin.GARVODOR.CodeRelationService
         private Hashtable maptables;
         private string bixcodefilepath;
 
+        /// <summary>
+        /// The one instance (the same as Singleton&lt;RelationService&gt;.Instance)
+        /// </summary>
+        public static RelationService Instance
+        {
+            get { return Singleton<RelationService>.Instance; }
+        }
+
         private RelationService()
         {
             this.codefiles = new Hashtable();

@@ -241,7 +241,7 @@ namespace telnozo.Data
 		/// <summary>
 		/// 当前企业ID
 		/// </summary>
-		public static int EnpInfoID;
+		public static decimal EnpInfoID;
 		/// <summary>
 		/// 当前企业Name
 		/// </summary>

@@ -10,6 +10,7 @@ namespace telnozo.Data
 		/// <summary>
 		/// Implicit values MSSQL 0, Oracle 1, OleDB 2; reordering renumbers them.
 		/// </summary>
-		MSSQL,Oracle,OleDB,GARVODOR
+		MSSQL,Oracle,OleDB,GARVODOR,
+		SqlServer = MSSQL, OleDb = OleDB, ACCESS = OleDB
 	}
 }

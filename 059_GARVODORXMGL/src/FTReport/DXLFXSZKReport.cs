@@ -139,9 +139,9 @@ namespace GARVODOR.XMGL.FTReport
         public DXLFXSZKReport(DataTable datatable,object obj)
             : this()
         {
-            if (obj is GARVODOR.XMGL.Models.LandRegistrationRecord)
+            if (obj is GARVODOR.XMGL.Models.BDCYDJB)
             {
-                lblXM.Text = ((GARVODOR.XMGL.Models.LandRegistrationRecord)obj).XMMC;
+                lblXM.Text = ((GARVODOR.XMGL.Models.BDCYDJB)obj).XMMC;
             }
             else if (obj is GARVODOR.XMGL.Models.LFDJ)
             {

@@ -54,7 +54,7 @@ namespace GARVODOR.XMGL.FTReport
         /// <summary>
         /// A null record throws when XMYT is read.
         /// </summary>
-        public void PassParameters(LandRegistrationRecord bdcydjb)
+        public void PassParameters(BDCYDJB bdcydjb)
         {
             for (int i = 0; i < Bands.Count; i++)
             {

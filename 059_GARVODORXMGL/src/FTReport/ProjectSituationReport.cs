@@ -13,7 +13,7 @@ namespace GARVODOR.XMGL.FTReport
     /// </summary>
     public class ProjectSituationReport : BaseTaxReport
     {
-        private ContractPayment jzyd;
+        private JZYDJB jzyd;
         private IContainer components;
         private ReportHeaderBand ReportHeader;
         public XRLabel xrLabel1;
@@ -125,7 +125,7 @@ namespace GARVODOR.XMGL.FTReport
             InitializeComponent();
         }
 
-        public ProjectSituationReport(ContractPayment jzydjb)
+        public ProjectSituationReport(JZYDJB jzydjb)
             : this()
         {
             // Only this constructor sets the subreport source and jzyd. The BeforePrint handler
@@ -144,7 +144,7 @@ namespace GARVODOR.XMGL.FTReport
             SetInit(jzydjb);
         }
 
-        private void SetInit(ContractPayment jzydjb)
+        private void SetInit(JZYDJB jzydjb)
         {
             // The filing unit and the construction unit both show the current user's unit from
             // SysInfo, not a field of the record.

@@ -76,7 +76,7 @@ namespace GARVODOR.XMGL.ZGT
             // There is one entry per tree level: project, building, floor/unit container, and
             // floor or unit. A graph control exists only for buildings and for floor or unit
             // entries.
-            m_TreeObjectTypes = new Type[] { typeof(LandRegistrationRecord), typeof(LFDJ), typeof(LFMXContainer), typeof(No4Entry) };
+            m_TreeObjectTypes = new Type[] { typeof(BDCYDJB), typeof(LFDJ), typeof(LFMXContainer), typeof(No4Entry) };
             m_ClientControlTypes = new Type[] { null, typeof(BuildinGgraph), null, typeof(BuildinGgraph) };
             m_TreeFieldID = "id1";
             m_TreeShowFields = new string[] { "LFH" };
@@ -167,7 +167,7 @@ namespace GARVODOR.XMGL.ZGT
                 dytable.Clear();
                 lctable.Clear();
 
-                foreach (BuildingDetail lfmx in ((LFDJ)ixmglEntry).LFMXs)
+                foreach (LFMX lfmx in ((LFDJ)ixmglEntry).LFMXs)
                 {
                     // FH is split on '-': the first part is the unit key and the second part is
                     // the floor key. An FH without '-' throws at ldarr[1]. Rooms sharing a key go
@@ -327,9 +327,9 @@ namespace GARVODOR.XMGL.ZGT
         protected override bool ProcessDetail(ActiveRecordBase activeRecordBase, ProjectFSM m_FSM)
         {
             base.ProcessDetail(activeRecordBase, m_FSM);
-            if (currentControl != null && currentControl.CurrentObject is BuildingDetail)
+            if (currentControl != null && currentControl.CurrentObject is LFMX)
             {
-                BuildingDetail lfmx = (BuildingDetail)currentControl.CurrentObject;
+                LFMX lfmx = (LFMX)currentControl.CurrentObject;
                 Form f = new RoomDetailForm(lfmx, null);
                 f.ShowDialog();
             }
@@ -340,11 +340,11 @@ namespace GARVODOR.XMGL.ZGT
             
             // Returns false only when no room is shown as current. Every blocking check below
             // shows a message and returns true.
-            if (currentControl == null || !(currentControl.CurrentObject is BuildingDetail))
+            if (currentControl == null || !(currentControl.CurrentObject is LFMX))
             {
                 return false;
             }
-            BuildingDetail lfmx = (BuildingDetail)currentControl.CurrentObject;
+            LFMX lfmx = (LFMX)currentControl.CurrentObject;
             // A room whose FPKJLX is "2" cannot be invoiced again.
             if (lfmx.FPKJLX.Equals("2"))
             {

@@ -273,6 +273,8 @@ namespace DevExpress.XtraEditors
             set { EditValue = value >= 0 && value < Properties.Items.Count ? ValueOf(Properties.Items[value]) : null; }
         }
 
+        public string SelectedText { get { return Combo.SelectedText; } set { Combo.SelectedText = value; } }
+
         public object SelectedItem
         {
             get { return Combo.SelectedItem; }

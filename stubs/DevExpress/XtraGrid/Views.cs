@@ -57,7 +57,7 @@ namespace DevExpress.XtraGrid.Views.Base
     public class ColumnView : BaseView
     {
         private DataGridView hooked;
-        private int lastFocused = GridControl.InvalidRowHandle, lastCount = -1;
+        private int lastFocused = GridControl.InvalidRowHandle, lastCount = 0;
         private readonly Dictionary<object, Dictionary<string, object>> unbound = new Dictionary<object, Dictionary<string, object>>();
 
         public ColumnView() { Columns = new GridColumnCollection(this); }
@@ -440,6 +440,7 @@ namespace DevExpress.XtraGrid.Views.Base
 
         public bool UpdateCurrentRow() { if (Grid != null) Grid.EndEdit(); CurrencyManager m = Manager(); if (m != null) m.EndCurrentEdit(); return true; }
         public void MovePrev() { FocusedRowHandle = FocusedRowHandle - 1; }
+        public void MoveNext() { FocusedRowHandle = FocusedRowHandle + 1; }
         public void BeginSort() { }
         public void EndSort() { }
         public void ClearSorting()

@@ -25,6 +25,7 @@ namespace DevExpress.XtraTab
 
         public new XtraTabPageCollection TabPages { get; private set; }
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
+        public new AppearanceObject Appearance { get; } = new AppearanceObject();
         public DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
         public DevExpress.XtraEditors.Controls.BorderStyles BorderStylePage { get; set; }
 

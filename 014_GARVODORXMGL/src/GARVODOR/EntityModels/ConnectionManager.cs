@@ -41,7 +41,7 @@ namespace GARVODOR.EntityModels
             // Driver, dialect, provider and SQL logging come from the system configuration, while
             // the connection string comes from the DataBaseSection custom section.
             ApplicationCfg myAppConfig = Singleton<ApplicationCfg>.Instance;
-            SystemCfg mySystemCfg=myAppConfig.GetSystemCfg();
+            SystemCfg mySystemCfg=Singleton<SystemCfg>.Instance;
             DataBaseSection dbSection = myAppConfig.GetCustomSection<DataBaseSection>("DataBaseSection");
 
             InPlaceConfigurationSource source = new InPlaceConfigurationSource();

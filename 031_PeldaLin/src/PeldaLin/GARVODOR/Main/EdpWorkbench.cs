@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.ComponentModel;
 using System.Data;
 using System.IO;
 using System.Reflection;
@@ -7,6 +8,7 @@ using System.Windows.Forms;
 using DevExpress.XtraBars;
 using PeldaLin.GARVODOR.AppConfigService;
 using PeldaLin.GARVODOR.BaseClasses;
+using PeldaLin.GARVODOR.FullBizStatusSrv;
 using PeldaLin.GARVODOR.GlobalInfo;
 using PeldaLin.GARVODOR.LoginService;
 using PeldaLin.GARVODOR.StatusBarSrv;
@@ -34,6 +36,8 @@ namespace PeldaLin.GARVODOR.Main
             barManager.Form = this;
             Singleton<StatusBarService>.Instance.Attch(barManager);
             LoadModules();
+            // 当期申报（申报所属期的首次申报）的综合申报状态，申报表窗口据此取流水号、判断能否修改和生成
+            Singleton<FullBizStatusService>.Instance.Init(false, SysInfo.DeclarationYear + SysInfo.DeclarationMonth, 1, 1);
         }
 
         private void LoadModules()
@@ -83,7 +87,13 @@ namespace PeldaLin.GARVODOR.Main
             Assembly asm = Assembly.LoadFrom(Path.Combine(Application.StartupPath, plugs.GetPulgPath(moduleid)));
             Type type = asm.GetType(plugs.GetPlugClassName(moduleid), true);
             string args = plugs.GetPlugClassArgs(moduleid);
-            Form form = (Form)(string.IsNullOrEmpty(args) ? Activator.CreateInstance(type) : Activator.CreateInstance(type, args.Split(',')));
+            // The args are text; each is converted to the type of the constructor parameter it fills (an int flag, an enum name).
+            object[] a = string.IsNullOrEmpty(args) ? new object[0] : Array.ConvertAll(args.Split(','), x => (object)x);
+            ConstructorInfo ctor = Array.Find(type.GetConstructors(), c => c.GetParameters().Length == a.Length);
+            ParameterInfo[] ps = ctor.GetParameters();
+            for (int i = 0; i < a.Length; i++)
+                a[i] = TypeDescriptor.GetConverter(ps[i].ParameterType).ConvertFromInvariantString((string)a[i]);
+            Form form = (Form)ctor.Invoke(a);
             PlugRedenTypeAttribute attr = (PlugRedenTypeAttribute)Attribute.GetCustomAttribute(type, typeof(PlugRedenTypeAttribute));
             switch (attr == null ? PlugRedenType.Dialog : attr.PlugRedenType)
             {

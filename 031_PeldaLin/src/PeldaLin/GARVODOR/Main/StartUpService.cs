@@ -339,6 +339,7 @@ namespace PeldaLin.GARVODOR.Main
             ApplicationConfig.DatabaseType = telnozo.Data.ConnectionType.GARVODOR;
             ApplicationConfig.AccYear = SysInfo.GSSKSSYear;
             ApplicationConfig.AccPeriod = SysInfo.GSSKSSMonth;
+            global::GARVODOR.EntityModels.ConnectionManager.InitSystemConnection(typeof(global::GARVODOR.XMGL.Models.BDCYDJB).Assembly.GetTypes());
         }
 
         /// <summary>

@@ -16,6 +16,15 @@ namespace PeldaLin.GARVODOR.ComManagement.Message
         public string Nsrsbh = string.Empty;
         public string Nsrmc = string.Empty;
         public string Clswjg = string.Empty;
+        // 申报业务报文（027 代扣代收、委托代征）：申报日期、所属年度、所属月份起止、业务号、服务号及业务参数
+        public string Sbrq = string.Empty;
+        public string Sdnf = string.Empty;
+        public string Sdyfq = string.Empty;
+        public string Sdyfz = string.Empty;
+        public string GlobalBusinessID = string.Empty;
+        public string ServiceID = string.Empty;
+        public Hashtable BizParamHT = new Hashtable();
+        public TransferSetting Setting;
     }
 
     /// <summary>
@@ -56,6 +65,30 @@ namespace PeldaLin.GARVODOR.ComManagement.Message
             mh.returnCode = string.Empty;
             mh.returnMessage = string.Empty;
             return new MsgUtils().boxMsg(mh);
+        }
+
+        /// <summary>
+        /// 介质申报的装箱：与网络申报相同的报文，通道为介质(a002)
+        /// </summary>
+        public static string BoxMsgForMedia(MsgHelper mh, BizMsgHelper biz, ServiceIDType serviceType)
+        {
+            BoxMsgForNet(mh, biz, serviceType);
+            mh.channelId = "a002";
+            return new MsgUtils().boxMsg(mh);
+        }
+
+        /// <summary>
+        /// 反馈业务内容中各叶子节点的名称与值
+        /// </summary>
+        public static Hashtable GetResponseMsgList(string xml)
+        {
+            Hashtable ht = new Hashtable();
+            XmlDocument doc = new XmlDocument();
+            doc.XmlResolver = null;
+            doc.LoadXml(xml);
+            foreach (XmlNode node in doc.SelectNodes("//*[not(*)]"))
+                ht[node.Name] = node.InnerText;
+            return ht;
         }
 
         /// <summary>

@@ -1,0 +1,47 @@
+using System;
+using System.Windows.Forms;
+using Microsoft.Practices.CompositeUI;
+using Microsoft.Practices.CompositeUI.WinForms;
+using PeldaLin.GARVODOR.BaseClasses;
+
+namespace PeldaLin.GARVODOR.CICTaxModule
+{
+    /// <summary>主程序报表工作项：模块据其类型名加载年度申报表列表</summary>
+    public class ShellReportWorkItem : WorkItem
+    {
+    }
+
+    /// <summary>主程序申报工作项：模块据其类型名加载申报向导页</summary>
+    public class ShellSubjectWorkItem : WorkItem
+    {
+    }
+
+    /// <summary>
+    /// 工作台中的所得税模块窗口：建立主工作项及其工作区 tabWorkspace1，加载 ReportModuleInit
+    /// </summary>
+    [PlugRedenType(PlugRedenType.Dialog)]
+    public class CICTaxShellForm : Form
+    {
+        private TabWorkspace tabWorkspace1 = new TabWorkspace();
+        private WorkItem shellWorkItem;
+
+        /// <param name="shell">主工作项："Report"（年度申报表）或 "Subject"（申报向导）</param>
+        public CICTaxShellForm(string shell)
+        {
+            this.Name = "CICTaxShellForm";
+            this.Text = "企业所得税";
+            this.ClientSize = new System.Drawing.Size(800, 560);
+            tabWorkspace1.Name = "tabWorkspace1";
+            tabWorkspace1.Dock = DockStyle.Fill;
+            this.Controls.Add(tabWorkspace1);
+            shellWorkItem = shell == "Subject" ? (WorkItem)new ShellSubjectWorkItem() : new ShellReportWorkItem();
+            shellWorkItem.Workspaces.Add(tabWorkspace1, "tabWorkspace1");
+            shellWorkItem.Items.AddNew<ReportModuleInit>().Load();
+        }
+
+        public TabWorkspace Workspace
+        {
+            get { return tabWorkspace1; }
+        }
+    }
+}

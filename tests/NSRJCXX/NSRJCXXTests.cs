@@ -1,0 +1,189 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
+using NPOI.HSSF.UserModel;
+using NPOI.SS.UserModel;
+using PeldaLin.GARVODOR.BaseClasses;
+using PeldaLin.GARVODOR.NSRJCXX;
+using Xunit;
+
+namespace Enterprise.Tests.NSRJCXX
+{
+    [Collection("Database")]
+    public class NSRJCXXTests
+    {
+        // 15-digit ID and its 18-digit form (GB 11643 example)
+        const string ID15 = "110105491231002", ID18 = "11010519491231002X";
+
+        // Opens a module of menu 04 from the workbench; each form of type T goes to work, a message box is
+        // answered Yes/OK and its text kept, a file dialog gets the file `file`, any other form goes to dialog.
+        static List<string> Open<T>(string code, Action<T> work, Action<Form> dialog = null, string file = null) where T : Form
+        {
+            List<string> shown = new List<string>();
+            Workbench.Open(code, f =>
+            {
+                FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                if (f is T) { work((T)f); f.Close(); }
+                else if (text != null)
+                {
+                    string t = text.GetValue(f).ToString();
+                    shown.Add(t.Substring(t.IndexOf(']') + 1).Trim());
+                    f.DialogResult = t.Contains("是否保存") ? DialogResult.No : DialogResult.Yes;
+                }
+                else if (f.GetType().Name == "DialogForm") ChooseFile(f, file);
+                else if (dialog != null) dialog(f);
+                else if (f is PeldaLin.GARVODOR.PTFrameWork.DataCheckMsgDlg) { shown.Add(((PeldaLin.GARVODOR.PTFrameWork.DataCheckMsgDlg)f).MessageString); f.Close(); }
+            });
+            return shown;
+        }
+
+        // Mono's open/save file dialog: types the file name and presses its Open/Save button.
+        static void ChooseFile(Form form, string file)
+        {
+            object owner = form.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+            Func<string, object> field = n => typeof(FileDialog).GetField(n, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+            ((ComboBox)field("fileNameComboBox")).Text = file;
+            ((Button)field("openSaveButton")).PerformClick();
+        }
+
+        static T F<T>(object form, string name) { return Workbench.Field<T>(form, name); }
+
+        // Fills the required fields of a domestic employee (ID type 居民身份证).
+        static void FillEmployee(PeldaLin.GARVODOR.NSRJCXX.NSRJCXX d, string name, string id)
+        {
+            F<BaseTextBox>(d, "txtXMZW").Text = name;
+            F<ComboBoxEdit>(d, "cmbSFZZLX").SelectedIndex = 0;
+            F<BaseTextBox>(d, "txtSFZZHM").Text = id;
+            F<BaseTextBox>(d, "txtYXTXDZ").Text = "北京市西城区1号";
+            F<BaseTextBox>(d, "txtYZBM").Text = "100032";
+            F<ComboBoxEdit>(d, "cmbZY").SelectedIndex = 1;
+            F<ComboBoxEdit>(d, "cmbZW").SelectedIndex = 2;
+            F<ComboBoxEdit>(d, "cmbXL").SelectedIndex = 1;
+            F<BaseTextBox>(d, "txtHJSZD_GY").Text = "北京";
+        }
+
+        static string Staff()
+        {
+            return Workbench.Scalar("select group_concat(XMZW||' '||SFZZLX||' '||SFZZHM||' '||ifnull(XB,'')||' '||GYBZ||' '||ZT||' '||Synchronized||' '||NSRDZDAH, ';') from (select * from GARVODOR_NSRXX order by ID)");
+        }
+
+        [Fact]
+        public void PersonAddedInTheListIsSavedWithHis18DigitIdAndListed()
+        {
+            Workbench.LoggedIn();
+            int listed = 0;
+            List<string> shown = Open<NSRJCXXCX>("0401", list =>
+            {
+                Workbench.Click(list, "btnAdd_Click");
+                listed = F<GridView>(list, "gridView1").RowCount;
+            }, d =>
+            {
+                FillEmployee((PeldaLin.GARVODOR.NSRJCXX.NSRJCXX)d, "张三", ID15);
+                Workbench.Click(d, "btnOK_Click");
+                d.Close();
+            });
+            Assert.Equal(new[] { "保存成功！" }, shown.Where(t => !t.Contains("是否保存")));
+            Assert.Equal("张三 201 " + ID18 + " 女 Y 0 0 " + Workbench.Djxh, Staff());
+            Assert.Equal(1, listed);
+        }
+
+        [Fact]
+        public void BadIdNumbersAndPostcodesAreRefusedAndNothingIsSaved()
+        {
+            Workbench.LoggedIn();
+            string[][] cases =
+            {
+                new[] { "1101051949123100", "100032" },   // 16 digits
+                new[] { "11010519491231002Y", "100032" }, // not digits
+                new[] { "99010519491231002X", "100032" }, // region 99
+                new[] { "110105194913310026", "100032" }, // month 13
+                new[] { "110105194912310021", "100032" }, // check digit
+                new[] { ID18, "10003" },                  // postcode
+            };
+            List<string> shown = Open<NSRJCXXCX>("0401", list => Workbench.Click(list, "btnAdd_Click"), d =>
+            {
+                foreach (string[] c in cases)
+                {
+                    FillEmployee((PeldaLin.GARVODOR.NSRJCXX.NSRJCXX)d, "李四", c[0]);
+                    F<BaseTextBox>(d, "txtYZBM").Text = c[1];
+                    Workbench.Click(d, "btnOK_Click");
+                }
+                d.Close();
+            });
+            Assert.Equal(new[] { "身份证号码应为15位或18位，请重新输入！", "身份证号码格式不正确，请重新输入！", "身份证号码的地区码无效，请重新输入！",
+                "身份证号码中的出生日期无效，请重新输入！", "身份证号码的校验码不正确，请重新输入！", "邮编格式不正确，应为6位数字，请重新输入！" },
+                shown.Take(6));
+            Assert.Equal("", Staff());
+        }
+
+        // A sheet 非外籍人员信息 with the import's columns; rows: name, ID type, ID number, postcode
+        static string Sheet(params string[][] rows)
+        {
+            string[] head = { "工号", "姓名", "出生日期", "证照类型", "证照号码", "性别", "是否有住所", "邮政编码", "通信地址", "联系电话", "电子邮箱", "职业", "职务", "学历",
+                "户籍所在地", "是否雇员", "是否股东", "工作单位名称", "医疗保险金", "养老保险金", "失业保险金", "住房公积金", "包干人员或特殊行业人员", "减免人员类型", "是否残疾烈属孤老" };
+            IWorkbook wb = new HSSFWorkbook();
+            ISheet sheet = wb.CreateSheet("非外籍人员信息");
+            IRow h = sheet.CreateRow(0);
+            for (int i = 0; i < head.Length; i++) h.CreateCell(i).SetCellValue(head[i]);
+            for (int r = 0; r < rows.Length; r++)
+            {
+                string[] v = { "G" + r, rows[r][0], null, rows[r][1], rows[r][2], "男", "有", rows[r][3], "北京市西城区1号", "010-1", "", "专业技术人员", "中层", "大学本科教育",
+                    "北京", "是", "否", "", "是", "是", "是", "是", "", "", "否" };
+                IRow row = sheet.CreateRow(r + 1);
+                for (int i = 0; i < v.Length; i++) if (v[i] != null) row.CreateCell(i).SetCellValue(v[i]);
+                row.CreateCell(2).SetCellValue(new DateTime(1980, 1, 1).ToOADate());
+            }
+            string path = Path.Combine(Path.GetTempPath(), "staff-import-" + Guid.NewGuid().ToString("N") + ".xls");
+            using (FileStream fs = File.Create(path)) wb.Write(fs);
+            return path;
+        }
+
+        [Fact]
+        public void ImportTakesValidRowsAndReportsEmptyDuplicateAndBadIdRows()
+        {
+            Workbench.LoggedIn();
+            // a row with an empty name blocks the whole sheet
+            List<string> shown = Open<ImportDataDlg>("0402", d =>
+            {
+                Workbench.Click(d, "btnOpen_Click");
+                Workbench.Click(d, "btnCheck_Click");
+                Assert.False(Workbench.Field<Button>(d, "btnImport").Enabled);
+            }, null, Sheet(new[] { "王五", "身份证", ID15, "100032" }, new[] { "", "身份证", "110105198001010032", "100032" }));
+            Assert.Contains(shown, t => t.Contains("填写不完全") && t.Contains("2[姓名]"));
+            // 15-digit ID converted; its 18-digit duplicate and a bad check digit are reported and left out
+            shown = Open<ImportDataDlg>("0402", d =>
+            {
+                Workbench.Click(d, "btnOpen_Click");
+                Workbench.Click(d, "btnCheck_Click");
+                Workbench.Click(d, "btnImport_Click");
+            }, null, Sheet(new[] { "王五", "身份证", ID15, "100032" }, new[] { "赵六", "身份证", "110105194912310021", "100032" },
+                new[] { "王五二", "身份证", ID18, "100032" }, new[] { "孙七", "身份证", "110105198001010032", "100032" }));
+            Assert.Equal("王五 201 " + ID18 + " 女 Y 0 0 " + Workbench.Djxh + ";孙七 201 110105198001010032 男 Y 0 0 " + Workbench.Djxh, Staff());
+            Assert.Contains(shown, t => t.Contains("共有2条数据未通过检查"));
+        }
+
+        [Fact]
+        public void ListIsExportedToBothSheets()
+        {
+            Workbench.LoggedIn();
+            Singleton<PeldaLin.GARVODOR.DataProveder.Service.DataProviderService>.Instance.ExcuteCommandWithNonData(new[] {
+                "insert into GARVODOR_NSRXX(ID,NSRDZDAH,XMZW,SFZZHM,WJRYBZ,GH) values(1,'" + Workbench.Djxh + "','张三','" + ID18 + "','N','001')",
+                "insert into GARVODOR_NSRXX(ID,NSRDZDAH,XMZW,SFZZHM,WJRYBZ,GH) values(2,'" + Workbench.Djxh + "','John','P123','Y','002')",
+                "insert into GARVODOR_NSRXX_WJ(NSR_ID,XMYW) values(2,'John Smith')" });
+            string file = Path.Combine(Path.GetTempPath(), "staff-export-" + Guid.NewGuid().ToString("N") + ".xls");
+            List<string> shown = Open<NSRJCXXCX>("0401", list => Workbench.Click(list, "btnExport_Click"), null, file);
+            Assert.Contains(shown, s => s.Contains("导出成功"));
+            IWorkbook wb;
+            using (FileStream fs = File.OpenRead(file)) wb = new HSSFWorkbook(fs);
+            Func<string, int, string> cells = (name, r) => string.Join("|", wb.GetSheet(name).GetRow(r).Cells.Take(3).Select(c => c.ToString()));
+            Assert.Equal("工号|姓名|证照号码", cells("非外籍人员信息", 0));
+            Assert.Equal("001|张三|" + ID18, cells("非外籍人员信息", 1));
+            Assert.Equal("002|John Smith|P123", cells("外籍人员信息", 1));
+        }
+    }
+}

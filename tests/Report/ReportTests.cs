@@ -1,0 +1,171 @@
+using System;
+using System.Collections;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using AxCELL50Lib;
+using JalraDex.Data;
+using NPOI.HSSF.UserModel;
+using NPOI.SS.UserModel;
+using PeldaLin.GARVODOR.BaseClasses;
+using PeldaLin.GARVODOR.DataProveder.Service;
+using Report;
+using Xunit;
+
+namespace Enterprise.Tests.Report
+{
+    [Collection("Database")]
+    public class ReportTests
+    {
+        // The income-tax module's settings as 007 Initialize / StartUpService set them: the program's
+        // connection, the filing year's previous year, the whole year as period.
+        private static void IncomeTaxYear()
+        {
+            Workbench.LoggedIn();
+            telnozo.Data.Connection.IConnection = Singleton<DataProviderService>.Instance.CurrentDbConnection;
+            ApplicationConfig.DatabaseType = telnozo.Data.ConnectionType.GARVODOR;
+            ApplicationConfig.AccYear = "2025"; ApplicationConfig.AccPeriod = "-1"; ApplicationConfig.EnpInfoID = 1001;
+        }
+
+        private static void Sql(params string[] sql)
+        {
+            Singleton<DataProviderService>.Instance.ExcuteCommandWithNonData(sql);
+        }
+
+        private static object Call(object o, string method, params object[] args)
+        {
+            return o.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(o, args);
+        }
+
+        private static string Saved(string code, int page, int row, int col)
+        {
+            return Workbench.Scalar("select cValue from FT_CL_CellData where cRepCode='" + code + "' and cYear='2025' and iPageNumber=" + page + " and iRow=" + row + " and iCol=" + col);
+        }
+
+        // Job: the annual return is generated from its formulas (tax-info values, the sheet's own
+        // formula), then saved cell by cell and as a workbook.
+        [Fact]
+        public void AnnualReturnGeneratedFromFormulasAndSaved()
+        {
+            IncomeTaxYear();
+            Sql("insert into FT_TaxInfo_TaxInfo(cYear,cTaxInfoCode,cTaxInfoValue,iEnpInfoID) values('2025','A01','1000',1001)",
+                "insert into FT_TaxInfo_TaxInfo(cYear,cTaxInfoCode,cTaxInfoValue,iEnpInfoID) values('2025','A02','600',1001)");
+
+            Workbench.Open("0731", f =>
+            {
+                if (!(f is ReportForm form)) return;
+                AxCell cell = form.Cell1;
+                Assert.Equal(10, cell.GetTotalSheets());
+                Assert.Equal(400, cell.GetCellDouble(4, 7, 0));
+                Assert.Equal(100, cell.GetCellDouble(4, 8, 0));
+                Assert.Equal("4", cell.GetCellString(1, 15, 3));
+                Call(form, "btnSave_ItemClick", null, null);
+                form.Close();
+            });
+
+            Assert.Equal("1000", Saved("21001301", 0, 5, 4));
+            Assert.Equal("400", Saved("21001301", 0, 7, 4));
+            Assert.Equal("100", Saved("21001301", 0, 8, 4));
+            Assert.Equal("1", Workbench.Scalar("select count(*) from FT_RD_Report where cRepCode='21001301' and cYear='2025' and cPeriod='-1'"));
+        }
+
+        private static void EditLossSchedule(Action<ReportInputForm> edit)
+        {
+            Workbench.Open("0732", f =>
+            {
+                if (!(f is ReportInputForm form)) return;
+                edit(form);
+                form.Close();
+            });
+        }
+
+        // Job: the loss carry-forward schedule is edited and saved.
+        [Fact]
+        public void LossScheduleEditedAndSaved()
+        {
+            IncomeTaxYear();
+            EditLossSchedule(form =>
+            {
+                form.Cell1.SetCellDouble(6, 8, 0, -500);
+                form.Cell1.SetCellDouble(7, 8, 0, 200);
+                ModalDialogs.Run(() => Call(form, "btnSave_ItemClick", null, null), DialogResult.No);
+            });
+            Assert.Equal("-500", Saved("21001409", 0, 8, 6));
+            Assert.Equal("200", Saved("21001409", 0, 8, 7));
+        }
+
+        // Rule: a year's loss may be carried forward only from a loss, and never more than it; the
+        // message names the row and nothing is saved.
+        [Fact]
+        public void LossCarriedFromProfitIsRefused()
+        {
+            IncomeTaxYear();
+            System.Collections.Generic.List<string> shown = null;
+            EditLossSchedule(form =>
+            {
+                form.Cell1.SetCellDouble(6, 9, 0, 300);
+                form.Cell1.SetCellDouble(7, 9, 0, 100);
+                shown = ModalDialogs.Run(() => Call(form, "btnSave_ItemClick", null, null), DialogResult.No);
+            });
+            Assert.Contains(shown, s => s.Contains("第2行\"以前年度亏损弥补额\"栏目填写有误"));
+            Assert.Equal("0", Workbench.Scalar("select count(*) from FT_CL_CellData where cRepCode='21001409'"));
+        }
+
+        // Job: saved reports are listed read-only with their stored values.
+        [Fact]
+        public void SavedScheduleIsShown()
+        {
+            IncomeTaxYear();
+            Sql("insert into FT_CL_CellData(cRepCode,cYear,cPeriod,iPageNumber,iRow,iCol,cFlag,cValue,iEnpInfoID) values('21001409','2025','-1',0,8,7,'','250',1001)");
+            using (ReportFindForm form = new ReportFindForm("2025", "-1", "21001409", 0))
+            {
+                Assert.Equal(250, form.Cell1.GetCellDouble(7, 8, 0));
+                Assert.True(form.Cell1.WorkbookReadonly);
+            }
+        }
+
+        // Job: a balance sheet is read from an .xls file into the report's sheet, the columns matched
+        // by their headings and the rows by item name.
+        [Fact]
+        public void BalanceSheetImportedFromExcel()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "zcfzb.xls");
+            HSSFWorkbook wb = new HSSFWorkbook();
+            ISheet sh = wb.CreateSheet("资产负债表");
+            object[][] rows = { new object[] { "项目", "年初数", "期末数" }, new object[] { "货币资金", 100d, 200d }, new object[] { "短期借款", 50d, 80d } };
+            for (int r = 0; r < rows.Length; r++)
+            {
+                IRow row = sh.CreateRow(r);
+                for (int c = 0; c < 3; c++)
+                    if (rows[r][c] is double d) row.CreateCell(c).SetCellValue(d); else row.CreateCell(c).SetCellValue((string)rows[r][c]);
+            }
+            using (FileStream fs = File.Create(path)) wb.Write(fs);
+
+            using (Form host = new Form())
+            {
+                AxCell cell = new AxCell();
+                host.Controls.Add(cell);
+                cell.SetCellString(1, 6, 0, "货币资金"); cell.SetCellInput(3, 6, 0, 2); cell.SetCellInput(4, 6, 0, 2);
+                cell.SetCellString(5, 6, 0, "短期借款"); cell.SetCellInput(7, 6, 0, 2); cell.SetCellInput(8, 6, 0, 2);
+                ImportExcelForm form = new ImportExcelForm("21001370", cell);
+                form.Show();
+                // As 打开 does once the file is chosen: load the workbook, show its first sheet.
+                DataSet data = (DataSet)Call(form, "GetDataSetFromExcel", path);
+                form.GetType().GetField("m_ExcelData", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, data);
+                ComboBox sheets = Workbench.Field<ComboBox>(form, "cmbSheetName");
+                sheets.DataSource = Workbench.Field<IList>(form, "m_SheetList");
+                sheets.SelectedIndex = 0;
+                Call(form, "cmbSheetName_SelectedIndexChanged", null, null);
+                Workbench.Click(form, "btnAutoChoice_Click");
+                var shown = ModalDialogs.Run(() => Workbench.Click(form, "btnImport_Click"));
+                Assert.Contains(shown, s => s.Contains("导入数据成功"));
+                form.Close();
+                Assert.Equal(100, cell.GetCellDouble(3, 6, 0));
+                Assert.Equal(200, cell.GetCellDouble(4, 6, 0));
+                Assert.Equal(80, cell.GetCellDouble(8, 6, 0));
+            }
+        }
+    }
+}

@@ -1,0 +1,84 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraGrid.Views.BandedGrid;
+using PeldaLin.GARVODOR.BaseClasses;
+using PeldaLin.GARVODOR.DataProveder.Service;
+using PeldaLin.GARVODOR.FTDeclaration;
+using PeldaLin.GARVODOR.SBFMX;
+using Xunit;
+
+namespace Enterprise.Tests.SBFMX
+{
+    [Collection("Database")]
+    public class SBFMXTests
+    {
+        // Opens 社保费明细 from the workbench; work(form) runs on it, every message box is answered Yes/OK and
+        // its text kept, each other dialog goes to dialog(form).
+        static List<string> OpenSBFMX(Action<FrmSBFMX> work, Action<Form> dialog = null)
+        {
+            List<string> shown = new List<string>();
+            Workbench.Open("0503", f =>
+            {
+                FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                if (f is FrmSBFMX) { work((FrmSBFMX)f); f.Close(); }
+                else if (text != null) { shown.Add(text.GetValue(f).ToString()); f.DialogResult = DialogResult.Yes; }
+                else if (dialog != null) dialog(f);
+            });
+            return shown;
+        }
+
+        static void Item(object form, string handler)
+        {
+            form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, null });
+        }
+
+        static string FB1()
+        {
+            return Workbench.Scalar("select group_concat(XM||' '||ZGBH||' '||SYSJGZ||' '||YLBXF||' '||SYBXF||' '||substr(SSSQ,1,7), ';') from (select * from GARVODOR_SBFMX_FB1 order by ID)");
+        }
+
+        [Fact]
+        public void DetailEnteredThroughAddPersonIsComputedSavedAndPrinted()
+        {
+            Workbench.LoggedIn();
+            int pages = 0;
+            List<string> shown = OpenSBFMX(f =>
+            {
+                Item(f, "btnItemAdd_ItemClick");
+                BandedGridView view = Workbench.Field<BandedGridView>(f, "bandedGridView1");
+                string[][] staff = { new[] { "00000001", "6000" }, new[] { "00000002", "500" } };
+                for (int i = 0; i < 2; i++)
+                {
+                    view.FocusedRowHandle = i;
+                    view.SetRowCellValue(i, "ZGBH", staff[i][0]);
+                    view.SetRowCellValue(i, view.Columns["SYSJGZ"], decimal.Parse(staff[i][1]));
+                }
+                Workbench.Field<DevExpress.XtraEditors.TextEdit>(f, "lblDWSBBM").Text = "210100123";
+                Item(f, "btnItemSave_ItemClick");
+                Item(f, "btnItemPrint_ItemClick");
+            }, d =>
+            {
+                if (d is FrmAddPerson)
+                {
+                    foreach (string[] p in new[] { new[] { "张三", "210102198001011234" }, new[] { "李四", "210102198502022345" } })
+                    {
+                        Workbench.Field<TextBox>(d, "txtName").Text = p[0];
+                        Workbench.Field<TextBox>(d, "txtIDCard").Text = p[1];
+                        Workbench.Click(d, "btnAdd_Click");
+                    }
+                    Workbench.Click(d, "btnOK_Click");
+                }
+                else if (d is frmSBFPrintPreview) { pages = ((frmSBFPrintPreview)d).Pages.Length; d.Close(); }
+            });
+            Assert.Equal(new[] { "保存成功！" }, shown);
+            // wage clamped to 3x / 0.6x the average wage 1651: 6000 -> 4953, 500 -> 990.6
+            string period = PeldaLin.GARVODOR.GlobalInfo.SysInfo.GetDeclarationYear() + "-" + PeldaLin.GARVODOR.GlobalInfo.SysInfo.GetDeclarationMonth();
+            Assert.Equal("张三 00000001 6000 396.24 49.53 " + period + ";李四 00000002 500 79.25 9.91 " + period, FB1());
+            Assert.Equal("2 2 210100123", Workbench.Scalar("select ZGZS||' '||YCB_YKJRS||' '||SBDWBM from GARVODOR_SBFMX_ZB"));
+            Assert.Equal(1, pages);
+        }
+    }
+}
