@@ -62,7 +62,15 @@ namespace Enterprise.Tests
             EdpWorkbench w = new EdpWorkbench();
             ToolStripMenuItem item = w.MainMenuStrip.Items.Cast<ToolStripItem>().OfType<ToolStripMenuItem>()
                 .SelectMany(m => new[] { m }.Concat(m.DropDownItems.OfType<ToolStripMenuItem>())).First(m => (m.Tag as string) == moduleCode);
-            Drive(f => { if (f == w) { item.PerformClick(); w.Close(); } else handle(f); }, () => Application.Run(w));
+            Drive(f =>
+            {
+                if (f != w) { handle(f); return; }
+                item.PerformClick();
+                // A module shown modeless (MDI child, owned form) keeps the workbench open until it closes.
+                Form[] open = w.MdiChildren.Concat(w.OwnedForms).Where(m => !m.IsDisposed && m.Visible).ToArray();
+                if (open.Length == 0) w.Close();
+                foreach (Form m in open) m.FormClosed += (s, e) => { if (!w.MdiChildren.Concat(w.OwnedForms).Any(o => o != m && !o.IsDisposed && o.Visible)) w.BeginInvoke(new MethodInvoker(w.Close)); };
+            }, () => Application.Run(w));
         }
 
         public static T Field<T>(object o, string name)

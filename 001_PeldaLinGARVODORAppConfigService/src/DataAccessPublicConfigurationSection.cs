@@ -63,6 +63,6 @@ namespace PeldaLin.GARVODOR.AppConfigService
         MSSQL,
         MySql,
         DB2,
-        SqlType
+        SqlType = SQLite
     }
 }

@@ -165,9 +165,19 @@ namespace PeldaLin.GARVODOR.BaseClasses
                 parentFrm.Activated += new EventHandler(ActivProgress);
                 parentFrm.FormClosed += new FormClosedEventHandler(ParentClosed);
             }
+            // Mono's X11 driver does not run a second UI thread safely (GDI+ faults): there the form runs on this thread
+            if (Type.GetType("Mono.Runtime") != null)
+            {
+                progressForm = new ProgressUi();
+                progressForm.FormClosed += delegate { progressForm = null; };
+                progressForm.Show();
+            }
+            else
+            {
             workStart2 = new ThreadStart(ShowP);
             workThread2 = new Thread(workStart2);
             workThread2.Start();
+            }
             isruning = true;
         }
 

@@ -7,7 +7,10 @@ namespace PeldaLin.GARVODOR.FPManagement
     {
         New = 0,
         Query,
-        ChongZhang
+        ChongZhang,
+        零申报查询,
+        重打,
+        ZPFP
     }
 
     /// <summary>

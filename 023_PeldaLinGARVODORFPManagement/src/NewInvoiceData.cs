@@ -368,7 +368,7 @@ namespace PeldaLin.GARVODOR.FPManagement
             }
             string sql_fpkc_sql = string.Empty;
             // The two statements are the same query in two SQL dialects: the first uses ISNULL and
-            // SUBSTRING, the second uses IIF(ISNULL()) and MID. Keep them in step when editing
+            // SUBSTRING, the second uses IIF(... is null) and MID. Keep them in step when editing
             // either one.
             if(SysInfo.DBType==DataBaseType.MsSql)
                 sql_fpkc_sql = "select garvodor_fp_kc.*, " +
@@ -382,15 +382,15 @@ namespace PeldaLin.GARVODOR.FPManagement
                 wherestr + " order by rkrq,substring(FP_DM,6,2)+substring(FP_DM,12,1)+FPQH";
             else
             sql_fpkc_sql = "select garvodor_fp_kc.*, " +
-                "(fs-iif(ISNULL((select count(1) from garvodor_fp_kp where fphm>=fpqh " +
+                "(fs-iif(((select count(1) from garvodor_fp_kp where fphm>=fpqh " +
                 "and mid(fp_dm,1,12)=ysfpdm and fphm<=fpzh and fpzl_dm='" + fpzl_dm
-                + "' and NSRDZDAH =" + SysInfo.CurrentNSRDZDAH + ")),0," + "(select count(1) from garvodor_fp_kp where fphm>=fpqh " +
+                + "' and NSRDZDAH =" + SysInfo.CurrentNSRDZDAH + ") is null),0," + "(select count(1) from garvodor_fp_kp where fphm>=fpqh " +
                 "and mid(fp_dm,1,12)=ysfpdm and fphm<=fpzh and fpzl_dm='" + fpzl_dm +
                 "' and NSRDZDAH =" + SysInfo.CurrentNSRDZDAH +
                 "))) as leaveCount " +
-                "from garvodor_fp_kc where (fs-iif(ISNULL((select count(1) from garvodor_fp_kp where fphm>=fpqh " +
+                "from garvodor_fp_kc where (fs-iif(((select count(1) from garvodor_fp_kp where fphm>=fpqh " +
                 "and mid(fp_dm,1,12)=ysfpdm and fphm<=fpzh and fpzl_dm='" + fpzl_dm +
-                "' and NSRDZDAH =" + SysInfo.CurrentNSRDZDAH + ")),0," + "(select count(1) from garvodor_fp_kp where fphm>=fpqh " +
+                "' and NSRDZDAH =" + SysInfo.CurrentNSRDZDAH + ") is null),0," + "(select count(1) from garvodor_fp_kp where fphm>=fpqh " +
                 "and mid(fp_dm,1,12)=ysfpdm and fphm<=fpzh and fpzl_dm='" + fpzl_dm +
                 "' and NSRDZDAH =" + SysInfo.CurrentNSRDZDAH +
                 ")))>0 and FPZL_DM='" + fpzl_dm + "' and NSRDZDAH=" + SysInfo.CurrentNSRDZDAH +

@@ -108,7 +108,7 @@ namespace PeldaLin.GARVODOR.FPManagement
             }
             // The reversal reason is added only for Redflush invoices, matching the same check in
             // GetPrintFormat.
-            if (FP_TYPE == FPBillType.Redflush)
+            if (FP_TYPE == FPBillType.ChongZhang)
             {
              
                 xml+=GetCZPrintData();
@@ -223,7 +223,7 @@ namespace PeldaLin.GARVODOR.FPManagement
                 s += "<DYGSXM XMXH='33' X='50' Y='79' DYZT='宋体' DYZH='9' ZHXH='1'/>";
             }
 
-            if (FP_TYPE == FPBillType.Redflush)
+            if (FP_TYPE == FPBillType.ChongZhang)
             {
                 
                 s += GetCZPrintFormat();

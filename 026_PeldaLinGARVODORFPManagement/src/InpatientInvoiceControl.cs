@@ -622,7 +622,7 @@ namespace PeldaLin.GARVODOR.FPManagement
             // 
             this.InvoiceAmountBox.BackColor = System.Drawing.Color.LightSkyBlue;
             this.InvoiceAmountBox.Location = new System.Drawing.Point(517, 253);
-            this.InvoiceAmountBox.Name = "InvoiceAmountBox";
+            this.InvoiceAmountBox.Name = "txtFPJE";
             this.InvoiceAmountBox.ReadOnly = true;
             this.InvoiceAmountBox.Size = new System.Drawing.Size(113, 21);
             this.InvoiceAmountBox.TabIndex = 38;

@@ -148,7 +148,7 @@ namespace PeldaLin.GARVODOR.FPManagement
             // 
             this.InvoiceTotalTextBox.BackColor = System.Drawing.Color.LightSkyBlue;
             this.InvoiceTotalTextBox.Location = new System.Drawing.Point(546, 173);
-            this.InvoiceTotalTextBox.Name = "InvoiceTotalTextBox";
+            this.InvoiceTotalTextBox.Name = "txtFPJE";
             this.InvoiceTotalTextBox.ReadOnly = true;
             this.InvoiceTotalTextBox.Size = new System.Drawing.Size(107, 21);
             this.InvoiceTotalTextBox.TabIndex = 14;

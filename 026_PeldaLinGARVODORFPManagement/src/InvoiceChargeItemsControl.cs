@@ -256,7 +256,7 @@ namespace PeldaLin.GARVODOR.FPManagement
         private void TextEdit_EditValueChanged(object sender, EventArgs e)
         {
 
-            if (FP_TYPE == FPBillType.Receipt)
+            if (FP_TYPE == FPBillType.New)
             {
                 if (((DevExpress.XtraEditors.TextEdit)sender).Name == "txt0SL" || ((DevExpress.XtraEditors.TextEdit)sender).Name == "txt0DJ")
                 {

@@ -81,7 +81,7 @@ namespace PeldaLin.GARVODOR.FPManagement
             // 
             this.InvoiceTotalAmount.EditValue = "0.00";
             this.InvoiceTotalAmount.Location = new System.Drawing.Point(570, 118);
-            this.InvoiceTotalAmount.Name = "InvoiceTotalAmount";
+            this.InvoiceTotalAmount.Name = "txtFPJE";
             this.InvoiceTotalAmount.Properties.Appearance.BackColor = System.Drawing.Color.LightSkyBlue;
             this.InvoiceTotalAmount.Properties.Appearance.ForeColor = System.Drawing.Color.Black;
             this.InvoiceTotalAmount.Properties.Appearance.Options.UseBackColor = true;

@@ -97,7 +97,7 @@ namespace PeldaLin.GARVODOR.FPManagement
                 // The upper-case words are built from the rounded two-decimal text, so they always
                 // match the figure shown, e.g. 12.345 shows as 12.35 and is spelled from 12.35.
                 decimal dt =Convert.ToDecimal( InvoiceAmountBox.Text);
-                InvoiceAmountUpperBox.Text = PeldaLin.GARVODOR.FPFrameWork.DecimalToUpper.ToUpper(dt);
+                InvoiceAmountUpperBox.Text = DecimalToUpper.ToUpper(dt);
             }
             catch { }
         }

@@ -292,7 +292,7 @@ namespace PeldaLin.GARVODOR.FPManagement
             }
             // For this bill type the reason text (item 120) is printed as well. GetPrintFormat
             // moves the remark lower for the same type.
-            if (FP_TYPE == FPBillType.CZFPMS)
+            if (FP_TYPE == FPBillType.ChongZhang)
             {
                 Msg += GetCZPrintData();
                 Msg += "<DYNRXM XMXH='121' ZHXH='1'>" + this.RemarkBox.Text + "</DYNRXM>";
@@ -416,7 +416,7 @@ namespace PeldaLin.GARVODOR.FPManagement
             {
                 strAddFormat += "<DYGSXM XMXH='137' X='79' Y='105' DYZT='宋体' DYZH='10' ZHXH='1'/>";
             }
-            if (FP_TYPE == FPBillType.CZFPMS)
+            if (FP_TYPE == FPBillType.ChongZhang)
             {
                 strAddFormat += GetCZPrintFormat();
                 strAddFormat += "<DYGSXM XMXH='121' X='33' Y='157' DYZT='宋体' DYZH='10' ZHXH='1'/>";

@@ -345,7 +345,7 @@ namespace PeldaLin.GARVODOR.FPManagement
         /// <param name="m_e"></param>
 		private void TextBox_TextChanged(object m_sender, System.EventArgs m_e)
 		{
-			if(FP_TYPE==FPBillType.FPBILL_BUCHANG)
+			if(FP_TYPE==FPBillType.New)
 			{
 				if(((DevExpress.XtraEditors.TextEdit)m_sender).Name=="txt0SL"
 					||((DevExpress.XtraEditors.TextEdit)m_sender).Name=="txt0DJ") //计算金额

@@ -406,7 +406,7 @@ namespace PeldaLin.GARVODOR.FPManagement
         {
             // This handler is wired to every quantity, price and amount box. Editing any one of
             // them recomputes the invoice total.
-            if (this.FP_TYPE == FPBillType.DZFP)
+            if (this.FP_TYPE == FPBillType.New)
             {
                 if (((DevExpress.XtraEditors.TextEdit)sender).Name == "txt0SL" ||
                 ((DevExpress.XtraEditors.TextEdit)sender).Name == "txt0DJ")

@@ -231,10 +231,10 @@ namespace PeldaLin.GARVODOR.FPManagement
         /// </summary>
         private void TextBox_TextChanged(object sender, System.EventArgs e)
         {
-            // Line amounts are derived from quantity and unit price only for FPBillType.Invoice.
+            // Line amounts are derived from quantity and unit price only for FPBillType.New.
             // For other bill types the amount boxes keep whatever is typed or loaded, and only the
             // total below is recomputed.
-            if (FP_TYPE == FPBillType.Invoice)
+            if (FP_TYPE == FPBillType.New)
             {
                 if (((DevExpress.XtraEditors.TextEdit)sender).Name == "txt0SL" || ((DevExpress.XtraEditors.TextEdit)sender).Name == "txt0DJ")
                 {

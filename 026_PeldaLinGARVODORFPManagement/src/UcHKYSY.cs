@@ -343,7 +343,7 @@ namespace PeldaLin.GARVODOR.FPManagement
             // Only non-refund invoices derive a line amount from quantity times price. Other
             // invoice types keep the amount as entered, which lets a reversal keep its negated
             // amounts.
-            if (this.FP_TYPE == FPBillType.ISNotRefund)
+            if (this.FP_TYPE == FPBillType.New)
             {
                 if (((DevExpress.XtraEditors.TextEdit)sender).Name == "txt0SL" || ((DevExpress.XtraEditors.TextEdit)sender).Name == "txt0DJ")
                 {

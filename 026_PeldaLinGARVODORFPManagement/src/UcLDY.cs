@@ -280,7 +280,7 @@ namespace PeldaLin.GARVODOR.FPManagement
         public override void ShowFPDetail(long fpkpID)
         {
 
-            this.type = FPBillType.实行;
+            this.type = FPBillType.Query;
 
             DataSet ds = FPManagement.QueryTable(tableCode, "FPKPID=" + fpkpID.ToString());
             if (ds == null)
@@ -411,7 +411,7 @@ namespace PeldaLin.GARVODOR.FPManagement
         private void SetBox2Enable(bool enable)
         {
             //实行发票不控制！
-            if (this.type == FPBillType.实行)
+            if (this.type == FPBillType.Query)
             {
                 return;
             }
@@ -466,7 +466,7 @@ namespace PeldaLin.GARVODOR.FPManagement
         {
             DateTime dt = DateTime.Now;
             DateTime dt2 = DateTime.Now;
-            if (type == FPBillType.实行)
+            if (type == FPBillType.Query)
             {
                 return;
             }

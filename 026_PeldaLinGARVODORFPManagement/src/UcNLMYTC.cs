@@ -284,7 +284,7 @@ namespace PeldaLin.GARVODOR.FPManagement
             string tbName = ((TextEdit)sender).Name;
             // Line amounts are derived as quantity × unit price only for normal invoices. For
             // other types the amount field keeps whatever was typed or loaded.
-            if (FP_TYPE == FPBillType.Normal)
+            if (FP_TYPE == FPBillType.New)
             {
                 if (tbName == "txt0SL" || tbName == "txt0DJ")
                 {

@@ -273,7 +273,7 @@ namespace PeldaLin.GARVODOR.FPManagement
         /// </summary>
         private void TextEdit_EditValueChanged(object sender, EventArgs e)
         {
-            if (this.FP_TYPE == FPBillType.zhengzhang)
+            if (this.FP_TYPE == FPBillType.New)
             {
                 if ((((DevExpress.XtraEditors.TextEdit)(sender)).Name == "txt0SL") || (((DevExpress.XtraEditors.TextEdit)(sender)).Name == "txt0DJ"))
                 {

@@ -275,7 +275,7 @@ namespace PeldaLin.GARVODOR.FPManagement
         {
             try
             {
-                if (base.FP_TYPE == FPBillType.Normal)
+                if (base.FP_TYPE == FPBillType.New)
                 {
 
                     if (((DevExpress.XtraEditors.TextEdit)sender).Name == "txt0SL" ||

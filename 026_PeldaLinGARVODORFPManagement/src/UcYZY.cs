@@ -301,7 +301,7 @@ namespace PeldaLin.GARVODOR.FPManagement
         {
             // Line amounts are derived from postage plus other fees only for YZY bills. For other
             // types the JE boxes keep whatever was typed.
-            if (FP_TYPE == FPBillType.YZY)
+            if (FP_TYPE == FPBillType.New)
             {
                 if (((DevExpress.XtraEditors.TextEdit)sender).Name == "txt0YF" || ((DevExpress.XtraEditors.TextEdit)sender).Name == "txt0QTF")
                 {

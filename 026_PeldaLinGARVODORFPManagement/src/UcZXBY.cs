@@ -354,7 +354,7 @@ namespace PeldaLin.GARVODOR.FPManagement
 
             // Amounts are derived from quantity and price only for this bill type. For any other
             // type, the amounts are typed in by hand and are only summed.
-            if (FP_TYPE == FPBillType.代用发票)
+            if (FP_TYPE == FPBillType.New)
             {
                 //每行数量输入对金额计算
                 string curName = (sender as TextEdit).Name;

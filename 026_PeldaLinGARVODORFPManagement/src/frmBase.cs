@@ -117,7 +117,7 @@ namespace PeldaLin.GARVODOR.FPManagement
 			this.fphymx_kjdm =fphymx_kjdm;
 			fphymx_kjmc = Fphymx_kjmc;
 			label1.Text=Fphymx_kjmc;
-			type = FPBillType.开票;
+			type = FPBillType.New;
 		}
 		/// <summary>
 		/// 零申报的调用
@@ -370,7 +370,7 @@ namespace PeldaLin.GARVODOR.FPManagement
 			DealWithWXZC(fphy_dm,fphymx_kjdm);
 
 			#region 开具
-			if (type== FPBillType.开票)
+			if (type== FPBillType.New)
 			{
 				fp = new NewInvoiceData(PeldaLin.GARVODOR.GlobalInfo.SysInfo.CurrentNSRSBH,fphy_dm,fphymx_kjdm,fphymx_kjmc);
 				if (!fp.CanGenerateNewInvoice)
@@ -432,7 +432,7 @@ namespace PeldaLin.GARVODOR.FPManagement
 			#endregion
 
 			#region 冲帐
-			else if(type==FPBillType.冲帐)
+			else if(type==FPBillType.ChongZhang)
 			{
 				// Disabling the text boxes and loading the original record must come first. The
 				// lines below then overwrite its date and number with today's date and a newly
@@ -557,7 +557,7 @@ namespace PeldaLin.GARVODOR.FPManagement
 			{
 				formatString = GetFormatString();
 				contentString = GetContentString();
-				frmFPPrintPreview frmPreview = new frmFPPrintPreview(formatString, contentString, FPPreviewType.开票);
+				frmFPPrintPreview frmPreview = new frmFPPrintPreview(formatString, contentString, FPPreviewType.Common);
 				frmPreview.PrintInvoice += new EventHandler(frmprint_PrintInvoice);
 				frmPreview.ShowDialog(this);
 			}
@@ -610,7 +610,7 @@ namespace PeldaLin.GARVODOR.FPManagement
 		{
             // The reversal reason is handed to the detail panel first, so ucBase.CheckData at the
             // end sees it.
-            if (type == FPBillType.冲帐)
+            if (type == FPBillType.ChongZhang)
             {
                 ucBase.CZYY = FPManagement.GetCZYY(fpkpID, this.txtCZYY.Text);
             }
@@ -649,7 +649,7 @@ namespace PeldaLin.GARVODOR.FPManagement
 				}
 				catch{}
 
-				if (type == FPBillType.开票)
+				if (type == FPBillType.New)
 				{
 					if (dFPJE <=0)
 					{
@@ -664,7 +664,7 @@ namespace PeldaLin.GARVODOR.FPManagement
 					return false;
 				}
 			}
-			if (type == FPBillType.冲帐)
+			if (type == FPBillType.ChongZhang)
 			{
 				// Whitespace-only text counts as empty.
 				if (this.txtCZYY.Text == string.Empty || this.txtCZYY.Text.Trim().Length ==0)
@@ -708,12 +708,12 @@ namespace PeldaLin.GARVODOR.FPManagement
 
 			#region 设置冲帐标志和冲帐原因
 			// In the zero-declaration mode CZBZ is left as SetFPKP set it.
-			if(type==FPBillType.冲帐)
+			if(type==FPBillType.ChongZhang)
 			{
 				dsFpkp.Tables[0].Rows[0]["CZBZ"]="1";
 				dsFpkp.Tables[0].Rows[0]["CZYY"]=FPManagement.GetCZYY(ycpFPKPID,this.txtCZYY.Text);
 			}
-			else if(type==FPBillType.开票)
+			else if(type==FPBillType.New)
 			{
 				dsFpkp.Tables[0].Rows[0]["CZBZ"]="0";
 			}
@@ -747,7 +747,7 @@ namespace PeldaLin.GARVODOR.FPManagement
 
 			//在一个事务处理中添加所有的数据
 			bool b = FPManagement.SaveDataWithTransactioin(dataSets, tableCodes);
-			if (b && type == FPBillType.冲帐)
+			if (b && type == FPBillType.ChongZhang)
 			{
 				// Runs only after the transaction succeeded and is not part of it.
 				FPManagement.SetYCZJE(ycpFPKPID,txtCZJE.Value,"");
@@ -934,7 +934,7 @@ namespace PeldaLin.GARVODOR.FPManagement
                 }
 
                 //重新生成一张空发票显示在录入界面上
-				if(type==FPBillType.开票 && FPSystemInfo.isAllowKP())
+				if(type==FPBillType.New && FPSystemInfo.isAllowKP())
 				{	
 					panel3.Controls.Clear();
 					this.frmBase_Load(null,null);

@@ -80,7 +80,7 @@ namespace PeldaLin.GARVODOR.FPManagement
             this.fphymx_kjdm = fphymx_kjdm;
             fphymx_kjmc = Fphymx_kjmc;
 
-            this.type = FPBillType.Open;
+            this.type = FPBillType.New;
         }
 
         /// <summary>
@@ -94,7 +94,7 @@ namespace PeldaLin.GARVODOR.FPManagement
             this.fphymx_kjdm = fphymx_kjdm;
             fphymx_kjmc = Fphymx_kjmc;
 
-            this.type = FPBillType.Open;
+            this.type = FPBillType.New;
 
             info = o;
             IsItem = isItem;
@@ -127,7 +127,7 @@ namespace PeldaLin.GARVODOR.FPManagement
         {
             InitializeComponent();
             this.fpkpID = fpkpID;
-            this.type = FPBillType.Check;
+            this.type = FPBillType.Query;
             this.fphy_dm = fphy_dm;
             this.fphymx_kjdm = fphymx_kjdm;
             btnSetting.Enabled = false;
@@ -286,7 +286,7 @@ namespace PeldaLin.GARVODOR.FPManagement
         /// </summary>
         private void InitForm()
         {
-            if (this.type == FPBillType.Open)
+            if (this.type == FPBillType.New)
             {
                 // 新开发票 - 显示发票的信息
                 // 新增发票处理
@@ -302,13 +302,13 @@ namespace PeldaLin.GARVODOR.FPManagement
         
                 FPManagement.GetFPTitle(this.Controls, fp);
             }
-            else if (this.type == FPBillType.Check)
+            else if (this.type == FPBillType.Query)
             {
                 // 查看发票 - 从DB查找FP的信息显示出来
                 FPManagement.SetTextBoxToUnenable(this.Controls);
                 ShowFPDetail(this.fpkpID);
             }
-            else if (this.type == FPBillType.CounterVailNewInvoice)
+            else if (this.type == FPBillType.ChongZhang)
             {
                 // 查看发票 - 从DB查找到内容显示出来
                 FPManagement.SetTextBoxToUnenable(this.Controls);
@@ -412,13 +412,13 @@ namespace PeldaLin.GARVODOR.FPManagement
             DataSet dsFPTitle = FPManagement.QueryTable(tableName, "FPKPID=" + fpkpID.ToString());
             if (dsFPTitle == null) return;
 
-            if (type == FPBillType.CounterVailNewInvoice)
+            if (type == FPBillType.ChongZhang)
             {
                 // FirstLoad stays true while the header, title and detail are filled and
                 // BeforeOnChongzhang runs, and is reset only afterwards.
                 ucBase.FirstLoad = true;
                 
-                     ucBase.FP_TYPE = FPBillType.CounterVailNewInvoice;
+                     ucBase.FP_TYPE = FPBillType.ChongZhang;
                     if (dsFPKP.Tables[0].Rows.Count > 0)
                     {
                         FPManagement.SetDataRowToTextBox(this.Controls, dsFPKP.Tables[0].Rows[0], "txt");
@@ -446,7 +446,7 @@ namespace PeldaLin.GARVODOR.FPManagement
             }
             else
             {
-                ucBase.FP_TYPE = FPBillType.Check;
+                ucBase.FP_TYPE = FPBillType.Query;
 
 
                     //从DB中查找发票的表头和表尾信息
@@ -672,7 +672,7 @@ namespace PeldaLin.GARVODOR.FPManagement
                         return;
                     }
                 }
-                else if (this.type == FPBillType.CounterVailNewInvoice ) {
+                else if (this.type == FPBillType.ChongZhang ) {
                     string sql;
                     long roomId = 0;
                     int ifKekai = 0;
@@ -775,13 +775,13 @@ namespace PeldaLin.GARVODOR.FPManagement
             {
                 // If the code pair matches neither case, the preview reuses whatever strings were
                 // built last, which start out empty.
-                FPPreviewType previewType = FPPreviewType.InvoiceComSmall;
+                FPPreviewType previewType = FPPreviewType.JZYXB;
                 if (this.fphy_dm == "2") 
                 {
                     switch (fphymx_kjdm)
                     {
                         case "02":
-                            previewType = FPPreviewType.InvoiceComSmall;
+                            previewType = FPPreviewType.JZYXB;
 
                             this.formatString = GetFormatStringForJZY();
                             this.contentString = GetContentStringForJZY();
@@ -795,7 +795,7 @@ namespace PeldaLin.GARVODOR.FPManagement
                     switch (fphymx_kjdm)
                     {
                         case "04":
-                            previewType = FPPreviewType.LandSaleSmall;
+                            previewType = FPPreviewType.XSBDCXB;
 
                             this.formatString = GetFormatString();
                             this.contentString = GetContentString();
@@ -918,7 +918,7 @@ namespace PeldaLin.GARVODOR.FPManagement
         /// </returns>
         private bool CheckValid()
         {
-            if (this.type == FPBillType.CounterVailNewInvoice)
+            if (this.type == FPBillType.ChongZhang)
             {
                 // CZYY is handed to the detail control before any check, so it is set even when
                 // validation fails further down.
@@ -974,7 +974,7 @@ namespace PeldaLin.GARVODOR.FPManagement
                 // Zero or negative amounts are rejected only for new invoices, so a reversal may
                 // carry a negative amount. Text that fails to parse is left at 0 and is not
                 // reported.
-                if (this.type == FPBillType.Open && jeValue <= 0)
+                if (this.type == FPBillType.New && jeValue <= 0)
                 {
                     MessageBox.Show("发票金额必须大于零！");
                     return false;
@@ -989,7 +989,7 @@ namespace PeldaLin.GARVODOR.FPManagement
             }
             //冲帐时冲账原因不能为空
 
-            if (this.type == FPBillType.CounterVailNewInvoice)
+            if (this.type == FPBillType.ChongZhang)
             {
                 // Whitespace-only text counts as empty. The designer limits txtCZYY to 10
                 // characters.
@@ -1091,7 +1091,7 @@ namespace PeldaLin.GARVODOR.FPManagement
             // one transaction.
             if (dsTitle == null) return false;
 
-            if (this.type == FPBillType.CounterVailNewInvoice)
+            if (this.type == FPBillType.ChongZhang)
             {
                 // A reversal inherits the project, room, original issue time and YXBZ from the
                 // invoice it reverses, and is flagged with CZBZ "1".
@@ -1103,7 +1103,7 @@ namespace PeldaLin.GARVODOR.FPManagement
                 dsTitle.Tables[0].Rows[0]["YXBZ"] = FPManagement.GetYXBZ(FPKPID);
 
             }
-            else if (this.type == FPBillType.Open )
+            else if (this.type == FPBillType.New )
             {
                 dsTitle.Tables[0].Rows[0]["CZBZ"] = "0";
             }
@@ -1146,7 +1146,7 @@ namespace PeldaLin.GARVODOR.FPManagement
                 ucBase.BeforeOnSave(fp.FPDMKZ,fp.FPHM);
             }
 
-            if (blResult && this.type == FPBillType.CounterVailNewInvoice)
+            if (blResult && this.type == FPBillType.ChongZhang)
             {
                 FPManagement.SetYCZJE(FPKPID, 0M, "");
             }
@@ -1215,7 +1215,7 @@ namespace PeldaLin.GARVODOR.FPManagement
                 // After a normal new invoice has printed, and while more invoices may be issued,
                 // the form rebuilds itself by clearing the detail panel and rerunning Load, so it
                 // picks up the next invoice number. Project invoices do not repeat.
-                if (this.type == FPBillType.Open && FPSystemInfo.isAllowKP() && !IsItem)
+                if (this.type == FPBillType.New && FPSystemInfo.isAllowKP() && !IsItem)
                 {
                     // 继续进行发票的开具
                     panel9.Controls.Clear();

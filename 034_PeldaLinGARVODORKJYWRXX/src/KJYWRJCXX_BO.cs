@@ -1266,5 +1266,133 @@ namespace PeldaLin.GARVODOR.KJYWRXX
 
 
 
+            /// <summary>
+        /// Opens a set-up data file the tax server made for the taxpayer (a tiripPackage, as MsgUtils writes
+        /// it): filename names it, or, when empty, the user chooses it (and filename then holds the choice).
+        /// Each sub-package's content goes into contentsHT under its id; nsrdzdah is the package's taxpayer.
+        /// </summary>
+        private static MsgHelper ReadDataMedia(ref string filename, string title)
+        {
+            if (string.IsNullOrEmpty(filename))
+            {
+                OpenFileDialog dlg = new OpenFileDialog();
+                dlg.Title = title;
+                dlg.Filter = "初始化数据文件 (*.xml)|*.xml|所有文件 (*.*)|*.*";
+                if (dlg.ShowDialog() != DialogResult.OK)
+                    throw new Exception("没有选择文件。");
+                filename = dlg.FileName;
+            }
+            MsgHelper mh = new MsgUtils().unboxfile(filename);
+            XmlDocument doc = new XmlDocument();
+            doc.Load(filename);
+            XmlNode n = doc.DocumentElement.SelectSingleNode("identity/nsrdzdah");
+            mh.nsrdzdah = n == null ? "" : n.InnerText.Trim();
+            mh.contentsHT = new Hashtable();
+            if (mh.businessContent != null)
+                foreach (subPackageType sp in mh.businessContent)
+                    mh.contentsHT[sp.id] = sp.content;
+            return mh;
+        }
+
+        /// <summary>The company-information file: sub-packages "kjywrxxcx" (company data) and "zhscb" (system and business parameters).</summary>
+        public static MsgHelper GetEntDataMedia(ref string filename)
+        {
+            MsgHelper mh = ReadDataMedia(ref filename, "打开企业基础信息文件");
+            if (!mh.contentsHT.ContainsKey("kjywrxxcx"))
+                throw new Exception("所选文件不是企业基础信息文件。");
+            return mh;
+        }
+
+        /// <summary>The business-data file: one sub-package per table, id = the table name.</summary>
+        public static MsgHelper GetInitDataMedia(ref string filename)
+        {
+            MsgHelper mh = ReadDataMedia(ref filename, "打开业务初始化数据文件");
+            if (mh.contentsHT.ContainsKey("kjywrxxcx"))
+                throw new Exception("所选文件不是业务初始化数据文件。");
+            return mh;
+        }
+
+        /// <summary>The business-data file of the taxpayer nsrdzdah; a file of another taxpayer is refused.</summary>
+        public static MsgHelper GetInitDataMedia(ref string filename, string nsrdzdah)
+        {
+            MsgHelper mh = GetInitDataMedia(ref filename);
+            if (mh.nsrdzdah != nsrdzdah)
+                throw new Exception("所选文件不是本纳税人的业务初始化数据文件。");
+            mh.id = nsrdzdah;
+            return mh;
+        }
+
+        /// <summary>
+        /// Imports the business data of mh for the taxpayer nsrdzdah: each table's rows replace the taxpayer's
+        /// rows of that table (the columns the table has). False, with err set, when a table cannot be imported.
+        /// </summary>
+        public static bool EntBizDataImp(MsgHelper mh, string nsrdzdah, ref string err)
+        {
+            DataProviderService dps = Singleton<DataProviderService>.Instance;
+            foreach (DictionaryEntry e in mh.contentsHT)
+            {
+                string table = e.Key.ToString();
+                try
+                {
+                    DataSet ds = BizMsgUtils.ConvertXMLToDataSet(e.Value.ToString());
+                    DataTable target = dps.GetTable("select * from " + table + " where 1 = 0");
+                    dps.DoUpdateParameter("delete from " + table + " where NSRDZDAH = @n", SqlParams("@n", nsrdzdah));
+                    if (ds == null || ds.Tables.Count == 0)
+                        continue;
+                    foreach (DataRow row in ds.Tables[0].Rows)
+                    {
+                        ArrayList cols = new ArrayList(), names = new ArrayList();
+                        ArrayList nv = new ArrayList { "@n", nsrdzdah };
+                        foreach (DataColumn c in ds.Tables[0].Columns)
+                        {
+                            if (!target.Columns.Contains(c.ColumnName) || string.Equals(c.ColumnName, "NSRDZDAH", StringComparison.OrdinalIgnoreCase))
+                                continue;
+                            cols.Add(c.ColumnName);
+                            names.Add("@p" + cols.Count);
+                            nv.Add("@p" + cols.Count);
+                            nv.Add(row.IsNull(c) ? null : row[c].ToString());
+                        }
+                        string sql = "insert into " + table + "(NSRDZDAH" + (cols.Count > 0 ? "," + string.Join(",", (string[])cols.ToArray(typeof(string))) : "")
+                            + ") values(@n" + (names.Count > 0 ? "," + string.Join(",", (string[])names.ToArray(typeof(string))) : "") + ")";
+                        dps.DoUpdateParameter(sql, SqlParams((string[])nv.ToArray(typeof(string))));
+                    }
+                }
+                catch (Exception ex)
+                {
+                    err += "导入" + table + "失败：" + ex.Message + "\n";
+                }
+            }
+            return string.IsNullOrEmpty(err);
+        }
+
+        /// <summary>Whether the taxpayer has a deemed-tax approval (核定) in force.</summary>
+        public static bool IsHD(string nsrdzdah)
+        {
+            return Count("select count(*) from GARVODOR_HD_HDZS_QG where NSRDZDAH = @n and yxbz = 'Y'", nsrdzdah) > 0;
+        }
+
+        /// <summary>Whether the taxpayer is registered for enterprise income tax (征收项目 04).</summary>
+        public static bool IsQYS(string nsrdzdah)
+        {
+            return Count("select count(*) from GARVODOR_DJ_SZ where NSRDZDAH = @n and ZSXM_DM = '04'", nsrdzdah) > 0;
+        }
+
+        private static int Count(string sql, string nsrdzdah)
+        {
+            DataSet ds = Singleton<DataProviderService>.Instance.DoDataSet(sql, SqlParams("@n", nsrdzdah));
+            return Convert.ToInt32(ds.Tables[0].Rows[0][0]);
+        }
+
+        private static IDbDataParameter[] SqlParams(params string[] nv)
+        {
+            IDbDataParameter[] pa = new IDbDataParameter[nv.Length / 2];
+            for (int i = 0; i < pa.Length; i++)
+            {
+                pa[i] = Singleton<DataProviderService>.Instance.GetDbFactory().CreateParameter();
+                pa[i].ParameterName = nv[2 * i];
+                pa[i].Value = (object)nv[2 * i + 1] ?? DBNull.Value;
+            }
+            return pa;
+        }
     }
 }

@@ -686,12 +686,11 @@ namespace PeldaLin.GARVODOR.NSRJCXX
 
             foreach (DataTable dataTable in dataSet.Tables)
             {
-                // This returns rather than continues, so a foreign table that comes first in order
-                // stops the 15→18 conversion for the domestic table as well. The table names are
-                // database codes at this point.
+                // Only the domestic table is converted; the table names are database codes at
+                // this point.
                 if (!CheckIsWJTABNAME(dataTable.TableName.ToString()))
                 {
-                    return;
+                    continue;
                 }
                 Trans15To18(dataTable, sfzzlxColumn, sfzzhmColumn);
 
@@ -702,7 +701,7 @@ namespace PeldaLin.GARVODOR.NSRJCXX
         {
             switch (tabname)
             {
-                case "非外籍人员信息":
+                case "GARVODOR_NSRXX":
                     return true;
                 case "外籍人员信息":
                     return false;

@@ -1563,7 +1563,7 @@ namespace PeldaLin.GARVODOR.NSRJCXX
             using (SolidBrush b = new SolidBrush(dgView.RowHeadersDefaultCellStyle.ForeColor))
             {
                 int rowNumber = (e.RowIndex + 1);
-                e.Graphics.DrawString(rowNumber.ToString(), e.InheritedRowStyle.Font,
+                e.Graphics.DrawString(rowNumber.ToString(), e.InheritedRowStyle.Font ?? dgView.Font,
                                       b, e.RowBounds.Location.X + 10, e.RowBounds.Location.Y + 4);
             }
         }

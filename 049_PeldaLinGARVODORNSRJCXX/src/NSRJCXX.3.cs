@@ -489,9 +489,9 @@ namespace PeldaLin.GARVODOR.NSRJCXX
                 tablearr[0] = "GARVODOR_NSRXX";
 
                 BindingContext bind = new BindingContext();
-                // Changing Position on the currency manager ends any pending edit on the current
-                // row before the data set is written.
-                bind[dataSetarr[0], ds_NSRXX.Tables[0].ToString()].Position += 1;
+                // Ending the current edit on the currency manager commits any pending edit on the row
+                // before the data set is written (Mono does not end it on a position that stays put).
+                bind[dataSetarr[0], ds_NSRXX.Tables[0].ToString()].EndCurrentEdit();
 
                 if (chkIsGD.Checked)
                 {
@@ -502,7 +502,7 @@ namespace PeldaLin.GARVODOR.NSRJCXX
                     tablearr[1] = "GARVODOR_NSRXX_GD";
 
                     BindingContext bindgd = new BindingContext();
-                    bindgd[dataSetarr[1], ds_NSRXXGD.Tables[0].ToString()].Position += 1;
+                    bindgd[dataSetarr[1], ds_NSRXXGD.Tables[0].ToString()].EndCurrentEdit();
                 }
 
 
@@ -515,7 +515,7 @@ namespace PeldaLin.GARVODOR.NSRJCXX
                     tablearr[2] = "GARVODOR_NSRXX_WJ";
 
                     BindingContext bindWJ = new BindingContext();
-                    bindWJ[dataSetarr[2], ds_NSRXXWJ.Tables[0].ToString()].Position += 1;
+                    bindWJ[dataSetarr[2], ds_NSRXXWJ.Tables[0].ToString()].EndCurrentEdit();
 
                     if (ds_QTRZDW != null)
                     {
@@ -537,7 +537,7 @@ namespace PeldaLin.GARVODOR.NSRJCXX
                             tablearr[3] = "GARVODOR_QTRZDW_WJ";
 
                             BindingContext bindgd = new BindingContext();
-                            bindgd[dataSetarr[3], ds_QTRZDW.Tables[0].ToString()].Position += 1;
+                            bindgd[dataSetarr[3], ds_QTRZDW.Tables[0].ToString()].EndCurrentEdit();
                         }
                     }
 
@@ -587,7 +587,7 @@ namespace PeldaLin.GARVODOR.NSRJCXX
                             tablearr[4] = "GARVODOR_CRJJL_WJ";
 
                             BindingContext bindgd = new BindingContext();
-                            bindgd[dataSetarr[4], ds_CRJJL.Tables[0].ToString()].Position += 1;
+                            bindgd[dataSetarr[4], ds_CRJJL.Tables[0].ToString()].EndCurrentEdit();
                         }
                     }
                 }

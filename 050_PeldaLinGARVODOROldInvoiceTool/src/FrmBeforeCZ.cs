@@ -54,7 +54,7 @@ namespace PeldaLin.GARVODOR.OldInvoiceTool
 			dr = dataRow;
 			this.txtFPHM.Text = dr["fphm"].ToString();
 			this.txtFPDM.Text = dr["fpdm"].ToString();
-			type = FPBillType.AddInvoice;
+			type = FPBillType.New;
 		    // The industry code is the single character at index 7 of the invoice code, and the
 		    // detail code is the two characters at indexes 8–9. For a code whose 8th character is
 		    // '7' and whose 9th–10th are "16", getFPType picks the insurance brokerage layout.
@@ -389,26 +389,26 @@ namespace PeldaLin.GARVODOR.OldInvoiceTool
 		/// </summary>
 		private string getPrintData()
 		{			
-			if(this.fPPreviewType==FPPreviewType.fangdichang)
+			if(this.fPPreviewType==FPPreviewType.Common)
 				return this.Common_GetContentString();			
-			if(this.fPPreviewType==FPPreviewType.baoxianjingjifuwu)
+			if(this.fPPreviewType==FPPreviewType.BXZJFW)
 				return this.Bxzjfw_GetContentString();
-            if (this.fPPreviewType == FPPreviewType.jianzhuye)
+            if (this.fPPreviewType == FPPreviewType.JZYXB)
                 return this.Jzyxb_GetContentString();
-            if (this.fPPreviewType == FPPreviewType.xiaoshoubudongchan)
+            if (this.fPPreviewType == FPPreviewType.XSBDCXB)
                 return this.Xsbdcxb_GetContentString();
             return "";
 		}
 		private string getPrintFormat()
 		{
-			if(this.fPPreviewType==FPPreviewType.fangdichang)
+			if(this.fPPreviewType==FPPreviewType.Common)
 				return this.Common_GetFormatString();
 				
-			if(this.fPPreviewType==FPPreviewType.baoxianjingjifuwu)
+			if(this.fPPreviewType==FPPreviewType.BXZJFW)
 				return this.Bxzjfw_GetFormatString();
-            if (this.fPPreviewType == FPPreviewType.jianzhuye)
+            if (this.fPPreviewType == FPPreviewType.JZYXB)
                 return this.Jzyxb_GetFormatString();
-            if (this.fPPreviewType == FPPreviewType.xiaoshoubudongchan)
+            if (this.fPPreviewType == FPPreviewType.XSBDCXB)
                 return this.Xsbdcxb_GetFormatString();
             return "";
 		}
@@ -496,16 +496,16 @@ namespace PeldaLin.GARVODOR.OldInvoiceTool
             // This default size already covers the real-estate layout, so the repeat call for that
             // type changes nothing. The other types override it.
             printObj.PrinterSetup(931, 1910, 1);
-			if(this.fPPreviewType==FPPreviewType.fangdichang)
+			if(this.fPPreviewType==FPPreviewType.Common)
 			{
 		
                 printObj.PrinterSetup(931, 1910, 1);//139.5mm*286mm
 			}
 			//保险经纪服务费
-			if(this.fPPreviewType==FPPreviewType.baoxianjingjifuwu)
+			if(this.fPPreviewType==FPPreviewType.BXZJFW)
 				printObj.PrinterSetup(1260,1910,1);//188mm*286mm
 			//建筑业发票\xiaoshoubudongchan
-			if(this.fPPreviewType==FPPreviewType.jianzhuye||this.fPPreviewType==FPPreviewType.xiaoshoubudongchan)
+			if(this.fPPreviewType==FPPreviewType.JZYXB||this.fPPreviewType==FPPreviewType.XSBDCXB)
 				printObj.PrinterSetup(1770,2420,1);//250mm*362mm
 			// These conversions are outside the try block. A configured offset outside the Int16
 			// range throws here, not at "打印失败".
@@ -532,22 +532,22 @@ namespace PeldaLin.GARVODOR.OldInvoiceTool
 			//如果是保险经纪服务
 			if(this.fphy=="7"&&this.fphymx=="16")
 			{
-				fPPreviewType = FPPreviewType.baoxianjingjifuwu;
+				fPPreviewType = FPPreviewType.BXZJFW;
 				return;
 			}
 			//如果是建筑业发票
 			if(this.fphy=="2" && this.fphymx=="02")
 			{
-				this.fPPreviewType = FPPreviewType.jianzhuye;
+				this.fPPreviewType = FPPreviewType.JZYXB;
 				return;
 			}
 			//如果是销售不动产发票
 			if(this.fphy=="9" &&this.fphymx=="04")
 			{
-				this.fPPreviewType = FPPreviewType.xiaoshoubudongchan;
+				this.fPPreviewType = FPPreviewType.XSBDCXB;
 				return;
 			}
-			fPPreviewType = FPPreviewType.fangdichang;
+			fPPreviewType = FPPreviewType.Common;
 		}
 		private DataSet GetFPHYMX(string fphy_dm,string fphymx_dm)
 		{

@@ -7,11 +7,9 @@ using System.Diagnostics;
 using PeldaLin.GARVODOR.DataProveder.Service;
 using PeldaLin.GARVODOR.BaseClasses;
 using PeldaLin.GARVODOR.GlobalInfo;
-using PeldaLin.TaxUI;
 using PeldaLin.GARVODOR.MsgService;
 using PeldaLin.GARVODOR.Generic.Security;
 using PeldaLin.GARVODOR.Generic.Security.Token;
-using PeldaLin.GARVODOR.Generic.Security.SID;
 
 
 namespace SetupRgn

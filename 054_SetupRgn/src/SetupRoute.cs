@@ -8,25 +8,13 @@ using PeldaLin.GARVODOR.BaseClasses;
 using PeldaLin.GARVODOR.ComManagement.Message;
 using PeldaLin.GARVODOR.Generic.Compression;
 using PeldaLin.GARVODOR.Generic.Security.Token;
-using gov.tax.totalhousing.constant;
-using PeldaLin.GARVODOR.Generic.Common;
 using PeldaLin.GARVODOR.Generic.Security.Cryptography;
 using System.Windows.Forms;
-using PeldaLin.GARVODOR.Security;
-using PeldaLin.GARVODOR.AppConfigService.Service;
 using PeldaLin.GARVODOR.AppConfigService;
-using PeldaLin.GARVODOR.ComAccess.SignReader;
-using PeldaLin.GARVODOR.Generic.File;
 using PeldaLin.GARVODOR.Net;
 using PeldaLin.GARVODOR.GlobalInfo;
-using PeldaLin.GARVODOR.Plugin;
-using gov.tax.totalhousing.dto.hbsrhd;
-using gov.tax.totalhousing.common.dto;
 using PeldaLin.GARVODOR.CodeRelationService;
 using PeldaLin.GARVODOR.BizCodes;
-using PeldaLin.GARVODOR.XCLR.Common.Logging;
-using PeldaLin.GARVODOR.KJYWRJCXX;
-using PeldaLin.GARVODOR.EDPWebConnect.Service;
 using PeldaLin.GARVODOR.DataProveder.Service;
  
 
@@ -68,7 +56,7 @@ namespace SetupRgn
                     nrow["RateMonth"] = _gssksYF;
                     dsTable.Tables[0].Rows.Add(nrow);
                 }
-                dpService.Update(dsTable, "");
+                dpService.Update(dsTable, "GARVODOR_ExchangeRates");
                 blnResult = true;
             }
             catch (Exception exp)
@@ -556,7 +544,7 @@ namespace SetupRgn
                 return false;
             }
 
-            if ((int)count == 0)
+            if (Convert.ToInt32(count) == 0)
             {
                 return false;
             }

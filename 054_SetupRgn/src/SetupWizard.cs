@@ -2,14 +2,9 @@ using System;
 using System.Collections;
 using System.ComponentModel;
 using System.Windows.Forms;
-using PeldaLin.Framework.Service;
 using PeldaLin.GARVODOR.AppConfigService;
-using PeldaLin.GARVODOR.NetProvider;
 using PeldaLin.GARVODOR.ComManagement.Message;
-using PeldaLin.Crypto;
-using PeldaLin.GARVODOR.Xml;
 using PeldaLin.GARVODOR.KJYWRXX;
-using PeldaLin.GARVODOR.KJYWRJCXX;
 
 namespace SetupRgn
 {

@@ -3,6 +3,7 @@
 // packages and bulletin files. Answers are computed from the request and the files under data/;
 // every request is stored under the store folder.
 // Usage: mono TaxServer.exe HTTPPORT FTPPORT [DATADIR] [STOREDIR]
+//        mono TaxServer.exe export NSRSBH OUTDIR HTTPPORT FTPPORT [DATADIR]   (writes the taxpayer's set-up files)
 using System;
 using System.IO;
 using System.IO.Compression;
@@ -25,6 +26,12 @@ namespace TaxServer
         public static void Main(string[] args)
         {
             string home = AppDomain.CurrentDomain.BaseDirectory;
+            if (args[0] == "export")
+            {
+                dataDir = args.Length > 5 ? args[5] : Path.Combine(home, "../data");
+                Environment.ExitCode = Export(args);
+                return;
+            }
             httpPort = int.Parse(args[0]);
             ftpPort = int.Parse(args[1]);
             dataDir = args.Length > 2 ? args[2] : Path.Combine(home, "../data");
@@ -54,6 +61,43 @@ namespace TaxServer
                 ctx.Response.OutputStream.Write(reply, 0, reply.Length);
                 ctx.Response.Close();
             }
+        }
+
+        /// <summary>
+        /// Export mode (mono TaxServer.exe export NSRSBH OUTDIR HTTPPORT FTPPORT [DATADIR]): writes the set-up files the
+        /// tax office hands the taxpayer NSRSBH (data/csh.xml): NSRSBH_qyxx.xml, the company information (sub-packages
+        /// kjywrxxcx and zhscb, whose root row gives this server's addresses), and NSRDZDAH.xml, the business data
+        /// (one sub-package per table). Plain (unzipped) packages, gb2312.
+        /// </summary>
+        static int Export(string[] args)
+        {
+            string nsrsbh = args[1], outDir = args[2];
+            httpPort = int.Parse(args[3]);
+            ftpPort = int.Parse(args[4]);
+            XmlElement nsr = Load("csh.xml").SelectNodes("nsr").Cast<XmlElement>().FirstOrDefault(e => Text(e, "kjywrxx/nsrsbh") == nsrsbh);
+            if (nsr == null)
+            {
+                Console.Error.WriteLine("no set-up data for " + nsrsbh);
+                return 1;
+            }
+            string djxh = Text(nsr, "kjywrxx/nsrdzdah"), url = "http://127.0.0.1:" + httpPort + "/";
+            StringBuilder zhscb = new StringBuilder("<zhscb><root><SBURL>").Append(url).Append("</SBURL><SBSSLURL>").Append(url)
+                .Append("</SBSSLURL><SJURL>127.0.0.1:").Append(ftpPort).Append("</SJURL>");
+            StringBuilder biz = new StringBuilder();
+            foreach (XmlElement e in nsr.ChildNodes.OfType<XmlElement>())
+                if (e.Name == "ZGSWJG") zhscb.Append(e.OuterXml);
+            zhscb.Append("</root></zhscb>");
+            var tables = nsr.ChildNodes.OfType<XmlElement>().Where(e => e.Name != "kjywrxx" && e.Name != "ZGSWJG").GroupBy(e => e.Name).ToList();
+            string[] parts = tables.SelectMany(g => new[] { g.Key, "<" + g.Key + "S>" + string.Concat(g.Select(e => e.OuterXml)) + "</" + g.Key + "S>" }).ToArray();
+            Directory.CreateDirectory(outDir);
+            // unboxfile reads each sub-package's paramList, so the files carry one (the taxpayer).
+            Func<string, string> withParams = x => x.Replace("</content></subPackage>", "</content><paramList><name>nsrdzdah</name><value>" + djxh + "</value></paramList></subPackage>");
+            File.WriteAllBytes(Path.Combine(outDir, nsrsbh + "_qyxx.xml"), GB.GetBytes(withParams(Package("kjywrxxcx", djxh, "1", "", false,
+                "kjywrxxcx", "<kjywrxxcx>" + nsr.SelectSingleNode("kjywrxx").OuterXml + "</kjywrxxcx>", "zhscb", zhscb.ToString()))));
+            File.WriteAllBytes(Path.Combine(outDir, djxh + ".xml"), GB.GetBytes(withParams(Package("ywcsh", djxh, "1", "", false, parts))));
+            Console.WriteLine(Path.Combine(outDir, nsrsbh + "_qyxx.xml"));
+            Console.WriteLine(Path.Combine(outDir, djxh + ".xml"));
+            return 0;
         }
 
         /// <summary>Answers one tiripPackage request (":>>" header optional).</summary>
@@ -87,6 +131,13 @@ namespace TaxServer
                     return Enterprise(sid, nsr, biz);
                 case "gscscx":
                     return TaxParams(sid, nsr, biz);
+                case "fpkc":
+                    return InvoiceStock(sid, nsr, biz);
+                case "xmgl_bdc_fpsc":
+                case "xmgl_jz_fpsc":
+                    return InvoiceUpload(sid, nsr, biz);
+                case "ccsmxsc":
+                    return CarShipTaxUpload(sid, nsr, biz);
                 default:
                     return Package(sid, nsr, "0", "不支持的服务：" + sid, false);
             }
@@ -176,6 +227,58 @@ namespace TaxServer
             }
             sb.Append("</RETURNCONTENT></CtaisSession></business>");
             return Package(sid, nsr, "1", "", true, "iedscommonreturn", "<taxML><gxbs>" + n + "</gxbs></taxML>", "gscscxReturn", sb.ToString());
+        }
+
+        /// <summary>Invoice stock the bureau allocated to the taxpayer (data/fpkc.xml, by NSRSBH).</summary>
+        static string InvoiceStock(string sid, string nsr, XmlElement biz)
+        {
+            string key = Text(biz, "nsrsbh");
+            StringBuilder sb = new StringBuilder("<taxML>");
+            foreach (XmlElement kc in Load("fpkc.xml").SelectNodes("fpkc"))
+                if (Text(kc, "nsrsbh") == key)
+                    sb.Append(kc.OuterXml);
+            return Package(sid, nsr, "1", "", false, sid, sb.Append("</taxML>").ToString());
+        }
+
+        /// <summary>Project invoices uploaded before issuing: each taxML row needs its invoice number and amount;
+        /// the accepted rows are kept under the store folder (uploaded_invoices.xml).</summary>
+        static string InvoiceUpload(string sid, string nsr, XmlElement biz)
+        {
+            XmlNodeList rows = biz == null ? null : biz.SelectNodes("/taxML/*/taxML");
+            if (rows == null || rows.Count == 0)
+                return Package(sid, nsr, "1", "", false, sid, "<taxML><ITEM><returnCode>2000</returnCode><returnMessage>没有发票数据</returnMessage></ITEM></taxML>");
+            foreach (XmlElement row in rows)
+                if (Text(row, "FPHM").Length == 0 || !decimal.TryParse(Text(row, "KPJE"), out decimal _))
+                    return Package(sid, nsr, "1", "", false, sid, "<taxML><ITEM><returnCode>2001</returnCode><returnMessage>发票号码或金额不正确</returnMessage></ITEM></taxML>");
+            lock (storeDir)
+                File.AppendAllText(Path.Combine(storeDir, "uploaded_invoices.xml"), string.Concat(rows.Cast<XmlElement>().Select(r => r.OuterXml)) + "\n");
+            return Package(sid, nsr, "1", "", false, sid, "<taxML><ITEM><returnCode>1000</returnCode><returnMessage>上传成功，共" + rows.Count + "张</returnMessage></ITEM></taxML>");
+        }
+
+        /// <summary>Vehicle and vessel tax withheld by an insurer: each ccxx needs plate, engine number, owner ID and
+        /// HJJE = YNSE - JMSE + ZNJ; accepted rows are kept per taxpayer and month (ccsmx_NSR_yyyyMM.xml, a resend replaces them).</summary>
+        static string CarShipTaxUpload(string sid, string nsr, XmlElement biz)
+        {
+            XmlNodeList rows = biz == null ? null : biz.SelectNodes("/taxML/ccsmx/ccxx");
+            string ny = biz == null ? "" : Text(biz, "ccsmx/bxgssbskssny");
+            if (rows == null || rows.Count == 0)
+                return Package(sid, nsr, "0", "没有车船税明细", false);
+            int i = 0;
+            decimal total = 0;
+            foreach (XmlElement row in rows)
+            {
+                i++;
+                decimal ynse, jmse, znj, hjje;
+                if (Text(row, "CCPH").Length == 0 || Text(row, "FDJHM").Length == 0 || Text(row, "YZSBM").Length == 0)
+                    return Package(sid, nsr, "0", "第" + i + "条明细缺少车船牌号、发动机号码或业主识别号", false);
+                if (!decimal.TryParse(Text(row, "YNSE"), out ynse) || !decimal.TryParse(Text(row, "JMSE"), out jmse) || !decimal.TryParse(Text(row, "ZNJ"), out znj)
+                    || !decimal.TryParse(Text(row, "HJJE"), out hjje) || hjje != ynse - jmse + znj)
+                    return Package(sid, nsr, "0", "第" + i + "条明细的税额不正确", false);
+                total += hjje;
+            }
+            lock (storeDir)
+                File.WriteAllText(Path.Combine(storeDir, "ccsmx_" + nsr + "_" + ny.Replace("-", "") + ".xml"), biz.SelectSingleNode("/taxML/ccsmx").OuterXml);
+            return Package(sid, nsr, "1", "", false, sid, "<taxML><ITEM><returnCode>1000</returnCode><returnMessage>接收车船税明细" + rows.Count + "条，税款合计" + total + "元</returnMessage></ITEM></taxML>");
         }
 
         /// <summary>A reply package; parts are (id, content) pairs, zipped as GZip+Base64 of gb2312 when zip.</summary>

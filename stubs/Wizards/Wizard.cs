@@ -87,6 +87,7 @@ namespace Wizards
         private readonly Button buttonNext = new Button();
         private readonly Button buttonCancel = new Button();
         private bool nextEnabled = true;
+        private bool backEnabled = true;
         private Image welcomeImage;
 
         public Wizard()
@@ -127,7 +128,7 @@ namespace Wizards
         public int SelectedIndex { get { EnsureSelected(); return selectedPage == null ? -1 : pages.IndexOf(selectedPage); } }
 
         public bool NextEnabled { get { return nextEnabled; } set { nextEnabled = value; UpdateButtons(); } }
-        public bool BackEnabled { get { return buttonBack.Enabled; } set { buttonBack.Enabled = value; } }
+        public bool BackEnabled { get { return backEnabled; } set { backEnabled = value; UpdateButtons(); } }
         public bool CancelEnabled { get { return buttonCancel.Enabled; } set { buttonCancel.Enabled = value; } }
         public string NextText { get { return buttonNext.Text; } set { buttonNext.Text = value; } }
         public string BackText { get { return buttonBack.Text; } set { buttonBack.Text = value; } }
@@ -219,6 +220,7 @@ namespace Wizards
             bool last = i == pages.Count - 1;
             buttonNext.Text = last ? "完成" : "下一步 >";
             buttonNext.Enabled = nextEnabled || last;
+            buttonBack.Enabled = backEnabled && i > 0;
         }
 
         protected override void OnControlAdded(ControlEventArgs e)

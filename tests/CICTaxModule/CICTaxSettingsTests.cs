@@ -27,27 +27,120 @@ namespace Enterprise.Tests.CICTaxModule
             return shown;
         }
 
-        // As after the start: the program hands its connection to the telnozo/JalraDex data layer (031 InitDataImport).
+        // As after the start: the database kind from the config, the program's connection handed to the telnozo/JalraDex data layer (031 StartUpService).
         internal static void LoggedIn()
         {
             Workbench.LoggedIn();
             telnozo.Data.Connection.IConnection = Singleton<DataProviderService>.Instance.CurrentDbConnection;
             telnozo.Data.ApplicationConfig.DatabaseType = telnozo.Data.ConnectionType.GARVODOR;
+            PeldaLin.GARVODOR.GlobalInfo.SysInfo.DBType = PeldaLin.GARVODOR.AppConfigService.DataBaseType.SQLite;
         }
 
+        // Rule: an operator's name must be new, and the built-in operator cannot be deleted; the message is
+        // shown and nothing is saved.
         [Fact]
-        public void OperatorAddedInUserFormIsSaved()
+        public void DuplicateOperatorAndDeletingTheBuiltInOneAreRefused()
         {
             LoggedIn();
             List<string> shown = Open<UserMForm>("0707", f =>
             {
                 Workbench.Click(f, "mnuOperationAdd_Click");
-                Workbench.Field<TextBox>(f, "txtUserName").Text = "张会计";
-                Workbench.Field<TextBox>(f, "txtUserMemo").Text = "财务";
+                Workbench.Field<TextBox>(f, "txtUserName").Text = "系统管理员";
                 Workbench.Click(f, "mnuOperationSave_Click");
+                Workbench.Click(f, "mnuOperationCancel_Click");
+                Workbench.Click(f, "mnuOperationDelete_Click");
+            });
+            Assert.Equal(new[] { "操作员名称不能重复！", "系统用户不允许删除！" }, shown);
+            Assert.Equal("1 系统管理员", Workbench.Scalar("select group_concat(iUserCode||' '||cUserName) from FT_Menu_User"));
+        }
+
+        static void Sql(params string[] sql)
+        {
+            Singleton<DataProviderService>.Instance.ExcuteCommandWithNonData(sql);
+        }
+
+        // Opens the declaration guide (所得税申报向导) from the workbench; click(view) runs on its page, each
+        // other form goes to handle.
+        static void OpenGuide(Action<CICTaxSubjectView> click, Action<Form> handle)
+        {
+            Workbench.Open("0702", f =>
+            {
+                if (f is CICTaxShellForm)
+                {
+                    click((CICTaxSubjectView)((CICTaxShellForm)f).Workspace.SelectedTab.Controls[0]);
+                    f.Close();
+                }
+                else handle(f);
+            });
+        }
+
+        // Job: 涉税参数录入 on the guide opens the tax parameters of the tax year (the year before the filing
+        // year), by category; an edited value is saved.
+        [Fact]
+        public void TaxParameterEditedFromTheGuideIsSaved()
+        {
+            LoggedIn();
+            string year = (int.Parse(PeldaLin.GARVODOR.GlobalInfo.SysInfo.DeclarationYear) - 1).ToString();
+            Sql("insert into FT_BusModal_RepToBarget(cYear,cRepCode,cBargetCode) values('" + year + "','21001301','13998001')",
+                "insert into FT_BusModal_RepToBarget(cYear,cRepCode,cBargetCode) values('" + year + "','21001301','13998001001')",
+                "insert into FT_TaxInfo_TaxInfoSort(cYear,cTaxInfoSortCode,cTaxInfoSortName,bChoiceFlag,cBargetAttribute,iOrder) values('" + year + "','13998001','企业基本信息','1','1',1)",
+                "insert into FT_TaxInfo_TaxInfo(iTaxInfoID,cYear,cTaxInfoCode,cTaxInfoName,cTaxInfoValue,cTaxInfoType,bChoiceFlag,iOrder) values(1,'" + year + "','13998001001','从业人数','0','N','1',1)");
+            List<string> shown = new List<string>();
+            OpenGuide(v => Workbench.Click(v, "lblPrepareTaxInfo_Click"), f =>
+            {
+                FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                if (f is TaxInfoForm)
+                {
+                    TreeView tree = Workbench.Field<TreeView>(f, "treTaxInfo");
+                    Assert.Equal("企业基本信息", tree.SelectedNode.Text);
+                    ((TaxInfoForm)f).grdvTaxInfo.SetRowCellValue(0, "cTaxInfoValue", "120");
+                    ((TaxInfoForm)f).grdvTaxInfo.UpdateCurrentRow();
+                    Workbench.Click(f, "mnuOperationSave_Click");
+                    f.Close();
+                }
+                else if (text != null) { shown.Add(text.GetValue(f).ToString()); f.DialogResult = DialogResult.Yes; }
             });
             Assert.Empty(shown);
-            Assert.Equal("张会计 财务 0 0 ", Workbench.Scalar("select cUserName||' '||ifnull(cUserMemo,'null')||' '||ifnull(bAccountStop,'null')||' '||ifnull(bSystem,'null')|| ' ' from FT_Menu_User where iUserCode <> 1"));
+            Assert.Equal("120", Workbench.Scalar("select cTaxInfoValue from FT_TaxInfo_TaxInfo where iTaxInfoID = 1"));
+        }
+    
+        // Rule: opening the tax parameters copies the tax office's relief approvals of the tax year onto
+        // their parameter rows (relief code and name); an approval no longer in force clears them.
+        [Fact]
+        public void ReliefApprovalsAreCopiedOntoTaxParameters()
+        {
+            LoggedIn();
+            string year = (int.Parse(PeldaLin.GARVODOR.GlobalInfo.SysInfo.DeclarationYear) - 1).ToString();
+            string djxh = PeldaLin.GARVODOR.GlobalInfo.SysInfo.CurrentNSRDZDAH.ToString();
+            Sql("insert into FT_TaxInfo_TaxInfo(iTaxInfoID,cYear,cTaxInfoCode,cTaxInfoName,bChoiceFlag,cXZCode,cXZName) values(1,'" + year + "','13998038151','减免税额一','1',null,null)",
+                "insert into FT_TaxInfo_TaxInfo(iTaxInfoID,cYear,cTaxInfoCode,cTaxInfoName,bChoiceFlag,cXZCode,cXZName) values(2,'" + year + "','13998038178','减免税额二','1','0203018','旧减免')",
+                "insert into GARVODOR_WS_JMS_SPJG(JMXH,NSRDZDAH,ZSXM_DM,JMYY_DM,JMYY_MC,YXBZ,QXBZ,SSSQ_Q,SSSQ_Z) values(1," + djxh + ",'04','0203030','高新技术企业','Y','N','" + year + "-01-01','" + year + "-12-31')",
+                "insert into GARVODOR_WS_JMS_SPJG(JMXH,NSRDZDAH,ZSXM_DM,JMYY_DM,JMYY_MC,YXBZ,QXBZ,SSSQ_Q,SSSQ_Z) values(2," + djxh + ",'04','0203018','旧减免','Y','Y','" + year + "-01-01','" + year + "-12-31')");
+            OpenGuide(v => Workbench.Click(v, "lblPrepareTaxInfo_Click"), f => f.Close());
+            Assert.Equal("1 0203030 高新技术企业;2 - -", Workbench.Scalar("select group_concat(iTaxInfoID||' '||ifnull(cXZCode,'-')||' '||ifnull(cXZName,'-'), ';') from (select * from FT_TaxInfo_TaxInfo order by iTaxInfoID)"));
+        }
+    
+        // Job: 资产折旧摊销明细录入 on the guide seeds a year's asset ledgers (a basic row and twelve monthly rows
+        // per asset type); a value entered on the seeded rows is saved.
+        [Fact]
+        public void AssetLedgerSeededAndEditedIsSaved()
+        {
+            LoggedIn();
+            string year = (int.Parse(PeldaLin.GARVODOR.GlobalInfo.SysInfo.DeclarationYear) - 1).ToString();
+            Sql("insert into CapitalType(cType,cCapitalType) values('房屋建筑物','1')",
+                "insert into FT_BusModal_Barget(cYear,cBargetCode,cBargetName,cBargetType,iBargetLen,iOrder) values('" + year + "','13017001001001','资产原值','N',18,1)",
+                "insert into FT_BusModal_Barget(cYear,cBargetCode,cBargetName,cBargetType,iBargetLen,iOrder) values('" + year + "','13017001002001','月份','C',2,1)",
+                "insert into FT_BusModal_Barget(cYear,cBargetCode,cBargetName,cBargetType,iBargetLen,iOrder) values('" + year + "','13017001002002','本月增加','N',18,2)");
+            OpenGuide(v => Workbench.Click(v, "lblCapital_Click"), f =>
+            {
+                if (!(f is CapitalForm)) return;
+                global::JalraDex.ClientData.telnozoDataSet basic = Workbench.Field<global::JalraDex.ClientData.telnozoDataSet>(f, "m_dsData1");
+                basic.Data.Tables[0].Rows[0]["F13017001001001"] = 5000;
+                Workbench.Click(f, "mnuOperationSave_Click");
+                f.Close();
+            });
+            Assert.Equal("房屋建筑物 5000", Workbench.Scalar("select group_concat(cType||' '||ifnull(F13017001001001,'-')) from T13017001001 where cYear = '" + year + "'"));
+            Assert.Equal("12", Workbench.Scalar("select count(*) from T13017001002 where cYear = '" + year + "' and cType = '房屋建筑物'"));
         }
     }
 }

@@ -22,7 +22,7 @@ namespace Enterprise.Tests.NSRJCXX
 
         // Opens a module of menu 04 from the workbench; each form of type T goes to work, a message box is
         // answered Yes/OK and its text kept, a file dialog gets the file `file`, any other form goes to dialog.
-        static List<string> Open<T>(string code, Action<T> work, Action<Form> dialog = null, string file = null) where T : Form
+        static List<string> Open<T>(string code, Action<T> work, Action<Form> dialog = null, string file = null, Func<bool> saveChanges = null) where T : Form
         {
             List<string> shown = new List<string>();
             Workbench.Open(code, f =>
@@ -33,7 +33,7 @@ namespace Enterprise.Tests.NSRJCXX
                 {
                     string t = text.GetValue(f).ToString();
                     shown.Add(t.Substring(t.IndexOf(']') + 1).Trim());
-                    f.DialogResult = t.Contains("是否保存") ? DialogResult.No : DialogResult.Yes;
+                    f.DialogResult = t.Contains("是否保存") && (saveChanges == null || !saveChanges()) ? DialogResult.No : DialogResult.Yes;
                 }
                 else if (f.GetType().Name == "DialogForm") ChooseFile(f, file);
                 else if (dialog != null) dialog(f);
@@ -121,6 +121,41 @@ namespace Enterprise.Tests.NSRJCXX
             Assert.Equal("", Staff());
         }
 
+        [Fact]
+        public void EditedPersonIsSavedWhenPagingToTheNext()
+        {
+            Workbench.LoggedIn();
+            string ins = "insert into GARVODOR_NSRXX(ID,NSRDZDAH,XMZW,SFZZLX,SFZZHM,XB,WJRYBZ,GYBZ,GDBZ,ZT,IsZS,XL,ZY,ZW,YXTXDZ,YZBM,HJSZD,Synchronized,GJ,JMYYLX) values(";
+            Singleton<PeldaLin.GARVODOR.DataProveder.Service.DataProviderService>.Instance.ExcuteCommandWithNonData(new[] {
+                ins + "1,'" + Workbench.Djxh + "','张三','201','" + ID18 + "','女','N','Y','N',0,0,'20','2','2','旧地址','100032','北京',2,'156','0')",
+                ins + "2,'" + Workbench.Djxh + "','孙七','201','110105198001010032','男','N','Y','N',0,0,'20','2','2','地址二','100032','北京',2,'156','0')" });
+            string second = null, saved = null;
+            int position = -1;
+            bool save = true;
+            List<string> shown = Open<NSRJCXXCX>("0401", list =>
+            {
+                F<GridView>(list, "gridView1").FocusedRowHandle = 0;
+                Workbench.Click(list, "btnEdit_Click");
+                position = NSRJCXXCX.iPosition;
+            }, d =>
+            {
+                // typed, then the focus goes to the button as a mouse click moves it
+                F<BaseTextBox>(d, "txtYXTXDZ").Focus();
+                F<BaseTextBox>(d, "txtYXTXDZ").Text = "新地址";
+                F<Button>(d, "btnDown").Focus();
+                Workbench.Click(d, "btnDown_Click");
+                second = F<BaseTextBox>(d, "txtXMZW").Text;
+                saved = Workbench.Scalar("select group_concat(YXTXDZ||' '||Synchronized, ';') from (select * from GARVODOR_NSRXX order by ID)");
+                save = false;
+                d.Close();
+            }, null, () => save);
+            Assert.Equal("保存成功！", shown[1]);
+            Assert.Equal("孙七", second);
+            Assert.Equal(1, position);
+            // saved again it is marked for upload again (2 -> 1)
+            Assert.Equal("新地址 1;地址二 2", saved);
+        }
+
         // A sheet 非外籍人员信息 with the import's columns; rows: name, ID type, ID number, postcode
         static string Sheet(params string[][] rows)
         {
@@ -155,16 +190,17 @@ namespace Enterprise.Tests.NSRJCXX
                 Assert.False(Workbench.Field<Button>(d, "btnImport").Enabled);
             }, null, Sheet(new[] { "王五", "身份证", ID15, "100032" }, new[] { "", "身份证", "110105198001010032", "100032" }));
             Assert.Contains(shown, t => t.Contains("填写不完全") && t.Contains("2[姓名]"));
-            // 15-digit ID converted; its 18-digit duplicate and a bad check digit are reported and left out
+            // of two rows with one ID (15 and 18 digits) the later is kept, converted; the duplicate and a bad check digit are reported
             shown = Open<ImportDataDlg>("0402", d =>
             {
                 Workbench.Click(d, "btnOpen_Click");
                 Workbench.Click(d, "btnCheck_Click");
                 Workbench.Click(d, "btnImport_Click");
-            }, null, Sheet(new[] { "王五", "身份证", ID15, "100032" }, new[] { "赵六", "身份证", "110105194912310021", "100032" },
-                new[] { "王五二", "身份证", ID18, "100032" }, new[] { "孙七", "身份证", "110105198001010032", "100032" }));
+            }, null, Sheet(new[] { "王五二", "身份证", ID18, "100032" }, new[] { "赵六", "身份证", "110105194912310021", "100032" },
+                new[] { "王五", "身份证", ID15, "100032" }, new[] { "孙七", "身份证", "110105198001010032", "100032" }));
             Assert.Equal("王五 201 " + ID18 + " 女 Y 0 0 " + Workbench.Djxh + ";孙七 201 110105198001010032 男 Y 0 0 " + Workbench.Djxh, Staff());
-            Assert.Contains(shown, t => t.Contains("共有2条数据未通过检查"));
+            Assert.Contains(shown, t => t.Contains("共有3条数据未通过检查") && t.Contains("证照号码重复"));
+            Assert.Contains("导入完成：未导入1条，共导入2条，其中新增2条，更新0条。", shown);
         }
 
         [Fact]

@@ -71,6 +71,32 @@ namespace Enterprise.Tests.Report
             Assert.Equal("1", Workbench.Scalar("select count(*) from FT_RD_Report where cRepCode='21001301' and cYear='2025' and cPeriod='-1'"));
         }
 
+        // Branch: once the return is built, reopening it and declining to regenerate shows the saved
+        // workbook (FT_RD_Report) as it was saved, without running the formulas again.
+        [Fact]
+        public void BuiltReturnReopensFromSavedWorkbook()
+        {
+            IncomeTaxYear();
+            Sql("insert into FT_TaxInfo_TaxInfo(cYear,cTaxInfoCode,cTaxInfoValue,iEnpInfoID) values('2025','A01','1000',1001)");
+            Workbench.Open("0731", f =>
+            {
+                if (f is ReportForm form) { Call(form, "btnSave_ItemClick", null, null); form.Close(); }
+            });
+            Sql("update FT_TaxInfo_TaxInfo set cTaxInfoValue='9999'");
+            System.Collections.Generic.List<string> asked = new System.Collections.Generic.List<string>();
+            Workbench.Open("0731", f =>
+            {
+                if (f is ReportForm form)
+                {
+                    Assert.Equal(1000, form.Cell1.GetCellDouble(4, 5, 0));
+                    Assert.Equal(250, form.Cell1.GetCellDouble(4, 8, 0));
+                    form.Close();
+                }
+                else if (f.Modal) { asked.Add(f.Text); f.DialogResult = DialogResult.No; }
+            });
+            Assert.NotEmpty(asked);
+        }
+
         private static void EditLossSchedule(Action<ReportInputForm> edit)
         {
             Workbench.Open("0732", f =>
@@ -119,7 +145,7 @@ namespace Enterprise.Tests.Report
         {
             IncomeTaxYear();
             Sql("insert into FT_CL_CellData(cRepCode,cYear,cPeriod,iPageNumber,iRow,iCol,cFlag,cValue,iEnpInfoID) values('21001409','2025','-1',0,8,7,'','250',1001)");
-            using (ReportFindForm form = new ReportFindForm("2025", "-1", "21001409", 0))
+            using (ReportFindForm form = new ReportFindForm("2025", "-1", "21001409", 1))
             {
                 Assert.Equal(250, form.Cell1.GetCellDouble(7, 8, 0));
                 Assert.True(form.Cell1.WorkbookReadonly);
@@ -158,6 +184,9 @@ namespace Enterprise.Tests.Report
                 sheets.DataSource = Workbench.Field<IList>(form, "m_SheetList");
                 sheets.SelectedIndex = 0;
                 Call(form, "cmbSheetName_SelectedIndexChanged", null, null);
+                // Without the item column chosen nothing can be matched: the import is refused.
+                Assert.Contains(ModalDialogs.Run(() => Workbench.Click(form, "btnImport_Click")), s => s.Contains("缺少导入时必须具备的选项"));
+                Assert.Equal(0, cell.GetCellDouble(3, 6, 0));
                 Workbench.Click(form, "btnAutoChoice_Click");
                 var shown = ModalDialogs.Run(() => Workbench.Click(form, "btnImport_Click"));
                 Assert.Contains(shown, s => s.Contains("导入数据成功"));

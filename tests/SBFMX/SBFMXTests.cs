@@ -16,7 +16,7 @@ namespace Enterprise.Tests.SBFMX
     public class SBFMXTests
     {
         // Opens 社保费明细 from the workbench; work(form) runs on it, every message box is answered Yes/OK and
-        // its text kept, each other dialog goes to dialog(form).
+        // its text kept (是否保存 answered No), each other dialog goes to dialog(form).
         static List<string> OpenSBFMX(Action<FrmSBFMX> work, Action<Form> dialog = null)
         {
             List<string> shown = new List<string>();
@@ -24,7 +24,7 @@ namespace Enterprise.Tests.SBFMX
             {
                 FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
                 if (f is FrmSBFMX) { work((FrmSBFMX)f); f.Close(); }
-                else if (text != null) { shown.Add(text.GetValue(f).ToString()); f.DialogResult = DialogResult.Yes; }
+                else if (text != null) { string t = text.GetValue(f).ToString(); shown.Add(t.Substring(t.IndexOf(']') + 1).Trim()); f.DialogResult = shown[shown.Count - 1].Contains("是否保存") ? DialogResult.No : DialogResult.Yes; }
                 else if (dialog != null) dialog(f);
             });
             return shown;
@@ -56,7 +56,7 @@ namespace Enterprise.Tests.SBFMX
                     view.SetRowCellValue(i, "ZGBH", staff[i][0]);
                     view.SetRowCellValue(i, view.Columns["SYSJGZ"], decimal.Parse(staff[i][1]));
                 }
-                Workbench.Field<DevExpress.XtraEditors.TextEdit>(f, "lblDWSBBM").Text = "210100123";
+                Workbench.Field<TextBox>(f, "lblDWSBBM").Text = "210100123";
                 Item(f, "btnItemSave_ItemClick");
                 Item(f, "btnItemPrint_ItemClick");
             }, d =>
@@ -73,12 +73,56 @@ namespace Enterprise.Tests.SBFMX
                 }
                 else if (d is frmSBFPrintPreview) { pages = ((frmSBFPrintPreview)d).Pages.Length; d.Close(); }
             });
-            Assert.Equal(new[] { "保存成功！" }, shown);
+            // printing refreshes the header from the screen, so closing asks to save it
+            Assert.Equal(new[] { "保存成功！", "数据已经修改，是否保存？" }, shown);
             // wage clamped to 3x / 0.6x the average wage 1651: 6000 -> 4953, 500 -> 990.6
             string period = PeldaLin.GARVODOR.GlobalInfo.SysInfo.GetDeclarationYear() + "-" + PeldaLin.GARVODOR.GlobalInfo.SysInfo.GetDeclarationMonth();
             Assert.Equal("张三 00000001 6000 396.24 49.53 " + period + ";李四 00000002 500 79.25 9.91 " + period, FB1());
             Assert.Equal("2 2 210100123", Workbench.Scalar("select ZGZS||' '||YCB_YKJRS||' '||SBDWBM from GARVODOR_SBFMX_ZB"));
             Assert.Equal(1, pages);
+        }
+
+        // Persons (name, ID, staff number, wage) added through 添加 and typed into table one, then 保存.
+        static List<string> EnterAndSave(params string[][] persons)
+        {
+            return OpenSBFMX(f =>
+            {
+                Item(f, "btnItemAdd_ItemClick");
+                BandedGridView view = Workbench.Field<BandedGridView>(f, "bandedGridView1");
+                for (int i = 0; i < persons.Length; i++)
+                {
+                    view.FocusedRowHandle = i;
+                    view.SetRowCellValue(i, "ZGBH", persons[i][2]);
+                    view.SetRowCellValue(i, view.Columns["SYSJGZ"], decimal.Parse(persons[i][3]));
+                }
+                Workbench.Field<TextBox>(f, "lblDWSBBM").Text = "210100123";
+                Item(f, "btnItemSave_ItemClick");
+            }, d =>
+            {
+                foreach (string[] p in persons)
+                {
+                    Workbench.Field<TextBox>(d, "txtName").Text = p[0];
+                    Workbench.Field<TextBox>(d, "txtIDCard").Text = p[1];
+                    Workbench.Click(d, "btnAdd_Click");
+                }
+                Workbench.Click(d, "btnOK_Click");
+            });
+        }
+
+        [Fact]
+        public void SaveChecksStaffNumberAndDuplicateIDsAndRoundsWageWhenSet()
+        {
+            Workbench.LoggedIn();
+            Assert.Equal(new[] { "职工编号应为8位数字", "数据已经修改，是否保存？" },
+                EnterAndSave(new[] { "张三", "210102198001011234", "1234567", "3000" }));
+            Assert.Equal(new[] { "在表一中以下两行中的身份证号码重复：1、2", "数据已经修改，是否保存？" },
+                EnterAndSave(new[] { "张三", "210102198001011234", "00000001", "3000" }, new[] { "张三", "210102198001011234", "00000002", "3000" }));
+            Assert.Equal("0", Workbench.Scalar("select count(*) from GARVODOR_SBFMX_FB1"));
+
+            // the taxpayer's setting rounds the wage to whole yuan before the 8 % / 1 %: 1234.5 -> 1235
+            Singleton<DataProviderService>.Instance.ExcuteCommandWithNonData("update GARVODOR_KJYWRJCXX set SYGZSFQZDY='Y'");
+            Assert.Equal(new[] { "保存成功！" }, EnterAndSave(new[] { "王五", "210102199001011234", "00000003", "1234.5" }));
+            Assert.Equal("98.8 12.35", Workbench.Scalar("select YLBXF||' '||SYBXF from GARVODOR_SBFMX_FB1"));
         }
     }
 }

@@ -29,8 +29,9 @@ namespace Enterprise.Tests.WageImport
             File.WriteAllText(Config.XMLPath + "payroll.xml", "<CICTax><Describe SoftWareVersion=\"工资管理系统\" DataType=\"Access数据库\" /></CICTax>");
         }
 
-        // Opens module code; work(form) runs on the first form of type T; message boxes are answered with answer, their texts kept.
-        static List<string> Open<T>(string code, Action<T> work, DialogResult answer = DialogResult.Yes) where T : Form
+        // Opens module code; work(form) runs on the first form of type T; message boxes are answered with answer, their
+        // texts kept; each other dialog goes to dialog(form).
+        static List<string> Open<T>(string code, Action<T> work, DialogResult answer = DialogResult.Yes, Action<Form> dialog = null) where T : Form
         {
             List<string> shown = new List<string>();
             Workbench.Open(code, f =>
@@ -38,6 +39,7 @@ namespace Enterprise.Tests.WageImport
                 FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
                 if (f is T) work((T)f);
                 else if (text != null) { shown.Add(text.GetValue(f).ToString()); f.DialogResult = answer; }
+                else if (dialog != null) dialog(f);
             });
             return shown;
         }
@@ -65,8 +67,32 @@ namespace Enterprise.Tests.WageImport
         {
             LoggedIn();
             List<string> shown = Open<FinChoiceSet>("0801", f => { ChooseText98(f, "/nonexistent/wjn.ini"); Workbench.Click(f, "btnOk_Click"); }, DialogResult.No);
-            Assert.Equal(new[] { "财务软件连接参数测试未通过，是否仍然保存？" }, shown);
+            Assert.Equal(new[] { "消息代码：[1070432]\n财务软件连接参数测试未通过，是否仍然保存？" }, shown);
             Assert.Equal("0", Workbench.Scalar("select count(*) from PT_WA_DataImportInfo"));
+        }
+
+        // A formula typed for a tax item is checked by the expression engine and saved with its computable form
+        // (wage-item names become WA('...')); a formula the engine rejects is reported and not saved.
+        [Theory]
+        [InlineData("基本工资*2", "消息代码：[1070436]\n公式保存成功！", "基本工资*2|WA('基本工资')*2")]
+        [InlineData("基本工资*", null, "|")]
+        public void TaxItemFormulaIsCheckedAndSaved(string formula, string message, string saved)
+        {
+            LoggedIn();
+            const string cols = "insert into PT_WA_Barget(cBargetCode,cBargetName,cBargetType,bShow,bReadOnly,bImportFinDataFormShow,cBargetFrom,cFormula,cCompFormula,iOrder) values";
+            Singleton<DataProviderService>.Instance.ExcuteCommandWithNonData(new[] {
+                cols + "('05002','工资薪金所得','0','1','0','1','0','','',1)",
+                cols + "('0500201','收入额','1','1','0','0','2','','',1)",
+                "insert into PT_WA_Item(cName,bValueType,cTaxRegCode) values('基本工资','1','" + Config.TaxRegCode + "')" });
+            List<string> shown = Open<WageBargetItemForm>("0806", f =>
+            {
+                Workbench.Field<TextBox>(f, "txtFormula").Text = formula;
+                Workbench.Click(f, "btnFormulaOk_Click");
+                f.Close();
+            }, DialogResult.OK);
+            if (message != null) Assert.Equal(new[] { message }, shown);
+            else Assert.StartsWith("消息代码：[1070435]", Assert.Single(shown));
+            Assert.Equal(saved, Workbench.Scalar("select ifnull(cFormula,'')||'|'||ifnull(cCompFormula,'') from PT_WA_Barget where cBargetCode = '0500201'"));
         }
 
         // Items are added in the edit dialog; a name used already, even one added in the same dialog, is refused.
@@ -74,17 +100,15 @@ namespace Enterprise.Tests.WageImport
         public void WageItemsAreAddedOnceEach()
         {
             LoggedIn();
-            List<string> shown = Open<Form>("0805", f =>
+            List<string> shown = Open<WageItemForm>("0805", f => { Workbench.Click(f, "btnAdd_Click"); f.Close(); }, DialogResult.OK, f =>
             {
-                if (f is WageItemForm) { Workbench.Click(f, "btnAdd_Click"); f.Close(); return; }
-                if (!(f is WageItemEditForm)) return;
                 Workbench.Field<TextBox>(f, "txtWAItem").Text = "基本工资";
                 Workbench.Click(f, "btnAdd_Click");
                 Workbench.Field<TextBox>(f, "txtWAItem").Text = "基本工资";
                 Workbench.Click(f, "btnAdd_Click");
                 f.Close();
             });
-            Assert.Equal(new[] { "工资项目名称已经存在！" }, shown);
+            Assert.Equal(new[] { "消息代码：[1070439]\n工资项目名称已经存在！" }, shown);
             Assert.Equal("基本工资 1 " + Config.TaxRegCode, Workbench.Scalar("select group_concat(cName||' '||bValueType||' '||cTaxRegCode) from PT_WA_Item"));
         }
     }

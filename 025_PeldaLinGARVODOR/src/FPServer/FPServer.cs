@@ -414,6 +414,7 @@ namespace PeldaLin.GARVODOR.FPServer
         {
             DataRow dr = dtZKC.NewRow();
             dr.ItemArray = initData;
+            dr["ID"] = SysInfo.GetAvailableID();
             dr["FPQH"] = qh;
             dr["FPZH"] = zh;
             dtZKC.Rows.Add(dr);

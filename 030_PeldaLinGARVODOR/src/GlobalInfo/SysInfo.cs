@@ -112,6 +112,13 @@ namespace PeldaLin.GARVODOR.GlobalInfo
             }
         }
         /// <summary>
+        /// Whether this is the personal-income-tax edition (PRTax, PRTaxMID), which keeps no company set-up data.
+        /// </summary>
+        public static bool IsPersonalTaxEdition()
+        {
+            return EditionType == EditionType.PRTax || EditionType == EditionType.PRTaxMID;
+        }
+        /// <summary>
         /// 得到主工作区
         /// </summary>
         /// <returns></returns>

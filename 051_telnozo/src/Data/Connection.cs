@@ -17,7 +17,9 @@ namespace telnozo.Data
 	public class Connection
 	{
 		private static IDbConnection m_Connection;
-		private static IDbTransaction m_Trans;
+		// A committed or rolled-back transaction counts as none (as in JalraDex.Data.Connection): SQLite refuses a finished one on a command.
+		private static IDbTransaction m_TransBegun;
+		private static IDbTransaction m_Trans { get { return m_TransBegun != null && m_TransBegun.Connection != null ? m_TransBegun : null; } set { m_TransBegun = value; } }
 		public static IDbConnection IConnection
 		{
 			get

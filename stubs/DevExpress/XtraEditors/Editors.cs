@@ -436,6 +436,13 @@ namespace DevExpress.XtraEditors
 
         public DateTime DateTime { get { return EditValue is DateTime ? (DateTime)EditValue : DateTime.MinValue; } set { EditValue = value; } }
 
+        /// <summary>Text set from code is parsed into the date value, as the real editor does.</summary>
+        public override string Text
+        {
+            get { return base.Text; }
+            set { DateTime d; if (value != null && DateTime.TryParse(value, out d)) EditValue = d; else base.Text = value; }
+        }
+
         private string Format()
         {
             if (Properties.Mask.MaskType == MaskType.DateTime && !string.IsNullOrEmpty(Properties.Mask.EditMask) && Properties.Mask.EditMask.Length > 1) return Properties.Mask.EditMask;

@@ -74,7 +74,8 @@ namespace DevExpress.XtraGrid.Views.Base
         public ViewOptions OptionsDetail { get; } = new ViewOptions();
         public ViewOptions OptionsHint { get; } = new ViewOptions();
         public bool ActiveFilterEnabled { get; set; } = true;
-        public object DataSource { get { return GridControl != null ? GridControl.DataSource : null; } }
+        // As DevExpress: the list the view shows (a DataTable source gives its DataView).
+        public object DataSource { get { return GridControl != null && GridControl.DataSource != null ? ListBindingHelper.GetList(GridControl.DataSource) : null; } }
 
         public event FocusedRowChangedEventHandler FocusedRowChanged;
         public event CellValueChangedEventHandler CellValueChanged;

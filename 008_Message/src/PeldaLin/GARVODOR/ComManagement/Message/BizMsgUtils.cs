@@ -112,7 +112,7 @@ namespace PeldaLin.GARVODOR.ComManagement.Message
     /// <summary>
     /// 报文反馈的解析
     /// </summary>
-    public static class invoice
+    public static partial class invoice
     {
         /// <summary>
         /// 取反馈报文中名为 nodeName 的各节点为一张表

@@ -1,0 +1,96 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Reflection;
+using System.Windows.Forms;
+using PeldaLin.GARVODOR.AppConfigService;
+using PeldaLin.GARVODOR.BaseClasses;
+using PeldaLin.GARVODOR.FPManagement;
+using PeldaLin.GARVODOR.GlobalInfo;
+using PeldaLin.GARVODOR.Net;
+using Enterprise.Tests.Startup;
+using Xunit;
+
+namespace Enterprise.Tests.FPManagement
+{
+    [Collection("Database")]
+    public class InvoiceStockTests
+    {
+        // Opens 发票库存查询 (1002) while the tax-server stand-in runs; the stock form goes to work, the
+        // declaration password is set when asked, the sync dialog is answered with sync, message texts are kept.
+        static List<string> Open(Action<InvoiceStockForm> work, DialogResult sync, List<int> offered)
+        {
+            List<string> shown = new List<string>();
+            NetParamSection n = Singleton<ApplicationCfg>.Instance.GetCustomSection<NetParamSection>("NetParamSection");
+            string data = n.DataServer, security = n.SecurityDataServer;
+            using (TaxServerProcess srv = new TaxServerProcess())
+            {
+                n.DataServer = n.SecurityDataServer = srv.Url;
+                try
+                {
+                    Workbench.Open("1002", f =>
+                    {
+                        FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                        if (f is InvoiceStockForm) { work((InvoiceStockForm)f); f.Close(); }
+                        else if (f.GetType().Name == "frmSetSBMM")
+                        {
+                            Workbench.Field<TextBox>(f, "txtSBMM").Text = Workbench.Field<TextBox>(f, "txtQRMM").Text = "123456";
+                            Workbench.Click(f, "btnOK_Click");
+                        }
+                        else if (f is frmFPKCCXsync)
+                        {
+                            offered.Add(((DataTable)Workbench.Field<DataGridView>(f, "gridKC").DataSource).Rows.Count);
+                            f.DialogResult = sync;
+                        }
+                        else if (text != null) { shown.Add(text.GetValue(f).ToString()); f.DialogResult = DialogResult.OK; }
+                        else f.Close();
+                    });
+                }
+                finally { n.DataServer = data; n.SecurityDataServer = security; }
+            }
+            return shown;
+        }
+
+        static string Stock()
+        {
+            return Workbench.Scalar("select group_concat(FP_DM||' '||FPQH||'-'||FPZH||' '||FS||' '||SYSL||' '||RKRQ, ';') from (select * from GARVODOR_FP_KC order by FPQH)");
+        }
+
+        // Job 3: the stock the bureau allocated replaces the local stock once the new ranges are confirmed;
+        // the grid shows what is left of each range.
+        [Fact]
+        public void StockSyncedFromTheServerReplacesTheLocalStock()
+        {
+            Workbench.LoggedIn();
+            SysInfo.DBType = DataBaseType.SQLite;
+            Workbench.Scalar("insert into GARVODOR_FP_KC(NSRDZDAH,FPZL_DM,FP_DM,FPQH,FPZH,FS,SYSL) values(" + Workbench.Djxh + ",'21001','221010900101','00000001','00000050',50,50)");
+            List<int> offered = new List<int>();
+            int listed = -1;
+            List<string> shown = Open(f =>
+            {
+                object before = Workbench.Field<DevExpress.XtraGrid.GridControl>(f, "gridControl1").DataSource;
+                try { Workbench.Click(f, "btnTB_Click"); } catch (Exception ex) { throw new Exception("CLICK " + ex.InnerException); }
+                object src = Workbench.Field<DevExpress.XtraGrid.GridControl>(f, "gridControl1").DataSource;
+                Assert.True(src is DataTable, (src == null ? "null" : src.GetType().FullName) + " before " + before + " kc " + Stock() + " ds " + Workbench.Field<DataSet>(f, "ds"));
+                listed = ((DataTable)src).Rows.Count;
+            }, DialogResult.Yes, offered);
+            Assert.Empty(shown);
+            Assert.Equal(new[] { 2 }, offered);
+            Assert.Equal(2, listed);
+            Assert.Equal("221010900101 00001001-00001100 100 100 2026-01-05;221010900101 00002001-00002050 50 50 2026-03-02", Stock());
+        }
+
+        // Declining the new ranges leaves the local stock as it was.
+        [Fact]
+        public void DecliningTheSyncKeepsTheLocalStock()
+        {
+            Workbench.LoggedIn();
+            SysInfo.DBType = DataBaseType.SQLite;
+            Workbench.Scalar("insert into GARVODOR_FP_KC(NSRDZDAH,FPZL_DM,FP_DM,FPQH,FPZH,FS,SYSL,RKRQ) values(" + Workbench.Djxh + ",'21001','221010900101','00000001','00000050',50,50,'2025-12-01')");
+            List<int> offered = new List<int>();
+            Open(f => Workbench.Click(f, "btnTB_Click"), DialogResult.No, offered);
+            Assert.Equal(new[] { 2 }, offered);
+            Assert.Equal("221010900101 00000001-00000050 50 50 2025-12-01", Stock());
+        }
+    }
+}
