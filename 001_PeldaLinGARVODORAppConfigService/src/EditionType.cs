@@ -44,7 +44,7 @@ namespace PeldaLin.GARVODOR.AppConfigService
         /// </summary>
         Bureau,
         None = Unknown,
-        Client, ClientEx, ClientEdition, ClientStandard, ClientPersonal, Independent,
+        Client = Bureau + 1, ClientEx, ClientEdition, ClientStandard, ClientPersonal, Independent,
         PRTax, PRTaxMID, Tax200, Service, Web, WebEx, OnlineBalance, BalanceCenter, TS_PeldaLin,
         T2_LOCAL, T2_LOCAL_CLIENT, T2_LOCAL_WH, T2_NET_SERVER, T2_NET_CLIENT, T2_NET_WH
     }

@@ -531,7 +531,7 @@ namespace PeldaLin.GARVODOR.FTDeclaration
                     if (m_grid.UpdateData())
                     {
                         MessageDialog.Show((int)Messages.申报明细数据保存成功);
-                        isSuccessSave = false;
+                        isSuccessSave = true;
                         IsChangeText = false;
                     }
                     else

@@ -737,7 +737,7 @@ namespace PeldaLin.GARVODOR.FPMonthReport
             }
             System.Diagnostics.ProcessStartInfo info = new System.Diagnostics.ProcessStartInfo();
             info.FileName = "zip.exe";
-            info.WorkingDirectory = path;
+            info.WorkingDirectory = path.TrimEnd('\\'); // Mono starts no process in a directory named with a trailing backslash
             info.Arguments = str2;
             info.CreateNoWindow = true;
             info.UseShellExecute = false;

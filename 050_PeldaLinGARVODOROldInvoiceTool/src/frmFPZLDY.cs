@@ -278,7 +278,7 @@ namespace PeldaLin.GARVODOR.OldInvoiceTool
             // sets BZFPDM equal to FPDMKZ, and InsertDataNew sets YSFPDM equal to FPDMKZ. If
             // either insert changes those columns, this filter and the one in UpdateHymx must
             // change with it.
-            DeleteSql = "delete from garvodor_fp_kp where ((bzfpdm=fpdmkz) or (fpdmkz=ysfpdm)) and NSRSBH='" + SysInfo.CurrentNSRSBH + "' and fphm <= '" + SqlLiteral(fpzh) + "' and fphm >= '" + SqlLiteral(fpqh) + "' and kpsj>= " + Signature + dtt + Signature + "";
+            DeleteSql = "delete from garvodor_fp_kp where ((bzfpdm=fpdmkz) or (fpdmkz=ysfpdm)) and NSRSBH='" + SysInfo.CurrentNSRSBH + "' and fphm <= '" + SqlLiteral(fpzh) + "' and fphm >= '" + SqlLiteral(fpqh) + "' and kpsj>= " + Signature + dtt.ToString("yyyy-MM-dd HH:mm:ss") + Signature + "";
             dps.ExcuteCommandWithNonData(DeleteSql);
         }
         /// <summary>
@@ -378,7 +378,7 @@ namespace PeldaLin.GARVODOR.OldInvoiceTool
                 }
                 // Marks only rows issued at or before the void time. The reason text has its
                 // quotes doubled above.
-                string updateSql = "update garvodor_fp_kp set zfbz='1', zfsj="+Signature +zfsj+Signature+", zfyy='" + zfyy + "' where fphm='" + fphm + "' and kpsj <="+Signature+zfsj+ Signature + " and NSRSBH='"+SysInfo.CurrentNSRSBH+"'";
+                string updateSql = "update garvodor_fp_kp set zfbz='1', zfsj="+Signature +zfsj.ToString("yyyy-MM-dd HH:mm:ss")+Signature+", zfyy='" + zfyy + "' where fphm='" + fphm + "' and kpsj <="+Signature+zfsj.ToString("yyyy-MM-dd HH:mm:ss")+ Signature + " and NSRSBH='"+SysInfo.CurrentNSRSBH+"'";
                 Boolean flg = dps.ExcuteCommandWithNonData(updateSql);
                 // A failed update shows a message, and the loop goes on to the next voided row.
                 if (!flg)

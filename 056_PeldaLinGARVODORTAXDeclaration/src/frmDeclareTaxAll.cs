@@ -11,8 +11,6 @@ using System.Windows.Forms;
 using PeldaLin.GARVODOR.GlobalInfo;
 using PeldaLin.GARVODOR.BaseClasses;
 using PeldaLin.GARVODOR.AppConfigService;
-using PeldaLin.GARVODOR.ComManagement;
-using PeldaLin.GARVODOR.ComManagement.Platform;
 using PeldaLin.GARVODOR.ComManagement.Message;
 using PeldaLin.GARVODOR.BizStatusSrv;
 using PeldaLin.GARVODOR.FullBizStatusSrv;
@@ -23,7 +21,6 @@ using PeldaLin.GARVODOR.KJYWRXX;
 using PeldaLin.GARVODOR.Generic.Security;
 using PeldaLin.GARVODOR.LogServices;
 using PeldaLin.GARVODOR.Net;
-using Update.LogOutput;
 
 namespace PeldaLin.GARVODOR.TAXDeclaration
 {

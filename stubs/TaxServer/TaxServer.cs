@@ -138,6 +138,9 @@ namespace TaxServer
                     return InvoiceUpload(sid, nsr, biz);
                 case "ccsmxsc":
                     return CarShipTaxUpload(sid, nsr, biz);
+                case "kk":
+                case "kkquery":
+                    return Payment(sid, nsr, biz);
                 default:
                     return Package(sid, nsr, "0", "不支持的服务：" + sid, false);
             }
@@ -279,6 +282,19 @@ namespace TaxServer
             lock (storeDir)
                 File.WriteAllText(Path.Combine(storeDir, "ccsmx_" + nsr + "_" + ny.Replace("-", "") + ".xml"), biz.SelectSingleNode("/taxML/ccsmx").OuterXml);
             return Package(sid, nsr, "1", "", false, sid, "<taxML><ITEM><returnCode>1000</returnCode><returnMessage>接收车船税明细" + rows.Count + "条，税款合计" + total + "元</returnMessage></ITEM></taxML>");
+        }
+
+        /// <summary>Online payment (kk: debit the tax of filing sbid; kkquery: the debit's result). Tax is debited only for a
+        /// filing this server received (a stored sbb request carrying the sbid); none reaches it, so nothing is paid: kk tells
+        /// that no tax is due under that sbid, kkquery whether a debit was asked for it.</summary>
+        static string Payment(string sid, string nsr, XmlElement biz)
+        {
+            string sbid = Text(biz, "sbid");
+            Func<string, bool> received = s => Directory.GetFiles(storeDir, "*_" + s + ".xml").Any(f => File.ReadAllText(f).Contains("<sbid>" + Esc(sbid) + "</sbid>"));
+            if (sid == "kk")
+                return Package(sid, nsr, "0", received("sbb") ? "扣款未成功：银行未扣款" : "扣款未成功：没有申报ID为" + sbid + "的应缴税款", false);
+            bool asked = Directory.GetFiles(storeDir, "*_kk.xml").Any(f => File.ReadAllText(f).Contains("<sbid>" + Esc(sbid) + "</sbid>"));
+            return Package(sid, nsr, "0", asked ? "扣款未成功：申报ID为" + sbid + "的税款未扣" : "没有申报ID为" + sbid + "的扣款记录", false);
         }
 
         /// <summary>A reply package; parts are (id, content) pairs, zipped as GZip+Base64 of gb2312 when zip.</summary>

@@ -1,4 +1,4 @@
-// Stand-in for the USB-key (token) library the set-up program 054 calls (TokenManage, TokenPrompt). A key check
+// Stand-in for the USB-key (token) library the set-up program 054 and the filing forms 056 call (TokenManage, TokenPrompt). A key check
 // stays in force: there is no key here, so IsTokenConn always answers "no key", reading a key's data fails, and
 // the prompt to insert the key can only be cancelled or retried (a retry finds no key either).
 using System;
@@ -22,11 +22,23 @@ namespace PeldaLin.GARVODOR.Generic.Security.Token
             throw new InvalidOperationException(NoKey);
         }
 
+        /// <summary>Reads a data item of the given kind from the key: there is none.</summary>
+        public static string GetTokenData(TokenDataType type, string pin)
+        {
+            throw new InvalidOperationException(NoKey);
+        }
+
         /// <summary>Reads a certificate (appName/subAppName) from the key: there is none.</summary>
         public static string LoadCertToken(string appName, string subAppName, string pin)
         {
             throw new InvalidOperationException(NoKey);
         }
+    }
+
+    /// <summary>Data items kept on the key (ECert_TXMM: the taxpayers' communication passwords).</summary>
+    public enum TokenDataType
+    {
+        ECert_TXMM
     }
 
     /// <summary>Asks for the key: "重试" checks again and closes with OK only when a key is found; "取消" gives up.</summary>

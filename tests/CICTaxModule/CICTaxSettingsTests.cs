@@ -131,14 +131,18 @@ namespace Enterprise.Tests.CICTaxModule
                 "insert into FT_BusModal_Barget(cYear,cBargetCode,cBargetName,cBargetType,iBargetLen,iOrder) values('" + year + "','13017001001001','资产原值','N',18,1)",
                 "insert into FT_BusModal_Barget(cYear,cBargetCode,cBargetName,cBargetType,iBargetLen,iOrder) values('" + year + "','13017001002001','月份','C',2,1)",
                 "insert into FT_BusModal_Barget(cYear,cBargetCode,cBargetName,cBargetType,iBargetLen,iOrder) values('" + year + "','13017001002002','本月增加','N',18,2)");
+            List<string> shown = new List<string>();
             OpenGuide(v => Workbench.Click(v, "lblCapital_Click"), f =>
             {
+                FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                if (text != null) { shown.Add(text.GetValue(f).ToString()); f.DialogResult = DialogResult.No; return; }
                 if (!(f is CapitalForm)) return;
                 global::JalraDex.ClientData.telnozoDataSet basic = Workbench.Field<global::JalraDex.ClientData.telnozoDataSet>(f, "m_dsData1");
                 basic.Data.Tables[0].Rows[0]["F13017001001001"] = 5000;
                 Workbench.Click(f, "mnuOperationSave_Click");
                 f.Close();
             });
+            Assert.Empty(shown);
             Assert.Equal("房屋建筑物 5000", Workbench.Scalar("select group_concat(cType||' '||ifnull(F13017001001001,'-')) from T13017001001 where cYear = '" + year + "'"));
             Assert.Equal("12", Workbench.Scalar("select count(*) from T13017001002 where cYear = '" + year + "' and cType = '房屋建筑物'"));
         }

@@ -63,16 +63,13 @@ namespace Enterprise.Tests.FPManagement
         {
             Workbench.LoggedIn();
             SysInfo.DBType = DataBaseType.SQLite;
-            Workbench.Scalar("insert into GARVODOR_FP_KC(NSRDZDAH,FPZL_DM,FP_DM,FPQH,FPZH,FS,SYSL) values(" + Workbench.Djxh + ",'21001','221010900101','00000001','00000050',50,50)");
+            Workbench.Scalar("insert into GARVODOR_FP_KC(NSRDZDAH,FPZL_DM,FP_DM,FPQH,FPZH,FS,SYSL,RKRQ) values(" + Workbench.Djxh + ",'21001','221010900101','00000001','00000050',50,50,'2025-12-01')");
             List<int> offered = new List<int>();
             int listed = -1;
             List<string> shown = Open(f =>
             {
-                object before = Workbench.Field<DevExpress.XtraGrid.GridControl>(f, "gridControl1").DataSource;
-                try { Workbench.Click(f, "btnTB_Click"); } catch (Exception ex) { throw new Exception("CLICK " + ex.InnerException); }
-                object src = Workbench.Field<DevExpress.XtraGrid.GridControl>(f, "gridControl1").DataSource;
-                Assert.True(src is DataTable, (src == null ? "null" : src.GetType().FullName) + " before " + before + " kc " + Stock() + " ds " + Workbench.Field<DataSet>(f, "ds"));
-                listed = ((DataTable)src).Rows.Count;
+                Workbench.Click(f, "btnTB_Click");
+                listed = ((DataTable)Workbench.Field<DevExpress.XtraGrid.GridControl>(f, "gridControl1").DataSource).Rows.Count;
             }, DialogResult.Yes, offered);
             Assert.Empty(shown);
             Assert.Equal(new[] { 2 }, offered);

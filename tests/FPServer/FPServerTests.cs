@@ -59,6 +59,7 @@ namespace Enterprise.Tests.FPServer
             {
                 FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
                 if (text != null) { shown.Add(text.GetValue(f).ToString()); f.DialogResult = answer; }
+                else if (f.GetType().Name == "ProgressUi") return;
                 else if (f.GetType().Name == "DialogForm")
                 {
                     object owner = f.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f);
@@ -67,7 +68,7 @@ namespace Enterprise.Tests.FPServer
                     ((ComboBox)field("fileNameComboBox")).Text = file;
                     ((Button)field("openSaveButton")).PerformClick();
                 }
-                else { work(f); f.Close(); }
+                else { try { work(f); } catch (Exception ex) { throw new InvalidOperationException(f.GetType().Name + ": " + ex, ex); } f.Close(); }
             });
             return shown;
         }

@@ -1,0 +1,112 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SQLite;
+using System.IO;
+using System.Text;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using Xunit;
+using S = Enterprise.Tests.FPServer.FPServerTests;
+
+namespace Enterprise.Tests.OldInvoiceTool
+{
+    [Collection("Database")]
+    public class OldInvoiceToolTests
+    {
+        const string Fpdm = "221010970901";
+
+        // The old invoice system's database: its text as the old program wrote it, GB2312 bytes read one by one.
+        static void OldDatabase(params string[] sql)
+        {
+            string db = Path.Combine(TestDatabase.Bin, "..", "Data", "FPKJ.DB");
+            File.Delete(db);
+            using (SQLiteConnection c = new SQLiteConnection("Data Source=" + db))
+            {
+                c.Open();
+                new SQLiteCommand("create table fpkj_kjcom(qybm varchar(30), fplx varchar(20), fpdm varchar(20), fphm varchar(20), kpsj datetime, fpje numeric, fplrr varchar(20), fkdw varchar(100), fpskr varchar(20))", c).ExecuteNonQuery();
+                new SQLiteCommand("create table fpkj_zf(fphm varchar(20), zfsj datetime, zfyy varchar(100))", c).ExecuteNonQuery();
+                foreach (string s in sql)
+                    new SQLiteCommand(Old(s), c).ExecuteNonQuery();
+            }
+            SQLiteConnection.ClearAllPools();
+        }
+
+        static string Old(string s)
+        {
+            return Encoding.GetEncoding("iso-8859-1").GetString(Encoding.GetEncoding("gb2312").GetBytes(s));
+        }
+
+        static string Issued(string fphm, string kpsj, string je, string fkdw)
+        {
+            return "insert into fpkj_kjcom values('" + Workbench.Nsrsbh + "','服务业','" + Fpdm + "','" + fphm + "','" + kpsj + "'," + je + ",'张三','" + fkdw + "','李四')";
+        }
+
+        // The new system: 仓储业 (7/09) approved under kind 21001, numbers 00000001-00000100 of the code received 2026-01-05.
+        static void Seed()
+        {
+            Workbench.LoggedIn();
+            Directory.CreateDirectory(Path.Combine(TestDatabase.Bin, "log"));
+            PeldaLin.GARVODOR.GlobalInfo.SysInfo.CurrentOperatorName = "管理员";
+            S.Exec("insert into GARVODOR_FP_ZL(NSRDZDAH,FPZL_DM,FPZL_MC) values(" + Workbench.Djxh + ",'21001','服务业统一发票')");
+            S.Exec("insert into GARVODOR_FP_HYMX(NSRDZDAH,NSRSBH,FPHY_DM,FPHY_MC,FPHYMX_DM,FPHYMX_MC,FPZL_DM,FPZL_MC,KKJZDJE,QX) values(" + Workbench.Djxh + ",'" + Workbench.Nsrsbh + "','7','服务业','09','仓储业','21001','服务业统一发票',10000,30)");
+            S.Exec("insert into GARVODOR_FP_HYMXMap(FPHY_DM,FPHYMX_DM,FPHYMX_KJMC,FPMC) values('7','09','辽宁省仓储业统一发票','服务业')");
+            S.Exec("insert into GARVODOR_FP_KC(NSRDZDAH,NSRSBH,FPZL_DM,FP_DM,FPQH,FPZH,FS,SYSL,FP_KCZT_DM,RKRQ,ClientID) values(" + Workbench.Djxh + ",'" + Workbench.Nsrsbh + "','21001','" + Fpdm + "','00000001','00000100',100,100,'10','2026-01-05',0)");
+        }
+
+        // Job 5a: the old type 服务业 is mapped to 21001; the old invoices of the stock's range issued since it was received
+        // come over with their industry names, the one voided in the old system voided.
+        [Fact]
+        public void OldInvoicesOfTheStockAreImportedUnderTheMappedType()
+        {
+            Seed();
+            OldDatabase(Issued("00000003", "2026-05-06 10:00:00", "120.5", "沈阳某物流有限公司"), Issued("00000004", "2026-05-07 10:00:00", "80", "沈阳某商店"),
+                Issued("00000150", "2026-05-07 11:00:00", "10", "范围外"), Issued("00000002", "2025-12-01 10:00:00", "10", "入库前"),
+                "insert into fpkj_zf values('00000004','2026-05-08 09:00:00','填错')");
+            List<string> shown = S.Open("1021", f =>
+            {
+                ComboBoxEdit old = Workbench.Field<ComboBoxEdit>(f, "comboBoxEdit1");
+                Assert.Equal("服务业", old.Properties.Items[0].ToString());
+                old.SelectedIndex = 0;
+                Workbench.Field<ImageComboBoxEdit>(f, "imageComboBoxEdit1").SelectedIndex = 0;
+                Workbench.Click(f, "btnOK_Click");
+            });
+            Assert.Equal(new[] { "衔接历史数据成功！" }, shown);
+            Assert.Equal("00000003 21001 " + Fpdm + " 120.5 0 沈阳某物流有限公司 7 09 仓储业 辽宁省仓储业统一发票;00000004 21001 " + Fpdm + " 80 1 沈阳某商店 7 09 仓储业 辽宁省仓储业统一发票",
+                S.Rows("select FPHM,FPZL_DM,BZFPDM,KPJE,ZFBZ,FKFMC,FPHY_DM,FPHYMX_DM,FPHYMX_MC,FPHYMX_KJMC from GARVODOR_FP_KP order by FPHM"));
+        }
+
+        // Job 5b: an old invoice is reversed: the next number of the stock is issued negative with the reason naming the
+        // old invoice, and printed; a second reversal of it is refused.
+        [Fact]
+        public void OldInvoiceIsReversedOnceWithANegativeInvoice()
+        {
+            Seed();
+            OldDatabase(Issued("00000003", "2026-05-06 10:00:00", "120.5", "沈阳某物流有限公司"));
+            string spool = Path.GetTempFileName();
+            Environment.SetEnvironmentVariable("CTAIS_AUX_PRINTER", spool);
+            List<string> shown = new List<string>();
+            Action reverse = () => shown.AddRange(S.Open("1022", f =>
+            {
+                if (f is PeldaLin.GARVODOR.OldInvoiceTool.frmOldFPList) { Workbench.Click(f, "btnCZ_Click"); return; }
+                if (f is PeldaLin.GARVODOR.OldInvoiceTool.frmBeforeCZ)
+                {
+                    Workbench.Field<TextEdit>(f, "txtCZYY").Text = "开票有误";
+                    Workbench.Click(f, "btnOK_Click");
+                    return;
+                }
+                Assert.IsType<PeldaLin.GARVODOR.FPManagement.frmFPPrintPreview>(f);
+                Workbench.Click(f, "btnPrint_Click");
+            }));
+            reverse();
+            string log = Path.Combine(TestDatabase.Bin, "log", "ErrorLog.txt");
+            Assert.Equal("", string.Join("|", shown) + (File.Exists(log) ? File.ReadAllText(log) : ""));
+            Assert.Equal("00000001 -120.5 1 沈阳某物流有限公司 历史数据冲账,原发票代码:" + Fpdm + ",号码:00000003,原因:开票有误", S.Rows("select FPHM,KPJE,CZBZ,FKFMC,CZYY from GARVODOR_FP_KP"));
+            string printed = File.ReadAllText(spool);
+            Assert.Contains("负壹佰贰拾元伍角", printed.Replace("负", "负"));
+            reverse();
+            Assert.Contains("该发票已经冲账，不能重复冲账！", shown);
+            Assert.Equal("1", S.Rows("select count(*) from GARVODOR_FP_KP"));
+            File.Delete(spool);
+        }
+    }
+}
