@@ -699,3 +699,22 @@ INSERT INTO GARVODOR_RoleModule(roleid,ModuleCode) VALUES(1,'1015');
 INSERT INTO GARVODOR_RoleModule(roleid,ModuleCode) VALUES(1,'1021');
 INSERT INTO GARVODOR_RoleModule(roleid,ModuleCode) VALUES(1,'1022');
 INSERT INTO GARVODOR_RoleModule(roleid,ModuleCode) VALUES(1,'1031');
+--058 Entrusted/WTDZ: collectors registered for entrusted collection (SCBZ N not uploaded, Y uploaded; NSRDZDAH from the bureau), collection details (DZID the collector's ID or archive number), the bureau's collection items and their taxable items with rates; menu 11 委托代征
+CREATE TABLE IF NOT EXISTS GARVODOR_WTDZ_BDZRXXDJ(ID INTEGER PRIMARY KEY, ZJLX varchar(10), ZJHM varchar(50), NSRMC varchar(100), LXDH varchar(50), NSRDZ varchar(200), SCJX varchar(100), SSHY varchar(100), NSRSBH varchar(30), SCBZ varchar(1), NSRDZDAH varchar(30));
+CREATE TABLE IF NOT EXISTS GARVODOR_WTDZ_DZXXMXLR(ID INTEGER PRIMARY KEY, DZID varchar(30), NSRMC varchar(100), ZZLX varchar(10), SBH varchar(50), ZSPM varchar(10), SM varchar(20), YSSDE varchar(20), SL varchar(20), YNSE varchar(20), SCBZ varchar(1));
+CREATE TABLE IF NOT EXISTS GARVODOR_WTDZ_DM_ZSXM(ZSXM_DM varchar(10), ZSXM_MC varchar(100), YXQQ varchar(20), YXQZ varchar(20));
+CREATE TABLE IF NOT EXISTS GARVODOR_WTDZ_DM_ZSPM(ZSXM_DM varchar(10), ZSPM_DM varchar(20), ZSPM_MC varchar(100), SL varchar(20));
+INSERT INTO GARVODOR_modules(ModuleCode,ModuleName,ParentCode,IsLastLevel) VALUES('11','委托代征','',0);
+INSERT INTO GARVODOR_modules(ModuleCode,ModuleName,ParentCode,IsLastLevel) VALUES('1101','被代征人信息登记','11',1);
+INSERT INTO GARVODOR_modules(ModuleCode,ModuleName,ParentCode,IsLastLevel) VALUES('1102','代征明细信息录入','11',1);
+INSERT INTO GARVODOR_RoleModule(roleid,ModuleCode) VALUES(1,'1101');
+INSERT INTO GARVODOR_RoleModule(roleid,ModuleCode) VALUES(1,'1102');
+--046 TransferOnline, 056 TAXDeclaration: combined filings and their feedback (DeclaredInfo; Ext for withholding/entrusted filings by TYPE), online payments per item (CGBZ 1 paid), payment attempts per filing (HKPC count, KZSJJG Y wait after failure, OperTime), the bureau's payment-failure rules; menu 12 申报缴款
+CREATE TABLE IF NOT EXISTS GARVODOR_DeclaredInfo(ID INTEGER PRIMARY KEY, NSRDZDAH numeric, cYear varchar(4), cPeriod varchar(2), PCLSH integer, SBLSH integer, OperType integer, ApplyDate datetime, ApplyOper varchar(50), FeedBackDate datetime, FeedBackOper varchar(50), returnCode varchar(20), returnMessage varchar(500), ZGReturnCode varchar(20), ZGReturnMessage varchar(500), GSReturnCode varchar(20), GSReturnMessage varchar(500), gsglid varchar(50), SBID varchar(50), ywwcsj varchar(30), pzxh varchar(50), serviceid varchar(50), businessid varchar(100), applystate integer, buildstate integer);
+CREATE TABLE IF NOT EXISTS GARVODOR_DeclaredInfoExt(ID INTEGER PRIMARY KEY, NSRDZDAH numeric, cYear varchar(4), cPeriod varchar(2), PCLSH integer, SBLSH integer, OperType integer, ApplyDate datetime, ApplyOper varchar(50), FeedBackDate datetime, FeedBackOper varchar(50), returnCode varchar(20), returnMessage varchar(500), ZGReturnCode varchar(20), ZGReturnMessage varchar(500), GSReturnCode varchar(20), GSReturnMessage varchar(500), gsglid varchar(50), SBID varchar(50), ywwcsj varchar(30), pzxh varchar(50), serviceid varchar(50), businessid varchar(100), TYPE integer);
+CREATE TABLE IF NOT EXISTS GARVODOR_HK(ID INTEGER PRIMARY KEY, NSRDZDAH numeric, SBYear varchar(4), SBMonth varchar(2), SBSerNO integer, SSSWJG varchar(100), SJSE numeric, SPHM varchar(200), YHMC varchar(100), YHZH varchar(50), CGBZ integer, CGBZMS varchar(50), HKQR varchar(30), SZ_DM varchar(20), SM_DM varchar(10), SZMC varchar(50), SMMC varchar(100), SDQSRQ varchar(30), SDJZRQ varchar(30), TYPE varchar(4));
+CREATE TABLE IF NOT EXISTS GARVODOR_HK_RECORD(ID INTEGER PRIMARY KEY, NSRDZDAH varchar(30), SBID varchar(50), HKPC integer, KZSJJG varchar(1), OperTime datetime);
+CREATE TABLE IF NOT EXISTS GARVODOR_DM_HKSBXX(GJZ varchar(200), ZJPC varchar(1), KZSJJG varchar(1), TSXX varchar(500));
+INSERT INTO GARVODOR_modules(ModuleCode,ModuleName,ParentCode,IsLastLevel) VALUES('12','申报缴款','',0);
+INSERT INTO GARVODOR_modules(ModuleCode,ModuleName,ParentCode,IsLastLevel) VALUES('1205','网上划款','12',1);
+INSERT INTO GARVODOR_RoleModule(roleid,ModuleCode) VALUES(1,'1205');

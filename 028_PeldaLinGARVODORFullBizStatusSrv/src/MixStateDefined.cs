@@ -57,5 +57,15 @@ namespace PeldaLin.GARVODOR.FullBizStatusSrv
         Done = AppliedButNotFeedBack,
         SuspendNotStart = FeedFailAndNotBuilded,
         SuspendDone = FeedBackSuccess,
+        // 056 TAXDeclaration's names for the same states
+        Unknown = None,
+        Applied = AppliedButNotFeedBack,
+        UnCheck = AppliedButNotFeedBack,
+        Succeed = FeedBackSuccess,
+        Failure = FeedBackFail,
+        FeedBack = FeedBackSuccess,
+        FeedBackAndContinued = FeedBackFail,
+        BackSuccessed = FeedBackSuccess,
+        BackFail = FeedBackFail,
     }
 }

@@ -24,7 +24,10 @@ namespace PeldaLin.GARVODOR.FullBizStatusSrv
         /// <summary>
         /// 回写
         /// </summary>
-        FeedBackEnable
+        FeedBackEnable,
+        // 056 TAXDeclaration's names: filing / feedback allowed
+        Available = ApplyEnable,
+        MixStateFeedback = FeedBackEnable
 
     }
 

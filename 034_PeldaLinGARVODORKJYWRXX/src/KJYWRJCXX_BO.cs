@@ -1394,5 +1394,38 @@ namespace PeldaLin.GARVODOR.KJYWRXX
             }
             return pa;
         }
+
+        /// <summary>
+        /// 保存反馈报文中税务机关下发的企业业务参数（子包zhscb中各ZGSWJG的参数列，记入GARVODOR_BizParameter）；成功时返回空串
+        /// </summary>
+        public static string EntBizDataSave(string nsrdzdah, MsgHelper data)
+        {
+            if (data == null || data.contentsHT == null || !data.contentsHT.ContainsKey("zhscb"))
+                return "没有返回企业业务参数";
+            try
+            {
+                DataSet ds = invoice.GetResponseDS(data.contentsHT["zhscb"].ToString(), "ZGSWJG");
+                if (ds.Tables.Count == 0)
+                    return "没有返回企业业务参数";
+                DataProviderService db = Singleton<DataProviderService>.Instance;
+                foreach (DataRow dr in ds.Tables[0].Rows)
+                {
+                    string swjg = ds.Tables[0].Columns.Contains("ZGSWJG_DM") ? dr["ZGSWJG_DM"].ToString() : SysInfo.CurrentZGSWJG_DM;
+                    db.DoUpdateParameter("delete from GARVODOR_BizParameter where ZGSWJG_DM = @s", SqlParams("@s", swjg));
+                    foreach (DataColumn c in ds.Tables[0].Columns)
+                    {
+                        decimal v;
+                        if (c.ColumnName != "ZGSWJG_DM" && decimal.TryParse(dr[c].ToString(), NumberStyles.Number, CultureInfo.InvariantCulture, out v))
+                            db.DoUpdateParameter("insert into GARVODOR_BizParameter(ZGSWJG_DM, ParaName, ParaValue) values(@s, @n, @v)",
+                                SqlParams("@s", swjg, "@n", c.ColumnName.ToUpper(), "@v", v.ToString(CultureInfo.InvariantCulture)));
+                    }
+                }
+                return "";
+            }
+            catch (Exception ex)
+            {
+                return "未能保存企业业务参数：" + ex.Message;
+            }
+        }
     }
 }

@@ -583,11 +583,11 @@ namespace PeldaLin.GARVODOR.TAXDeclaration
 
             if (_declare == DeclareType.NetDeclare)
             {
-                permitAction = bizservice.GetApplyWithNetPermit(ref code);
+                permitAction = bizservice.GetApplyWithNetPermit(out code);
             }
             else
             {
-                permitAction = bizservice.GetApplyWithMediaPermit(ref code);
+                permitAction = bizservice.GetApplyWithMediaPermit(out code);
             }
 
             // When the permit is not Available, only code 1060049 can continue, and only after the

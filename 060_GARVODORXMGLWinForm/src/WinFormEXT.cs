@@ -1,6 +1,6 @@
 using System.Windows.Forms ;
 using Castle.ActiveRecord;
-using EntityModel;
+using GARVODOR.EntityModels;
 
 
 

@@ -5,6 +5,7 @@
 // Usage: mono TaxServer.exe HTTPPORT FTPPORT [DATADIR] [STOREDIR]
 //        mono TaxServer.exe export NSRSBH OUTDIR HTTPPORT FTPPORT [DATADIR]   (writes the taxpayer's set-up files)
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
@@ -141,6 +142,10 @@ namespace TaxServer
                 case "kk":
                 case "kkquery":
                     return Payment(sid, nsr, biz);
+                case "ETAX_EAI":
+                case "CoreProcess":
+                case "S12N6432":
+                    return Entrusted(sid, nsr, biz);
                 default:
                     return Package(sid, nsr, "0", "不支持的服务：" + sid, false);
             }
@@ -251,7 +256,7 @@ namespace TaxServer
             if (rows == null || rows.Count == 0)
                 return Package(sid, nsr, "1", "", false, sid, "<taxML><ITEM><returnCode>2000</returnCode><returnMessage>没有发票数据</returnMessage></ITEM></taxML>");
             foreach (XmlElement row in rows)
-                if (Text(row, "FPHM").Length == 0 || !decimal.TryParse(Text(row, "KPJE"), out decimal _))
+                if (Text(row, "FPHM").Length == 0 || !decimal.TryParse(Text(row, "FPJE"), out decimal _))
                     return Package(sid, nsr, "1", "", false, sid, "<taxML><ITEM><returnCode>2001</returnCode><returnMessage>发票号码或金额不正确</returnMessage></ITEM></taxML>");
             lock (storeDir)
                 File.AppendAllText(Path.Combine(storeDir, "uploaded_invoices.xml"), string.Concat(rows.Cast<XmlElement>().Select(r => r.OuterXml)) + "\n");
@@ -295,6 +300,106 @@ namespace TaxServer
                 return Package(sid, nsr, "0", received("sbb") ? "扣款未成功：银行未扣款" : "扣款未成功：没有申报ID为" + sbid + "的应缴税款", false);
             bool asked = Directory.GetFiles(storeDir, "*_kk.xml").Any(f => File.ReadAllText(f).Contains("<sbid>" + Esc(sbid) + "</sbid>"));
             return Package(sid, nsr, "0", asked ? "扣款未成功：申报ID为" + sbid + "的税款未扣" : "没有申报ID为" + sbid + "的扣款记录", false);
+        }
+
+        /// <summary>Entrusted collection (委托代征; ETAX_EAI, CoreProcess, S12N6432 by the content's action or CLASSPATH): the
+        /// collectors' registrations (uploadwtdzxx: each needs ZJLX, ZJHM, NSRMC; the bureau gives each person an archive number
+        /// NSRDZDAH; a resent person keeps his) and the collection details (uploaddzxxmx: each needs a registered collector, by
+        /// DZID or NSRDZDAH, and YNSE = YSSDE * SL to the cent) are kept per taxpayer (wtdz_NSR.xml); query gives back what was
+        /// kept (queryOBJ BDZRXX or DZXX); WTDZSxpmdm gives the collection items and rates (data/wtdzpm.xml) valid today.
+        /// Accepted rows are answered by their ID (ITEM/ID) in iedscommonreturn's CtaisSession; nothing accepted is an error.</summary>
+        static string Entrusted(string sid, string nsr, XmlElement biz)
+        {
+            string action = Text(biz, "action"), obj = Text(biz, "queryOBJ");
+            StringBuilder sb = new StringBuilder("<business><CtaisSession><RETURNCODE>00</RETURNCODE><RETURNMESG>成功</RETURNMESG>");
+            Func<string> reply = () => Package(sid, nsr, "1", "", true, "iedscommonreturn", sb.Append("</CtaisSession></business>").ToString());
+            if (Text(biz, "CLASSPATH") == "ctais.business.eai.tax.gs12wys.WTDZSxpmdm")
+            {
+                string today = DateTime.Today.ToString("yyyy-MM-dd");
+                XmlElement pm = Load("wtdzpm.xml");
+                foreach (XmlElement xm in pm.SelectNodes("ITEM"))
+                    if (string.CompareOrdinal(Text(xm, "YXQ_Q"), today) <= 0 && string.CompareOrdinal(today, Text(xm, "YXQ_Z")) <= 0)
+                    {
+                        sb.Append(xm.OuterXml);
+                        foreach (XmlElement p in pm.SelectNodes("ZSPM[ZSXM_DM='" + Text(xm, "ZSXM_DM") + "']"))
+                            sb.Append(p.OuterXml);
+                    }
+                return reply();
+            }
+            lock (storeDir)
+            {
+                string file = Path.Combine(storeDir, "wtdz_" + nsr + ".xml");
+                XmlDocument kept = new XmlDocument();
+                if (File.Exists(file)) kept.Load(file); else kept.LoadXml("<wtdz/>");
+                XmlElement root = kept.DocumentElement;
+                List<string> refused = new List<string>();
+                int accepted = 0;
+                if (action == "uploadwtdzxx")
+                {
+                    foreach (XmlElement row in biz.SelectNodes("/taxML/WTDZRXX/ITEM"))
+                    {
+                        string zjlx = Text(row, "ZJLX"), zjhm = Text(row, "ZJHM");
+                        if (zjlx.Length == 0 || zjhm.Length == 0 || Text(row, "NSRMC").Length == 0)
+                        {
+                            refused.Add("ID为" + Text(row, "ID") + "的被代征人缺少证件类型、证件号码或名称");
+                            continue;
+                        }
+                        XmlElement old = root.SelectNodes("BDZR").Cast<XmlElement>().FirstOrDefault(e => Text(e, "ZJLX") == zjlx && Text(e, "ZJHM") == zjhm);
+                        string dah = old != null ? Text(old, "NSRDZDAH") : "9" + nsr.PadLeft(10, '0').Substring(0, 10) + (root.SelectNodes("BDZR").Count + 1).ToString("D6");
+                        if (old != null) root.RemoveChild(old);
+                        XmlElement e2 = kept.CreateElement("BDZR");
+                        foreach (string c in new[] { "ID", "ZJLX", "ZJHM", "NSRMC", "LXDH", "NSRDZ", "SCJX", "SSHY", "NSRSBH" })
+                            e2.AppendChild(kept.CreateElement(c)).InnerText = Text(row, c);
+                        e2.AppendChild(kept.CreateElement("NSRDZDAH")).InnerText = dah;
+                        root.AppendChild(e2);
+                        sb.Append("<ITEM><ID>").Append(Esc(Text(row, "ID"))).Append("</ID><NSRDZDAH>").Append(dah).Append("</NSRDZDAH></ITEM>");
+                        accepted++;
+                    }
+                }
+                else if (action == "uploaddzxxmx")
+                {
+                    foreach (XmlElement row in biz.SelectNodes("/taxML/DZXXMX/ITEM"))
+                    {
+                        string dzid = Text(row, "DZID"), dah = Text(row, "nsrdzdah");
+                        XmlElement dzr = root.SelectNodes("BDZR").Cast<XmlElement>().FirstOrDefault(e => (dzid.Length > 0 && Text(e, "ID") == dzid) || (dah.Length > 0 && Text(e, "NSRDZDAH") == dah));
+                        decimal yssde, sl, ynse;
+                        if (dzr == null)
+                            refused.Add("ID为" + Text(row, "ID") + "的代征明细的代征人未登记");
+                        else if (!decimal.TryParse(Text(row, "YSSDE"), out yssde) || !decimal.TryParse(Text(row, "SL"), out sl) || !decimal.TryParse(Text(row, "YNSE"), out ynse)
+                            || Math.Round(yssde * sl, 2) != ynse)
+                            refused.Add("ID为" + Text(row, "ID") + "的代征明细应纳税额不等于应税所得额乘税率");
+                        else
+                        {
+                            XmlElement e2 = kept.CreateElement("DZXX");
+                            string[][] map = { new[] { "NSRMC", "NSRMC" }, new[] { "ZZLX", "ZZLX" }, new[] { "DJSBH", "SBH" }, new[] { "ZSXM", "ZSPM" }, new[] { "ZSPM", "SM" },
+                                               new[] { "YNSSDE", "YSSDE" }, new[] { "SL", "SL" }, new[] { "YNSE", "YNSE" } };
+                            e2.AppendChild(kept.CreateElement("NSRDZDAH")).InnerText = Text(dzr, "NSRDZDAH");
+                            foreach (string[] m in map)
+                                e2.AppendChild(kept.CreateElement(m[0])).InnerText = Text(row, m[1]);
+                            root.AppendChild(e2);
+                            sb.Append("<ITEM><ID>").Append(Esc(Text(row, "ID"))).Append("</ID></ITEM>");
+                            accepted++;
+                        }
+                    }
+                }
+                else if (action == "query" && (obj == "BDZRXX" || obj == "DZXX"))
+                {
+                    foreach (XmlElement e in root.SelectNodes(obj == "BDZRXX" ? "BDZR" : "DZXX"))
+                    {
+                        sb.Append("<ITEM>");
+                        foreach (XmlElement c in e.ChildNodes.OfType<XmlElement>())
+                            if (c.Name != "ID") sb.Append(c.OuterXml);
+                        sb.Append("</ITEM>");
+                    }
+                    return reply();
+                }
+                else
+                    return Package(sid, nsr, "0", "不支持的委托代征请求：" + (action.Length > 0 ? action + obj : sid), false);
+                if (accepted == 0)
+                    return Package(sid, nsr, "0", refused.Count == 0 ? "没有上传的数据" : string.Join("；", refused), false);
+                kept.Save(file);
+                return reply();
+            }
         }
 
         /// <summary>A reply package; parts are (id, content) pairs, zipped as GZip+Base64 of gb2312 when zip.</summary>

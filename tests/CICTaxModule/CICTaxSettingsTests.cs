@@ -135,12 +135,16 @@ namespace Enterprise.Tests.CICTaxModule
             OpenGuide(v => Workbench.Click(v, "lblCapital_Click"), f =>
             {
                 FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                Console.WriteLine("DBG form " + f.GetType().Name + " " + f.Text + " " + (text != null ? text.GetValue(f) : ""));
                 if (text != null) { shown.Add(text.GetValue(f).ToString()); f.DialogResult = DialogResult.No; return; }
                 if (!(f is CapitalForm)) return;
                 global::JalraDex.ClientData.telnozoDataSet basic = Workbench.Field<global::JalraDex.ClientData.telnozoDataSet>(f, "m_dsData1");
                 basic.Data.Tables[0].Rows[0]["F13017001001001"] = 5000;
+                Console.WriteLine("DBG save");
                 Workbench.Click(f, "mnuOperationSave_Click");
+                Console.WriteLine("DBG saved");
                 f.Close();
+                Console.WriteLine("DBG closed");
             });
             Assert.Empty(shown);
             Assert.Equal("房屋建筑物 5000", Workbench.Scalar("select group_concat(cType||' '||ifnull(F13017001001001,'-')) from T13017001001 where cYear = '" + year + "'"));

@@ -18,7 +18,7 @@ namespace Enterprise.Tests.FPManagement
     {
         // Opens 发票库存查询 (1002) while the tax-server stand-in runs; the stock form goes to work, the
         // declaration password is set when asked, the sync dialog is answered with sync, message texts are kept.
-        static List<string> Open(Action<InvoiceStockForm> work, DialogResult sync, List<int> offered)
+        static List<string> Open(Action<InvoiceStockForm> work, DialogResult sync, List<int> offered, string file = null)
         {
             List<string> shown = new List<string>();
             NetParamSection n = Singleton<ApplicationCfg>.Instance.GetCustomSection<NetParamSection>("NetParamSection");
@@ -43,12 +43,22 @@ namespace Enterprise.Tests.FPManagement
                             f.DialogResult = sync;
                         }
                         else if (text != null) { shown.Add(text.GetValue(f).ToString()); f.DialogResult = DialogResult.OK; }
+                        else if (f.GetType().Name == "DialogForm") ChooseFile(f, file);
                         else f.Close();
                     });
                 }
                 finally { n.DataServer = data; n.SecurityDataServer = security; }
             }
             return shown;
+        }
+
+        // Mono's open file dialog: types the file name and presses its Open button.
+        static void ChooseFile(Form form, string file)
+        {
+            object owner = form.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+            Func<string, object> field = n => typeof(FileDialog).GetField(n, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+            ((ComboBox)field("fileNameComboBox")).Text = file;
+            ((Button)field("openSaveButton")).PerformClick();
         }
 
         static string Stock()
@@ -88,6 +98,23 @@ namespace Enterprise.Tests.FPManagement
             Open(f => Workbench.Click(f, "btnTB_Click"), DialogResult.No, offered);
             Assert.Equal(new[] { 2 }, offered);
             Assert.Equal("221010900101 00000001-00000050 50 50 2025-12-01", Stock());
+        }
+    
+        // The stock file the bureau hands out imports the same way: the ranges are confirmed, then saved.
+        [Fact]
+        public void StockImportedFromAMediaFile()
+        {
+            Workbench.LoggedIn();
+            SysInfo.DBType = DataBaseType.SQLite;
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "fpkc-" + Guid.NewGuid().ToString("N") + ".xml");
+            System.IO.File.WriteAllText(file, "<taxML><fpkc><fpzl_dm>21001</fpzl_dm><fp_dm>221010900101</fp_dm><fpqh>00003001</fpqh><fpzh>00003020</fpzh><fs>20</fs><fp_kczt_dm>10</fp_kczt_dm><rkrq>2026-04-01</rkrq><swjg_dm>12101000000</swjg_dm><swjg_mc>示例市税务局</swjg_mc></fpkc></taxML>", System.Text.Encoding.GetEncoding("gb2312"));
+            List<int> offered = new List<int>();
+            List<string> shown = Open(f => Workbench.Click(f, "btnDR_Click"), DialogResult.Yes, offered, file);
+            System.IO.File.Delete(file);
+            Assert.Equal(new[] { 1 }, offered);
+            Assert.Single(shown);
+            Assert.Contains("介质导入发票库存信息成功", shown[0]);
+            Assert.Equal("221010900101 00003001-00003020 20 20 2026-04-01", Stock());
         }
     }
 }

@@ -57,5 +57,25 @@ namespace Enterprise.Tests.FPMonthReport
             }
             Directory.Delete(dir, true);
         }
+
+        // A range whose end is before its start counts no invoices: the save is refused with its message and nothing is written.
+        [Fact]
+        public void ReversedRangeIsRefusedAndNothingSaved()
+        {
+            Workbench.LoggedIn();
+            List<string> shown = S.Open("1031", f =>
+            {
+                Workbench.Click(f, "btnAddKj_Click");
+                GridView kj = Workbench.Field<GridView>(f, "gridView1");
+                kj.FocusedRowHandle = 0;
+                kj.SetRowCellValue(0, "FPDM", "221010970901");
+                kj.SetRowCellValue(0, "FPQH", "00000050");
+                kj.SetRowCellValue(0, "FPZH", "00000001");
+                kj.SetRowCellValue(0, "KJJE", 100);
+                Workbench.Click(f, "btnSave_Click");
+            }, answer: System.Windows.Forms.DialogResult.No);
+            Assert.Equal("发票开具份数必须大于零！", shown[0]);
+            Assert.Equal("0", S.Rows("select count(*) from GARVODOR_FP_SGFPYB_KJ"));
+        }
     }
 }

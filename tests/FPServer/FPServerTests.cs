@@ -45,6 +45,7 @@ namespace Enterprise.Tests.FPServer
         static void Seed()
         {
             Workbench.LoggedIn();
+            SysInfo.DBType = PeldaLin.GARVODOR.AppConfigService.DataBaseType.SQLite; // as StartUpService (from DataBaseSection)
             Exec("insert into GARVODOR_FP_ZL(NSRDZDAH,FPZL_DM,FPZL_MC) values(" + Workbench.Djxh + ",'21001','服务业统一发票')");
             Exec("insert into GARVODOR_FP_Client(ClientID,ClientName,ComunicationType,IsValid,IsUse,Note) values(1,'前台一号','2',1,0,'')");
             Exec("insert into GARVODOR_FP_KC(ID,NSRDZDAH,NSRSBH,FPZL_DM,FP_DM,FPQH,FPZH,FS,SYSL,FP_KCZT_DM,RKRQ,ClientID) values(900," + Workbench.Djxh + ",'" + Workbench.Nsrsbh + "','21001','" + Fpdm + "','00000001','00000100',100,100,'10','2026-01-05',0)");
@@ -264,6 +265,39 @@ namespace Enterprise.Tests.FPServer
             });
             Assert.Equal(new[] { "分配的发票号码范围：00000091 - 00000110 不在在可用范围内！", "数据已经修改，是否保存？" }, shown);
             Assert.Equal("00000001 00000100 100 0", Rows("select FPQH,FPZH,FS,ClientID from GARVODOR_FP_KC"));
+        }
+
+        // On a client the unused numbers of its stock are returned: the numbers already issued from the start of the
+        // range are left out, the rest moves to the returned stock.
+        [Fact]
+        public void ClientReturnsOnlyTheNumbersNotYetIssued()
+        {
+            Seed();
+            Exec("update GARVODOR_FP_KC set ClientID=1");
+            SysInfo.SaveClientID("1");
+            for (int i = 1; i <= 3; i++)
+                Exec("insert into GARVODOR_FP_KP(ID,NSRDZDAH,NSRSBH,FPZL_DM,YSFPDM,FPHM,ZFBZ,KPJE,SCBZ,CZBZ,ClientID) values(" + (700 + i) + "," + Workbench.Djxh + ",'" + Workbench.Nsrsbh + "','21001','" + Fpdm + "','0000000" + i + "','0',10,'0','0',1)");
+            Edition(EditionType.Client);
+            List<string> shown;
+            try
+            {
+                shown = Open("1002", f =>
+                {
+                    if (f is frmZIKC)
+                    {
+                        DataGridView kc = Workbench.Field<DataGridView>(f, "gridKC");
+                        Assert.Equal("00000004 97", kc.Rows[0].Cells["FPQH"].Value + " " + kc.Rows[0].Cells["FS"].Value);
+                        kc.CurrentCell = kc.Rows[0].Cells[0];
+                        Workbench.Click(f, "btnTP_Click");
+                        return;
+                    }
+                    Workbench.Click(f, "btnTP_Click");
+                }, answer: DialogResult.Yes);
+            }
+            finally { Edition(EditionType.None); }
+            Assert.Equal(new[] { "确认退回发票 " + Fpdm + "：00000004 - 00000100 吗？", "退票成功！" }, shown);
+            Assert.Equal("", Rows("select FPQH from GARVODOR_FP_KC"));
+            Assert.Equal("00000004 00000100 97 1", Rows("select FPQH,FPZH,FS,ClientID from GARVODOR_FP_TPKC"));
         }
     }
 }

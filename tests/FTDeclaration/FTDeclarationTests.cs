@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using PeldaLin.GARVODOR.BaseClasses;
@@ -73,6 +74,76 @@ namespace Enterprise.Tests.FTDeclaration
             Assert.Contains("数据已修改，是否保存？", shown[0]);
             Assert.Contains("申报明细数据保存成功！", shown[1]);
             Assert.Equal("3000 150 150", Workbench.Scalar("select F02001006||' '||F02001008||' '||F02001011 from T02001 where CID=1"));
+        }
+
+        static object Call(object o, string method, params object[] args)
+        {
+            return o.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(o, args);
+        }
+
+        // Saving without a change only tells so (记录未改变无需保存); nothing is written and the window closes without asking.
+        [Fact]
+        public void SavingAnUnchangedReturnWritesNothing()
+        {
+            Start();
+            Detail(1, "0101", "1000", "0.05", "50");
+            List<string> shown = Open<FrmDisplay>("0601", f => Call(f, "btnItemSave_ItemClick", null, null));
+            Assert.Equal(1, shown.Count);
+            Assert.Contains("记录未改变，无需保存！", shown[0]);
+            Assert.Equal("1000 50 ", Workbench.Scalar("select F02001006||' '||F02001011||' '||ifnull(ModifiedTime,'') from T02001 where CID=1"));
+        }
+
+        // 综合申报表 of May: apply is refused before it is built (1060005); 生成 sums the April business-tax detail per item
+        // into GARVODOR_TIntegration, after which apply is granted and feedback refused (1060008).
+        [Fact]
+        public void CombinedReturnIsBuiltFromTheDetailAndItsPermitsFollow()
+        {
+            Start();
+            Detail(1, "0101", "1000", "0.05", "50");
+            Detail(2, "0101", "2000", "0.05", "100");
+            Detail(3, "0301", "4000", "0.03", "120");
+            bool before = true, apply = false, feedback = true;
+            List<string> shown = Open<frmDisPlayZHSBB>("0606", f =>
+            {
+                before = (bool)Call(f, "CheckApply");
+                Call(f, "Build");
+                apply = (bool)Call(f, "CheckApply");
+                feedback = (bool)Call(f, "CheckFeedBack");
+            });
+            Assert.False(before);
+            Assert.True(apply);
+            Assert.False(feedback);
+            Assert.Equal(2, shown.Count);
+            Assert.Contains("1060005", shown[0]);
+            Assert.Contains("1060008", shown[1]);
+            Assert.Equal("0101 交通运输业 3000 150 150 2;0301 建筑业 4000 120 120 2", Workbench.Scalar(
+                "select group_concat(SM_DM||' '||SMMC||' '||JSJE||' '||YNSE||' '||BQSJSBSE||' '||PTState, ';') from (select * from GARVODOR_TIntegration where SZ_DM='02' and cYear='2024' and cPeriod='05' order by SM_DM)"));
+        }
+
+        // 申报数据浏览 lists the months with filings since the taxpayer was registered; the May business-tax return opens
+        // in it read-only with April's rows.
+        [Fact]
+        public void HistoryListsFiledMonthsAndOpensAReturnReadOnly()
+        {
+            Start();
+            Sql("update GARVODOR_KJYWRJCXX set CreatedTime='2024-03-10'");
+            Detail(1, "0101", "1000", "0.05", "50");
+            FrmDisplay shownForm = null;
+            int rows = -1;
+            bool editable = true;
+            Open<frmHistory>("0607", f =>
+            {
+                TreeView tree = Workbench.Field<TreeView>(f, "trvHistory");
+                TreeNode month = tree.Nodes[0].Nodes.Cast<TreeNode>().First(n => n.Text == "2024年").Nodes.Cast<TreeNode>().First(n => n.Text == "5月");
+                TreeNode yys = month.Nodes.Cast<TreeNode>().First(n => n.Text == "营业税纳税申报表");
+                Call(f, "trvHistory_NodeMouseClick", tree, new TreeNodeMouseClickEventArgs(yys, MouseButtons.Left, 1, 0, 0));
+                shownForm = (FrmDisplay)f.MdiChildren[0];
+                rows = shownForm.m_grid.GridDataSet.Tables[0].Rows.Count;
+                editable = shownForm.m_grid.grdvPTBase.OptionsBehavior.Editable;
+            });
+            Assert.Equal(1, rows);
+            Assert.False(editable);
+            Assert.False(SysInfo.IsShowHistory);
         }
     }
 }

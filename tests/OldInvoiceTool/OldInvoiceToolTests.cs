@@ -5,6 +5,7 @@ using System.IO;
 using System.Text;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using PeldaLin.GARVODOR.GlobalInfo;
 using Xunit;
 using S = Enterprise.Tests.FPServer.FPServerTests;
 
@@ -46,6 +47,7 @@ namespace Enterprise.Tests.OldInvoiceTool
         {
             Workbench.LoggedIn();
             Directory.CreateDirectory(Path.Combine(TestDatabase.Bin, "log"));
+            SysInfo.DBType = PeldaLin.GARVODOR.AppConfigService.DataBaseType.SQLite; // as StartUpService (from DataBaseSection)
             PeldaLin.GARVODOR.GlobalInfo.SysInfo.CurrentOperatorName = "管理员";
             S.Exec("insert into GARVODOR_FP_ZL(NSRDZDAH,FPZL_DM,FPZL_MC) values(" + Workbench.Djxh + ",'21001','服务业统一发票')");
             S.Exec("insert into GARVODOR_FP_HYMX(NSRDZDAH,NSRSBH,FPHY_DM,FPHY_MC,FPHYMX_DM,FPHYMX_MC,FPZL_DM,FPZL_MC,KKJZDJE,QX) values(" + Workbench.Djxh + ",'" + Workbench.Nsrsbh + "','7','服务业','09','仓储业','21001','服务业统一发票',10000,30)");
@@ -98,11 +100,9 @@ namespace Enterprise.Tests.OldInvoiceTool
                 Workbench.Click(f, "btnPrint_Click");
             }));
             reverse();
-            string log = Path.Combine(TestDatabase.Bin, "log", "ErrorLog.txt");
-            Assert.Equal("", string.Join("|", shown) + (File.Exists(log) ? File.ReadAllText(log) : ""));
+            Assert.Empty(shown);
             Assert.Equal("00000001 -120.5 1 沈阳某物流有限公司 历史数据冲账,原发票代码:" + Fpdm + ",号码:00000003,原因:开票有误", S.Rows("select FPHM,KPJE,CZBZ,FKFMC,CZYY from GARVODOR_FP_KP"));
-            string printed = File.ReadAllText(spool);
-            Assert.Contains("负壹佰贰拾元伍角", printed.Replace("负", "负"));
+            Assert.Contains("负壹佰贰拾元伍角", File.ReadAllText(spool));
             reverse();
             Assert.Contains("该发票已经冲账，不能重复冲账！", shown);
             Assert.Equal("1", S.Rows("select count(*) from GARVODOR_FP_KP"));

@@ -14,6 +14,7 @@ namespace PeldaLin.GARVODOR.FPServer
     {
         private string clientID;
         private DataSet dsKC;
+        private DataSet dsLeft;
         private DataSet dsTPKC;
         private DataGridView gridKC = new DataGridView();
         private DataGridView gridTPKC = new DataGridView();
@@ -71,14 +72,16 @@ namespace PeldaLin.GARVODOR.FPServer
                 MessageBox.Show("查询发票库存错误！", "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
-            FPServer.UpdateFSAndFPQH(this.dsKC);
-            this.gridKC.DataSource = this.dsKC.Tables[0];
+            // UpdateFSAndFPQH accepts its changes, so the shown copy is not the one saved
+            this.dsLeft = this.dsKC.Copy();
+            FPServer.UpdateFSAndFPQH(this.dsLeft);
+            this.gridKC.DataSource = this.dsLeft.Tables[0];
             this.gridTPKC.DataSource = this.dsTPKC.Tables[0];
         }
 
         private void btnTP_Click(object sender, EventArgs e)
         {
-            if (this.dsKC == null || this.gridKC.CurrentRow == null)
+            if (this.dsLeft == null || this.gridKC.CurrentRow == null)
             {
                 MessageBox.Show("请选择要退回的发票！", "消息", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
@@ -89,11 +92,11 @@ namespace PeldaLin.GARVODOR.FPServer
             DataRow tp = this.dsTPKC.Tables[0].NewRow();
             foreach (DataColumn c in this.dsKC.Tables[0].Columns)
                 if (this.dsTPKC.Tables[0].Columns.Contains(c.ColumnName))
-                    tp[c.ColumnName] = kc[c];
+                    tp[c.ColumnName] = kc[c.ColumnName];
             tp["ID"] = SysInfo.GetAvailableID();
             tp["RKRQ"] = DateTime.Today.ToString("yyyy-MM-dd");
             this.dsTPKC.Tables[0].Rows.Add(tp);
-            kc.Delete();
+            this.dsKC.Tables[0].Select("ID=" + Convert.ToInt64(kc["ID"]))[0].Delete();
             if (FPServer.UpdateDataSetsWithTransaction(new DataSet[] { this.dsKC, this.dsTPKC }, new string[] { "GARVODOR_FP_KC", "GARVODOR_FP_TPKC" }))
             {
                 MessageBox.Show("退票成功！");

@@ -3,7 +3,7 @@ using System.Data;
 namespace PeldaLin.GARVODOR.GlobalInfo
 {
     /// <summary>申报周期</summary>
-    public enum DeclarationCycleType { Monthly, Quarterly, Yearly, CYCLE1 = Monthly, CYCLE2 = Quarterly, Semiannual, ByMonth = Monthly, ByQuarter = Quarterly, ByYear = Yearly }
+    public enum DeclarationCycleType { Monthly, Quarterly, Yearly, CYCLE1 = Monthly, CYCLE2 = Quarterly, Semiannual, ByMonth = Monthly, ByQuarter = Quarterly, ByYear = Yearly, MONTH = Monthly, QUARTOR = Quarterly, YEAR = Yearly }
 
     public sealed partial class TaxInfo
     {

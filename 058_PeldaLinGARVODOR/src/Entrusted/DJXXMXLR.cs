@@ -4,6 +4,7 @@ namespace PeldaLin.GARVODOR.Entrusted
     using PeldaLin.GARVODOR.BizCodes;
     using PeldaLin.GARVODOR.ComManagement.Message;
     using PeldaLin.GARVODOR.LogServices;
+    using PeldaLin.GARVODOR.WTDZ;
     using System;
     using System.Collections;
     using System.ComponentModel;
@@ -283,13 +284,13 @@ namespace PeldaLin.GARVODOR.Entrusted
         public override DataTable loadDisplayData()
         {
             DataTable table = this.loadData();
-            SFZZSETSFZZ[] comboCode = base.codeReflection.getComboCode("身份证件类型");
+            SFZZSETSFZZ[] comboCode = codeReflection.getComboCode("身份证件类型");
             DataTable table2 = DBHandle.Query("select * from GARVODOR_WTDZ_DM_ZSXM").Tables[0];
             DataTable table3 = DBHandle.Query("select * from GARVODOR_WTDZ_DM_ZSPM").Tables[0];
             string str = "";
             foreach (DataRow row in table.Rows)
             {
-                row["ZZLX"] = base.codeReflection.getName(comboCode, row["ZZLX"].ToString());
+                row["ZZLX"] = codeReflection.getName(comboCode, row["ZZLX"].ToString());
                 // Keep the item code before the ZSPM column is overwritten with its name, because
                 // the SM lookup below must match on that code (ZSXM_DM), not on the display name.
                 str = row["ZSPM"].ToString();

@@ -10,7 +10,7 @@ using System.Collections;
 using System.Windows.Forms;
 using System.Data;
 using DevExpress.XtraEditors;
-using PeldaLin.GARVODOR.Core.MessageServices;
+using PeldaLin.GARVODOR.WTDZ;
 using PeldaLin.GARVODOR.BaseClasses;
 using PeldaLin.GARVODOR.CodeRelationService;
 using PeldaLin.GARVODOR.LogServices;
@@ -59,7 +59,7 @@ namespace PeldaLin.GARVODOR.Entrusted
         * @desc 设置委托代征
         * @param： WTDZMainModel
         */
-        public void SetEntrustModel(WTDZMainModel obj)
+        public void setWTDZObj(WTDZMainModel obj)
         {
             wtdzOBJ = obj;
         }

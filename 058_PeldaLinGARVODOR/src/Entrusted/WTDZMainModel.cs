@@ -7,7 +7,7 @@ using System.Collections;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
 using System.Reflection;
-using PeldaLin.GARVODOR.DataServiceFactory;
+using PeldaLin.GARVODOR.BizCodes;
 
 using PeldaLin.GARVODOR.AppConfigService;
 using PeldaLin.GARVODOR.MsgService;
@@ -175,6 +175,12 @@ namespace PeldaLin.GARVODOR.Entrusted
             MessageBox.Show("未定义服务器数据获取方法！");
         }
 
+        /// <summary>功能说明（子类给出）</summary>
+        public virtual string getFunctionDesc()
+        {
+            return this.Text;
+        }
+
         /// <summary>
         /// Returns grid row handles of the selected rows, for use by subclasses.
         /// </summary>
@@ -226,7 +232,7 @@ namespace PeldaLin.GARVODOR.Entrusted
             // The template folder sits beside the startup folder. A startup path of C:\App\Bin
             // gives C:\App\Excel\<name>. If getExcelPath returns "", the path ends in \Excel\ and
             // the existence check reports it.
-            string excelPath = appPath.Substring(0, appPath.LastIndexOf("\\")) + "\\Excel\\" + getExcelPath();
+            string excelPath = appPath.Substring(0, appPath.LastIndexOf(Path.DirectorySeparatorChar)) + "\\Excel\\" + getExcelPath();
             if (!File.Exists(excelPath))
             {
                 MessageDialog.Show(1050604, new object[] { excelPath});
@@ -257,7 +263,7 @@ namespace PeldaLin.GARVODOR.Entrusted
             if (savefilename != "")
             {
                 string appPath = Application.StartupPath;
-                string excelPath = appPath.Substring(0, appPath.LastIndexOf("\\")) + "\\Excel\\" + title;
+                string excelPath = appPath.Substring(0, appPath.LastIndexOf(Path.DirectorySeparatorChar)) + "\\Excel\\" + title;
                 if (!File.Exists(excelPath))
                 {
                     MessageDialog.Show(1200522, new object[] { excelPath });

@@ -2,6 +2,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using PeldaLin.GARVODOR.NSRJCXX;
+using PeldaLin.GARVODOR.WTDZ;
 
 namespace PeldaLin.GARVODOR.Entrusted
 {

@@ -20,7 +20,7 @@ using PeldaLin.GARVODOR.AppConfigService;
 using DevExpress.XtraEditors;
 using PeldaLin.GARVODOR.BizCodes;
 using PeldaLin.GARVODOR.CodeRelationService;
-using PeldaLin.GARVODOR.DAO;
+using PeldaLin.GARVODOR.WTDZ;
 using System.IO;
 namespace PeldaLin.GARVODOR.Entrusted
 {
@@ -538,7 +538,7 @@ namespace PeldaLin.GARVODOR.Entrusted
 			this.blbClear.Id = 15;
 			this.blbClear.LargeImageIndex = 11;
 			this.blbClear.Name = "blbClear";
-			this.blbClear.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.blbClear_ItemClick);
+			this.blbClear.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.blbClear_ItemClick_1);
 			// 
 			// blbExit
 			// 
@@ -591,11 +591,27 @@ namespace PeldaLin.GARVODOR.Entrusted
 			// WithholdingAgentForm
 			// 
 			this.ClientSize = new System.Drawing.Size(292, 266);
+			this.Controls.Add(this.panel2);
+			this.Controls.Add(this.panel1);
 			this.Controls.Add(this.barDockControlLeft);
 			this.Controls.Add(this.barDockControlRight);
 			this.Controls.Add(this.barDockControlBottom);
 			this.Controls.Add(this.barDockControlTop);
 			this.Name = "WithholdingAgentForm";
+			this.Text = "被代征人信息登记";
+			this.Load += new System.EventHandler(this.BDZRDJXX_Load);
+			this.btnQuery.Click += new System.EventHandler(this.btnQuery_Click);
+			this.blbAdd.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.blbAdd_ItemClick);
+			this.blbModify.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.blbModify_ItemClick);
+			this.blbDEL.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.blbDEL_ItemClick);
+			this.ipsDownLoad.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ipsDownLoad_ItemClick);
+			this.ipsIn.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ipsIn_ItemClick);
+			this.barButtonItem2.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem2_ItemClick);
+			this.ipsNSR.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ipsNSR_ItemClick);
+			this.ipsMXB.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ipsMXB_ItemClick);
+			this.blbPrint.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.blbPrint_ItemClick);
+			this.blbColumn.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.blbColumn_ItemClick);
+			this.blbExit.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.blbExit_ItemClick);
 			((System.ComponentModel.ISupportInitialize)(this.gridControl1)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.gridView1)).EndInit();
 			this.panel1.ResumeLayout(false);
@@ -775,7 +791,7 @@ namespace PeldaLin.GARVODOR.Entrusted
 			string s = System.Windows.Forms.Application.StartupPath;
 			// The template is looked up in an Excel folder beside the startup folder. For example,
 			// a StartupPath of D:\GARVODOR\bin resolves to D:\GARVODOR\Excel\委托代征人信息模板.xls.
-			string FileName = s.Substring(0,s.LastIndexOf(@"\")) + @"\Excel\委托代征人信息模板.xls";
+			string FileName = s.Substring(0,s.LastIndexOf(Path.DirectorySeparatorChar)) + @"\Excel\委托代征人信息模板.xls";
 			if(!File.Exists(FileName))
 			{
 				MessageDialog.Show(1050604,FileName);				
@@ -857,7 +873,7 @@ namespace PeldaLin.GARVODOR.Entrusted
 			if (retStr != "")
 			{
 				string s = System.Windows.Forms.Application.StartupPath;
-				string templeteName = s.Substring(0,s.LastIndexOf(@"\")) + @"\Excel\委托代征人信息模板.xls";
+				string templeteName = s.Substring(0,s.LastIndexOf(Path.DirectorySeparatorChar)) + @"\Excel\委托代征人信息模板.xls";
 				if(!File.Exists(templeteName))
 				{
 					MessageDialog.Show(1200522,templeteName);

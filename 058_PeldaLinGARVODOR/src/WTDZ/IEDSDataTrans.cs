@@ -160,7 +160,7 @@ namespace PeldaLin.GARVODOR.WTDZ
            string nsrmc = EnterpriseInfo.MC;
 
            //跟据纳税人电子档案号生成纳税人监控认证码
-         string  sJkrzm = invoice.GetCredit(nsrdzdah);
+         string  sJkrzm = PeldaLin.GARVODOR.KJYWRXX.KJYWRJCXX_BO.GetCredit(nsrdzdah);
 
            bmsh.Nsrsbh = nsrsbh;
            bmsh.Nsrdzdah = nsrdzdah;

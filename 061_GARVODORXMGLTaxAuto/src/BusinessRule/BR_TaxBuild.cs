@@ -7,9 +7,7 @@ using PeldaLin.GARVODOR.BaseClasses;
 
 using System.Data;
 using GARVODOR.XMGL.TaxAuto;
-using PeldaLin.GARVODOR.StdInfo;
 using Report;
-using GARVODOR.XMGL.BizInterface;
 using GARVODOR.XMGL.Models;
 using PeldaLin.GARVODOR.GlobalInfo;
 using PeldaLin.GARVODOR.AppConfigService;

@@ -1,4 +1,3 @@
-using PeldaLin.GARVODOR.Utility;
 using PeldaLin.GARVODOR.BaseClasses;
 using PeldaLin.GARVODOR.GlobalInfo;
 using Castle.ActiveRecord;

@@ -25,12 +25,19 @@ namespace PeldaLin.GARVODOR.ComManagement.Message
         public string ServiceID = string.Empty;
         public Hashtable BizParamHT = new Hashtable();
         public TransferSetting Setting;
+        // 综合申报报文（056）：申报ID、更正标志、人数、第一次申报标志、申报方式，分批上传的员工数据
+        public string Sbid = string.Empty;
+        public string Bgbz = string.Empty;
+        public string Rowcount = string.Empty;
+        public string Dycsbbz = string.Empty;
+        public string Sbfs = string.Empty;
+        public Hashtable BizDataHT = new Hashtable();
     }
 
     /// <summary>
     /// 业务报文的装箱与解析
     /// </summary>
-    public static class BizMsgUtils
+    public partial class BizMsgUtils
     {
         /// <summary>
         /// 按业务类型装箱：业务内容为纳税人信息的taxML
@@ -40,6 +47,9 @@ namespace PeldaLin.GARVODOR.ComManagement.Message
             string taxml = "<?xml version=\"1.0\" encoding=\"gb2312\"?><taxML><nsrdzdah>" + SecurityElement.Escape(biz.Nsrdzdah)
                 + "</nsrdzdah><nsrsbh>" + SecurityElement.Escape(biz.Nsrsbh) + "</nsrsbh><nsrmc>" + SecurityElement.Escape(biz.Nsrmc)
                 + "</nsrmc><clswjg>" + SecurityElement.Escape(biz.Clswjg) + "</clswjg></taxML>";
+            // 调用方给出业务内容时（058 委托代征：TransferSetting.value），以其为 taxML 的内容
+            if (biz.Setting != null && biz.Setting.value != null)
+                taxml = "<?xml version=\"1.0\" encoding=\"gb2312\"?><taxML>" + biz.Setting.value + "</taxML>";
             return BoxMsgForNet_GS(mh, biz, serviceType, taxml);
         }
 

@@ -1,0 +1,207 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
+using NPOI.HSSF.UserModel;
+using NPOI.SS.UserModel;
+using PeldaLin.GARVODOR.AppConfigService;
+using PeldaLin.GARVODOR.BaseClasses;
+using PeldaLin.GARVODOR.Entrusted;
+using PeldaLin.GARVODOR.Net;
+using Enterprise.Tests.Startup;
+using Xunit;
+
+namespace Enterprise.Tests.Entrusted
+{
+    [Collection("Database")]
+    public class EntrustedTests
+    {
+        const string ID = "210102199001011234";
+
+        // Opens module code (11 委托代征) with the tax-server stand-in srv; each form goes to work (true: handled, it is
+        // closed after), a message box is answered by answer (default Yes) and its text kept, a file dialog gets file.
+        static List<string> Open(TaxServerProcess srv, string code, Func<Form, bool> work, string file = null, Func<string, DialogResult> answer = null)
+        {
+            List<string> shown = new List<string>();
+            NetParamSection n = Singleton<ApplicationCfg>.Instance.GetCustomSection<NetParamSection>("NetParamSection");
+            string data = n.DataServer, security = n.SecurityDataServer;
+            n.DataServer = n.SecurityDataServer = srv.Url;
+            try
+            {
+                Workbench.Open(code, f =>
+                {
+                    FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                    if (text != null)
+                    {
+                        string t = text.GetValue(f).ToString();
+                        shown.Add(t.Substring(t.IndexOf(']') + 1).Trim());
+                        f.DialogResult = answer == null ? DialogResult.Yes : answer(t);
+                    }
+                    else if (f.GetType().Name == "DialogForm") ChooseFile(f, file);
+                    else if (work(f)) f.Close();
+                });
+            }
+            finally { n.DataServer = data; n.SecurityDataServer = security; }
+            return shown;
+        }
+
+        // Mono's open/save file dialog: types the file name and presses its Open/Save button.
+        static void ChooseFile(Form form, string file)
+        {
+            object owner = form.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+            Func<string, object> field = n => typeof(FileDialog).GetField(n, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+            ((ComboBox)field("fileNameComboBox")).Text = file;
+            ((Button)field("openSaveButton")).PerformClick();
+        }
+
+        static T F<T>(object form, string name) { return Workbench.Field<T>(form, name); }
+
+        // Presses a toolbar item: its ItemClick handler.
+        static void Item(object form, string handler)
+        {
+            form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, null });
+        }
+
+        static void SelectAll(Form f)
+        {
+            GridView v = F<GridView>(f, "gridView1");
+            for (int i = 0; i < v.RowCount; i++) v.SelectRow(i);
+        }
+
+        // The registration form: ID type 居民身份证, number and name.
+        static void Register(Form f, string id, string name)
+        {
+            ComboBoxEdit zjlx = F<ComboBoxEdit>(f, "zjlxCombo");
+            zjlx.SelectedIndex = Enumerable.Range(0, zjlx.Properties.Items.Count).First(i => zjlx.Properties.Items[i].ToString() == "居民身份证");
+            F<TextBox>(f, "zjhmText").Text = id;
+            F<TextBox>(f, "nsrmcText").Text = name;
+            Workbench.Click(f, "btnSave_Click");
+        }
+
+        // The .xls template of the collection details (..\Excel beside the program), header row as the template's.
+        static string DetailTemplate(params string[][] rows)
+        {
+            string dir = Path.Combine(Path.GetDirectoryName(Application.StartupPath), "Excel");
+            Directory.CreateDirectory(dir);
+            HSSFWorkbook wb = new HSSFWorkbook();
+            ISheet sheet = wb.CreateSheet("代征明细");
+            string[] head = { "代征人序号", "纳税人名称", "证照类型", "识别号/证件号", "征收品目", "税目", "应税所得额", "税率", "应纳税额" };
+            IRow h = sheet.CreateRow(0);
+            for (int i = 0; i < head.Length; i++) h.CreateCell(i).SetCellValue(head[i]);
+            for (int r = 0; r < rows.Length; r++)
+            {
+                IRow row = sheet.CreateRow(r + 1);
+                for (int i = 0; i < rows[r].Length; i++) row.CreateCell(i).SetCellValue(rows[r][i]);
+            }
+            string path = Path.Combine(dir, "代征明细信息模板.xls");
+            using (FileStream fs = File.Create(path)) wb.Write(fs);
+            return path;
+        }
+
+        // A collector registered and uploaded before (the server keeps him with archive number dah; locally ID 1).
+        static void Uploaded(TaxServerProcess srv, string dah)
+        {
+            Workbench.Scalar("insert into GARVODOR_WTDZ_BDZRXXDJ(ID,ZJLX,ZJHM,NSRMC,SCBZ) values(1,'201','" + ID + "','张三','Y')");
+            Directory.CreateDirectory(srv.Store);
+            File.WriteAllText(Path.Combine(srv.Store, "wtdz_" + Workbench.Djxh + ".xml"),
+                "<wtdz><BDZR><ID>1</ID><ZJLX>201</ZJLX><ZJHM>" + ID + "</ZJHM><NSRMC>张三</NSRMC><NSRDZDAH>" + dah + "</NSRDZDAH></BDZR></wtdz>");
+        }
+
+        // Job 6 (1101): a collector is registered, uploaded (marked uploaded), and after the local list is lost
+        // it comes back from the server with the archive number the bureau gave him.
+        [Fact]
+        public void CollectorIsRegisteredUploadedAndDownloadedAgain()
+        {
+            Workbench.LoggedIn();
+            using (TaxServerProcess srv = new TaxServerProcess())
+            {
+                List<string> shown = Open(srv, "1101", f =>
+                {
+                    if (f is WithheldPartyForm) { Register(f, ID, "张三"); return false; }
+                    if (!(f is WithholdingAgentForm)) return false;
+                    Item(f, "blbAdd_ItemClick");
+                    SelectAll(f);
+                    Item(f, "blbClear_ItemClick_1");
+                    Assert.Equal("Y", Workbench.Scalar("select SCBZ from GARVODOR_WTDZ_BDZRXXDJ where ZJHM='" + ID + "'"));
+                    Workbench.Scalar("delete from GARVODOR_WTDZ_BDZRXXDJ");
+                    Item(f, "barButtonItem2_ItemClick");
+                    return true;
+                }, answer: t => t.Contains("继续添加") ? DialogResult.No : DialogResult.Yes);
+                Assert.Contains("更新数据成功！", shown);
+                Assert.Equal("201 " + ID + " 张三 Y 9" + Workbench.Djxh.Substring(0, 10) + "000001",
+                    Workbench.Scalar("select ZJLX||' '||ZJHM||' '||NSRMC||' '||SCBZ||' '||NSRDZDAH from GARVODOR_WTDZ_BDZRXXDJ"));
+            }
+        }
+
+        // Job 6 (1102): the item and rate codes are fetched, a detail is entered for a collector picked from the list
+        // (tax = taxable amount x rate), printed, exported to .xls and uploaded; a filled-in template is imported.
+        [Fact]
+        public void DetailIsEnteredPrintedExportedUploadedAndImported()
+        {
+            Workbench.LoggedIn();
+            string export = Path.Combine(Path.GetTempPath(), "wtdz-export-" + Guid.NewGuid().ToString("N") + ".xls");
+            using (TaxServerProcess srv = new TaxServerProcess())
+            {
+                Uploaded(srv, "91001210100000001");
+                string template = DetailTemplate();
+                int pages = 0;
+                List<string> shown = Open(srv, "1102", f =>
+                {
+                    if (f is WithholdingAgentForm)
+                    {
+                        F<GridView>(f, "gridView1").SelectRow(0);
+                        Workbench.Click(f, "gridControl1_DoubleClick");
+                        return false;
+                    }
+                    if (f is AURecordWindow)
+                    {
+                        EntrustedCollectorForm c = F<EntrustedCollectorForm>(f, "dataWindow");
+                        c.GetType().GetMethod("linkLabel1_LinkClicked", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { null, null });
+                        Workbench.Click(c, "button1_Click");
+                        F<TextBox>(c, "nsrmcTEXT").Text = "李四";
+                        F<ComboBoxEdit>(c, "zzlxCombo").SelectedIndex = 0;
+                        ComboBoxEdit zspm = F<ComboBoxEdit>(c, "zspmCombo");
+                        zspm.SelectedIndex = Enumerable.Range(0, zspm.Properties.Items.Count).First(i => zspm.Properties.Items[i].ToString() == "个人所得税");
+                        F<TextBox>(c, "yssdeTEXT").Text = "1234.56";
+                        Assert.Equal("246.91", F<TextBox>(c, "ynseTEXT").Text);
+                        Workbench.Click(f, "button1_Click");
+                        return false;
+                    }
+                    if (f is WTDZPrintView)
+                    {
+                        pages = ((WTDZPrintView)f).getControl().PrintingSystem.PageCount;
+                        return true;
+                    }
+                    if (f is InfoImport)
+                    {
+                        F<TextBox>(f, "fileText").Text = DetailTemplate(new[] { "1", "王五", "201", "210102198001010011", "02", "0201", "1000", "0.05", "50" });
+                        Workbench.Click(f, "btnImport_Click");
+                        return false;
+                    }
+                    if (!(f is DJXXMXLR)) return false;
+                    Item(f, "blbAdd_ItemClick");
+                    SelectAll(f);
+                    Item(f, "blbPrint_ItemClick");
+                    Item(f, "ipsNSR_ItemClick");
+                    Item(f, "blbClear_ItemClick_1");
+                    Item(f, "ipsIn_ItemClick");
+                    return true;
+                }, export, t => t.Contains("继续添加") || t.Contains("打开") ? DialogResult.No : DialogResult.Yes);
+                Assert.Contains("成功更新征收品目代码！", shown);
+                Assert.Contains("上传数据成功！", shown);
+                Assert.Contains("成功导入1条数据！", shown);
+                Assert.True(pages > 0);
+                Assert.Equal("1 李四 201 01 0101 1234.56 0.2 246.91 Y;1 王五 201 02 0201 1000 0.05 50 ",
+                    Workbench.Scalar("select group_concat(DZID||' '||NSRMC||' '||ZZLX||' '||ZSPM||' '||SM||' '||YSSDE||' '||SL||' '||YNSE||' '||ifnull(SCBZ,''), ';') from (select * from GARVODOR_WTDZ_DZXXMXLR order by ID)"));
+                IWorkbook wb;
+                using (FileStream fs = File.OpenRead(export)) wb = new HSSFWorkbook(fs);
+                Assert.Equal("1|李四|居民身份证|个人所得税|劳务报酬所得|1234.56|0.2|246.91",
+                    string.Join("|", wb.GetSheetAt(0).GetRow(1).Cells.Where(c => c.ToString() != "").Select(c => c.ToString())));
+            }
+        }
+    }
+}
