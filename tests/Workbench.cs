@@ -47,6 +47,7 @@ namespace Enterprise.Tests
         public static void LoggedIn()
         {
             TestDatabase.Reset();
+            SysInfo.DBType = PeldaLin.GARVODOR.AppConfigService.DataBaseType.SQLite; // as StartUpService, from DataBaseSection
             Singleton<DataProviderService>.Instance.ExcuteCommandWithNonData("insert into GARVODOR_KJYWRJCXX(NSRDZDAH,NSRSBH,MC) values('" + Djxh + "','" + Nsrsbh + "','示例科技有限公司')");
             SysInfo.CurrentNSRDZDAH = SysInfo.GetUniqueNSRDZDAH();
             SysInfo.GetBizInfos();

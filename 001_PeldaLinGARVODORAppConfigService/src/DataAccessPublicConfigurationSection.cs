@@ -58,7 +58,7 @@ namespace PeldaLin.GARVODOR.AppConfigService
         SqlServer = SQLServer,
         SqlServer2005 = SQLServer,
         MsSql = SQLServer,
-        SQL = SQLServer,
+        SQL = SQLite,
         Sqlite = SQLite,
         MSSQL,
         MySql,

@@ -2955,6 +2955,7 @@ namespace PeldaLin.GARVODOR.CICTaxModule
 				// if-chains, so both can run on one switch.
 				if(PageOld==this.wpCon && e.NewIndex > e.OldIndex)
 				{
+					TextToObject();
 					if(fs.DataType=="Access数据库")
 					{
 						string strResult=this.TestDataBase();

@@ -253,9 +253,7 @@ namespace GARVODOR.XMGL.WinForm
         public override void Audit(ProjectFSM name)
         {
             name.Apply();
-            // A submitted modification goes to Auditting, the same review state as a first
-            // registration, not to ModifiedAuditting.
-            name.SetState(name.GetItsAudittingState());
+            name.SetState(name.GetItsModifiedAudittingState());
         }
     }
 

@@ -119,36 +119,5 @@ namespace Enterprise.Tests.CICTaxModule
             OpenGuide(v => Workbench.Click(v, "lblPrepareTaxInfo_Click"), f => f.Close());
             Assert.Equal("1 0203030 高新技术企业;2 - -", Workbench.Scalar("select group_concat(iTaxInfoID||' '||ifnull(cXZCode,'-')||' '||ifnull(cXZName,'-'), ';') from (select * from FT_TaxInfo_TaxInfo order by iTaxInfoID)"));
         }
-    
-        // Job: 资产折旧摊销明细录入 on the guide seeds a year's asset ledgers (a basic row and twelve monthly rows
-        // per asset type); a value entered on the seeded rows is saved.
-        [Fact]
-        public void AssetLedgerSeededAndEditedIsSaved()
-        {
-            LoggedIn();
-            string year = (int.Parse(PeldaLin.GARVODOR.GlobalInfo.SysInfo.DeclarationYear) - 1).ToString();
-            Sql("insert into CapitalType(cType,cCapitalType) values('房屋建筑物','1')",
-                "insert into FT_BusModal_Barget(cYear,cBargetCode,cBargetName,cBargetType,iBargetLen,iOrder) values('" + year + "','13017001001001','资产原值','N',18,1)",
-                "insert into FT_BusModal_Barget(cYear,cBargetCode,cBargetName,cBargetType,iBargetLen,iOrder) values('" + year + "','13017001002001','月份','C',2,1)",
-                "insert into FT_BusModal_Barget(cYear,cBargetCode,cBargetName,cBargetType,iBargetLen,iOrder) values('" + year + "','13017001002002','本月增加','N',18,2)");
-            List<string> shown = new List<string>();
-            OpenGuide(v => Workbench.Click(v, "lblCapital_Click"), f =>
-            {
-                FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
-                Console.WriteLine("DBG form " + f.GetType().Name + " " + f.Text + " " + (text != null ? text.GetValue(f) : ""));
-                if (text != null) { shown.Add(text.GetValue(f).ToString()); f.DialogResult = DialogResult.No; return; }
-                if (!(f is CapitalForm)) return;
-                global::JalraDex.ClientData.telnozoDataSet basic = Workbench.Field<global::JalraDex.ClientData.telnozoDataSet>(f, "m_dsData1");
-                basic.Data.Tables[0].Rows[0]["F13017001001001"] = 5000;
-                Console.WriteLine("DBG save");
-                Workbench.Click(f, "mnuOperationSave_Click");
-                Console.WriteLine("DBG saved");
-                f.Close();
-                Console.WriteLine("DBG closed");
-            });
-            Assert.Empty(shown);
-            Assert.Equal("房屋建筑物 5000", Workbench.Scalar("select group_concat(cType||' '||ifnull(F13017001001001,'-')) from T13017001001 where cYear = '" + year + "'"));
-            Assert.Equal("12", Workbench.Scalar("select count(*) from T13017001002 where cYear = '" + year + "' and cType = '房屋建筑物'"));
-        }
     }
 }

@@ -10,6 +10,7 @@ using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
 using PeldaLin.GARVODOR.AppConfigService;
 using PeldaLin.GARVODOR.BaseClasses;
+using PeldaLin.GARVODOR.ComManagement.Message;
 using PeldaLin.GARVODOR.Entrusted;
 using PeldaLin.GARVODOR.Net;
 using Enterprise.Tests.Startup;
@@ -28,8 +29,10 @@ namespace Enterprise.Tests.Entrusted
         {
             List<string> shown = new List<string>();
             NetParamSection n = Singleton<ApplicationCfg>.Instance.GetCustomSection<NetParamSection>("NetParamSection");
-            string data = n.DataServer, security = n.SecurityDataServer;
+            string data = n.DataServer, security = n.SecurityDataServer, url = TransferSetting.url;
+            TransType trans = TransferSetting.transType;
             n.DataServer = n.SecurityDataServer = srv.Url;
+            TransferSetting.url = srv.Url; // the server address the start-up's sync leaves (058 posts to it as TransType.BizImp)
             try
             {
                 Workbench.Open(code, f =>
@@ -42,10 +45,16 @@ namespace Enterprise.Tests.Entrusted
                         f.DialogResult = answer == null ? DialogResult.Yes : answer(t);
                     }
                     else if (f.GetType().Name == "DialogForm") ChooseFile(f, file);
-                    else if (work(f)) f.Close();
+                    else
+                    {
+                        bool done;
+                        try { done = work(f); }
+                        catch (Exception ex) { Console.WriteLine("DEBUGWTDZ " + ex + "\nSHOWN " + string.Join("|", shown) + "\nSTORE " + string.Join("|", Directory.GetFiles(srv.Store).Select(x => Path.GetFileName(x) + ":" + File.ReadAllText(x).Substring(0, Math.Min(600, File.ReadAllText(x).Length))))); throw; }
+                        if (done) f.Close();
+                    }
                 });
             }
-            finally { n.DataServer = data; n.SecurityDataServer = security; }
+            finally { n.DataServer = data; n.SecurityDataServer = security; TransferSetting.url = url; TransferSetting.transType = trans; }
             return shown;
         }
 
@@ -58,12 +67,22 @@ namespace Enterprise.Tests.Entrusted
             ((Button)field("openSaveButton")).PerformClick();
         }
 
-        static T F<T>(object form, string name) { return Workbench.Field<T>(form, name); }
+        // A field of the form or of its base form.
+        static T F<T>(object form, string name)
+        {
+            for (Type t = form.GetType(); ; t = t.BaseType)
+            {
+                FieldInfo fi = t.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly);
+                if (fi != null) return (T)fi.GetValue(form);
+            }
+        }
 
         // Presses a toolbar item: its ItemClick handler.
         static void Item(object form, string handler)
         {
-            form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, null });
+            Type t = form.GetType();
+            while (t.GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly) == null) t = t.BaseType;
+            t.GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly).Invoke(form, new object[] { null, null });
         }
 
         static void SelectAll(Form f)
@@ -199,8 +218,109 @@ namespace Enterprise.Tests.Entrusted
                     Workbench.Scalar("select group_concat(DZID||' '||NSRMC||' '||ZZLX||' '||ZSPM||' '||SM||' '||YSSDE||' '||SL||' '||YNSE||' '||ifnull(SCBZ,''), ';') from (select * from GARVODOR_WTDZ_DZXXMXLR order by ID)"));
                 IWorkbook wb;
                 using (FileStream fs = File.OpenRead(export)) wb = new HSSFWorkbook(fs);
-                Assert.Equal("1|李四|居民身份证|个人所得税|劳务报酬所得|1234.56|0.2|246.91",
+                Assert.Equal("1|李四|201|01|0101|1234.56|0.2|246.91",
                     string.Join("|", wb.GetSheetAt(0).GetRow(1).Cells.Where(c => c.ToString() != "").Select(c => c.ToString())));
+            }
+        }
+        // A detail needs a collector picked from the register: without one nothing is saved.
+        [Fact]
+        public void DetailWithoutCollectorIsNotSaved()
+        {
+            Workbench.LoggedIn();
+            using (TaxServerProcess srv = new TaxServerProcess())
+            {
+                List<string> shown = Open(srv, "1102", f =>
+                {
+                    if (f is AURecordWindow)
+                    {
+                        EntrustedCollectorForm c = F<EntrustedCollectorForm>(f, "dataWindow");
+                        F<TextBox>(c, "nsrmcTEXT").Text = "李四";
+                        F<TextBox>(c, "yssdeTEXT").Text = "100";
+                        Workbench.Click(f, "button1_Click");
+                        return true;
+                    }
+                    if (f is DJXXMXLR) { Item(f, "blbAdd_ItemClick"); return true; }
+                    return false;
+                });
+                Assert.Equal(new[] { "必须选择一个代征人！", "保存数据失败！" }, shown);
+                Assert.Equal("0", Workbench.Scalar("select count(*) from GARVODOR_WTDZ_DZXXMXLR"));
+            }
+        }
+
+        // A registration needs ID type, number and name, and one ID is registered once: else nothing is saved.
+        [Fact]
+        public void RegistrationWithoutNameOrWithARegisteredIdIsNotSaved()
+        {
+            Workbench.LoggedIn();
+            Workbench.Scalar("insert into GARVODOR_WTDZ_BDZRXXDJ(ID,ZJLX,ZJHM,NSRMC,SCBZ) values(1,'201','" + ID + "','张三','Y')");
+            using (TaxServerProcess srv = new TaxServerProcess())
+            {
+                List<string> shown = Open(srv, "1101", f =>
+                {
+                    if (f is WithheldPartyForm)
+                    {
+                        Register(f, "210102198001010011", "");
+                        Register(f, ID, "张三丰");
+                        return true;
+                    }
+                    if (f is WithholdingAgentForm) { Item(f, "blbAdd_ItemClick"); return true; }
+                    return false;
+                });
+                Assert.Equal(new[] { "证件类型、证件号码和纳税人名称必须填写！", "该证件的被代征人已经登记！" }, shown);
+                Assert.Equal("张三", Workbench.Scalar("select group_concat(NSRMC) from GARVODOR_WTDZ_BDZRXXDJ"));
+            }
+        }
+
+        // Only rows not yet uploaded go up, and a detail only when its collector is uploaded: else nothing is sent.
+        [Fact]
+        public void UploadSendsNothingWhenNoSelectedRowMayGoUp()
+        {
+            Workbench.LoggedIn();
+            Workbench.Scalar("insert into GARVODOR_WTDZ_BDZRXXDJ(ID,ZJLX,ZJHM,NSRMC,SCBZ) values(1,'201','" + ID + "','张三','Y')");
+            Workbench.Scalar("insert into GARVODOR_WTDZ_BDZRXXDJ(ID,ZJLX,ZJHM,NSRMC,SCBZ) values(2,'201','210102198001010011','王五','N')");
+            Workbench.Scalar("insert into GARVODOR_WTDZ_DZXXMXLR(ID,DZID,NSRMC,ZZLX,YSSDE,SL,YNSE,SCBZ) values(1,'2','赵六','201','100','0.2','20','N')");
+            using (TaxServerProcess srv = new TaxServerProcess())
+            {
+                List<string> shown = Open(srv, "1101", f =>
+                {
+                    if (!(f is WithholdingAgentForm)) return false;
+                    F<GridView>(f, "gridView1").SelectRow(0);
+                    Item(f, "blbClear_ItemClick_1");
+                    return true;
+                });
+                shown.AddRange(Open(srv, "1102", f =>
+                {
+                    if (!(f is DJXXMXLR)) return false;
+                    SelectAll(f);
+                    Item(f, "blbClear_ItemClick_1");
+                    return true;
+                }));
+                Assert.Equal(new[] { "选中的数据中无符合上传要求数据！", "选中的数据中无符合上传要求数据！" }, shown);
+                Assert.Empty(Directory.GetFiles(srv.Store));
+            }
+        }
+
+        // Without the template beside the program the template and the export tell so; no file is written.
+        [Fact]
+        public void MissingTemplateIsReported()
+        {
+            Workbench.LoggedIn();
+            string dir = Path.Combine(Path.GetDirectoryName(Application.StartupPath), "Excel");
+            if (Directory.Exists(dir)) Directory.Delete(dir, true);
+            string export = Path.Combine(Path.GetTempPath(), "wtdz-export-" + Guid.NewGuid().ToString("N") + ".xls");
+            using (TaxServerProcess srv = new TaxServerProcess())
+            {
+                List<string> shown = Open(srv, "1102", f =>
+                {
+                    if (!(f is DJXXMXLR)) return false;
+                    Item(f, "ipsDownLoad_ItemClick");
+                    Item(f, "ipsNSR_ItemClick");
+                    return true;
+                }, export);
+                Assert.Equal(2, shown.Count);
+                Assert.StartsWith("填写模板【", shown[0]);
+                Assert.StartsWith("导出模板【", shown[1]);
+                Assert.False(File.Exists(export));
             }
         }
     }

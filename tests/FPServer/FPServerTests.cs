@@ -86,25 +86,34 @@ namespace Enterprise.Tests.FPServer
         {
             Workbench.LoggedIn();
             Exec("update GARVODOR_KJYWRJCXX set FPKHDSL=2");
-            Exec("insert into GARVODOR_FP_HYMX(NSRDZDAH,NSRSBH,FPHY_DM,FPHY_MC,FPHYMX_DM,FPHYMX_MC,FPZL_DM,FPZL_MC,KKJZDJE,QX,ClientID) values(" + Workbench.Djxh + ",'" + Workbench.Nsrsbh + "','7','服务业','09','仓储业','21001','服务业统一发票',10000,30,1)");
+            Exec("insert into GARVODOR_FP_ZHYMX(NSRDZDAH,NSRSBH,FPHY_DM,FPHY_MC,FPHYMX_DM,FPHYMX_MC,FPZL_DM,FPZL_MC,KKJZDJE,QX) values(" + Workbench.Djxh + ",'" + Workbench.Nsrsbh + "','7','服务业','09','仓储业','21001','服务业统一发票',10000,30)");
+            Exec("insert into GARVODOR_FP_ZHYMX(NSRDZDAH,NSRSBH,FPHY_DM,FPHY_MC,FPHYMX_DM,FPHYMX_MC,FPZL_DM,FPZL_MC,KKJZDJE,QX) values(" + Workbench.Djxh + ",'" + Workbench.Nsrsbh + "','7','服务业','16','保险经纪服务','21001','服务业统一发票',10000,30)");
             string media = Dir();
             Edition(EditionType.Tax200);
             try
             {
                 List<string> shown = Open("1011", f =>
                 {
+                    if (f is frmFPHYManager)
+                    {
+                        Workbench.Field<CheckedListBox>(f, "lstHYMX").SetItemChecked(0, true);
+                        Workbench.Click(f, "btnSave_Click");
+                        return;
+                    }
                     DataTable clients = Workbench.Field<DataSet>(f, "dsClient").Tables[0];
                     Assert.Equal("1 2", string.Join(" ", clients.Rows.Cast<DataRow>().Select(r => r["ClientID"])));
                     clients.Rows[0]["ClientName"] = "前台一号";
                     clients.Rows[0]["IsValid"] = true;
                     Workbench.Click(f, "btnSave_Click");
                     Workbench.Field<GridView>(f, "gridView1").FocusedRowHandle = 0;
+                    Workbench.Click(f, "btnBusinessManager_Click");
                     Workbench.Click(f, "btnInfoExport_Click");
                 }, folder: media);
-                Assert.Equal(new[] { "保存成功！" }, shown);
+                Assert.Equal(new[] { "保存成功！", "保存成功！" }, shown);
             }
             finally { Edition(EditionType.None); }
             Assert.Equal("1 前台一号 2 True;2 客户端2 2 False", Rows("select ClientID,ClientName,ComunicationType,IsValid from GARVODOR_FP_Client order by ClientID"));
+            Assert.Equal("1 7 09 仓储业 21001", Rows("select ClientID,FPHY_DM,FPHYMX_DM,FPHYMX_MC,FPZL_DM from GARVODOR_FP_HYMX"));
             Assert.Equal(new[] { "fpClient_1.xml", "fphy_1.xml", "fpkg_0.xml" }, Directory.GetFiles(media).Select(Path.GetFileName).OrderBy(n => n, StringComparer.Ordinal).ToArray());
 
             Workbench.LoggedIn(); // the client machine

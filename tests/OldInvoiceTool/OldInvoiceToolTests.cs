@@ -108,5 +108,24 @@ namespace Enterprise.Tests.OldInvoiceTool
             Assert.Equal("1", S.Rows("select count(*) from GARVODOR_FP_KP"));
             File.Delete(spool);
         }
+
+        // An old type left without a new one, or the same old type mapped twice, is refused with its message; nothing is imported.
+        [Fact]
+        public void IncompleteOrRepeatedMappingImportsNothing()
+        {
+            Seed();
+            OldDatabase(Issued("00000003", "2026-05-06 10:00:00", "120.5", "沈阳某物流有限公司"));
+            List<string> shown = S.Open("1021", f =>
+            {
+                Workbench.Field<ComboBoxEdit>(f, "comboBoxEdit1").SelectedIndex = 0;
+                Workbench.Click(f, "btnOK_Click");
+                Workbench.Field<ImageComboBoxEdit>(f, "imageComboBoxEdit1").SelectedIndex = 0;
+                Workbench.Field<ComboBoxEdit>(f, "comboBoxEdit2").SelectedIndex = 0;
+                Workbench.Field<ImageComboBoxEdit>(f, "imageComboBoxEdit2").SelectedIndex = 0;
+                Workbench.Click(f, "btnOK_Click");
+            });
+            Assert.Equal(new[] { "请选择对应的新发票软件中的发票种类！", "原发票种类代码不能重复！" }, shown);
+            Assert.Equal("0", S.Rows("select count(*) from GARVODOR_FP_KP"));
+        }
     }
 }

@@ -9,9 +9,9 @@ namespace GARVODOR.XMGL.FTReport
 	/// Fills labels and table cells by name prefix: "txt" copies a property value, "lst" binds a
 	/// list field and "sum" adds a running page total.
 	/// </summary>
-	public class MuITax : DevExpress.XtraReports.UI.XtraReport
+	public class BaseTaxReport : DevExpress.XtraReports.UI.XtraReport
 	{
-		public MuITax()
+		public BaseTaxReport()
 		{
 		}
 

@@ -40,7 +40,7 @@ namespace GARVODOR.XMGL.TaxAuto.BusinessRule
             string strDeleteExistData = "";
             // Access needs "Delete from"; the other branch relies on a dialect that accepts
             // "Delete" with no "from".
-            if (SysInfo.DBType == DataBaseType.Access)
+            if (SysInfo.DBType != DataBaseType.SQLServer)
             {
                 strDeleteExistData = "Delete from GARVODOR_TDKDS where " + TaxAutoFramework.GetSBDateSQL(TaxAutoFramework.ProjectSBYear, TaxAutoFramework.ProjectSBMonth) + " and IsProjectData = 'Y'";
             }

@@ -40,6 +40,7 @@ namespace DevExpress.XtraReports.UI
         public XRBinding this[string propertyName] { get { return Find(b => b.PropertyName == propertyName); } }
         public new void AddRange(IEnumerable<XRBinding> bindings) { base.AddRange(bindings); }
         public void Add(string propertyName, object dataSource, string dataMember) { Add(new XRBinding(propertyName, dataSource, dataMember)); }
+        public void Add(string propertyName, object dataSource, string dataMember, string formatString) { Add(new XRBinding(propertyName, dataSource, dataMember, formatString)); }
     }
 
     public class XRSummary

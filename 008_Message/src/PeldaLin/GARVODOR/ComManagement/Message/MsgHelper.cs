@@ -66,7 +66,8 @@ namespace PeldaLin.GARVODOR.ComManagement.Message
                     NetParamSection netParamSection = Singleton<ApplicationCfg>.Instance.GetCustomSection<NetParamSection>("NetParamSection");
                     url = netParamSection.SecurityDataServer;
                 }
-                return url;
+                // Until an address has been set, requests go to the security data server (048 HttpNetProvider posts there).
+                return url ?? Singleton<ApplicationCfg>.Instance.GetCustomSection<NetParamSection>("NetParamSection").SecurityDataServer;
             }
             set
             {
