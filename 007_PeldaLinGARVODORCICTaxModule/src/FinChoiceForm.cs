@@ -2776,6 +2776,7 @@ namespace PeldaLin.GARVODOR.CICTaxModule
 			{
 				e.NewIndex+=1;
 				string strError=null;
+				m_CapitalMapping=PubDBClass.CapitalMapping.FindAllCapitalMapping(ApplicationConfig.AccYear,ApplicationConfig.EnpInfoID,fs.SoftWareVersion);
 
 				AviProgressForm.ShowProgress("系统正在导入数据，请稍侯...",true,"");
 				try
@@ -2952,7 +2953,7 @@ namespace PeldaLin.GARVODOR.CICTaxModule
 				PubDBClass.FinSoftChoice fs=(PubDBClass.FinSoftChoice)m_lstSoft[this.grdvFin.FocusedRowHandle];
 
 				// Validation on leaving a page and preparation of the new page are separate
-				// if-chains, so both can run on one switch.
+				// if-chains; a switch refused on leaving does not prepare the new page.
 				if(PageOld==this.wpCon && e.NewIndex > e.OldIndex)
 				{
 					TextToObject();
@@ -3057,6 +3058,9 @@ namespace PeldaLin.GARVODOR.CICTaxModule
 						e.Cancel=false;
 					}
 				}
+
+				if(e.Cancel)
+					return;
 
 				//将要进入数据库连接页面
 				if(PageNew==this.wpCon)

@@ -716,5 +716,27 @@ CREATE TABLE IF NOT EXISTS GARVODOR_HK(ID INTEGER PRIMARY KEY, NSRDZDAH numeric,
 CREATE TABLE IF NOT EXISTS GARVODOR_HK_RECORD(ID INTEGER PRIMARY KEY, NSRDZDAH varchar(30), SBID varchar(50), HKPC integer, KZSJJG varchar(1), OperTime datetime);
 CREATE TABLE IF NOT EXISTS GARVODOR_DM_HKSBXX(GJZ varchar(200), ZJPC varchar(1), KZSJJG varchar(1), TSXX varchar(500));
 INSERT INTO GARVODOR_modules(ModuleCode,ModuleName,ParentCode,IsLastLevel) VALUES('12','申报缴款','',0);
+INSERT INTO GARVODOR_modules(ModuleCode,ModuleName,ParentCode,IsLastLevel) VALUES('1201','网络申报','12',1);
+INSERT INTO GARVODOR_modules(ModuleCode,ModuleName,ParentCode,IsLastLevel) VALUES('1202','介质申报','12',1);
+INSERT INTO GARVODOR_modules(ModuleCode,ModuleName,ParentCode,IsLastLevel) VALUES('1203','网络反馈','12',1);
+INSERT INTO GARVODOR_modules(ModuleCode,ModuleName,ParentCode,IsLastLevel) VALUES('1204','介质反馈','12',1);
 INSERT INTO GARVODOR_modules(ModuleCode,ModuleName,ParentCode,IsLastLevel) VALUES('1205','网上划款','12',1);
+INSERT INTO GARVODOR_RoleModule(roleid,ModuleCode) VALUES(1,'1201');
+INSERT INTO GARVODOR_RoleModule(roleid,ModuleCode) VALUES(1,'1202');
+INSERT INTO GARVODOR_RoleModule(roleid,ModuleCode) VALUES(1,'1203');
+INSERT INTO GARVODOR_RoleModule(roleid,ModuleCode) VALUES(1,'1204');
 INSERT INTO GARVODOR_RoleModule(roleid,ModuleCode) VALUES(1,'1205');
+--047 XMGL.ZGT, 059 XMGL (building diagram, project lists, review sync, reports), 060 XMGL.WinForm, 061 XMGL.TaxAuto (project taxes into T02001, YYSJSSR, TIntegration/DK, the combined-return header, withholding rows): header columns the tax build writes; menu 13 项目管理
+ALTER TABLE GARVODOR_ZHSBBBT ADD COLUMN GDGGBZ varchar(10);
+ALTER TABLE GARVODOR_ZHSBBBT ADD COLUMN LSB varchar(10);
+ALTER TABLE GARVODOR_ZHSBBBT ADD COLUMN ZZZGRS integer;
+ALTER TABLE GARVODOR_ZHSBBBT ADD COLUMN ZGZS integer;
+INSERT INTO GARVODOR_modules(ModuleCode,ModuleName,ParentCode,IsLastLevel) VALUES('13','项目管理','',0);
+INSERT INTO GARVODOR_modules(ModuleCode,ModuleName,ParentCode,IsLastLevel) VALUES('1301','楼房销售直观图','13',1);
+INSERT INTO GARVODOR_modules(ModuleCode,ModuleName,ParentCode,IsLastLevel) VALUES('1302','楼房开票直观图','13',1);
+INSERT INTO GARVODOR_modules(ModuleCode,ModuleName,ParentCode,IsLastLevel) VALUES('1303','不动产项目登记','13',1);
+INSERT INTO GARVODOR_modules(ModuleCode,ModuleName,ParentCode,IsLastLevel) VALUES('1304','建筑业项目登记','13',1);
+INSERT INTO GARVODOR_RoleModule(roleid,ModuleCode) VALUES(1,'1301');
+INSERT INTO GARVODOR_RoleModule(roleid,ModuleCode) VALUES(1,'1302');
+INSERT INTO GARVODOR_RoleModule(roleid,ModuleCode) VALUES(1,'1303');
+INSERT INTO GARVODOR_RoleModule(roleid,ModuleCode) VALUES(1,'1304');

@@ -66,6 +66,8 @@ namespace PeldaLin.GARVODOR.TAXDeclaration
             InitializeComponent();
             this._declare = _declare;
             bizservice = BaseClasses.Singleton<FullBizStatusService>.Instance;
+            // The feedback permit matches this source against the filing's way (PTType: 1 network, 2 media).
+            bizservice.CurrentFeedBackStyle = (int)(_declare == ComManagement.Message.DeclareType.NET ? PTType.NetWork : PTType.Media);
         }
 
         private void frmFeedBack_Load(object sender, EventArgs e)

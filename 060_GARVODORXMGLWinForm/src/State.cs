@@ -350,13 +350,11 @@ namespace GARVODOR.XMGL.WinForm
             return 0;
         }
 
-        /// <summary>
-        /// Creates and saves the record, but does not move to Registering.
-        /// </summary>
         public override void Create(ProjectFSM name)
         {
             name.CreateRecord();
             name.SaveRecord();
+            name.SetState(name.GetItsRegisteringState());
         }
     }
 

@@ -137,6 +137,9 @@ namespace TaxServer
                 case "xmgl_bdc_fpsc":
                 case "xmgl_jz_fpsc":
                     return InvoiceUpload(sid, nsr, biz);
+                case "xmgl_bdc_jgcx":
+                case "xmgl_jz_jgcx":
+                    return ProjectAudit(sid, nsr, biz);
                 case "ccsmxsc":
                     return CarShipTaxUpload(sid, nsr, biz);
                 case "kk":
@@ -261,6 +264,35 @@ namespace TaxServer
             lock (storeDir)
                 File.AppendAllText(Path.Combine(storeDir, "uploaded_invoices.xml"), string.Concat(rows.Cast<XmlElement>().Select(r => r.OuterXml)) + "\n");
             return Package(sid, nsr, "1", "", false, sid, "<taxML><ITEM><returnCode>1000</returnCode><returnMessage>上传成功，共" + rows.Count + "张</returnMessage></ITEM></taxML>");
+        }
+
+        /// <summary>Review results of the projects a taxpayer submitted (xmgl_bdc_jgcx: real estate, xmgl_jz_jgcx: construction):
+        /// each queried row (QYDXMBH, XMMC) is looked up in the bureau's decisions (data/xmgl.xml, by taxpayer, project kind and
+        /// name); a decided project comes back with returnCode 1003 (approved, with the bureau's project number and the tax items
+        /// it determined) or 1004 (rejected) and the reviewers' opinions, any other with 1002 (still under review).</summary>
+        static string ProjectAudit(string sid, string nsr, XmlElement biz)
+        {
+            XmlNodeList rows = biz == null ? null : biz.SelectNodes("/taxML/*/*[QYDXMBH]");
+            if (rows == null || rows.Count == 0)
+                return Package(sid, nsr, "0", "没有需要查询的项目", false);
+            string kind = sid == "xmgl_bdc_jgcx" ? "B" : "J";
+            StringBuilder sb = new StringBuilder("<taxML>");
+            foreach (XmlElement row in rows)
+            {
+                string who = Text(row, "NSRDZDAH").Length > 0 ? Text(row, "NSRDZDAH") : nsr;
+                XmlElement xm = Load("xmgl.xml").SelectNodes("xm").Cast<XmlElement>()
+                    .FirstOrDefault(e => Text(e, "nsrdzdah") == who && Text(e, "lx") == kind && Text(e, "XMMC") == Text(row, "XMMC"));
+                string code = xm == null ? "1002" : Text(xm, "returnCode");
+                sb.Append("<ITEM><QYDXMBH>").Append(Esc(Text(row, "QYDXMBH"))).Append("</QYDXMBH><XMMC>").Append(Esc(Text(row, "XMMC")))
+                    .Append("</XMMC><SWDXMBH>").Append(Esc(xm == null ? Text(row, "SWDXMBH") : Text(xm, "SWDXMBH"))).Append("</SWDXMBH><returnCode>").Append(code)
+                    .Append("</returnCode><returnDate>").Append(xm == null ? DateTime.Today.ToString("yyyy-MM-dd") : Text(xm, "returnDate")).Append("</returnDate>");
+                foreach (string yj in new[] { "SSGLYYJ", "ZGKSYJ", "ZGSWJGYJ" })
+                    sb.Append("<").Append(yj).Append("><CLYJ>").Append(Esc(xm == null ? "" : Text(xm, yj))).Append("</CLYJ></").Append(yj).Append(">");
+                if (code == "1003")
+                    sb.Append("<NSSXHDXX>").Append(string.Concat(xm.SelectNodes("XXMX").Cast<XmlElement>().Select(x => x.OuterXml))).Append("</NSSXHDXX>");
+                sb.Append("</ITEM>");
+            }
+            return Package(sid, nsr, "1", "", false, sid, sb.Append("</taxML>").ToString());
         }
 
         /// <summary>Vehicle and vessel tax withheld by an insurer: each ccxx needs plate, engine number, owner ID and

@@ -61,7 +61,7 @@ namespace Enterprise.Tests.CICTaxModule
 
         // Opens the declaration guide (所得税申报向导) from the workbench; click(view) runs on its page, each
         // other form goes to handle.
-        static void OpenGuide(Action<CICTaxSubjectView> click, Action<Form> handle)
+        internal static void OpenGuide(Action<CICTaxSubjectView> click, Action<Form> handle)
         {
             Workbench.Open("0702", f =>
             {

@@ -25,6 +25,7 @@ namespace Enterprise.Tests.CICTaxModule
             Singleton<DataProviderService>.Instance.ExcuteCommandWithNonData(new[] {
                 "insert into FT_BusModal_Subject(cSubjectCode,cSubjectName,iSubjKindCode) values('1001','现金',1)",
                 "insert into FT_BusModal_Subject(cSubjectCode,cSubjectName,iSubjKindCode) values('1002','银行存款',1)",
+                "insert into FT_BusModal_Barget(cYear,cBargetCode,cBargetName,bImportFinDataFormShow,bRelatAccount) values('" + y + "','13001','现金','1','0')",
                 "insert into FT_BusModal_Barget(cYear,cBargetCode,cBargetName,bImportFinDataFormShow,bRelatAccount,cFirstAttribute,cCurrentAttribute) values('" + y + "','1300101','库存现金','0','1','1','2')",
                 "insert into FT_BusModal_Barget(cYear,cBargetCode,cBargetName,bImportFinDataFormShow,bRelatAccount) values('" + y + "','13002','银行存款','1','0')",
                 "insert into FT_BusModal_Barget(cYear,cBargetCode,cBargetName,bImportFinDataFormShow,bRelatAccount,cFirstAttribute,cCurrentAttribute) values('" + y + "','1300201','银行存款借方','1','0','3','0')",
@@ -50,7 +51,8 @@ namespace Enterprise.Tests.CICTaxModule
         }
 
         // Job: the Kingdee 98 text export (WJN.INI) is chosen, its subjects are mapped by name, a detail indicator is
-        // given its account, and the balances are saved with the path for next time.
+        // given its account, and the balances are saved with the path for next time. (A text import used to throw on
+        // the fixed-asset mapping it never loaded, and saved an empty path.)
         [Fact]
         public void Kingdee98ExportIsImportedFromTheGuide()
         {
@@ -73,7 +75,8 @@ namespace Enterprise.Tests.CICTaxModule
             Assert.Equal(Wjn, Workbench.Scalar("select cDBFile from PT_WA_DataImportInfo where cSoftWareVersion = '财务软件数据接口标准98-001号'"));
         }
 
-        // A 98 export file that is not there is refused on leaving the path page: its message, the page stays, nothing saved.
+        // A 98 export file that is not there is refused on leaving the path page: its message, the page stays, nothing
+        // saved. (The refused switch used to read the missing file anyway and show the reader's errors.)
         [Fact]
         public void MissingExportFileIsRefused()
         {

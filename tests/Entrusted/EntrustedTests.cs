@@ -45,13 +45,7 @@ namespace Enterprise.Tests.Entrusted
                         f.DialogResult = answer == null ? DialogResult.Yes : answer(t);
                     }
                     else if (f.GetType().Name == "DialogForm") ChooseFile(f, file);
-                    else
-                    {
-                        bool done;
-                        try { done = work(f); }
-                        catch (Exception ex) { Console.WriteLine("DEBUGWTDZ " + ex + "\nSHOWN " + string.Join("|", shown) + "\nSTORE " + string.Join("|", Directory.GetFiles(srv.Store).Select(x => Path.GetFileName(x) + ":" + File.ReadAllText(x).Substring(0, Math.Min(600, File.ReadAllText(x).Length))))); throw; }
-                        if (done) f.Close();
-                    }
+                    else if (work(f)) f.Close();
                 });
             }
             finally { n.DataServer = data; n.SecurityDataServer = security; TransferSetting.url = url; TransferSetting.transType = trans; }
@@ -77,7 +71,17 @@ namespace Enterprise.Tests.Entrusted
             }
         }
 
-        // Presses a toolbar item: its ItemClick handler.
+        // Presses the toolbar button (or menu item under one) captioned caption.
+        static void Press(Form form, string caption)
+        {
+            Func<IEnumerable<ToolStripItem>, IEnumerable<ToolStripItem>> all = null;
+            all = items => items.SelectMany(i => new[] { i }.Concat(i is ToolStripDropDownItem ? all(((ToolStripDropDownItem)i).DropDownItems.Cast<ToolStripItem>()) : new ToolStripItem[0]));
+            Func<Control, IEnumerable<Control>> tree = null;
+            tree = c => new[] { c }.Concat(c.Controls.Cast<Control>().SelectMany(x => tree(x)));
+            tree(form).OfType<ToolStrip>().SelectMany(t => all(t.Items.Cast<ToolStripItem>())).First(i => i.Text == caption).PerformClick();
+        }
+
+        // Calls a toolbar item's ItemClick handler (an item the form hides).
         static void Item(object form, string handler)
         {
             Type t = form.GetType();
@@ -142,12 +146,12 @@ namespace Enterprise.Tests.Entrusted
                 {
                     if (f is WithheldPartyForm) { Register(f, ID, "张三"); return false; }
                     if (!(f is WithholdingAgentForm)) return false;
-                    Item(f, "blbAdd_ItemClick");
+                    Press(f, "添加");
                     SelectAll(f);
-                    Item(f, "blbClear_ItemClick_1");
+                    Press(f, "数据上传");
                     Assert.Equal("Y", Workbench.Scalar("select SCBZ from GARVODOR_WTDZ_BDZRXXDJ where ZJHM='" + ID + "'"));
                     Workbench.Scalar("delete from GARVODOR_WTDZ_BDZRXXDJ");
-                    Item(f, "barButtonItem2_ItemClick");
+                    Press(f, "从服务器更新");
                     return true;
                 }, answer: t => t.Contains("继续添加") ? DialogResult.No : DialogResult.Yes);
                 Assert.Contains("更新数据成功！", shown);
@@ -202,11 +206,11 @@ namespace Enterprise.Tests.Entrusted
                         return false;
                     }
                     if (!(f is DJXXMXLR)) return false;
-                    Item(f, "blbAdd_ItemClick");
+                    Press(f, "添加");
                     SelectAll(f);
-                    Item(f, "blbPrint_ItemClick");
-                    Item(f, "ipsNSR_ItemClick");
-                    Item(f, "blbClear_ItemClick_1");
+                    Press(f, "打印");
+                    Press(f, "信息表");
+                    Press(f, "数据上传");
                     Item(f, "ipsIn_ItemClick");
                     return true;
                 }, export, t => t.Contains("继续添加") || t.Contains("打开") ? DialogResult.No : DialogResult.Yes);
@@ -239,7 +243,7 @@ namespace Enterprise.Tests.Entrusted
                         Workbench.Click(f, "button1_Click");
                         return true;
                     }
-                    if (f is DJXXMXLR) { Item(f, "blbAdd_ItemClick"); return true; }
+                    if (f is DJXXMXLR) { Press(f, "添加"); return true; }
                     return false;
                 });
                 Assert.Equal(new[] { "必须选择一个代征人！", "保存数据失败！" }, shown);
@@ -263,7 +267,7 @@ namespace Enterprise.Tests.Entrusted
                         Register(f, ID, "张三丰");
                         return true;
                     }
-                    if (f is WithholdingAgentForm) { Item(f, "blbAdd_ItemClick"); return true; }
+                    if (f is WithholdingAgentForm) { Press(f, "添加"); return true; }
                     return false;
                 });
                 Assert.Equal(new[] { "证件类型、证件号码和纳税人名称必须填写！", "该证件的被代征人已经登记！" }, shown);
@@ -285,14 +289,14 @@ namespace Enterprise.Tests.Entrusted
                 {
                     if (!(f is WithholdingAgentForm)) return false;
                     F<GridView>(f, "gridView1").SelectRow(0);
-                    Item(f, "blbClear_ItemClick_1");
+                    Press(f, "数据上传");
                     return true;
                 });
                 shown.AddRange(Open(srv, "1102", f =>
                 {
                     if (!(f is DJXXMXLR)) return false;
                     SelectAll(f);
-                    Item(f, "blbClear_ItemClick_1");
+                    Press(f, "数据上传");
                     return true;
                 }));
                 Assert.Equal(new[] { "选中的数据中无符合上传要求数据！", "选中的数据中无符合上传要求数据！" }, shown);
@@ -313,8 +317,8 @@ namespace Enterprise.Tests.Entrusted
                 List<string> shown = Open(srv, "1102", f =>
                 {
                     if (!(f is DJXXMXLR)) return false;
-                    Item(f, "ipsDownLoad_ItemClick");
-                    Item(f, "ipsNSR_ItemClick");
+                    Press(f, "填写模板");
+                    Press(f, "信息表");
                     return true;
                 }, export);
                 Assert.Equal(2, shown.Count);

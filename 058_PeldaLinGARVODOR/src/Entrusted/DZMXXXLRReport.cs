@@ -44,7 +44,7 @@ namespace PeldaLin.GARVODOR.Entrusted
 
         private void InitializeComponent()
         {
-            ReportHeaderBand header = new ReportHeaderBand { Height = 40, Name = "ReportHeader" };
+            ReportHeaderBand header = new ReportHeaderBand { Height = 40 + 25 * captions.Length, Name = "ReportHeader" };
             XRLabel title = new XRLabel
             {
                 Font = new Font("宋体", 14.25F, FontStyle.Bold),
@@ -54,12 +54,11 @@ namespace PeldaLin.GARVODOR.Entrusted
                 TextAlignment = TextAlignment.MiddleCenter
             };
             header.Controls.Add(title);
-            PageHeaderBand page = new PageHeaderBand { Height = 30 + 25 * captions.Length, Name = "PageHeader" };
             XRTable table = new XRTable
             {
                 Borders = BorderSide.All,
                 Font = new Font("宋体", 10.5F),
-                Location = new Point(0, 0),
+                Location = new Point(0, 40),
                 Size = new Size(650, 25 * captions.Length)
             };
             for (int i = 0; i < captions.Length; i++)
@@ -70,8 +69,8 @@ namespace PeldaLin.GARVODOR.Entrusted
                 row.Cells.AddRange(new XRTableCell[] { caption, valueCells[i] });
                 table.Rows.Add(row);
             }
-            page.Controls.Add(table);
-            Bands.AddRange(new Band[] { header, page });
+            header.Controls.Add(table);
+            Bands.Add(header);
         }
     }
 }

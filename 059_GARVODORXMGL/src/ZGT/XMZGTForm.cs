@@ -98,6 +98,11 @@ namespace GARVODOR.XMGL.ZGT
                     + " where  NSRDZDAH =" + SysInfo.CurrentNSRDZDAH + " union select format(BDCYDJB_ID,'0000')"
                     + "+format(id,'000000') as id1, LFH from GARVODOR_XMGL_LFDJ ) order by id1";
                 }
+                else if (SysInfo.DBType == DataBaseType.SQLite)
+                {
+                    m_TreeSql = "select substr('0000'||id,-4) as id1, XMMC as LFH from GARVODOR_XMGL_BDCYDJB where NSRDZDAH =" + SysInfo.CurrentNSRDZDAH
+                    + " union select substr('0000'||BDCYDJB_ID,-4)||substr('000000'||id,-6) as id1, LFH from GARVODOR_XMGL_LFDJ order by id1";
+                }
             }
             else if (formType.Equals("2"))
             {
@@ -116,6 +121,12 @@ namespace GARVODOR.XMGL.ZGT
                     m_TreeSql = "select id1,lfh from (select format(id,'0000') as id1, XMMC as LFH from GARVODOR_XMGL_BDCYDJB where XMYT='房地产开发'"
                      + "  and   NSRDZDAH =" + SysInfo.CurrentNSRDZDAH + " and state in(3,5,6,7,8,9) union select format(a.BDCYDJB_ID,'0000')"
                     + "+format(a.id,'000000') as id1, a.LFH from GARVODOR_XMGL_LFDJ a,GARVODOR_XMGL_BDCYDJB b where a.BDCYDJB_ID=b.id  and   b.NSRDZDAH =" + SysInfo.CurrentNSRDZDAH + " and b.XMYT='房地产开发' and b.state in(3,5,6,7,8,9)) order by id1";
+                }
+                else if (SysInfo.DBType == DataBaseType.SQLite)
+                {
+                    m_TreeSql = "select substr('0000'||id,-4) as id1, XMMC as LFH from GARVODOR_XMGL_BDCYDJB where XMYT='房地产开发' and NSRDZDAH =" + SysInfo.CurrentNSRDZDAH
+                    + " and state in(3,5,6,7,8,9) union select substr('0000'||a.BDCYDJB_ID,-4)||substr('000000'||a.id,-6) as id1, a.LFH from GARVODOR_XMGL_LFDJ a,GARVODOR_XMGL_BDCYDJB b"
+                    + " where a.BDCYDJB_ID=b.id and b.NSRDZDAH =" + SysInfo.CurrentNSRDZDAH + " and b.XMYT='房地产开发' and b.state in(3,5,6,7,8,9) order by id1";
                 }
             }
 

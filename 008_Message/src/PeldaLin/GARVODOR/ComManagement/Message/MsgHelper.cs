@@ -34,7 +34,7 @@ namespace PeldaLin.GARVODOR.ComManagement.Message
         {
             // The getter rewrites the static url field on each read for HAND_PORT, SUB_PORT and
             // SEC_PORT; for any other transport type it returns whatever was last assigned through
-            // the setter.
+            // the setter (the security data server while nothing was).
             get
             {
                 //服务器IP选择
