@@ -2,11 +2,14 @@ using System;
 using System.Collections.Generic;
 using System.Data.SQLite;
 using System.IO;
+using System.Linq;
+using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
 using PeldaLin.GARVODOR.BaseClasses;
 using PeldaLin.GARVODOR.DataProveder.Service;
+using PeldaLin.GARVODOR.GlobalInfo;
 using PeldaLin.GARVODOR.MsgService;
 
 namespace Enterprise.Tests
@@ -44,6 +47,60 @@ namespace Enterprise.Tests
                 }
             }
             SQLiteConnection.ClearAllPools();
+            Restart();
+        }
+
+        // What a fresh start of the program has, as an earlier test in this process may have changed it: the statics the program
+        // sets from its start on (GlobalInfo, the staff list's taxpayer) as initialised, no exception handlers added by a start or
+        // a module, the services made once per run (Singleton<T>) made anew in place, so references held to them stay good.
+        static void Restart()
+        {
+            foreach (Type t in typeof(SysInfo).Assembly.GetTypes().Where(t => t.Namespace == typeof(SysInfo).Namespace && !t.Name.Contains("<") && !t.IsGenericTypeDefinition))
+                Reinitialise(t);
+            typeof(Application).GetField("ThreadException", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
+            FieldInfo unhandled = typeof(AppDomain).GetField("UnhandledException", BindingFlags.Instance | BindingFlags.NonPublic);
+            Delegate handlers = (Delegate)unhandled.GetValue(AppDomain.CurrentDomain);
+            if (handlers != null)
+                unhandled.SetValue(AppDomain.CurrentDomain, Delegate.Combine(handlers.GetInvocationList().Where(h => !FromProgram(h.Method.DeclaringType)).ToArray()));
+            MakeServices();
+        }
+
+        static void MakeServices()
+        {
+            Reinitialise(typeof(PeldaLin.GARVODOR.PTFrameWork.NSRXX));
+            foreach (string name in new[] { "PeldaLin.GARVODOR.FullBizStatusSrv.FullBizStatusService", "PeldaLin.GARVODOR.BizStatusSrv.BizStatusService",
+                "PeldaLin.GARVODOR.SBFMX.SBMXBizService", "PeldaLin.GARVODOR.FTDeclaration.FTBizService",
+                "PeldaLin.GARVODOR.LoginService.LogInService", "GARVODOR.XMGL.ZGT.IllusSrv", "PeldaLin.GARVODOR.EventView.ColumServ" })
+            {
+                // a service whose assembly is not loaded yet was never made
+                Type t = AppDomain.CurrentDomain.GetAssemblies().Select(a => a.GetType(name, false)).FirstOrDefault(x => x != null);
+                if (t == null) continue;
+                object o = typeof(Singleton<>).MakeGenericType(t).GetField("Instance").GetValue(null);
+                for (Type b = t; b != typeof(object); b = b.BaseType)
+                    foreach (FieldInfo f in b.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                        f.SetValue(o, f.FieldType.IsValueType ? Activator.CreateInstance(f.FieldType) : null);
+                t.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null).Invoke(o, null);
+            }
+        }
+
+        static bool FromProgram(Type t)
+        {
+            if (t == null || t.Assembly.IsDynamic || t.Assembly == typeof(TestDatabase).Assembly) return false;
+            return t.Assembly.Location.StartsWith(Bin + "/") && !t.Assembly.GetName().Name.StartsWith("xunit");
+        }
+
+        static void Reinitialise(Type t)
+        {
+            foreach (FieldInfo f in t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                if (!f.IsLiteral && !f.IsInitOnly) f.SetValue(null, f.FieldType.IsValueType ? Activator.CreateInstance(f.FieldType) : null);
+            if (t.TypeInitializer != null) t.TypeInitializer.Invoke(null, null);
+        }
+
+        // The taxpayer the program works for, as the start reads it before it makes its services: these take it when made.
+        public static void Taxpayer(decimal nsrdzdah)
+        {
+            SysInfo.CurrentNSRDZDAH = nsrdzdah;
+            MakeServices();
         }
 
         // One test process at a time uses the database: the lock is held until the process exits.

@@ -49,7 +49,7 @@ namespace Enterprise.Tests
             TestDatabase.Reset();
             SysInfo.DBType = PeldaLin.GARVODOR.AppConfigService.DataBaseType.SQLite; // as StartUpService, from DataBaseSection
             Singleton<DataProviderService>.Instance.ExcuteCommandWithNonData("insert into GARVODOR_KJYWRJCXX(NSRDZDAH,NSRSBH,MC) values('" + Djxh + "','" + Nsrsbh + "','示例科技有限公司')");
-            SysInfo.CurrentNSRDZDAH = SysInfo.GetUniqueNSRDZDAH();
+            TestDatabase.Taxpayer(SysInfo.GetUniqueNSRDZDAH());
             SysInfo.GetBizInfos();
             Singleton<LogInService>.Instance.CurrentUser = new User("admin", "");
             global::GARVODOR.EntityModels.ConnectionManager.InitSystemConnection(typeof(global::GARVODOR.XMGL.Models.BDCYDJB).Assembly.GetTypes()); // as StartUpService.InitDataImport

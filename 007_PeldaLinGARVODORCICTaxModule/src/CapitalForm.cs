@@ -832,7 +832,7 @@ namespace PeldaLin.GARVODOR.CICTaxModule
                 // rows as stored rather than the locally created ones.
                 DataAccess.UpdateDataSet(m_dictData1[m_Type]);
                 m_dictData1[m_Type].Data.AcceptChanges();
-                m_dictData1[m_Type] = DataAccess.getDataSet(tableNames1[int.Parse(m_Type)], "cYear = '" + ApplicationConfig.AccYear + "' and iEnpInfoID = " + ApplicationConfig.EnpInfoID.ToString(), "iId", "iId", true); 
+                m_dsData1 = m_dictData1[m_Type] = DataAccess.getDataSet(tableNames1[int.Parse(m_Type)], "cYear = '" + ApplicationConfig.AccYear + "' and iEnpInfoID = " + ApplicationConfig.EnpInfoID.ToString(), "iId", "iId", true); 
             }
 
             if (m_dsData2.RowCount == 0)
@@ -856,7 +856,7 @@ namespace PeldaLin.GARVODOR.CICTaxModule
                 }
                 DataAccess.UpdateDataSet(m_dictData2[m_Type]);
                 m_dictData2[m_Type].Data.AcceptChanges();
-                m_dictData2[m_Type] = DataAccess.getDataSet(tableNames2[int.Parse(m_Type)], "cYear = '" + ApplicationConfig.AccYear + "' and iEnpInfoID = " + ApplicationConfig.EnpInfoID.ToString(), "iId", "iId", true);
+                m_dsData2 = m_dictData2[m_Type] = DataAccess.getDataSet(tableNames2[int.Parse(m_Type)], "cYear = '" + ApplicationConfig.AccYear + "' and iEnpInfoID = " + ApplicationConfig.EnpInfoID.ToString(), "iId", "iId", true);
             }
         }
 

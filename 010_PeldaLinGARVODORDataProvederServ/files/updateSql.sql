@@ -332,7 +332,7 @@ CREATE TABLE IF NOT EXISTS FT_BusModal_RepToBarget(cYear varchar(4), cRepCode va
 CREATE TABLE IF NOT EXISTS GARVODOR_WS_JMS_SPJG(JMXH integer, NSRDZDAH numeric, ZSXM_DM varchar(10), JMYY_DM varchar(20), JMYY_MC varchar(200), YXBZ char(1), QXBZ char(1), SSSQ_Q datetime, SSSQ_Z datetime);
 CREATE TABLE IF NOT EXISTS FT_Menu_User(iUserCode INTEGER PRIMARY KEY, cUserName varchar(50), cPassword varchar(50), cUserMemo varchar(200), bAccountStop char(1), bSystem char(1));
 INSERT INTO FT_Menu_User(iUserCode,cUserName,cPassword,cUserMemo,bAccountStop,bSystem) VALUES(1,'系统管理员','','','0','1');
-CREATE TABLE IF NOT EXISTS T13017001001(iId INTEGER PRIMARY KEY, cYear varchar(4), iEnpInfoID integer, cType varchar(20), F13017001001001 numeric, F13017001001002 numeric, F13017001001003 numeric, F13017001001004 numeric, F13017001001005 numeric, F13017001001006 numeric);
+CREATE TABLE IF NOT EXISTS T13017001001(iId INTEGER PRIMARY KEY, cYear varchar(4), iEnpInfoID integer, cType varchar(20), cParentCode varchar(50), bDirection char(1), F13017001001001 numeric, F13017001001002 numeric, F13017001001003 numeric, F13017001001004 numeric, F13017001001005 numeric, F13017001001006 numeric);
 CREATE TABLE IF NOT EXISTS T13017001002(iId INTEGER PRIMARY KEY, cYear varchar(4), iEnpInfoID integer, cType varchar(20), F13017001002001 varchar(2), F13017001002002 numeric, F13017001002003 numeric, F13017001002004 numeric, F13017001002005 numeric, F13017001002006 numeric);
 CREATE TABLE IF NOT EXISTS T13017005001(iId INTEGER PRIMARY KEY, cYear varchar(4), iEnpInfoID integer, cType varchar(20), F13017005001001 numeric, F13017005001002 numeric, F13017005001003 numeric, F13017005001004 numeric, F13017005001005 numeric, F13017005001006 numeric);
 CREATE TABLE IF NOT EXISTS T13017005002(iId INTEGER PRIMARY KEY, cYear varchar(4), iEnpInfoID integer, cType varchar(20), F13017005002001 varchar(2), F13017005002002 numeric, F13017005002003 numeric, F13017005002004 numeric, F13017005002005 numeric, F13017005002006 numeric);
@@ -715,6 +715,17 @@ CREATE TABLE IF NOT EXISTS GARVODOR_DeclaredInfoExt(ID INTEGER PRIMARY KEY, NSRD
 CREATE TABLE IF NOT EXISTS GARVODOR_HK(ID INTEGER PRIMARY KEY, NSRDZDAH numeric, SBYear varchar(4), SBMonth varchar(2), SBSerNO integer, SSSWJG varchar(100), SJSE numeric, SPHM varchar(200), YHMC varchar(100), YHZH varchar(50), CGBZ integer, CGBZMS varchar(50), HKQR varchar(30), SZ_DM varchar(20), SM_DM varchar(10), SZMC varchar(50), SMMC varchar(100), SDQSRQ varchar(30), SDJZRQ varchar(30), TYPE varchar(4));
 CREATE TABLE IF NOT EXISTS GARVODOR_HK_RECORD(ID INTEGER PRIMARY KEY, NSRDZDAH varchar(30), SBID varchar(50), HKPC integer, KZSJJG varchar(1), OperTime datetime);
 CREATE TABLE IF NOT EXISTS GARVODOR_DM_HKSBXX(GJZ varchar(200), ZJPC varchar(1), KZSJJG varchar(1), TSXX varchar(500));
+ALTER TABLE GARVODOR_PTStatus ADD COLUMN sbid varchar(50);
+ALTER TABLE GARVODOR_PTStatus ADD COLUMN businessid varchar(100);
+ALTER TABLE GARVODOR_PTStatus ADD COLUMN ApplyDate datetime;
+ALTER TABLE GARVODOR_PTStatus ADD COLUMN ApplyOperator varchar(50);
+ALTER TABLE GARVODOR_PTStatus ADD COLUMN ReturnMsgCode varchar(20);
+ALTER TABLE GARVODOR_PTStatus ADD COLUMN ReturnInfo varchar(500);
+ALTER TABLE GARVODOR_PTStatus ADD COLUMN FeedBackDate datetime;
+ALTER TABLE GARVODOR_PTStatus ADD COLUMN FeedBackOperator varchar(50);
+ALTER TABLE GARVODOR_PTStatus ADD COLUMN FeedBackCode varchar(20);
+ALTER TABLE GARVODOR_PTStatus ADD COLUMN FeedBackInfo varchar(500);
+ALTER TABLE GARVODOR_PTStatus ADD COLUMN FeedBackCredenceNo varchar(50);
 INSERT INTO GARVODOR_modules(ModuleCode,ModuleName,ParentCode,IsLastLevel) VALUES('12','申报缴款','',0);
 INSERT INTO GARVODOR_modules(ModuleCode,ModuleName,ParentCode,IsLastLevel) VALUES('1201','网络申报','12',1);
 INSERT INTO GARVODOR_modules(ModuleCode,ModuleName,ParentCode,IsLastLevel) VALUES('1202','介质申报','12',1);

@@ -1932,14 +1932,14 @@ namespace PeldaLin.GARVODOR.FullBizStatusSrv
             DateTime dtb = DateTime.MaxValue;
             if (obj1 != null && obj1 != DBNull.Value)
             {
-                dtb = (DateTime)obj1;
+                dtb = Convert.ToDateTime(obj1);
             }
             sql = "select min(SPRQ) from GARVODOR_XMGL_JZYDJB where SPRQ is not null and state not in(1,6,2,4,12,14) and NSRDZDAH =" + SysInfo.CurrentNSRDZDAH.ToString();
             object obj2 = dataProv.GetScalar(sql);
             DateTime dtj = DateTime.MaxValue;
             if (obj2 != null && obj2 != DBNull.Value)
             {
-                dtj = (DateTime)obj2;
+                dtj = Convert.ToDateTime(obj2);
             }
             // Allowed when the earliest valid approval date from either table falls on or before
             // the end of last month.

@@ -1142,7 +1142,7 @@ namespace PeldaLin.GARVODOR.TAXDeclaration
                     }
                     else
                     {
-                        if ((int)cnt == 0)
+                        if (Convert.ToInt32(cnt) == 0)
                         {
                             iscreate = true;
                         }
@@ -1394,7 +1394,7 @@ namespace PeldaLin.GARVODOR.TAXDeclaration
                 }
                 else
                 {
-                    if ((int)cnt == 0)
+                    if (Convert.ToInt32(cnt) == 0)
                     {
                         bResult = true;
                     }
@@ -2447,7 +2447,7 @@ namespace PeldaLin.GARVODOR.TAXDeclaration
                     }
                     else
                     {
-                        if ((int)cnt == 0)
+                        if (Convert.ToInt32(cnt) == 0)
                         {
                             iscreate = true;
                         }

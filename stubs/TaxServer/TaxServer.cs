@@ -279,7 +279,7 @@ namespace TaxServer
             StringBuilder sb = new StringBuilder("<taxML>");
             foreach (XmlElement row in rows)
             {
-                string who = Text(row, "NSRDZDAH").Length > 0 ? Text(row, "NSRDZDAH") : nsr;
+                string who = nsr.Length > 0 ? nsr : Text(row, "NSRDZDAH");
                 XmlElement xm = Load("xmgl.xml").SelectNodes("xm").Cast<XmlElement>()
                     .FirstOrDefault(e => Text(e, "nsrdzdah") == who && Text(e, "lx") == kind && Text(e, "XMMC") == Text(row, "XMMC"));
                 string code = xm == null ? "1002" : Text(xm, "returnCode");

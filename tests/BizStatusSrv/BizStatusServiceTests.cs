@@ -13,7 +13,7 @@ namespace Enterprise.Tests.BizStatusSrv
         static BizStatusService Start()
         {
             TestDatabase.Reset();
-            SysInfo.CurrentNSRDZDAH = 3701020001m;
+            TestDatabase.Taxpayer(3701020001m);
             BizStatusService s = Singleton<BizStatusService>.Instance;
             s.IsRepairPt = false;
             return s;

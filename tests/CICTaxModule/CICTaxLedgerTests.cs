@@ -25,11 +25,8 @@ namespace Enterprise.Tests.CICTaxModule
             return text == null ? null : text.GetValue(f).ToString();
         }
 
-        // Job: 资产折旧 on the guide opens the fixed-asset ledger of the tax year; an empty year gets one basic
-        // row and twelve month rows per asset category; a category's value and a month's depreciation entered
-        // are saved on that category's rows.
-        [Fact]
-        public void AssetEnteredFromTheGuideIsSaved()
+        // The tax year with two fixed-asset categories and the ledger items: a basic value, the month and a month's depreciation.
+        static string AssetYear()
         {
             CICTaxSettingsTests.LoggedIn();
             string year = (int.Parse(SysInfo.DeclarationYear) - 1).ToString();
@@ -38,26 +35,78 @@ namespace Enterprise.Tests.CICTaxModule
                 "insert into FT_BusModal_Barget(cYear,cBargetCode,cBargetName,cBargetType,iBargetLen,cBargetFrom,bShow,iOrder) values('" + year + "','13017001001001','原值','1',2,'0','1',1)",
                 "insert into FT_BusModal_Barget(cYear,cBargetCode,cBargetName,cBargetType,iBargetLen,cBargetFrom,bShow,iOrder) values('" + year + "','13017001002001','月份','0',2,'0','1',1)",
                 "insert into FT_BusModal_Barget(cYear,cBargetCode,cBargetName,cBargetType,iBargetLen,cBargetFrom,bShow,iOrder) values('" + year + "','13017001002002','本月折旧','1',2,'0','1',2)");
+            return year;
+        }
+
+        // Opens 资产折旧 from the guide; work(form) runs on it before it is closed; message texts are kept, answered Yes.
+        static List<string> OpenAssets(Action<CapitalForm> work)
+        {
             List<string> shown = new List<string>();
             CICTaxSettingsTests.OpenGuide(v => Workbench.Click(v, "lblCapital_Click"), f =>
             {
-                if (f is CapitalForm)
-                { try {
-                    Workbench.Field<DevExpress.XtraEditors.ComboBoxEdit>(f, "cbxCapitalType").SelectedIndex = 1;
-                    VGridControl basic = Workbench.Field<VGridControl>(f, "grdCapitalBasic");
-                    basic.SetCellValue(basic.Rows[0], 0, 5000m);
-                    ((CapitalForm)f).grdvCapitalChange.SetRowCellValue(2, "F13017001002002", 100m);
-                    Workbench.Click(f, "mnuOperationSave_Click");
-                    } catch (Exception ex) { Console.WriteLine("DBG " + ex); throw; }
-                    f.Close();
-                }
+                if (f is CapitalForm) { work((CapitalForm)f); f.Close(); }
                 else if (Text(f) != null) { shown.Add(Text(f)); f.DialogResult = DialogResult.Yes; }
                 else f.Close();
             });
+            return shown;
+        }
+
+        // Job: 资产折旧 on the guide opens the fixed-asset ledger of the tax year; an empty year gets one basic
+        // row and twelve month rows per asset category; a category's value and a month's depreciation entered
+        // are saved on that category's rows (both in one transaction on the program's connection).
+        [Fact]
+        public void AssetEnteredFromTheGuideIsSaved()
+        {
+            string year = AssetYear();
+            List<string> shown = OpenAssets(f =>
+            {
+                Workbench.Field<DevExpress.XtraEditors.ComboBoxEdit>(f, "cbxCapitalType").SelectedIndex = 1;
+                VGridControl basic = Workbench.Field<VGridControl>(f, "grdCapitalBasic");
+                basic.SetCellValue(basic.Rows[0], 0, 5000m);
+                f.grdvCapitalChange.SetRowCellValue(2, "F13017001002002", 100m);
+                Workbench.Click(f, "mnuOperationSave_Click");
+            });
             Assert.Empty(shown);
-            Assert.Equal("房屋建筑物 -;机器设备 5000", Workbench.Scalar("select group_concat(cType||' '||ifnull(F13017001001001,'-'), ';') from (select * from T13017001001 where cYear = '" + year + "' order by iId)"));
-            Assert.Equal("机器设备 3 100", Workbench.Scalar("select group_concat(cType||' '||F13017001002001||' '||F13017001002002, ';') from T13017001002 where F13017001002002 is not null"));
+            Assert.Equal("房屋建筑物 0;机器设备 5000", Workbench.Scalar("select group_concat(cType||' '||ifnull(F13017001001001,'-'), ';') from (select * from T13017001001 where cYear = '" + year + "' order by iId)"));
+            Assert.Equal("机器设备 3 100", Workbench.Scalar("select group_concat(cType||' '||F13017001002001||' '||F13017001002002, ';') from T13017001002 where F13017001002002 <> 0"));
             Assert.Equal("24", Workbench.Scalar("select count(*) from T13017001002 where cYear = '" + year + "'"));
+        }
+
+        // Rule: closing with unsaved edits asks whether to save; Yes saves them.
+        [Fact]
+        public void ClosingWithEditsAsksAndSaves()
+        {
+            string year = AssetYear();
+            List<string> shown = OpenAssets(f =>
+            {
+                VGridControl basic = Workbench.Field<VGridControl>(f, "grdCapitalBasic");
+                basic.SetCellValue(basic.Rows[0], 0, 750m);
+            });
+            Assert.Equal(new[] { "固定资产数据已经过修改，是否保存？" }, shown);
+            Assert.Equal("房屋建筑物 750;机器设备 0", Workbench.Scalar("select group_concat(cType||' '||F13017001001001, ';') from (select * from T13017001001 where cYear = '" + year + "' order by iId)"));
+        }
+
+        // Job: 台账 (0708) shows the fixed-asset ledger rows of the tax year and the enterprise, one grid column per
+        // ledger item. (Its save is empty and the row editor TZEditForm only edits the rows in memory: nothing
+        // in the code writes the ledger, so only reading is tested.)
+        [Fact]
+        public void LedgerShowsTheRowsOfTheTaxYear()
+        {
+            CICTaxSettingsTests.LoggedIn();
+            string year = (int.Parse(SysInfo.DeclarationYear) - 1).ToString();
+            Sql("insert into FT_BusModal_Barget(cYear,cBargetCode,cBargetName,cBargetType,iBargetLen,cBargetFrom,bShow,iOrder) values('" + year + "','13017001001001','原值','1',2,'0','1',1)",
+                "insert into T13017001001(cYear,iEnpInfoID,cType,F13017001001001) values('" + year + "'," + Workbench.Djxh + ",'房屋建筑物',800)",
+                "insert into T13017001001(cYear,iEnpInfoID,cType,F13017001001001) values('" + (int.Parse(year) - 1) + "'," + Workbench.Djxh + ",'房屋建筑物',700)",
+                "insert into T13017001001(cYear,iEnpInfoID,cType,F13017001001001) values('" + year + "'," + Workbench.Djxh + ",'机器设备',300)");
+            List<string> seen = new List<string>();
+            Workbench.Open("0708", f =>
+            {
+                TZForm tz = (TZForm)f;
+                seen.Add(tz.Text + ":" + tz.grdvTZ.Columns[0].Caption);
+                for (int i = 0; i < tz.grdvTZ.RowCount; i++) seen.Add(Convert.ToDecimal(tz.grdvTZ.GetRowCellValue(i, "F13017001001001")).ToString("0"));
+                f.Close();
+            });
+            Assert.Equal(new[] { "固定资产台账:原值", "800", "300" }, seen);
         }
     }
 }

@@ -327,5 +327,40 @@ namespace Enterprise.Tests.Entrusted
                 Assert.False(File.Exists(export));
             }
         }
+        // The collectors' import takes the ID type by name or code; rows without number or name, of an unknown ID type,
+        // or of an ID registered already are left out and counted.
+        [Fact]
+        public void CollectorImportLeavesOutIncompleteUnknownAndRegisteredRows()
+        {
+            Workbench.LoggedIn();
+            Workbench.Scalar("insert into GARVODOR_WTDZ_BDZRXXDJ(ID,ZJLX,ZJHM,NSRMC,SCBZ) values(1,'201','" + ID + "','张三','Y')");
+            HSSFWorkbook wb = new HSSFWorkbook();
+            ISheet sheet = wb.CreateSheet("委托代征人信息");
+            string[][] rows = { new[] { "证件类型", "证件号码", "纳税人名称" }, new[] { "居民身份证", ID, "张三丰" }, new[] { "居民身份证", "", "王五" },
+                                new[] { "201", "210102198001010011", "王五" }, new[] { "外星证件", "X1", "赵六" } };
+            for (int r = 0; r < rows.Length; r++)
+            {
+                IRow row = sheet.CreateRow(r);
+                for (int i = 0; i < rows[r].Length; i++) row.CreateCell(i).SetCellValue(rows[r][i]);
+            }
+            string file = Path.Combine(Path.GetTempPath(), "wtdz-import-" + Guid.NewGuid().ToString("N") + ".xls");
+            using (FileStream fs = File.Create(file)) wb.Write(fs);
+            using (TaxServerProcess srv = new TaxServerProcess())
+            {
+                List<string> shown = Open(srv, "1101", f =>
+                {
+                    if (f is XXDR)
+                    {
+                        F<TextBox>(f, "fileText").Text = file;
+                        Workbench.Click(f, "btnImport_Click");
+                        return false;
+                    }
+                    if (f is WithholdingAgentForm) { Item(f, "ipsIn_ItemClick"); return true; }
+                    return false;
+                });
+                Assert.Equal(new[] { "成功导入1条被代征人信息，3条未导入（信息不全或已登记）！" }, shown);
+                Assert.Equal("张三 Y;王五 N", Workbench.Scalar("select group_concat(NSRMC||' '||SCBZ, ';') from (select * from GARVODOR_WTDZ_BDZRXXDJ order by ID)"));
+            }
+        }
     }
 }

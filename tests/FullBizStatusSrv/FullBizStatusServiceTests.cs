@@ -16,7 +16,7 @@ namespace Enterprise.Tests.FullBizStatusSrv
         static FullBizStatusService Start(params string[] rows)
         {
             TestDatabase.Reset();
-            SysInfo.CurrentNSRDZDAH = 3701020001m;
+            TestDatabase.Taxpayer(3701020001m);
             TaxInfo.ClearBizCodeInMemory();
             db = Singleton<DataProviderService>.Instance;
             db.ExcuteCommandWithNonData("insert into GARVODOR_DM_ZSXM(ZSXM_DM,ZSXM_MC,YXBZ,XYBZ) values('02','营业税','Y','Y'),('04','企业所得税','Y','Y')");

@@ -51,14 +51,14 @@ namespace Enterprise.Tests.XMGL
             {
                 FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
                 if (text != null) { shown.Add(text.GetValue(f).ToString()); f.DialogResult = DialogResult.OK; }
-                else try { handle(f); } catch (Exception ex) { System.IO.File.AppendAllText("/tmp/proj-xmgl.log", ex + "\n"); throw; }
+                else handle(f);
             });
             return shown;
         }
 
         static BDCYDJB Project(string name, short state, string sbid)
         {
-            BDCYDJB p = new BDCYDJB { XMMC = name, XMBH = "", XMYT = "房地产开发", STATE = state, SBID = sbid, JZMJ = 200m, NSRDZDAH = SysInfo.CurrentNSRDZDAH, TBRQ = DateTime.Today };
+            BDCYDJB p = new BDCYDJB { XMMC = name, XMBH = state >= 3 ? "BDC2026001" : "", XMYT = "房地产开发", STATE = state, SBID = sbid, JZMJ = 200m, NSRDZDAH = SysInfo.CurrentNSRDZDAH, TBRQ = DateTime.Today };
             LFDJ b = new LFDJ { LFH = "1号楼", DYS = 1, LCS_DS = 2, LCS_DX = 0, FJS = 2, BDCYDJB = p };
             b.LFMXs = LFDJ.BuildLFMX(b);
             foreach (LFMX r in b.LFMXs) r.JZMJ = 50m;
@@ -100,6 +100,45 @@ namespace Enterprise.Tests.XMGL
             Assert.Equal("土证001|600", Workbench.Scalar("select BH||'|'||BXMKFTDMJ from GARVODOR_XMGL_TDSYZQK"));
         }
 
+        // Job 1 (construction) and job 4: a construction project is registered with a subcontract and the
+        // contract payments; opened again, its registration form (with the payments subreport) previews.
+        [Fact]
+        public void ConstructionProject_IsRegisteredWithSubcontractsAndPayments_AndItsFormPreviews()
+        {
+            Workbench.LoggedIn();
+            int edits = 0, pages = 0;
+            List<string> shown = Open("1304", f =>
+            {
+                if (f is JZYXMListForm)
+                {
+                    Press(f, "btnNew_ItemClick");
+                    Press(f, "btnOpen_ItemClick");
+                    f.Close();
+                }
+                else if (f is JZYXMEditForm && edits++ == 0)
+                {
+                    Fill(f, "XMMC", "示例工程");
+                    Fill(f, "ZCBR", "总承包人");
+                    Fill(f, "KJFP", "Y");
+                    Fill(f, "HTGDGCJK", "500000");
+                    Fill(f, "KGSJ", "2026-01-10");
+                    Detail(f, "GCFB").Rows.Add(null, "示例分包公司", "21010200000000X", "30000");
+                    Detail(f, "HTYD").Rows.Add(null, "2026-03-01", "100000");
+                    Detail(f, "HTYD").Rows.Add(null, "2026-06-01", "50000");
+                    Press(f, "btnSave_Click");
+                }
+                else if (f is JZYXMEditForm) { Press(f, "btnPrint_Click"); f.Close(); }
+                else if (f.Text == "建筑业工程项目情况登记表") { pages = Find<PrintControl>(f).PrintingSystem.PageCount; f.Close(); }
+                else f.Close();
+            });
+            Assert.Empty(shown);
+            Assert.Equal("示例工程|1|500000|2026-01-10", Workbench.Scalar("select XMMC||'|'||STATE||'|'||HTGDGCJK||'|'||substr(KGSJ,1,10) from GARVODOR_XMGL_JZYDJB"));
+            Assert.Equal("示例分包公司|30000", Workbench.Scalar("select FBRMC||'|'||FBGCJK from GARVODOR_XMGL_GCFB"));
+            Assert.Equal("150000", Workbench.Scalar("select sum(HTYDFKJE) from GARVODOR_XMGL_HTYD where JZYDJB_ID=(select id from GARVODOR_XMGL_JZYDJB)"));
+            Assert.Equal(2, edits);
+            Assert.Equal(1, pages);
+        }
+
         // A project under review can't be submitted again: the reason is shown and nothing changes.
         [Fact]
         public void ProjectUnderReview_IsNotSubmittedAgain()
@@ -136,8 +175,6 @@ namespace Enterprise.Tests.XMGL
                 n.DataServer = n.SecurityDataServer = srv.Url;
                 try
                 {
-                    { string c = "", m = ""; DataSet q = DataProcess.GetUnauditBDC(); System.IO.File.AppendAllText("/tmp/proj-xmgl.log", "rows " + q.Tables[0].Rows.Count + " " + q.GetXml() + "\n");
-                      DataSet r = PeldaLin.GARVODOR.ComManagement.Message.invoice.xmgl_bdc_jgcx(q, ref c, ref m); System.IO.File.AppendAllText("/tmp/proj-xmgl.log", c + " " + m + " " + (r == null ? "null" : r.GetXml()) + "\n"); }
                     shown = Open("1303", f =>
                     {
                         if (f is BDCYXMListForm) { Press(f, "btnFeedBack_ItemClick"); f.Close(); }
@@ -148,10 +185,10 @@ namespace Enterprise.Tests.XMGL
                 finally { n.DataServer = data; n.SecurityDataServer = security; }
             }
             Assert.Empty(shown);
-            Assert.Equal(new[] { 2 }, listed);
             Assert.Equal("3|BDC2026001|2026-03-15|资料齐全，同意登记", Workbench.Scalar("select STATE||'|'||XMBH||'|'||substr(SPRQ,1,10)||'|'||SPYJ from GARVODOR_XMGL_BDCYDJB"));
             Assert.Equal("02 0.05,14 6,15 0.01", Workbench.Scalar("select group_concat(ZSXM_DM||' '||SL, ',') from (select * from GARVODOR_XMGL_NSHD where PROJECTTYPE='B' and PROJECT_ID=" + bdc.id + " order by ZSXM_DM)"));
             Assert.Equal("4|合同金额与合同约定付款不符", Workbench.Scalar("select STATE||'|'||SPYJ from GARVODOR_XMGL_JZYDJB"));
+            Assert.Equal(new[] { 2 }, listed);
         }
 
         // Job 2: the sales view lists the project and its building; selecting the building draws its floors
@@ -178,7 +215,7 @@ namespace Enterprise.Tests.XMGL
                     Assert.IsType<Architecture>(srv.TopBuild);
                     Room room = srv.TopBuild.PartBuilds[0].PartBuilds[1] as Room;
                     Assert.Equal("1-2-2", ((LFMX)room.BizInfo).FH);
-                    BuildinGgraph graph = f.Controls.Find("", true).OfType<BuildinGgraph>().FirstOrDefault() ?? Find<BuildinGgraph>(f);
+                    BuildinGgraph graph = Find<BuildinGgraph>(f);
                     graph.GetType().GetMethod("OnMouseClick", BindingFlags.NonPublic | BindingFlags.Instance)
                         .Invoke(graph, new object[] { new MouseEventArgs(MouseButtons.Left, 1, room.Position.X + 2, room.Position.Y + 2, 0) });
                     Assert.Same(room, srv.CurrentSelectBuild);
@@ -193,6 +230,72 @@ namespace Enterprise.Tests.XMGL
             Assert.Single(details);
             Assert.Contains("房号：1-2-2", details[0]);
             Assert.Contains("开票情况：未开票", details[0]);
+        }
+
+        // Job 2: the invoicing view picks a room and invoices it: frmBaseXB opens filled in with the project,
+        // the invoice is uploaded to the bureau, saved, and the room is marked presale-invoiced and redrawn.
+        [Fact]
+        public void InvoicingView_InvoicesAPickedRoom_AndMarksItInvoiced()
+        {
+            Workbench.LoggedIn();
+            SysInfo.DBType = DataBaseType.SQLite;
+            SysInfo.CurrentOperatorName = "管理员";
+            BDCYDJB p = Project("示例花园", 5, "S1");
+            Workbench.Scalar("insert into GARVODOR_FP_HYMX(NSRDZDAH,NSRSBH,FPHY_DM,FPHY_MC,FPHYMX_DM,FPHYMX_MC,FPZL_DM,FPZL_MC,KKJZDJE,QX) values(" + Workbench.Djxh + ",'" + Workbench.Nsrsbh + "','9','销售不动产','04','销售不动产','21001','销售不动产统一发票',10000000,30)");
+            Workbench.Scalar("insert into GARVODOR_FP_HYMXMap(FPHY_DM,FPHYMX_DM,FPHYMX_KJMC,FPMC) values('9','04','辽宁省销售不动产统一发票（自开）','销售不动产')");
+            Workbench.Scalar("insert into GARVODOR_FP_KC(NSRDZDAH,NSRSBH,FPZL_DM,FP_DM,FPQH,FPZH,FS,SYSL,FP_KCZT_DM,RKRQ) values(" + Workbench.Djxh + ",'" + Workbench.Nsrsbh + "','21001','221010900101','00001001','00001100',100,100,'10','2026-01-05')");
+            Environment.SetEnvironmentVariable("CTAIS_AUX_PRINTER", System.IO.Path.GetTempFileName());
+            string project = null, redrawn = null;
+            NetParamSection n = Singleton<ApplicationCfg>.Instance.GetCustomSection<NetParamSection>("NetParamSection");
+            string data = n.DataServer, security = n.SecurityDataServer;
+            List<string> shown;
+            string uploaded;
+            using (TaxServerProcess srv = new TaxServerProcess())
+            {
+                n.DataServer = n.SecurityDataServer = srv.Url;
+                try
+                {
+                    shown = Open("1302", f =>
+                    {
+                        if (f is XMZGTForm)
+                        {
+                            TreeView tree = Workbench.Field<TreeView>(f, "treLeft");
+                            tree.SelectedNode = tree.Nodes[0].Nodes[0].Nodes[0];
+                            IllusSrv srv2 = Singleton<IllusSrv>.Instance;
+                            Room room = (Room)srv2.TopBuild.PartBuilds[1].PartBuilds[0];
+                            BuildinGgraph graph = Find<BuildinGgraph>(f);
+                            graph.GetType().GetMethod("OnMouseDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                                .Invoke(graph, new object[] { new MouseEventArgs(MouseButtons.Left, 2, room.Position.X + 2, room.Position.Y + 2, 0) });
+                            redrawn = ((LFMX)room.BizInfo).FPKJLX;
+                            f.Close();
+                        }
+                        else if (f.GetType().Name == "frmBaseXB")
+                        {
+                            object uc = Workbench.Field<object>(f, "ucBase");
+                            Func<string, Control> c = name => (Control)uc.GetType().GetField(name).GetValue(uc);
+                            project = c("ProjectNameBox").Text;
+                            c("ItemTypeCombo").Text = "2.预收购房款";
+                            c("PayerNameCombo").Text = "张三";
+                            c("PayerTaxIdBox").Text = "210102198001010011";
+                            c("PriceEdit").Text = "2000";
+                            c("txtJE").Text = "100000";
+                            c("InvoiceAmountBox").Text = "100000";
+                            Press(f, "btnPrint_Click");
+                            f.Close();
+                        }
+                        else f.Close();
+                    });
+                }
+                finally { n.DataServer = data; n.SecurityDataServer = security; }
+                string up = System.IO.Path.Combine(srv.Store, "uploaded_invoices.xml");
+                uploaded = System.IO.File.Exists(up) ? System.IO.File.ReadAllText(up) : "";
+            }
+            Assert.Empty(shown);
+            Assert.Equal("示例花园", project);
+            Assert.Equal("1", redrawn);
+            Assert.Contains("<FH>1-1-1</FH>", uploaded);
+            Assert.Equal("1", Workbench.Scalar("select FPKJLX from GARVODOR_XMGL_LFMX where FH='1-1-1'"));
+            Assert.Equal("100000|00001001", Workbench.Scalar("select (KPJE+0)||'|'||FPHM from GARVODOR_FP_KP where RoomID=(select id from GARVODOR_XMGL_LFMX where FH='1-1-1')"));
         }
 
         static T Find<T>(Control c) where T : Control
@@ -246,28 +349,33 @@ namespace Enterprise.Tests.XMGL
             Assert.Equal(1, pages);
         }
 
-        // Job 5: the month's business tax of the real-estate project (presale invoices of the tax month × 5%)
-        // goes to its worksheet T02001, the revenue to YYSJSSR, the combined return gets the business tax
-        // and its surcharges (on the tax); rebuilding replaces the month's rows.
+        // Job 5: at start-up (the data-import step after the login sync), once the projects are approved and the
+        // month is not filed yet, the project taxes are built for the month before: the business tax of the
+        // presale invoices (× 5%) goes to the worksheet T02001 and the revenue to YYSJSSR, the combined return
+        // gets the business tax and its surcharges (on the tax); an earlier month's invoice is left out, and a
+        // second start replaces the month's rows.
         [Fact]
-        public void AutoTax_BuildsTheMonthsBusinessTaxAndSurcharges_AndRebuildReplacesThem()
+        public void AutoTax_IsBuiltAtStartUp_ForTheMonthsBusinessTaxAndSurcharges()
         {
             Workbench.LoggedIn();
             SysInfo.DBType = DataBaseType.SQLite;
             BDCYDJB p = Project("示例花园", 5, "S1");
+            Workbench.Scalar("update GARVODOR_XMGL_BDCYDJB set SPRQ='2025-06-01'");
             foreach (string[] item in new[] { new[] { "02", "0203", "0.05" }, new[] { "16", "1601", "0.07" }, new[] { "61", "6101", "0.03" }, new[] { "67", "6701", "0.02" } })
                 ActiveRecordMediator.Create(new NSHD { PROJECTTYPE = "B", PROJECT_ID = p.id, NSRDZDAH = SysInfo.CurrentNSRDZDAH, ZSXM_DM = item[0], ZSPM_DM = item[1], SL = decimal.Parse(item[2]) });
             LFMX room = (LFMX)((LFDJ)p.LFDJs[0]).LFMXs[0];
-            Invoice(p, room, 1, 100000m, "2026-03-10");
-            Invoice(p, room, 2, 20000m, "2026-02-10");
-            GARVODOR.XMGL.TaxAuto.TaxAutoFramework.ProjectSBYear = "2026";
-            GARVODOR.XMGL.TaxAuto.TaxAutoFramework.ProjectSBMonth = "04";
-            new GARVODOR.XMGL.TaxAuto.BusinessRule.BR_TaxBuild().AutoBuildTax();
-            new GARVODOR.XMGL.TaxAuto.BusinessRule.BR_TaxBuild().AutoReBuildTax();
-            Assert.Equal("100000|5000|0203", Workbench.Scalar("select group_concat((F02001006+0)||'|'||(F02001015+0)||'|'||F02001005) from T02001 where IsProjectData='Y'"));
+            DateTime month = DateTime.Today.AddMonths(-1);
+            Invoice(p, room, 1, 100000m, month.ToString("yyyy-MM-10"));
+            Invoice(p, room, 2, 20000m, month.AddMonths(-1).ToString("yyyy-MM-10"));
+            object startUp = Activator.CreateInstance(typeof(PeldaLin.GARVODOR.Main.EdpWorkbench).Assembly.GetType("PeldaLin.GARVODOR.Main.StartUpService"), true);
+            MethodInfo initDataImport = startUp.GetType().GetMethod("InitDataImport", BindingFlags.NonPublic | BindingFlags.Instance);
+            initDataImport.Invoke(startUp, null);
+            initDataImport.Invoke(startUp, null);
+            string period = "cYear='" + DateTime.Today.Year + "' and cPeriod='" + DateTime.Today.Month.ToString("00") + "'";
+            Assert.Equal("100000|5000|0203", Workbench.Scalar("select group_concat((F02001006+0)||'|'||(F02001015+0)||'|'||F02001005) from T02001 where IsProjectData='Y' and " + period));
             Assert.Equal("100000", Workbench.Scalar("select group_concat(JSSR+0) from GARVODOR_XMGL_YYSJSSR"));
             Assert.Equal("02 100000 5000 5000,16 5000 350 350,61 5000 150 150,67 5000 100 100",
-                Workbench.Scalar("select group_concat(SZ_DM||' '||(SRE+0)||' '||(SBYNSE+0)||' '||(BQSJSBSE+0), ',') from (select * from GARVODOR_TIntegration where IsProjectData='Y' and cYear='2026' and cPeriod='04' order by SZ_DM)"));
+                Workbench.Scalar("select group_concat(SZ_DM||' '||(SRE+0)||' '||(SBYNSE+0)||' '||(BQSJSBSE+0), ',') from (select * from GARVODOR_TIntegration where IsProjectData='Y' and " + period + " order by SZ_DM)"));
         }
 
         static void Invoice(BDCYDJB p, LFMX room, int id, decimal amount, string date)

@@ -64,7 +64,8 @@ public class Connection
 
     public static IDbTransaction BeginTransaction()
     {
-        m_Trans = IConnection.BeginTransaction();
+        // On the program's connection (GARVODOR) the transaction is telnozo's, which DataPerdure's writes join.
+        m_Trans = ApplicationConfig.DatabaseType == ConnectionType.GARVODOR ? telnozo.Data.Connection.BeginTransaction() : IConnection.BeginTransaction();
         return m_Trans;
     }
 

@@ -1158,10 +1158,11 @@ namespace GARVODOR.XMGL.Models
                         // Each generated room is linked to this building. None of them is added to
                         // LFMXs, so the caller has to keep the returned list.
                         objLFMX.LFDJ = lfdj;
-                        // Every generated room starts with the same default use and sale type. Any
-                        // other values have to be set after generation.
+                        // Every generated room starts with the same default use and sale type, not
+                        // invoiced. Any other values have to be set after generation.
                         objLFMX.FWYT = "普通住宅";
                         objLFMX.XSFS="正常销售";
+                        objLFMX.FPKJLX = "0";
                         lfmxsTmp.Add(objLFMX);
                     }
 

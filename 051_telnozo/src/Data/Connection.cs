@@ -20,6 +20,8 @@ namespace telnozo.Data
 		// A committed or rolled-back transaction counts as none (as in JalraDex.Data.Connection): SQLite refuses a finished one on a command.
 		private static IDbTransaction m_TransBegun;
 		private static IDbTransaction m_Trans { get { return m_TransBegun != null && m_TransBegun.Connection != null ? m_TransBegun : null; } set { m_TransBegun = value; } }
+		// DataPerdure writes inside a pending transaction through it: DataProviderService closes the shared connection after each statement, which ends the transaction.
+		internal static bool InTransaction { get { return m_Trans != null; } }
 		public static IDbConnection IConnection
 		{
 			get

@@ -353,7 +353,7 @@ namespace telnozo.Data
 
             DataProviderService dps = Singleton<DataProviderService>.Instance;
 
-            return dps.ExcuteCommandWithNonData(sqlUpd);
+            return Connection.InTransaction ? Connection.ExecuteNonQuery(sqlUpd) >= 0 : dps.ExcuteCommandWithNonData(sqlUpd);
 		}
 
         private static string getInsertSql(System.Data.DataRow row, telnozoDataSet ds)
@@ -580,7 +580,7 @@ namespace telnozo.Data
 
             DataProviderService dps = Singleton<DataProviderService>.Instance;
 
-            return dps.ExcuteCommandWithNonData(sqlIns);
+            return Connection.InTransaction ? Connection.ExecuteNonQuery(sqlIns) >= 0 : dps.ExcuteCommandWithNonData(sqlIns);
 		}
 
 		private static string getDeleteSql(System.Data.DataRow row,telnozoDataSet ds)
@@ -645,7 +645,7 @@ namespace telnozo.Data
 		{
 			string sqlDel=getDeleteSql(row,ds);
             DataProviderService dps = Singleton<DataProviderService>.Instance;
-            return dps.ExcuteCommandWithNonData(sqlDel);
+            return Connection.InTransaction ? Connection.ExecuteNonQuery(sqlDel) >= 0 : dps.ExcuteCommandWithNonData(sqlDel);
 		}
 
 		public static bool DeleteDataRow(System.Data.DataRow row)
@@ -653,7 +653,7 @@ namespace telnozo.Data
 			string sqlDel=getDeleteSql(row);
 
             DataProviderService dps = Singleton<DataProviderService>.Instance;
-            return dps.ExcuteCommandWithNonData(sqlDel);
+            return Connection.InTransaction ? Connection.ExecuteNonQuery(sqlDel) >= 0 : dps.ExcuteCommandWithNonData(sqlDel);
 		}
 
         private static string getDeleteSql(System.Data.DataRow row)

@@ -628,6 +628,8 @@ namespace GARVODOR.XMGL.BusinessForm
             // Merge with MissingSchemaAction.Add combines both result sets into one table, even
             // when their ITEM schemas differ.
             dtResultDisp = dtBDCDisp.Copy();
+            dtResultDisp.PrimaryKey = null;
+            dtJZDisp.PrimaryKey = null;
             dtResultDisp.Merge(dtJZDisp, false, MissingSchemaAction.Add);
 
             if (dtResultDisp.Rows.Count > 0)

@@ -340,6 +340,9 @@ namespace PeldaLin.GARVODOR.Main
             ApplicationConfig.AccYear = SysInfo.GSSKSSYear;
             ApplicationConfig.AccPeriod = SysInfo.GSSKSSMonth;
             global::GARVODOR.EntityModels.ConnectionManager.InitSystemConnection(typeof(global::GARVODOR.XMGL.Models.BDCYDJB).Assembly.GetTypes());
+            PeldaLin.GARVODOR.FullBizStatusSrv.FullBizStatusService fullBiz = Singleton<PeldaLin.GARVODOR.FullBizStatusSrv.FullBizStatusService>.Instance;
+            if (global::GARVODOR.XMGL.TaxAuto.TaxAutoFramework.IsBuildingProjectData && fullBiz.CanBuildXMGLData() && !fullBiz.XMGLReport_IsApply())
+                new global::GARVODOR.XMGL.TaxAuto.BusinessRule.BR_TaxBuild().AutoReBuildTax();
         }
 
         /// <summary>
