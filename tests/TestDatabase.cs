@@ -57,6 +57,10 @@ namespace Enterprise.Tests
         {
             foreach (Type t in typeof(SysInfo).Assembly.GetTypes().Where(t => t.Namespace == typeof(SysInfo).Namespace && !t.Name.Contains("<") && !t.IsGenericTypeDefinition))
                 Reinitialise(t);
+            // the CIT module's settings, shared connection and report states (JalraDex, telnozo)
+            foreach (string name in new[] { "telnozo.Data.ApplicationConfig", "JalraDex.Data.ApplicationConfig", "telnozo.Data.Connection", "JalraDex.Data.Connection",
+                "JalraDex.CICTaxService.CICTaxEventsService" })
+                if (Loaded(name) != null) Reinitialise(Loaded(name));
             typeof(Application).GetField("ThreadException", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
             FieldInfo unhandled = typeof(AppDomain).GetField("UnhandledException", BindingFlags.Instance | BindingFlags.NonPublic);
             Delegate handlers = (Delegate)unhandled.GetValue(AppDomain.CurrentDomain);
@@ -72,8 +76,7 @@ namespace Enterprise.Tests
                 "PeldaLin.GARVODOR.SBFMX.SBMXBizService", "PeldaLin.GARVODOR.FTDeclaration.FTBizService",
                 "PeldaLin.GARVODOR.LoginService.LogInService", "GARVODOR.XMGL.ZGT.IllusSrv", "PeldaLin.GARVODOR.EventView.ColumServ" })
             {
-                // a service whose assembly is not loaded yet was never made
-                Type t = AppDomain.CurrentDomain.GetAssemblies().Select(a => a.GetType(name, false)).FirstOrDefault(x => x != null);
+                Type t = Loaded(name);
                 if (t == null) continue;
                 object o = typeof(Singleton<>).MakeGenericType(t).GetField("Instance").GetValue(null);
                 for (Type b = t; b != typeof(object); b = b.BaseType)
@@ -81,6 +84,12 @@ namespace Enterprise.Tests
                         f.SetValue(o, f.FieldType.IsValueType ? Activator.CreateInstance(f.FieldType) : null);
                 t.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null).Invoke(o, null);
             }
+        }
+
+        // a type whose assembly is not loaded yet was never used
+        static Type Loaded(string name)
+        {
+            return AppDomain.CurrentDomain.GetAssemblies().Select(a => a.GetType(name, false)).FirstOrDefault(x => x != null);
         }
 
         static bool FromProgram(Type t)
@@ -93,7 +102,9 @@ namespace Enterprise.Tests
         {
             foreach (FieldInfo f in t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                 if (!f.IsLiteral && !f.IsInitOnly) f.SetValue(null, f.FieldType.IsValueType ? Activator.CreateInstance(f.FieldType) : null);
-            if (t.TypeInitializer != null) t.TypeInitializer.Invoke(null, null);
+            // run again, the initialiser would give a readonly static a new value the compiled code may not see
+            if (t.TypeInitializer != null && !t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly).Any(f => f.IsInitOnly))
+                t.TypeInitializer.Invoke(null, null);
         }
 
         // The taxpayer the program works for, as the start reads it before it makes its services: these take it when made.

@@ -25,6 +25,13 @@ namespace PeldaLin.GARVODOR.PTFrameWork
             return GetZhsbbSQL(sblsh, year.ToString(), month.ToString("00"));
         }
 
+        /// <summary>当期综合申报表中是否有个人所得税（非工资薪金所得）</summary>
+        public static bool IsHasGS_NoneGTGSH(int sblsh, string year, string month)
+        {
+            return Convert.ToInt32(Singleton<DataProviderService>.Instance.GetScalar("SELECT COUNT(*) FROM GARVODOR_TIntegration WHERE "
+                + GetZhsbbSQL(sblsh, year, month) + " AND SZ_DM = '06' AND SM_DM <> '0200'")) > 0;
+        }
+
         /// <summary>写入当期综合申报表标题（纳税人、所属期、填表日期）</summary>
         public void InsertIntergrationTitle(int sblsh, int pclsh)
         {
