@@ -12,6 +12,8 @@ using PeldaLin.GARVODOR.DataProveder.Service;
 using PeldaLin.GARVODOR.GlobalInfo;
 using PeldaLin.GARVODOR.MsgService;
 
+[assembly: Xunit.AssemblyFixture(typeof(Enterprise.Tests.TestDatabase.AtExit))]
+
 namespace Enterprise.Tests
 {
     /// <summary>Recreates the SQLite database the shipped config points to and applies bin/updateSql.sql as 055 StartUp does.</summary>
@@ -61,12 +63,30 @@ namespace Enterprise.Tests
             foreach (string name in new[] { "telnozo.Data.ApplicationConfig", "JalraDex.Data.ApplicationConfig", "telnozo.Data.Connection", "JalraDex.Data.Connection",
                 "JalraDex.CICTaxService.CICTaxEventsService" })
                 if (Loaded(name) != null) Reinitialise(Loaded(name));
+            RemoveHandlers();
+            MakeServices();
+        }
+
+        static void RemoveHandlers()
+        {
             typeof(Application).GetField("ThreadException", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
             FieldInfo unhandled = typeof(AppDomain).GetField("UnhandledException", BindingFlags.Instance | BindingFlags.NonPublic);
             Delegate handlers = (Delegate)unhandled.GetValue(AppDomain.CurrentDomain);
             if (handlers != null)
                 unhandled.SetValue(AppDomain.CurrentDomain, Delegate.Combine(handlers.GetInvocationList().Where(h => !FromProgram(h.Method.DeclaringType)).ToArray()));
-            MakeServices();
+        }
+
+        // After the last test the handlers a start or module added are taken away again: the runtime's shutdown aborts the
+        // threads still running, and no program code (a handler writing the abort to the program's log) is to run then.
+        public sealed class AtExit : IDisposable
+        {
+            public void Dispose()
+            {
+                RemoveHandlers();
+                // forms no longer used are finalized now, while the runtime still runs (see Workbench.Drive)
+                GC.Collect();
+                GC.WaitForPendingFinalizers();
+            }
         }
 
         static void MakeServices()

@@ -39,7 +39,13 @@ namespace Enterprise.Tests
             };
             t.Start();
             try { run(); }
-            finally { t.Dispose(); }
+            finally
+            {
+                t.Dispose();
+                // A dialog the program closed and never disposed is left to the finalizer; Mono's (Form.Dispose(false)) takes it
+                // from its owner and lays the owner out, which fails once the runtime shuts down: disposed here, as a closed one.
+                foreach (Form f in seen) if (!f.IsDisposed && !f.Visible) f.Dispose();
+            }
             if (error != null) throw error;
         }
 
