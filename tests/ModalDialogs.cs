@@ -12,6 +12,7 @@ namespace Enterprise.Tests
         public static List<string> Run(Action action, DialogResult answer = DialogResult.OK)
         {
             var shown = new List<string>();
+            var answered = new List<Form>();
             var timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
@@ -21,11 +22,17 @@ namespace Enterprise.Tests
                     FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
                     shown.Add(f.Text + "\n" + (text != null ? text.GetValue(f) : ""));
                     f.DialogResult = answer;
+                    answered.Add(f);
                 }
             };
             timer.Start();
             try { action(); }
-            finally { timer.Stop(); timer.Dispose(); }
+            finally
+            {
+                timer.Stop(); timer.Dispose();
+                // as Workbench.Drive: a closed dialog its caller never disposed is not left to the finalizer
+                foreach (Form f in answered) if (!f.IsDisposed && !f.Visible) f.Dispose();
+            }
             return shown;
         }
     }

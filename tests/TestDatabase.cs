@@ -76,14 +76,14 @@ namespace Enterprise.Tests
                 unhandled.SetValue(AppDomain.CurrentDomain, Delegate.Combine(handlers.GetInvocationList().Where(h => !FromProgram(h.Method.DeclaringType)).ToArray()));
         }
 
-        // After the last test the handlers a start or module added are taken away again: the runtime's shutdown aborts the
-        // threads still running, and no program code (a handler writing the abort to the program's log) is to run then.
+        // After the last test: no handler a start or module added is to run during the runtime's shutdown, and the forms
+        // nothing uses any more are finalized while the runtime still runs (Mono's Form finalizer lays out the owner form,
+        // which fails once shutdown has begun: "FATAL UNHANDLED EXCEPTION ... GDI+ status" after the summary, exit code 255).
         public sealed class AtExit : IDisposable
         {
             public void Dispose()
             {
                 RemoveHandlers();
-                // forms no longer used are finalized now, while the runtime still runs (see Workbench.Drive)
                 GC.Collect();
                 GC.WaitForPendingFinalizers();
             }
