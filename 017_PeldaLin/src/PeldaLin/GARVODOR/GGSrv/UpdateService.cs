@@ -349,6 +349,8 @@ namespace PeldaLin.GARVODOR.GGSrv
             // bulletins" from "fetch failed".
             try
             {
+                // the tax office as it stands now: the sync before this, or another taxpayer, may have changed it
+                GetBDZGSWJGDM();
                 XmlDocument ggdoc = GetGGlist(boxRequestMsg);
                 if (ggdoc != null)
                     DoGetGG(ggdoc, true, null);
