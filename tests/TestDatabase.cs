@@ -28,6 +28,12 @@ namespace Enterprise.Tests
         public static void Reset()
         {
             Lock();
+            // the config files as shipped: a test that saves one (setup's network section, an export path) leaves it changed
+            foreach (string cfg in new[] { "PeldaLin.GARVODOR.Config", "PeldaLin.System.Config" })
+            {
+                string shipped = Path.Combine(Bin, "..", "001_PeldaLinGARVODORAppConfigService", "files", cfg);
+                if (File.Exists(shipped)) File.Copy(shipped, Path.Combine(Bin, cfg), true);
+            }
             MessageDialog.ReadMsgList();
             DataProviderService dps = null;
             List<string> shown = ModalDialogs.Run(() => dps = Singleton<DataProviderService>.Instance);
@@ -92,7 +98,8 @@ namespace Enterprise.Tests
         static void MakeServices()
         {
             Reinitialise(typeof(PeldaLin.GARVODOR.PTFrameWork.NSRXX));
-            foreach (string name in new[] { "PeldaLin.GARVODOR.FullBizStatusSrv.FullBizStatusService", "PeldaLin.GARVODOR.BizStatusSrv.BizStatusService",
+            foreach (string name in new[] { "PeldaLin.GARVODOR.AppConfigService.ApplicationCfg", "PeldaLin.GARVODOR.AppConfigService.SystemCfg",
+                "PeldaLin.GARVODOR.FullBizStatusSrv.FullBizStatusService", "PeldaLin.GARVODOR.BizStatusSrv.BizStatusService",
                 "PeldaLin.GARVODOR.SBFMX.SBMXBizService", "PeldaLin.GARVODOR.FTDeclaration.FTBizService",
                 "PeldaLin.GARVODOR.LoginService.LogInService", "GARVODOR.XMGL.ZGT.IllusSrv", "PeldaLin.GARVODOR.EventView.ColumServ" })
             {
