@@ -98,7 +98,8 @@ namespace PeldaLin.GARVODOR.AppConfigService
             // An existing section gets every writable property copied from setsec and is saved in
             // place (Mono keeps a removed section's declaration, so remove-then-add fails there).
             // Otherwise a new T is built from its parameterless constructor and added.
-            T sec = this.GetCustomSection<T>(secname);
+            Configuration fresh = this.Reopen();
+            T sec = fresh.GetSection(secname) as T;
             bool exists = sec != null;
             if (!exists)
             sec = typeof(T).InvokeMember(typeof(T).Name,
@@ -118,10 +119,21 @@ namespace PeldaLin.GARVODOR.AppConfigService
 
             if (exists)
             {
-                this.config.Save();
+                fresh.Save();
+                this.config = this.Reopen();
                 return;
             }
             this.AddSection(secname, sec);
+        }
+
+        // Mono writes back every section a configuration has read through that section's own serializer, which loses
+        // what a section does not serialize (the plug table, the provider lists): a change is saved through a
+        // configuration opened anew that has read only the section it changes, and the file is read again after.
+        private Configuration Reopen()
+        {
+            ExeConfigurationFileMap map = new ExeConfigurationFileMap();
+            map.ExeConfigFilename = this.config.FilePath;
+            return ConfigurationManager.OpenMappedExeConfiguration(map, ConfigurationUserLevel.None);
         }
 
         /// <summary>
@@ -136,10 +148,12 @@ namespace PeldaLin.GARVODOR.AppConfigService
 
             // Sections.Add throws on a name that is already present, and this call is outside the
             // try. Use SetSection to replace an existing section.
-            this.config.Sections.Add(secname, customsec);
+            Configuration fresh = this.Reopen();
+            fresh.Sections.Add(secname, customsec);
             try
             {
-                this.config.Save();
+                fresh.Save();
+                this.config = this.Reopen();
             }
             catch (Exception)
             {

@@ -40,5 +40,21 @@ namespace Enterprise.Tests.Core
                 File.WriteAllText(file, saved);
             }
         }
+
+        // The workbench has read the plug table when a form saves a section (setup's network section, an export path):
+        // the file written keeps the plug table and the providers.
+        [Fact]
+        public void SavingASectionKeepsThePlugTableAndProviders()
+        {
+            TestDatabase.Reset();
+            ApplicationCfg cfg = Singleton<ApplicationCfg>.Instance;
+            Assert.Equal("PeldaLin.GARVODOR.UserAdmin.dll", cfg.GetCustomSection<PulgSection>("PulgSection").GetPulgPath("0101"));
+            DataBaseSection db = cfg.GetCustomSection<DataBaseSection>("DataBaseSection");
+            cfg.SetSection("DataBaseSection", db);
+            string text = File.ReadAllText(Path.Combine(TestDatabase.Bin, "PeldaLin.GARVODOR.Config"));
+            Assert.Contains("<Plug key=\"0101\"", text);
+            Assert.Contains("<add name=\"HttpNetProvider\"", text);
+            Assert.Equal("PeldaLin.GARVODOR.UserAdmin.dll", cfg.GetCustomSection<PulgSection>("PulgSection").GetPulgPath("0101"));
+        }
     }
 }
