@@ -1,13 +1,17 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using PeldaLin.GARVODOR.AppConfigService;
 using PeldaLin.GARVODOR.BaseClasses;
 using PeldaLin.GARVODOR.DataProveder.Service;
 using PeldaLin.GARVODOR.GlobalInfo;
 using PeldaLin.GARVODOR.LoginService;
 using PeldaLin.GARVODOR.Main;
+using PeldaLin.GARVODOR.Net;
 
 namespace Enterprise.Tests
 {
@@ -54,12 +58,39 @@ namespace Enterprise.Tests
         {
             TestDatabase.Reset();
             SysInfo.DBType = PeldaLin.GARVODOR.AppConfigService.DataBaseType.SQLite; // as StartUpService, from DataBaseSection
-            Singleton<DataProviderService>.Instance.ExcuteCommandWithNonData("insert into GARVODOR_KJYWRJCXX(NSRDZDAH,NSRSBH,MC) values('" + Djxh + "','" + Nsrsbh + "','示例科技有限公司')");
+            // the taxpayer as a new user registers it: frmGetKHXX fetches it, its registered taxes and approvals from the tax server
+            WithTaxServer(() => Drive(f =>
+            {
+                if (!(f is frmGetKHXX)) throw new InvalidOperationException("unexpected form: " + f.Text);
+                Field<TextBox>(f, "txtNSRSBH").Text = Nsrsbh;
+                Field<TextBox>(f, "txtTXMM").Text = "000000";
+                ((Button)f.AcceptButton).PerformClick();
+            }, () => new frmGetKHXX().ShowDialog()));
             TestDatabase.Taxpayer(SysInfo.GetUniqueNSRDZDAH());
             SysInfo.GetBizInfos();
             Singleton<LogInService>.Instance.CurrentUser = new User("admin", "");
             global::GARVODOR.EntityModels.ConnectionManager.InitSystemConnection(typeof(global::GARVODOR.XMGL.Models.BDCYDJB).Assembly.GetTypes()); // as StartUpService.InitDataImport
             SysInfo.CurrentOperator = "admin";
+        }
+
+        // Runs run() while stubs/TaxServer listens on the ports the shipped config names (the program reads them from the file).
+        public static void WithTaxServer(Action run)
+        {
+            NetParamSection n = Singleton<ApplicationCfg>.Instance.GetCustomSection<NetParamSection>("NetParamSection");
+            string stub = Path.GetFullPath(Path.Combine(TestDatabase.Bin, "..", "stubs", "TaxServer"));
+            string dir = Path.Combine(Path.GetTempPath(), "taxsrv-" + Guid.NewGuid().ToString("N"));
+            Startup.TaxServerProcess.Copy(Path.Combine(stub, "data"), Path.Combine(dir, "data"));
+            Process p = Process.Start(new ProcessStartInfo("mono", string.Format("\"{0}\" {1} {2} \"{3}/data\" \"{3}/store\"",
+                Path.Combine(stub, "out", "TaxServer.exe"), new Uri(n.DataServer).Port, n.UpdateServer.Split(':').Last(), dir))
+            { UseShellExecute = false, RedirectStandardOutput = true });
+            p.StandardOutput.ReadLine();
+            try { run(); }
+            finally
+            {
+                p.Kill();
+                p.WaitForExit();
+                Directory.Delete(dir, true);
+            }
         }
 
         // Opens the module from the workbench's menu entry (its Plug entry and its row in GARVODOR_modules);

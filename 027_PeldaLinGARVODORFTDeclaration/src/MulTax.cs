@@ -1046,9 +1046,9 @@ namespace PeldaLin.GARVODOR.FTDeclaration
                      + mulCol + "," + columns.ZHCol + ",XZBZ " + hsCol + ",IsProjectData)";
             inserSQL +=
                     " select '" + SqlText(SZDM) + "','" + szMc + "'," + selField + ",'"
-                    + GlobalInfo.SysInfo.CurrentNSRDZDAH + "','" + declareDate.StartDate + "','" + declareDate.EndDate + "',"
-                    + fullbizSrv.PCLSH + "," + sblsh + ",1,'" + cYear + "','" + cMonth + "','" + DateTime.Now + "','"
-                    + DateTime.Now + "','" + GlobalInfo.SysInfo.CurrentOperator + "'," + sbState + "," + columns.BaseCol;
+                    + GlobalInfo.SysInfo.CurrentNSRDZDAH + "','" + declareDate.StartDate.ToString("yyyy-MM-dd HH:mm:ss") + "','" + declareDate.EndDate.ToString("yyyy-MM-dd HH:mm:ss") + "',"
+                    + fullbizSrv.PCLSH + "," + sblsh + ",1,'" + cYear + "','" + cMonth + "','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "','"
+                    + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "','" + GlobalInfo.SysInfo.CurrentOperator + "'," + sbState + "," + columns.BaseCol;
             inserSQL += " ,'Y'" + hsValue + ",'N'";
 
             if (tabName == TableName.GDZY)
@@ -1187,9 +1187,9 @@ namespace PeldaLin.GARVODOR.FTDeclaration
             string inserSQL = "insert into GARVODOR_TIntegration("
                      + mulCol + "," + columns.ZHCol + ",XZBZ " + hsCol + ")";
             inserSQL += " select '06','个人所得税 '," + whereSMDM + ",'"
-                    + GlobalInfo.SysInfo.CurrentNSRDZDAH + "','" + declareDate.StartDate + "','" + declareDate.EndDate + "',"
-                    + fullbizSrv.PCLSH + "," + sblsh + ",1,'" + cYear + "','" + cMonth + "','" + DateTime.Now + "','"
-                    + DateTime.Now + "','" + GlobalInfo.SysInfo.CurrentOperator + "'," + sbState + "," + columns.BaseCol;
+                    + GlobalInfo.SysInfo.CurrentNSRDZDAH + "','" + declareDate.StartDate.ToString("yyyy-MM-dd HH:mm:ss") + "','" + declareDate.EndDate.ToString("yyyy-MM-dd HH:mm:ss") + "',"
+                    + fullbizSrv.PCLSH + "," + sblsh + ",1,'" + cYear + "','" + cMonth + "','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "','"
+                    + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "','" + GlobalInfo.SysInfo.CurrentOperator + "'," + sbState + "," + columns.BaseCol;
             inserSQL += " ,'Y'" + hsValue;
 
             if (EnterpriseInfo.GTSCJY_ZSFS != 4 && EnterpriseInfo.GTSCJY_ZSFS != 0) //核定征收的

@@ -1383,7 +1383,7 @@ namespace PeldaLin.GARVODOR.KJYWRXX
             return Convert.ToInt32(ds.Tables[0].Rows[0][0]);
         }
 
-        private static IDbDataParameter[] SqlParams(params string[] nv)
+        public static IDbDataParameter[] SqlParams(params string[] nv)
         {
             IDbDataParameter[] pa = new IDbDataParameter[nv.Length / 2];
             for (int i = 0; i < pa.Length; i++)

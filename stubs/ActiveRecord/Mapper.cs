@@ -78,7 +78,10 @@ namespace Castle.ActiveRecord.Framework
                     for (int i = 0; i < r.FieldCount; i++)
                     {
                         string name = r.GetName(i);
-                        if (!row.ContainsKey(name)) row[name] = r.GetValue(i);
+                        if (row.ContainsKey(name)) continue;
+                        // a NUMERIC column holding a whole number (a 17-digit taxpayer id) is read as stored, not through a double
+                        System.Data.SQLite.SQLiteDataReader sr = r as System.Data.SQLite.SQLiteDataReader;
+                        row[name] = sr != null && sr.GetFieldAffinity(i) == System.Data.SQLite.TypeAffinity.Int64 && sr.GetFieldType(i) == typeof(decimal) ? (object)(decimal)sr.GetInt64(i) : r.GetValue(i);
                     }
                     rows.Add(row);
                 }

@@ -88,8 +88,7 @@ namespace TaxServer
             foreach (XmlElement e in nsr.ChildNodes.OfType<XmlElement>())
                 if (e.Name == "ZGSWJG") zhscb.Append(e.OuterXml);
             zhscb.Append("</root></zhscb>");
-            var tables = nsr.ChildNodes.OfType<XmlElement>().Where(e => e.Name != "kjywrxx" && e.Name != "ZGSWJG").GroupBy(e => e.Name).ToList();
-            string[] parts = tables.SelectMany(g => new[] { g.Key, "<" + g.Key + "S>" + string.Concat(g.Select(e => e.OuterXml)) + "</" + g.Key + "S>" }).ToArray();
+            string[] parts = TableParts(nsr);
             Directory.CreateDirectory(outDir);
             // unboxfile reads each sub-package's paramList, so the files carry one (the taxpayer).
             Func<string, string> withParams = x => x.Replace("</content></subPackage>", "</content><paramList><name>nsrdzdah</name><value>" + djxh + "</value></paramList></subPackage>");
@@ -99,6 +98,13 @@ namespace TaxServer
             Console.WriteLine(Path.Combine(outDir, nsrsbh + "_qyxx.xml"));
             Console.WriteLine(Path.Combine(outDir, djxh + ".xml"));
             return 0;
+        }
+
+        /// <summary>The business tables of a taxpayer in csh.xml (registered taxes, approvals), one sub-package (id, rows) per table.</summary>
+        static string[] TableParts(XmlElement nsr)
+        {
+            var tables = nsr.ChildNodes.OfType<XmlElement>().Where(e => e.Name != "kjywrxx" && e.Name != "ZGSWJG").GroupBy(e => e.Name);
+            return tables.SelectMany(g => new[] { g.Key, "<" + g.Key + "S>" + string.Concat(g.Select(e => e.OuterXml)) + "</" + g.Key + "S>" }).ToArray();
         }
 
         /// <summary>Answers one tiripPackage request (":>>" header optional).</summary>
@@ -214,7 +220,10 @@ namespace TaxServer
                 return Package(sid, nsr, "0", "未查询到该识别号对应的企业信息：" + key, true);
             string tag = sid == "EntInfoNetTaxAllUpdate" ? "updateqyjcxxreturn" : sid == "kjywrxxcx" ? "kjywrxx" : "qyjcxxreturn";
             string row = "<" + tag + ">" + qy.InnerXml + "</" + tag + ">";
-            return Package(sid, nsr, "1", "", true, sid == "kjywrxxcx" ? sid : "iedscommonreturn", "<taxML>" + row + "</taxML>");
+            // the registration query also hands on the taxpayer's registered taxes and approvals (csh.xml), as the set-up file does
+            XmlElement reg = sid == "EntInfoNetTaxAll" ? Load("csh.xml").SelectNodes("nsr").Cast<XmlElement>().FirstOrDefault(e => Text(e, "kjywrxx/nsrdzdah") == Text(qy, "DJXH")) : null;
+            string[] parts = new[] { sid == "kjywrxxcx" ? sid : "iedscommonreturn", "<taxML>" + row + "</taxML>" };
+            return Package(sid, nsr, "1", "", true, reg == null ? parts : parts.Concat(TableParts(reg)).ToArray());
         }
 
         static string TaxParams(string sid, string nsr, XmlElement biz)

@@ -14,7 +14,7 @@ namespace Enterprise.Tests.Core
         {
             TestDatabase.Reset();
             DataProviderService dps = Singleton<DataProviderService>.Instance;
-            Assert.Equal("1", dps.GetScalar("select VersionNo from GARVODOR_System").ToString());
+            Assert.Equal("2", dps.GetScalar("select VersionNo from GARVODOR_System").ToString());
             Assert.Equal("2020-03|2020|3|a", dps.GetScalar("select Format('2020-03-05','yyyy-MM')||'|'||year('2020-03-05')||'|'||month('2020-03-05')||'|'||iif(1,'a','b')"));
 
             DataSet ds = dps.QueryData("select * from GARVODOR_UPDATE");

@@ -53,26 +53,6 @@ namespace Enterprise.Tests.Startup
             return ((ToolStripMenuItem)w.MainMenuStrip.Items.Cast<ToolStripItem>().First(i => i.Text == menu)).DropDownItems.Cast<ToolStripMenuItem>().First(i => i.Text == item);
         }
 
-        // Runs run() while stubs/TaxServer listens on the ports the shipped config names (the start path reads them from the file).
-        static void WithTaxServer(Action run)
-        {
-            NetParamSection n = Singleton<ApplicationCfg>.Instance.GetCustomSection<NetParamSection>("NetParamSection");
-            string stub = Path.GetFullPath(Path.Combine(TestDatabase.Bin, "..", "stubs", "TaxServer"));
-            string dir = Path.Combine(Path.GetTempPath(), "taxsrv-" + Guid.NewGuid().ToString("N"));
-            TaxServerProcess.Copy(Path.Combine(stub, "data"), Path.Combine(dir, "data"));
-            Process p = Process.Start(new ProcessStartInfo("mono", string.Format("\"{0}\" {1} {2} \"{3}/data\" \"{3}/store\"",
-                Path.Combine(stub, "out", "TaxServer.exe"), new Uri(n.DataServer).Port, n.UpdateServer.Split(':').Last(), dir))
-            { UseShellExecute = false, RedirectStandardOutput = true });
-            p.StandardOutput.ReadLine();
-            try { run(); }
-            finally
-            {
-                p.Kill();
-                p.WaitForExit();
-                Directory.Delete(dir, true);
-            }
-        }
-
         // Job 2: with no taxpayer, frmGetKHXX fetches and saves one (an unknown one is refused with the
         // server's message); the next start opens Login first.
         [Fact]
@@ -100,6 +80,9 @@ namespace Enterprise.Tests.Startup
                 Assert.Equal(new[] { "frmGetKHXX", "", "Login" }, shown);
                 Assert.Equal(Djxh, Scalar("select NSRDZDAH from GARVODOR_KJYWRJCXX"));
                 Assert.Equal("123456", new CryptoUtils().DecryptRC2(Scalar("select CREDIT from GARVODOR_KJYWRJCXX")));
+                // with it its registered taxes and the bank the bureau debits
+                Assert.Equal("04,05", Scalar("select group_concat(ZSXM_DM) from (select ZSXM_DM from GARVODOR_DJ_SZ where NSRDZDAH = '" + Djxh + "' order by XH)"));
+                Assert.Equal("示例银行 6222000000000001", Scalar("select KKKHYH||' '||KKYHZH from GARVODOR_KJYWRJCXX"));
 
                 shown.Clear();
                 Main(handle);

@@ -11,7 +11,7 @@ namespace Enterprise.Tests.Startup
     [Collection("Database")]
     public class StartUpTests
     {
-        const string Extra = "CREATE TABLE UpdateCheck(x integer);\nUPDATE GARVODOR_System SET VersionNo='2';\n--Version:2\n";
+        const string Extra = "CREATE TABLE UpdateCheck(x integer);\nUPDATE GARVODOR_System SET VersionNo='3';\n--Version:3\n";
 
         // Job 1: the server has a newer version, the package is fetched (FTP), StartUp applies it,
         // builds a new database from updateSql.sql, asks for the version and starts GARVODOR.exe.
@@ -53,17 +53,22 @@ namespace Enterprise.Tests.Startup
                 Assert.EndsWith(Extra, File.ReadAllText(Path.Combine(app, "updateSql.sql")).Replace("\r", ""));
                 Assert.Empty(Directory.GetFiles(Path.Combine(app, "updateZipPath")));
                 Assert.Contains("<mqbbh>1.0</mqbbh>", File.ReadAllText(Directory.GetFiles(srv.Store, "*_bbxxcx.xml").Last()));
-                Assert.Equal("1", Scalar(app, "select VersionNo from GARVODOR_System"));
-
-                RunStartUp(app);
                 Assert.Equal("2", Scalar(app, "select VersionNo from GARVODOR_System"));
+                const string shippedRows = "select (select count(*) from GARVODOR_modules)||' '||(select count(*) from GARVODOR_RoleModule)||' '||(select count(*) from FT_BusModal_Report)||' '||(select count(*) from PT_WA_Formula)";
+                string rows = Scalar(app, shippedRows);
+
+                // the next start runs only what the updated script adds after the database's version
+                RunStartUp(app);
+                Assert.Equal("3", Scalar(app, "select VersionNo from GARVODOR_System"));
                 Assert.Equal("1", Scalar(app, "select count(*) from GARVODOR_System"));
                 Assert.Equal("0", Scalar(app, "select count(*) from UpdateCheck"));
+                Assert.Equal(rows, Scalar(app, shippedRows));
 
                 // A server that does not answer stops nothing: the main program still starts.
                 File.WriteAllText(cfg, File.ReadAllText(cfg).Replace("127.0.0.1:" + srv.HttpPort, "127.0.0.1:" + TaxServerProcess.FreePort()));
                 RunStartUp(app);
                 Assert.True(File.Exists(Path.Combine(app, "started.txt")));
+                Assert.Equal(rows, Scalar(app, shippedRows));
             }
         }
 

@@ -45,6 +45,10 @@ namespace telnozo.Data
 			{
 				return "";
 			}
+			else if(dr[FieldName] is DateTime)
+			{
+				return ((DateTime)dr[FieldName]).ToString("yyyy-MM-dd HH:mm:ss");
+			}
 			else
 			{
 				return dr[FieldName].ToString();

@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
@@ -56,6 +57,11 @@ namespace PeldaLin.GARVODOR.Main
             this.Controls.Add(box);
         }
 
+        private static string Column(DataRow row, string name)
+        {
+            return row.Table.Columns.Contains(name) ? row[name].ToString() : null;
+        }
+
         private void btnOK_Click(object sender, EventArgs e)
         {
             string nsrsbh = txtNSRSBH.Text.Trim();
@@ -72,16 +78,22 @@ namespace PeldaLin.GARVODOR.Main
                 error = KJYWRJCXX_BO.GetKJYWRCJXXInstall(help.contentsHT["iedscommonreturn"].ToString());
                 if (error == "")
                 {
-                    // 通讯密码加密保存，以后同步时由 KJYWRJCXX_BO.GetCredit 读取
-                    DataProviderService db = Singleton<DataProviderService>.Instance;
-                    IDbDataParameter c = db.GetDbFactory().CreateParameter(), s = db.GetDbFactory().CreateParameter();
-                    c.ParameterName = "@c";
-                    c.Value = new CryptoUtils().EncryptRC2(txtTXMM.Text);
-                    s.ParameterName = "@s";
-                    s.Value = nsrsbh;
-                    db.DoUpdateParameter("update GARVODOR_KJYWRJCXX set CREDIT=@c where NSRSBH=@s", new IDbDataParameter[] { c, s });
-                    this.DialogResult = DialogResult.OK;
-                    return;
+                    // 通讯密码加密保存，以后同步时由 KJYWRJCXX_BO.GetCredit 读取；扣款银行随企业信息返回
+                    DataRow qy = invoice.GetResponseDS(help.contentsHT["iedscommonreturn"].ToString(), "qyjcxxreturn").Tables[0].Rows[0];
+                    Singleton<DataProviderService>.Instance.DoUpdateParameter("update GARVODOR_KJYWRJCXX set CREDIT=@c, KKKHYH=@h, KKYHZH=@z where NSRSBH=@s",
+                        KJYWRJCXX_BO.SqlParams("@c", new CryptoUtils().EncryptRC2(txtTXMM.Text), "@h", Column(qy, "KKKHYH"), "@z", Column(qy, "KKYHZH"), "@s", nsrsbh));
+                    // 税种登记、核定等业务数据：与安装程序的业务初始化数据文件一样，每表一个子包
+                    MsgHelper biz = new MsgHelper();
+                    biz.contentsHT = new Hashtable();
+                    foreach (DictionaryEntry t in help.contentsHT)
+                        if (t.Key.ToString().StartsWith("GARVODOR_"))
+                            biz.contentsHT[t.Key] = t.Value;
+                    KJYWRJCXX_BO.EntBizDataImp(biz, qy["DJXH"].ToString(), ref error);
+                    if (error == "")
+                    {
+                        this.DialogResult = DialogResult.OK;
+                        return;
+                    }
                 }
             }
             MessageDialog.Show(1030105, error);
