@@ -141,12 +141,12 @@ namespace Enterprise.Tests
             MakeServices();
         }
 
-        // One test process at a time uses the database: the lock is held until the process exits.
+        // One test process at a time uses the database and the tax-server ports the config names: the lock is held until the process exits.
         static void Lock()
         {
             if (locked) return;
             int fd = open(Path.Combine(Path.GetTempPath(), "garvodor-testdb.lock"), 0x42, 438);
-            for (int i = 0; i < 60 && flock(fd, 6) != 0; i++) Thread.Sleep(500);
+            for (int i = 0; i < 1200 && flock(fd, 6) != 0; i++) Thread.Sleep(500);
             locked = true;
         }
     }
