@@ -219,9 +219,11 @@ namespace TaxServer
             if (qy == null)
                 return Package(sid, nsr, "0", "未查询到该识别号对应的企业信息：" + key, true);
             string tag = sid == "EntInfoNetTaxAllUpdate" ? "updateqyjcxxreturn" : sid == "kjywrxxcx" ? "kjywrxx" : "qyjcxxreturn";
-            string row = "<" + tag + ">" + qy.InnerXml + "</" + tag + ">";
-            // the registration query also hands on the taxpayer's registered taxes and approvals (csh.xml), as the set-up file does
+            // the registration query also hands on the taxpayer's registered taxes and approvals (csh.xml), as the set-up file does,
+            // and its invoice settings (upload period, stock sync mode, number of invoicing clients) with the company row
             XmlElement reg = sid == "EntInfoNetTaxAll" ? Load("csh.xml").SelectNodes("nsr").Cast<XmlElement>().FirstOrDefault(e => Text(e, "kjywrxx/nsrdzdah") == Text(qy, "DJXH")) : null;
+            string fp = reg == null ? "" : string.Concat(reg.SelectNodes("kjywrxx/sfyxfpcz|kjywrxx/fptbfs|kjywrxx/fpscqx|kjywrxx/fpkhdsl").Cast<XmlElement>().Select(e => e.OuterXml));
+            string row = "<" + tag + ">" + qy.InnerXml + fp + "</" + tag + ">";
             string[] parts = new[] { sid == "kjywrxxcx" ? sid : "iedscommonreturn", "<taxML>" + row + "</taxML>" };
             return Package(sid, nsr, "1", "", true, reg == null ? parts : parts.Concat(TableParts(reg)).ToArray());
         }

@@ -78,10 +78,11 @@ namespace PeldaLin.GARVODOR.Main
                 error = KJYWRJCXX_BO.GetKJYWRCJXXInstall(help.contentsHT["iedscommonreturn"].ToString());
                 if (error == "")
                 {
-                    // 通讯密码加密保存，以后同步时由 KJYWRJCXX_BO.GetCredit 读取；扣款银行随企业信息返回
+                    // 通讯密码加密保存，以后同步时由 KJYWRJCXX_BO.GetCredit 读取；扣款银行、发票设置（上传期限、库存同步方式、开票客户端数）随企业信息返回
                     DataRow qy = invoice.GetResponseDS(help.contentsHT["iedscommonreturn"].ToString(), "qyjcxxreturn").Tables[0].Rows[0];
-                    Singleton<DataProviderService>.Instance.DoUpdateParameter("update GARVODOR_KJYWRJCXX set CREDIT=@c, KKKHYH=@h, KKYHZH=@z where NSRSBH=@s",
-                        KJYWRJCXX_BO.SqlParams("@c", new CryptoUtils().EncryptRC2(txtTXMM.Text), "@h", Column(qy, "KKKHYH"), "@z", Column(qy, "KKYHZH"), "@s", nsrsbh));
+                    Singleton<DataProviderService>.Instance.DoUpdateParameter("update GARVODOR_KJYWRJCXX set CREDIT=@c, KKKHYH=@h, KKYHZH=@z, sfyxfpcz=@f, fptbfs=@t, fpscqx=@q, FPKHDSL=@k where NSRSBH=@s",
+                        KJYWRJCXX_BO.SqlParams("@c", new CryptoUtils().EncryptRC2(txtTXMM.Text), "@h", Column(qy, "KKKHYH"), "@z", Column(qy, "KKYHZH"), "@f", Column(qy, "sfyxfpcz"),
+                        "@t", Column(qy, "fptbfs"), "@q", Column(qy, "fpscqx"), "@k", Column(qy, "fpkhdsl"), "@s", nsrsbh));
                     // 税种登记、核定等业务数据：与安装程序的业务初始化数据文件一样，每表一个子包
                     MsgHelper biz = new MsgHelper();
                     biz.contentsHT = new Hashtable();
