@@ -90,9 +90,9 @@ namespace PeldaLin.GARVODOR.FPManagement
                     frmFPKCCXsync f = new frmFPKCCXsync(dataTempTotal);
                     DialogResult result = f.ShowDialog();
                     // Only Yes saves, and any other close leaves stock unchanged.
-                    if (result == DialogResult.Yes)
+                    if (result == DialogResult.Yes && TBData(ds))
                     {
-                        TBData(ds);
+                        SaveLY(dataTempTotal);
                     }
                 }
                 else
@@ -188,6 +188,7 @@ namespace PeldaLin.GARVODOR.FPManagement
             }
             if (isImport) 
             {
+                SaveLY(dataTempTotal);
                 MessageBox.Show("介质导入发票库存信息成功！");
             }
             else
@@ -336,10 +337,9 @@ namespace PeldaLin.GARVODOR.FPManagement
                 // A fresh range starts with SYSL equal to FS. LoadData at 341 recomputes it from
                 // usage.
                 drNew["SYSL"] = i_fs;
-                // Web editions store ClientID 0. Client editions store the configured ID, and
-                // int.Parse throws if it is missing or not numeric. Other editions leave ClientID
-                // unset.
-                if (editType == EditionType.Web||editType == EditionType.WebEx)
+                // Client editions store the configured ID, and int.Parse throws if it is missing or
+                // not numeric. Every other edition stores ClientID 0: stock not yet given to a client.
+                if (editType != EditionType.Client && editType != EditionType.ClientEx)
                 {
                     drNew["ClientID"] = 0;
                 }
@@ -487,6 +487,25 @@ namespace PeldaLin.GARVODOR.FPManagement
             return ds;
         }
        
+        /// <summary>
+        /// 记录本次领用的库存段（MergeData剔除已记录段后的新段），以后同步时据此剔除
+        /// </summary>
+        private void SaveLY(DataSet dataset)
+        {
+            DataSet ly = dps.QueryData("select * from GARVODOR_FP_KC_LY where 1=2");
+            foreach (DataRow dr in dataset.Tables[0].Rows)
+            {
+                DataRow drNew = ly.Tables[0].NewRow();
+                foreach (DataColumn c in ly.Tables[0].Columns)
+                    if (c.ColumnName != "ID" && dataset.Tables[0].Columns.Contains(c.ColumnName))
+                        drNew[c] = dr[c.ColumnName];
+                drNew["NSRDZDAH"] = GlobalInfo.SysInfo.CurrentNSRDZDAH;
+                drNew["NSRSBH"] = GlobalInfo.SysInfo.CurrentNSRSBH;
+                ly.Tables[0].Rows.Add(drNew);
+            }
+            dps.Update(ly, "GARVODOR_FP_KC_LY");
+        }
+
         private void btnTP_Click(object sender, EventArgs e)
         {
             FPServer.frmZIKC f = new FPServer.frmZIKC();

@@ -187,7 +187,7 @@ namespace PeldaLin.GARVODOR.FPServer
 
         internal static DataSet GetFP_DM()
         {
-            string selectString = "select distinct FPZL_DM,FP_DM from GARVODOR_FP_ZKC";
+            string selectString = "select distinct FPZL_DM,FP_DM from GARVODOR_FP_KC where ClientID=0";
             return Query(selectString);
         }
 

@@ -211,7 +211,7 @@ namespace DevExpress.XtraGrid.Columns
         internal int AbsoluteIndex { get { return View != null ? View.Columns.IndexOf(this) : -1; } }
         public int ColumnHandle { get { return AbsoluteIndex; } }
 
-        public GridColumn() { SummaryItem = new GridColumnSummaryItem(this); }
+        public GridColumn() { SummaryItem = new GridColumnSummaryItem(this); OptionsColumn.Changed = () => { if (View != null) View.ApplyReadOnly(); }; }
 
         public bool Visible
         {

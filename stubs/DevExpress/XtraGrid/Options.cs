@@ -1,5 +1,6 @@
 // Stand-in for DevExpress XtraGrid option and appearance sets: they only style or toggle the grid, so
-// they are plain properties; the view reads the few that change behaviour (Editable, MultiSelect, ...).
+// they are plain properties; the view reads the few that change behaviour (Editable, MultiSelect, ...), and follows the
+// editing switches (Editable, a column's AllowEdit and ReadOnly) when they change.
 using DevExpress.Utils;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
@@ -37,7 +38,9 @@ namespace DevExpress.XtraGrid.Views.Base
 
     public class ColumnViewOptionsBehavior
     {
-        public bool Editable { get; set; } = true;
+        private bool editable = true;
+        internal System.Action Changed;
+        public bool Editable { get { return editable; } set { editable = value; if (Changed != null) Changed(); } }
         public bool AllowPartialRedrawOnScrolling { get; set; }
         public bool AutoPopulateColumns { get; set; } = true;
         public bool AutoSelectAllInEditor { get; set; } = true;
@@ -102,13 +105,15 @@ namespace DevExpress.XtraGrid.Columns
 
     public class OptionsColumn
     {
-        public bool AllowEdit { get; set; } = true;
+        private bool allowEdit = true, readOnly;
+        internal System.Action Changed;
+        public bool AllowEdit { get { return allowEdit; } set { allowEdit = value; if (Changed != null) Changed(); } }
         public bool AllowFocus { get; set; } = true;
         public DefaultBoolean AllowGroup { get; set; }
         public bool AllowIncrementalSearch { get; set; } = true;
         public bool AllowMove { get; set; } = true;
         public bool AllowSize { get; set; } = true;
         public DefaultBoolean AllowSort { get; set; }
-        public bool ReadOnly { get; set; }
+        public bool ReadOnly { get { return readOnly; } set { readOnly = value; if (Changed != null) Changed(); } }
     }
 }

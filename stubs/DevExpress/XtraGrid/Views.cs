@@ -60,7 +60,7 @@ namespace DevExpress.XtraGrid.Views.Base
         private int lastFocused = GridControl.InvalidRowHandle, lastCount = 0;
         private readonly Dictionary<object, Dictionary<string, object>> unbound = new Dictionary<object, Dictionary<string, object>>();
 
-        public ColumnView() { Columns = new GridColumnCollection(this); }
+        public ColumnView() { Columns = new GridColumnCollection(this); OptionsBehavior.Changed = ApplyReadOnly; }
 
         public GridColumnCollection Columns { get; private set; }
         public ColumnViewOptionsBehavior OptionsBehavior { get; } = new ColumnViewOptionsBehavior();
@@ -154,7 +154,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 dc.Width = Math.Max(c.Width, 5);
                 dc.MinimumWidth = Math.Max(c.MinWidth, 2);
                 dc.FillWeight = Math.Max(c.Width, 1);
-                dc.ReadOnly = !OptionsBehavior.Editable || !c.OptionsColumn.AllowEdit || c.OptionsColumn.ReadOnly || c.ColumnEdit != null && c.ColumnEdit.ReadOnly || p != null && p.IsReadOnly;
+                dc.ReadOnly = ReadOnlyOf(c, p);
                 dc.SortMode = OptionsCustomization.AllowSort && c.OptionsColumn.AllowSort != DefaultBoolean.False && !(dc is DataGridViewComboBoxColumn) ? DataGridViewColumnSortMode.Automatic : DataGridViewColumnSortMode.NotSortable;
                 HorzAlignment h = c.AppearanceCell.TextOptions.HAlignment;
                 if (h == HorzAlignment.Far) dc.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
@@ -168,6 +168,20 @@ namespace DevExpress.XtraGrid.Views.Base
         }
 
         protected virtual void ApplyLayout(DataGridView g) { }
+
+        private bool ReadOnlyOf(GridColumn c, PropertyDescriptor p)
+        {
+            return !OptionsBehavior.Editable || !c.OptionsColumn.AllowEdit || c.OptionsColumn.ReadOnly || c.ColumnEdit != null && c.ColumnEdit.ReadOnly || p != null && p.IsReadOnly;
+        }
+
+        /// <summary>The shown columns take the editing switches as they stand now (set again after the columns were built).</summary>
+        internal void ApplyReadOnly()
+        {
+            if (Grid == null || GridControl.MainView != this || hooked == null) return;
+            PropertyDescriptorCollection props = ItemProperties();
+            foreach (DataGridViewColumn dc in Grid.Columns)
+                if (dc.Tag is GridColumn) dc.ReadOnly = ReadOnlyOf((GridColumn)dc.Tag, props != null ? props.Find(((GridColumn)dc.Tag).FieldName, true) : null);
+        }
 
         private static object ToType(object value, Type type)
         {
@@ -190,11 +204,11 @@ namespace DevExpress.XtraGrid.Views.Base
                 items.Columns.Add("Description", typeof(string));
                 foreach (ImageComboBoxItem i in image.Items)
                     try { items.Rows.Add(ToType(i.Value, t), i.Description); } catch (ArgumentException) { }
-                return new DataGridViewComboBoxColumn { DataSource = items, ValueMember = "Value", DisplayMember = "Description", DisplayStyle = DataGridViewComboBoxDisplayStyle.Nothing };
+                return new ItemComboColumn { DataSource = items, ValueMember = "Value", DisplayMember = "Description", DisplayStyle = DataGridViewComboBoxDisplayStyle.Nothing };
             }
             RepositoryItemLookUpEditBase look = c.ColumnEdit as RepositoryItemLookUpEditBase;
             if (look != null && look.DataSource != null && look.ValueMember != "")
-                return new DataGridViewComboBoxColumn { DataSource = look.DataSource, ValueMember = look.ValueMember, DisplayMember = look.DisplayMember == "" ? look.ValueMember : look.DisplayMember, DisplayStyle = DataGridViewComboBoxDisplayStyle.Nothing };
+                return new ItemComboColumn { DataSource = look.DataSource, ValueMember = look.ValueMember, DisplayMember = look.DisplayMember == "" ? look.ValueMember : look.DisplayMember, DisplayStyle = DataGridViewComboBoxDisplayStyle.Nothing };
             if (c.ColumnEdit != null && c.ColumnEdit.GetType() == typeof(RepositoryItemButtonEdit)) return new DataGridViewButtonColumn();
             RepositoryItemComboBox combo = c.ColumnEdit as RepositoryItemComboBox;
             if (combo != null && combo.TextEditStyle != TextEditStyles.Standard && (t == null || t == typeof(string)))
@@ -209,6 +223,8 @@ namespace DevExpress.XtraGrid.Views.Base
         private void Hook(DataGridView g)
         {
             HookInput(g);
+            // As DevExpress: leaving the grid (a button of the form takes the focus) posts the open editor and the focused row.
+            g.Leave += delegate { if (GridControl != null && GridControl.MainView == this) UpdateCurrentRow(); };
             g.CurrentCellChanged += delegate
             {
                 if (GridControl == null || GridControl.MainView != this) return;
@@ -229,6 +245,12 @@ namespace DevExpress.XtraGrid.Views.Base
                 CancelEventArgs c = new CancelEventArgs();
                 ShowingEditor?.Invoke(this, c);
                 e.Cancel = c.Cancel;
+                // a drop-down lists its repository item's items as they stand when it opens (forms fill them per row)
+                RepositoryItemComboBox combo = ColumnOf(e.ColumnIndex) != null ? ColumnOf(e.ColumnIndex).ColumnEdit as RepositoryItemComboBox : null;
+                DataGridViewComboBoxCell cell = g[e.ColumnIndex, e.RowIndex] as DataGridViewComboBoxCell;
+                if (combo == null || cell == null || cell.DataSource != null) return;
+                cell.Items.Clear();
+                foreach (object o in combo.Items) cell.Items.Add(Convert.ToString(o));
             };
             g.EditingControlShowing += (s, e) => ShownEditor?.Invoke(this, EventArgs.Empty);
             g.CellContentClick += (s, e) =>
@@ -449,6 +471,27 @@ namespace DevExpress.XtraGrid.Views.Base
             foreach (GridColumn c in Columns) c.SortOrder = ColumnSortOrder.None;
             IBindingList l = Manager() != null ? Manager().List as IBindingList : null;
             if (l != null && l.SupportsSorting) l.RemoveSort();
+        }
+    }
+
+    /// <summary>A combo column whose items are (value, shown text) rows: the chosen text gives its item's value (Mono's combo cell
+    /// parses the shown text as the value's type).</summary>
+    internal class ItemComboColumn : DataGridViewComboBoxColumn
+    {
+        public ItemComboColumn() { CellTemplate = new ItemComboCell(); }
+    }
+
+    internal class ItemComboCell : DataGridViewComboBoxCell
+    {
+        public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle, TypeConverter formattedValueTypeConverter, TypeConverter valueTypeConverter)
+        {
+            IList items = DataSource != null ? ListBindingHelper.GetList(DataSource) as IList : null;
+            PropertyDescriptorCollection props = items != null ? ListBindingHelper.GetListItemProperties(items) : null;
+            PropertyDescriptor shown = props != null ? props.Find(DisplayMember, true) : null, value = props != null ? props.Find(ValueMember, true) : null;
+            if (shown != null && value != null)
+                foreach (object i in items)
+                    if (Convert.ToString(shown.GetValue(i)) == Convert.ToString(formattedValue)) return value.GetValue(i);
+            return base.ParseFormattedValue(formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter);
         }
     }
 
