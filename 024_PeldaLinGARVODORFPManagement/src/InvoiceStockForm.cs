@@ -309,6 +309,8 @@ namespace PeldaLin.GARVODOR.FPManagement
             {
                 DataRow dr = dataset.Tables[0].Rows[j];
                 DataRow drNew = ds.Tables[0].NewRow();
+                // IDs come from the program's counter, as for the rows the allocation (FPServer) adds to this table.
+                drNew["ID"] = GlobalInfo.SysInfo.GetAvailableID();
                 #region 获取发票注册信息
                 string Key = "";
                 Key += GlobalInfo.SysInfo.CurrentNSRDZDAH;

@@ -216,7 +216,7 @@ namespace PeldaLin.GARVODOR.FPServer
 
         string GetFPHYMX_MC(string fphy_dm, string fphymx_kjdm)
         {
-            string sql = "select top 1 FPHYMX_MC from GARVODOR_FP_HYMX where FPHY_DM='" + EscapeSql(fphy_dm) + "' and FPHYMX_DM='" + EscapeSql(fphymx_kjdm) + "'";
+            string sql = "select FPHYMX_MC from GARVODOR_FP_HYMX where FPHY_DM='" + EscapeSql(fphy_dm) + "' and FPHYMX_DM='" + EscapeSql(fphymx_kjdm) + "'";
             PeldaLin.GARVODOR.DataProveder.Service.DataProviderService theService = Singleton<PeldaLin.GARVODOR.DataProveder.Service.DataProviderService>.Instance;
             object c = theService.GetScalar(sql);
             if (c != null)
@@ -230,7 +230,7 @@ namespace PeldaLin.GARVODOR.FPServer
         }
         string GetFPHYMX_KJMC(string fphy_dm, string fphymx_kjdm)
         {
-            string sql = "select top 1 FPHYMX_KJMC from GARVODOR_FP_HYMXMap where FPHY_DM='" + EscapeSql(fphy_dm) + "' and FPHYMX_DM='" + EscapeSql(fphymx_kjdm) + "'";
+            string sql = "select FPHYMX_KJMC from GARVODOR_FP_HYMXMap where FPHY_DM='" + EscapeSql(fphy_dm) + "' and FPHYMX_DM='" + EscapeSql(fphymx_kjdm) + "'";
             PeldaLin.GARVODOR.DataProveder.Service.DataProviderService theService = Singleton<PeldaLin.GARVODOR.DataProveder.Service.DataProviderService>.Instance;
             object c = theService.GetScalar(sql);
             if (c != null)
