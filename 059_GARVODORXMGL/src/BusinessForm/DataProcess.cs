@@ -214,7 +214,7 @@ namespace GARVODOR.XMGL.BusinessForm
 
                     // An empty result means the reply does not move this state (not 2, 7 or 11, or
                     // a code other than 1003/1004), so no update is queued.
-                    sqlState = GetUpdateValueSubSql(localState, returnCode, returnDate, dsTaxML);
+                    sqlState = GetUpdateValueSubSql(localState, returnCode, returnDate, dsTaxML, i);
 
                     if (!string.IsNullOrEmpty(sqlState))
                     {
@@ -279,7 +279,7 @@ namespace GARVODOR.XMGL.BusinessForm
                     drArray = tbLocalState.Select(sqlID);
                     localState = int.Parse(drArray[0]["State"].ToString());
 
-                    sqlState = GetUpdateValueSubSql(localState, returnCode, returnDate, dsTaxML);
+                    sqlState = GetUpdateValueSubSql(localState, returnCode, returnDate, dsTaxML, i);
 
                     if (!string.IsNullOrEmpty(sqlState))
                     {
@@ -446,15 +446,15 @@ namespace GARVODOR.XMGL.BusinessForm
         /// <summary>
         /// 返回修改语句
         /// </summary>
-        private static string GetUpdateValueSubSql(int oldLocalState, int newReturnState, string returnDate, DataSet dsTaxML)
+        private static string GetUpdateValueSubSql(int oldLocalState, int newReturnState, string returnDate, DataSet dsTaxML, int row)
         {
             // Same as the overload above, except the approval date stored is the authority's
-            // return date and not today.
+            // return date and not today, and the bureau's number and opinions are those of the project's own row.
             string rtnValue = "";
             string strSpyj = "";
             if (!dsTaxML.Tables["ITEM"].Columns.Contains("SSGLYYJ"))
             {
-                strSpyj = dsTaxML.Tables["SSGLYYJ"].Rows[0]["CLYJ"].ToString();
+                strSpyj = dsTaxML.Tables["SSGLYYJ"].Rows[row]["CLYJ"].ToString();
             }
             else
             {
@@ -469,9 +469,8 @@ namespace GARVODOR.XMGL.BusinessForm
                 case 2: //考核办理
                     if (newReturnState == 1003)
                     {
-                        // SWDXMBH comes from the first ITEM row whatever item is being updated.
                         rtnValue = string.Format(" STATE=3,SPRQ='{0}',XMBH='{1}',SPYJ='{2}' ",
-                             EscapeSql(returnDate), EscapeSql(dsTaxML.Tables["ITEM"].Rows[0]["SWDXMBH"]), EscapeSql(strSpyj));
+                             EscapeSql(returnDate), EscapeSql(dsTaxML.Tables["ITEM"].Rows[row]["SWDXMBH"]), EscapeSql(strSpyj));
                     }
                     else if (newReturnState == 1004)
                     {
@@ -503,12 +502,12 @@ namespace GARVODOR.XMGL.BusinessForm
                         strSpyj2 = "";
                         if (!dsTaxML.Tables["ITEM"].Columns.Contains("SSGLYYJ"))
                         {
-                            strSpyj1 = strSpyj1 + "税收管理员意见：" + dsTaxML.Tables["SSGLYYJ"].Rows[0]["CLYJ"].ToString() + "\r\n";
+                            strSpyj1 = strSpyj1 + "税收管理员意见：" + dsTaxML.Tables["SSGLYYJ"].Rows[row]["CLYJ"].ToString() + "\r\n";
                         }
 
                         if (!dsTaxML.Tables["ITEM"].Columns.Contains("ZGKSYJ"))
                         {
-                            strSpyj2 = dsTaxML.Tables["ZGKSYJ"].Rows[0]["CLYJ"].ToString();
+                            strSpyj2 = dsTaxML.Tables["ZGKSYJ"].Rows[row]["CLYJ"].ToString();
                             if (!string.IsNullOrEmpty(strSpyj2))
                             {
                                 strSpyj1 = strSpyj1 + "主管科所意见：" + strSpyj2 + "\r\n";
@@ -517,7 +516,7 @@ namespace GARVODOR.XMGL.BusinessForm
 
                         if (!dsTaxML.Tables["ITEM"].Columns.Contains("ZGSWJGYJ"))
                         {
-                            strSpyj2 = dsTaxML.Tables["ZGSWJGYJ"].Rows[0]["CLYJ"].ToString();
+                            strSpyj2 = dsTaxML.Tables["ZGSWJGYJ"].Rows[row]["CLYJ"].ToString();
                             if (!string.IsNullOrEmpty(strSpyj2))
                             {
                                 strSpyj1 = strSpyj1 + "主管税务机关意见：" + strSpyj2 + "\r\n";

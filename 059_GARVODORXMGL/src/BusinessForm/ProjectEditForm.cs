@@ -57,44 +57,34 @@ namespace GARVODOR.XMGL.BusinessForm
             fields[property] = t;
         }
 
-        /// <summary>一页明细表：列为明细实体的属性</summary>
-        protected DataTable AddDetail(string name, string caption, string[] columns, string[] captions)
+        /// <summary>一页明细表：列为明细实体的属性，行的Tag为已有的明细实体（表格不绑定数据表：Mono的表格绑定数据表时，
+        /// 绑定后加入的行只显示第一行，新行的录入错到别的行）</summary>
+        protected DataGridView AddDetail(string name, string caption, string[] columns, string[] captions)
         {
-            DataTable dt = new DataTable(name);
-            dt.Columns.Add("_Entity", typeof(object));
-            foreach (string c in columns)
-                dt.Columns.Add(c, typeof(string));
             DataGridView g = new DataGridView();
             g.Name = "grd" + name;
             g.Dock = DockStyle.Fill;
-            g.DataSource = dt;
-            g.DataBindingComplete += delegate
-            {
-                if (g.Columns.Contains("_Entity")) g.Columns["_Entity"].Visible = false;
-                for (int i = 0; i < columns.Length; i++)
-                    if (g.Columns.Contains(columns[i])) g.Columns[columns[i]].HeaderText = captions[i];
-            };
+            for (int i = 0; i < columns.Length; i++)
+                g.Columns.Add(columns[i], captions[i]);
             TabPage page = new TabPage(caption);
             page.Controls.Add(g);
             tabDetails.TabPages.Add(page);
-            details[name] = dt;
-            return dt;
+            details[name] = g;
+            return g;
         }
 
         protected void FillDetail(string name, IList items)
         {
-            DataTable dt = (DataTable)details[name];
-            dt.Rows.Clear();
+            DataGridView g = (DataGridView)details[name];
+            g.Rows.Clear();
             if (items == null)
                 return;
             foreach (object item in items)
             {
-                DataRow row = dt.NewRow();
-                row["_Entity"] = item;
-                foreach (DataColumn c in dt.Columns)
-                    if (c.ColumnName != "_Entity")
-                        row[c] = ValueText(item, c.ColumnName);
-                dt.Rows.Add(row);
+                DataGridViewRow row = g.Rows[g.Rows.Add()];
+                row.Tag = item;
+                foreach (DataGridViewColumn c in g.Columns)
+                    row.Cells[c.Index].Value = ValueText(item, c.Name);
             }
         }
 
@@ -222,25 +212,25 @@ namespace GARVODOR.XMGL.BusinessForm
             StartPosition = FormStartPosition.CenterParent;
         }
 
-        /// <summary>明细表各行：已有实体的照旧，新行由 make 建实体并按列填写</summary>
+        /// <summary>明细表各行：已有实体的照旧，新行由 make 建实体并按列填写；正在填写的单元格先结束编辑</summary>
         protected IList Rows(string name, Func<object> make)
         {
-            DataTable dt = (DataTable)details[name];
+            DataGridView g = (DataGridView)details[name];
+            g.EndEdit();
             ArrayList list = new ArrayList();
-            foreach (DataRow row in dt.Rows)
+            foreach (DataGridViewRow row in g.Rows)
             {
-                if (row.RowState == DataRowState.Deleted) continue;
-                object item = row["_Entity"] == DBNull.Value ? null : row["_Entity"];
+                if (row.IsNewRow) continue;
+                object item = row.Tag;
                 if (item == null)
                 {
                     bool empty = true;
-                    foreach (DataColumn c in dt.Columns)
-                        if (c.ColumnName != "_Entity" && row[c] != DBNull.Value && row[c].ToString().Trim().Length > 0) empty = false;
+                    foreach (DataGridViewCell c in row.Cells)
+                        if (c.Value != null && c.Value.ToString().Trim().Length > 0) empty = false;
                     if (empty) continue;
                     item = make();
-                    foreach (DataColumn c in dt.Columns)
-                        if (c.ColumnName != "_Entity")
-                            SetValueText(item, c.ColumnName, row[c] == DBNull.Value ? "" : row[c].ToString());
+                    foreach (DataGridViewColumn c in g.Columns)
+                        SetValueText(item, c.Name, Convert.ToString(row.Cells[c.Index].Value));
                 }
                 list.Add(item);
             }

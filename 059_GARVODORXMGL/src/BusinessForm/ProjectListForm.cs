@@ -46,8 +46,15 @@ namespace GARVODOR.XMGL.BusinessForm
             {
                 int id = (int)m_Type.GetProperty("id").GetValue(m_ChildList[i], null);
                 m_ChildList[i] = ActiveRecordMediator.FindByPrimaryKey(m_Type, id);
-                if (m_FSMs != null)
-                    m_FSMs[i] = new ProjectFSM((short)m_Type.GetProperty("STATE").GetValue(m_ChildList[i], null));
+                if (m_FSMs == null)
+                    continue;
+                // 审核通过的项目（登记、变更、注销）办结：已核准、变更已核准为已使用，注销已核准为不再使用
+                ProjectFSM f = new ProjectFSM((short)m_Type.GetProperty("STATE").GetValue(m_ChildList[i], null));
+                State before = f.GetCurrentState();
+                f.Exit();
+                if (!f.GetCurrentState().Equals(before))
+                    Store(f, m_ChildList[i]);
+                m_FSMs[i] = f;
             }
             int row = gridView1.FocusedRowHandle;
             if (m_FSMs != null && row >= 0 && row < m_FSMs.Count)

@@ -43,7 +43,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             if (IndicatorWidth > 0) g.RowHeadersWidth = Math.Max(4, IndicatorWidth);
             if (ColumnPanelRowHeight > 0) { g.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing; g.ColumnHeadersHeight = ColumnPanelRowHeight; }
-            if (RowHeight > 0) g.RowTemplate.Height = RowHeight;
+            // Mono draws no text in a cell lower than its font needs: the row is made high enough for its text
+            if (RowHeight > 0) g.RowTemplate.Height = Math.Max(RowHeight, g.Font.Height + 6);
         }
 
         protected override void HookPaint(DataGridView g)
