@@ -195,7 +195,9 @@ namespace DevExpress.XtraReports.UI
         public void AddRange(XRTableCell[] cells) { foreach (XRTableCell c in cells) List.Add(c); }
         public void Remove(XRTableCell cell) { List.Remove(cell); }
         public int IndexOf(XRTableCell cell) { return List.IndexOf(cell); }
-        protected override void OnInsertComplete(int index, object value) { ((XRTableCell)value).Parent = row; }
+        // as DevExpress, a row's cells are its controls (code that walks Controls reaches them)
+        protected override void OnInsertComplete(int index, object value) { row.Controls.Add((XRTableCell)value); }
+        protected override void OnRemoveComplete(int index, object value) { row.Controls.Remove((XRTableCell)value); }
     }
 
     public class XRTableRowCollection : CollectionBase
@@ -207,7 +209,9 @@ namespace DevExpress.XtraReports.UI
         public void AddRange(XRTableRow[] rows) { foreach (XRTableRow r in rows) List.Add(r); }
         public void Remove(XRTableRow row) { List.Remove(row); }
         public int IndexOf(XRTableRow row) { return List.IndexOf(row); }
-        protected override void OnInsertComplete(int index, object value) { ((XRTableRow)value).Parent = table; }
+        // as DevExpress, a table's rows are its controls (code that walks Controls reaches them)
+        protected override void OnInsertComplete(int index, object value) { table.Controls.Add((XRTableRow)value); }
+        protected override void OnRemoveComplete(int index, object value) { table.Controls.Remove((XRTableRow)value); }
     }
 
     public class XRTable : XRControl, ISupportInitialize
@@ -256,7 +260,7 @@ namespace DevExpress.XtraReports.UI
             {
                 ReportContext sub = new ReportContext(ReportSource, p.Row);
                 p.Band.Draw(g, new Point(origin.X + Location.X, y), sub);
-                y += p.Band.Height;
+                y += p.Band.PrintHeight;
             }
         }
     }
@@ -264,6 +268,13 @@ namespace DevExpress.XtraReports.UI
     public class Band : XRControl
     {
         public override int Height { get; set; }
+
+        /// <summary>The height the band prints at: grown, as DevExpress grows it, to hold its subreports' content.</summary>
+        internal int PrintHeight
+        {
+            get { return Controls.OfType<Subreport>().Where(s => s.Visible && s.ReportSource != null).Select(s => s.Location.Y + s.ReportSource.Pieces().Sum(p => p.Band.PrintHeight)).Concat(new[] { Height }).Max(); }
+        }
+
         public override Size Size { get { return new Size(base.Size.Width, Height); } set { base.Size = value; Height = value.Height; } }
         internal override void Draw(Graphics g, Point origin, ReportContext ctx)
         {
@@ -431,9 +442,9 @@ namespace DevExpress.XtraReports.UI
             foreach (ReportContext.Piece p in Pieces())
             {
                 if (!p.Band.Visible || p.Band.Height <= 0 && p.Band.Controls.Count == 0) continue;
-                if (y + p.Band.Height > room && pages[pages.Count - 1].Count > 0) { pages.Add(new List<ReportContext.Piece>()); y = 0; }
+                if (y + p.Band.PrintHeight > room && pages[pages.Count - 1].Count > 0) { pages.Add(new List<ReportContext.Piece>()); y = 0; }
                 pages[pages.Count - 1].Add(p);
-                y += p.Band.Height;
+                y += p.Band.PrintHeight;
             }
             PrintingSystem.PageCount = pages.Count;
             PrintingSystem.RaiseDocumentChanged();
@@ -468,7 +479,7 @@ namespace DevExpress.XtraReports.UI
             {
                 if (!b.RaiseBeforePrint() || !b.Visible) return;
                 b.Draw(g, new Point(x, y), new ReportContext(this, row) { PageRows = rows });
-                y += b.Height;
+                y += b.PrintHeight;
             };
             foreach (PageHeaderBand b in Bands.OfType<PageHeaderBand>()) draw(b, page.Count > 0 ? page[0].Row : 0);
             foreach (ReportContext.Piece p in page) draw(p.Band, p.Row);
