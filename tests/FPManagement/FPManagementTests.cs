@@ -16,21 +16,13 @@ namespace Enterprise.Tests.FPManagement
     {
         const string Kjmc = "辽宁省仓储业统一发票";
 
-        // The taxpayer may issue 仓储业 invoices (7/09, detail control UcCCY, kind 21001, limit 10000) and holds
-        // the numbers 00001001-00001100 of code 221010900101.
+        // The registered taxpayer may issue 仓储业 invoices (7/09, detail control UcCCY, kind 21001, limit 10000) and
+        // holds the numbers 00001001-00001100 of code 221010900101 (synced through 1002).
         static void Seed()
         {
             Workbench.LoggedIn();
             PeldaLin.GARVODOR.GlobalInfo.SysInfo.CurrentOperatorName = "管理员"; // as Login and the start path set them
-            PeldaLin.GARVODOR.GlobalInfo.SysInfo.DBType = PeldaLin.GARVODOR.AppConfigService.DataBaseType.SQLite;
-            Exec("insert into GARVODOR_FP_HYMX(NSRDZDAH,NSRSBH,FPHY_DM,FPHY_MC,FPHYMX_DM,FPHYMX_MC,FPZL_DM,FPZL_MC,KKJZDJE,QX) values(" + Workbench.Djxh + ",'" + Workbench.Nsrsbh + "','7','服务业','09','仓储业','21001','服务业统一发票',10000,30)");
-            Exec("insert into GARVODOR_FP_HYMXMap(FPHY_DM,FPHYMX_DM,FPHYMX_KJMC,FPMC) values('7','09','" + Kjmc + "','服务业')");
-            Exec("insert into GARVODOR_FP_KC(NSRDZDAH,NSRSBH,FPZL_DM,FP_DM,FPQH,FPZH,FS,SYSL,FP_KCZT_DM,RKRQ) values(" + Workbench.Djxh + ",'" + Workbench.Nsrsbh + "','21001','221010900101','00001001','00001100',100,100,'10','2026-01-05')");
-        }
-
-        static void Exec(string sql)
-        {
-            Assert.True(PeldaLin.GARVODOR.BaseClasses.Singleton<PeldaLin.GARVODOR.DataProveder.Service.DataProviderService>.Instance.ExcuteCommandWithNonData(sql));
+            InvoiceStockTests.SyncStock();
         }
 
         static Control C(Control form, string name) { return FPM.GetControlByName(form.Controls, name); }
@@ -71,13 +63,15 @@ namespace Enterprise.Tests.FPManagement
             return spool;
         }
 
-        // An issued invoice: header, title row and one detail line, as frmBase saves them.
-        static void SeedIssued(int id, string fphm, decimal je)
+        // An issued invoice (1001): 10 × the rate for 沈阳某物流有限公司, printed.
+        internal static void Issue(string rate)
         {
-            Exec("insert into GARVODOR_FP_KP(ID,NSRDZDAH,NSRSBH,FPZL_DM,YSFPDM,BZFPDM,FPDMKZ,FPHM,ZFBZ,KPRQ,KPSJ,YXBZ,KPJE,FKFMC,SKR,KPR,FPHY_DM,FPHYMX_DM,FPHYMX_MC,FPHYMX_KJMC,SCBZ,CZBZ) values("
-                + id + "," + Workbench.Djxh + ",'" + Workbench.Nsrsbh + "','21001','221010900101','22101097090','221010900101','" + fphm + "','0','2026-05-06','2026-05-06 10:00:00','Y'," + je + ",'沈阳某物流有限公司','李四','admin','7','09','仓储业','" + Kjmc + "','0','0')");
-            Exec("insert into GARVODOR_FP_NORMAL_TITLE(ID,FPKPID,FKFMC,SKR,KPR,FPHM,FPHM2,BZFPDM,NSRSBH,SKFMC,FPHYMX_KJMC,FPJE) values(" + (id + 1) + "," + id + ",'沈阳某物流有限公司','李四','admin','" + fphm + "','" + fphm + "','22101097090','" + Workbench.Nsrsbh + "','示例科技有限公司','" + Kjmc + "','" + je + "')");
-            Exec("insert into GARVODOR_FP_CCY_CONTEXT(ID,FPKPID,HM,SFXM,JLDW,YJFSLHJE,FL,JE) values(" + (id + 2) + "," + id + ",'钢材','仓储费','吨','10','" + (je / 10) + "','" + je + "')");
+            Spool();
+            Open(l => Workbench.Field<Button>(l, "btnKJ").PerformClick(), f =>
+            {
+                Fill(f, "10", rate);
+                Workbench.Field<Button>(f, "btnPrint").PerformClick();
+            });
         }
 
         // Job 1: the first number of the stock is taken, header, title and detail rows are saved together,
@@ -108,7 +102,7 @@ namespace Enterprise.Tests.FPManagement
         public void ReversalSavesANegatedInvoiceWithItsReason()
         {
             Seed();
-            SeedIssued(500, "00001001", 100m);
+            Issue("10");
             string spool = Spool();
             string viewed = null;
             List<string> shown = Open(l =>
@@ -128,9 +122,9 @@ namespace Enterprise.Tests.FPManagement
             });
             Assert.Empty(shown);
             Assert.Equal("00001001 沈阳某物流有限公司 100", viewed);
-            Assert.Equal("00001002 -100 1 原发票代码:221010900101,号码:00001001,原因:开票有误", Workbench.Scalar("select FPHM||' '||KPJE||' '||CZBZ||' '||CZYY from GARVODOR_FP_KP where ID<>500"));
-            Assert.Equal("-100.00", Workbench.Scalar("select JE from GARVODOR_FP_CCY_CONTEXT where FPKPID<>500"));
-            Assert.Equal("1", Workbench.Scalar("select CZBZ from GARVODOR_FP_KP where ID=500"));
+            Assert.Equal("00001002 -100 1 原发票代码:221010900101,号码:00001001,原因:开票有误", Workbench.Scalar("select FPHM||' '||KPJE||' '||CZBZ||' '||CZYY from GARVODOR_FP_KP where FPHM='00001002'"));
+            Assert.Equal("-100.00", Workbench.Scalar("select JE from GARVODOR_FP_CCY_CONTEXT where FPKPID=(select ID from GARVODOR_FP_KP where FPHM='00001002')"));
+            Assert.Equal("1", Workbench.Scalar("select CZBZ from GARVODOR_FP_KP where FPHM='00001001'"));
             File.Delete(spool);
         }
 
@@ -139,7 +133,7 @@ namespace Enterprise.Tests.FPManagement
         public void ReversalWithoutReasonIsRefused()
         {
             Seed();
-            SeedIssued(500, "00001001", 100m);
+            Issue("10");
             List<string> shown = Open(l => Workbench.Click(l, "btnCZ_Click"), f =>
             {
                 Workbench.Field<DevExpress.XtraEditors.MemoEdit>(f, "txtCZYY").Text = "  ";
@@ -155,7 +149,7 @@ namespace Enterprise.Tests.FPManagement
         public void PreviewOfAnIssuedInvoiceDrawsItsContent()
         {
             Seed();
-            SeedIssued(500, "00001001", 100m);
+            Issue("10");
             int pages = 0;
             string content = null;
             List<string> shown = Open(l => Workbench.Click(l, "btnCK_Click"), f => Workbench.Click(f, "btnPreview_Click"), p =>

@@ -20,8 +20,7 @@ namespace Enterprise.Tests.FPMonthReport
         [Fact]
         public void LastMonthsReportIsSavedAndExportedAsZippedXml()
         {
-            Workbench.LoggedIn();
-            S.Exec("insert into GARVODOR_FP_DM(FP_DM,FPZL_DM,FPLB_DM,FP_MC,FPME) values('221010970901','21001','10','定额发票（拾元）',10)");
+            Workbench.LoggedIn(); // the invoice codes ship with the schema
             string dir = S.Dir();
             List<string> shown = S.Open("1031", f =>
             {

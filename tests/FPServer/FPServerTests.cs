@@ -41,14 +41,24 @@ namespace Enterprise.Tests.FPServer
             return dir;
         }
 
-        // A taxpayer with a valid invoicing client 1 (前台一号, media) and its free stock 00000001-00000100.
+        // The registered taxpayer with its synced stock (00001001-00001100, 00002001-00002050 of 221010900101, free) and
+        // client 1 (前台一号) made valid in 客户端管理 (1011).
         static void Seed()
         {
             Workbench.LoggedIn();
-            SysInfo.DBType = PeldaLin.GARVODOR.AppConfigService.DataBaseType.SQLite; // as StartUpService (from DataBaseSection)
-            Exec("insert into GARVODOR_FP_ZL(NSRDZDAH,FPZL_DM,FPZL_MC) values(" + Workbench.Djxh + ",'21001','服务业统一发票')");
-            Exec("insert into GARVODOR_FP_Client(ClientID,ClientName,ComunicationType,IsValid,IsUse,Note) values(1,'前台一号','2',1,0,'')");
-            Exec("insert into GARVODOR_FP_KC(ID,NSRDZDAH,NSRSBH,FPZL_DM,FP_DM,FPQH,FPZH,FS,SYSL,FP_KCZT_DM,RKRQ,ClientID) values(900," + Workbench.Djxh + ",'" + Workbench.Nsrsbh + "','21001','" + Fpdm + "','00000001','00000100',100,100,'10','2026-01-05',0)");
+            FPManagement.InvoiceStockTests.SyncStock();
+            Open("1011", f =>
+            {
+                DataTable clients = Workbench.Field<DataSet>(f, "dsClient").Tables[0];
+                clients.Rows[0]["ClientName"] = "前台一号";
+                clients.Rows[0]["IsValid"] = true;
+                Workbench.Field<Button>(f, "btnSave").PerformClick();
+            });
+        }
+
+        static DataGridView Grid(Form f, string grid)
+        {
+            return Workbench.Field<DataGridView>(Workbench.Field<DevExpress.XtraGrid.GridControl>(f, grid), "Grid");
         }
 
         // Opens the module; work gets its form; message boxes are answered (answer) and their texts returned; a file
@@ -84,10 +94,7 @@ namespace Enterprise.Tests.FPServer
         [Fact]
         public void ClientSetupIsExportedToMediaAndImportedOnTheClient()
         {
-            Workbench.LoggedIn();
-            Exec("update GARVODOR_KJYWRJCXX set FPKHDSL=2");
-            Exec("insert into GARVODOR_FP_ZHYMX(NSRDZDAH,NSRSBH,FPHY_DM,FPHY_MC,FPHYMX_DM,FPHYMX_MC,FPZL_DM,FPZL_MC,KKJZDJE,QX) values(" + Workbench.Djxh + ",'" + Workbench.Nsrsbh + "','7','服务业','09','仓储业','21001','服务业统一发票',10000,30)");
-            Exec("insert into GARVODOR_FP_ZHYMX(NSRDZDAH,NSRSBH,FPHY_DM,FPHY_MC,FPHYMX_DM,FPHYMX_MC,FPZL_DM,FPZL_MC,KKJZDJE,QX) values(" + Workbench.Djxh + ",'" + Workbench.Nsrsbh + "','7','服务业','16','保险经纪服务','21001','服务业统一发票',10000,30)");
+            Workbench.LoggedIn(); // the bureau allows 2 clients and approved 仓储业 first (stand-in csh.xml)
             string media = Dir();
             Edition(EditionType.Tax200);
             try
@@ -113,7 +120,7 @@ namespace Enterprise.Tests.FPServer
             }
             finally { Edition(EditionType.None); }
             Assert.Equal("1 前台一号 2 True;2 客户端2 2 False", Rows("select ClientID,ClientName,ComunicationType,IsValid from GARVODOR_FP_Client order by ClientID"));
-            Assert.Equal("1 7 09 仓储业 21001", Rows("select ClientID,FPHY_DM,FPHYMX_DM,FPHYMX_MC,FPZL_DM from GARVODOR_FP_HYMX"));
+            Assert.Equal("1 7 09 仓储业 21001", Rows("select ClientID,FPHY_DM,FPHYMX_DM,FPHYMX_MC,FPZL_DM from GARVODOR_FP_HYMX where ClientID=1"));
             Assert.Equal(new[] { "fpClient_1.xml", "fphy_1.xml", "fpkg_0.xml" }, Directory.GetFiles(media).Select(Path.GetFileName).OrderBy(n => n, StringComparer.Ordinal).ToArray());
 
             Workbench.LoggedIn(); // the client machine
@@ -124,29 +131,60 @@ namespace Enterprise.Tests.FPServer
             Directory.Delete(media, true);
         }
 
-        // Job 4b: 30 numbers from 00000021 are given to client 1; the free stock keeps the rest in two ranges.
+        // Job 4b (Standard edition): the synced stock is free stock; the code is picked from the grid's drop-down (the free
+        // stock's codes), which gives the range's first free number; 30 numbers from 00001021 go to client 1, the free
+        // stock keeps the rest.
         [Fact]
         public void AllocatedRangeIsCutOutOfTheFreeStock()
         {
             Seed();
             List<string> shown = Open("1012", f =>
             {
-                Workbench.Click(f, "btnAdd_Click");
+                Workbench.Field<Button>(f, "btnAdd").PerformClick();
                 GridView v = Workbench.Field<GridView>(f, "gridView1");
                 v.FocusedRowHandle = 0;
                 v.SetRowCellValue(0, "FPZL_DM", "21001");
-                v.SetRowCellValue(0, "FP_DM", Fpdm);
-                Assert.Equal("00000001", v.GetRowCellValue(0, "FPQH"));
-                v.SetRowCellValue(0, "FPQH", "00000021");
+                DataGridView g = Grid(f, "gridControl1");
+                g.CurrentCell = g.Rows[0].Cells["colFP_DM"];
+                g.BeginEdit(true);
+                ComboBox code = (ComboBox)g.EditingControl;
+                Assert.Equal(new[] { Fpdm }, code.Items.Cast<object>().Select(Convert.ToString));
+                code.SelectedIndex = 0;
+                g.EndEdit();
+                Assert.Equal("00001001", v.GetRowCellValue(0, "FPQH"));
+                v.SetRowCellValue(0, "FPQH", "00001021");
                 v.SetRowCellValue(0, "FS", 30);
-                Assert.Equal("00000050", v.GetRowCellValue(0, "FPZH"));
-                Workbench.Click(f, "btnSave_Click");
+                Assert.Equal("00001050", v.GetRowCellValue(0, "FPZH"));
+                Workbench.Field<Button>(f, "btnSave").PerformClick();
             });
             Assert.Equal(new[] { "保存成功！" }, shown);
-            Assert.Equal("00000001 00000020 20 0;00000021 00000050 30 1;00000051 00000100 50 0", Rows("select FPQH,FPZH,FS,ClientID from GARVODOR_FP_KC order by FPQH"));
+            Assert.Equal("00001001 00001020 20 0;00001021 00001050 30 1;00001051 00001100 50 0;00002001 00002050 50 0", Rows("select FPQH,FPZH,FS,ClientID from GARVODOR_FP_KC order by FPQH"));
         }
 
-        // Job 4c: the invoices a media client issued are read from its file and stored under that client.
+        // Job 1011: the validity chosen in the grid's drop-down is what is saved, and the grid goes on working after the save.
+        [Fact]
+        public void ClientValidityChosenInTheGridIsSaved()
+        {
+            Workbench.LoggedIn();
+            List<string> shown = Open("1011", f =>
+            {
+                DataGridView g = Grid(f, "gridControl1");
+                g.Focus();
+                g.CurrentCell = g.Rows[0].Cells["colIsValid"];
+                g.BeginEdit(true);
+                ((ComboBox)g.EditingControl).SelectedIndex = 0;
+                Button save = Workbench.Field<Button>(f, "btnSave");
+                save.Focus();
+                save.PerformClick();
+                g.Focus();
+                g.CurrentCell = g.Rows[1].Cells["colIsValid"];
+            });
+            Assert.Equal(new[] { "保存成功！" }, shown);
+            Assert.Equal("1 True;2 False", Rows("select ClientID,IsValid from GARVODOR_FP_Client order by ClientID"));
+        }
+
+        // Job 4c: the invoices a media client issued are read from its file and stored under that client, with the names
+        // of their industry details.
         [Fact]
         public void InvoicesIssuedOnAClientAreImported()
         {
@@ -155,8 +193,8 @@ namespace Enterprise.Tests.FPServer
             DataTable t = new DataTable("fpyj");
             foreach (string c in "fpzl_dm ysfpdm bzfpdm fpdmkz fphm zfbz zfyy kprq kpje kpr fkfnsrsbh fkfmc fkfdz skfnsrsbh skfmc skr fphy_dm fphymx_dm".Split(' '))
                 t.Columns.Add(c, c == "kpje" ? typeof(decimal) : c == "kprq" ? typeof(DateTime) : typeof(string));
-            t.Rows.Add("21001", Fpdm, Fpdm, Fpdm, "00000021", "0", "", new DateTime(2026, 5, 6), 100m, "张三", "", "沈阳某物流有限公司", "", Workbench.Nsrsbh, "示例科技有限公司", "李四", "7", "09");
-            t.Rows.Add("21001", Fpdm, Fpdm, Fpdm, "00000022", "1", "填错", new DateTime(2026, 5, 7), 50m, "张三", "", "沈阳某商店", "", Workbench.Nsrsbh, "示例科技有限公司", "李四", "7", "09");
+            t.Rows.Add("21001", Fpdm, Fpdm, Fpdm, "00001021", "0", "", new DateTime(2026, 5, 6), 100m, "张三", "", "沈阳某物流有限公司", "", Workbench.Nsrsbh, "示例科技有限公司", "李四", "7", "09");
+            t.Rows.Add("21001", Fpdm, Fpdm, Fpdm, "00001022", "1", "填错", new DateTime(2026, 5, 7), 50m, "张三", "", "沈阳某商店", "", Workbench.Nsrsbh, "示例科技有限公司", "李四", "7", "09");
             DataSet ds = new DataSet("fpyj");
             ds.Tables.Add(t);
             ds.WriteXml(Path.Combine(media, "fpyj_1.xml"), XmlWriteMode.WriteSchema);
@@ -166,7 +204,8 @@ namespace Enterprise.Tests.FPServer
                 Workbench.Click(f, "btnOK_Click");
             }, file: Path.Combine(media, "fpyj_1.xml"));
             Assert.Equal(new[] { "导入成功！" }, shown);
-            Assert.Equal("00000021 0 100 沈阳某物流有限公司 1 0;00000022 1 50 沈阳某商店 1 0", Rows("select FPHM,ZFBZ,KPJE,FKFMC,ClientID,SCBZ from garvodor_fp_kp order by FPHM"));
+            Assert.Equal("00001021 0 100 沈阳某物流有限公司 1 0 仓储业 辽宁省仓储业统一发票;00001022 1 50 沈阳某商店 1 0 仓储业 辽宁省仓储业统一发票",
+                Rows("select FPHM,ZFBZ,KPJE,FKFMC,ClientID,SCBZ,FPHYMX_MC,FPHYMX_KJMC from garvodor_fp_kp order by FPHM"));
             Directory.Delete(media, true);
         }
 
@@ -175,7 +214,7 @@ namespace Enterprise.Tests.FPServer
         public void ProjectsGivenToAClientAreExportedAsXmrFile()
         {
             Seed();
-            Exec("insert into GARVODOR_XMGL_BDCYDJB(NSRDZDAH,XMBH,XMMC) values(" + Workbench.Djxh + ",'BDC001','阳光花园')");
+            XMGL.XmglJobsTests.RegisterRealEstateProject("阳光花园", "BDC001");
             string dir = Dir();
             List<string> shown = Open("1014", f =>
             {
@@ -262,18 +301,18 @@ namespace Enterprise.Tests.FPServer
             Seed();
             List<string> shown = Open("1012", f =>
             {
-                Workbench.Click(f, "btnAdd_Click");
+                Workbench.Field<Button>(f, "btnAdd").PerformClick();
                 GridView v = Workbench.Field<GridView>(f, "gridView1");
                 v.FocusedRowHandle = 0;
                 v.SetRowCellValue(0, "FPZL_DM", "21001");
                 v.SetRowCellValue(0, "FP_DM", Fpdm);
-                v.SetRowCellValue(0, "FPQH", "00000091");
+                v.SetRowCellValue(0, "FPQH", "00001091");
                 v.SetRowCellValue(0, "FS", 20);
-                Workbench.Click(f, "btnSave_Click");
+                Workbench.Field<Button>(f, "btnSave").PerformClick();
                 Assert.False(f.IsDisposed);
             });
-            Assert.Equal(new[] { "分配的发票号码范围：00000091 - 00000110 不在在可用范围内！", "数据已经修改，是否保存？" }, shown);
-            Assert.Equal("00000001 00000100 100 0", Rows("select FPQH,FPZH,FS,ClientID from GARVODOR_FP_KC"));
+            Assert.Equal(new[] { "分配的发票号码范围：00001091 - 00001110 不在在可用范围内！", "数据已经修改，是否保存？" }, shown);
+            Assert.Equal("00001001 00001100 100 0;00002001 00002050 50 0", Rows("select FPQH,FPZH,FS,ClientID from GARVODOR_FP_KC order by FPQH"));
         }
 
         // On a client the unused numbers of its stock are returned: the numbers already issued from the start of the
@@ -282,10 +321,19 @@ namespace Enterprise.Tests.FPServer
         public void ClientReturnsOnlyTheNumbersNotYetIssued()
         {
             Seed();
-            Exec("update GARVODOR_FP_KC set ClientID=1");
-            SysInfo.SaveClientID("1");
-            for (int i = 1; i <= 3; i++)
-                Exec("insert into GARVODOR_FP_KP(ID,NSRDZDAH,NSRSBH,FPZL_DM,YSFPDM,FPHM,ZFBZ,KPJE,SCBZ,CZBZ,ClientID) values(" + (700 + i) + "," + Workbench.Djxh + ",'" + Workbench.Nsrsbh + "','21001','" + Fpdm + "','0000000" + i + "','0',10,'0','0',1)");
+            Open("1012", f =>
+            {
+                Workbench.Field<Button>(f, "btnAdd").PerformClick();
+                GridView v = Workbench.Field<GridView>(f, "gridView1");
+                v.FocusedRowHandle = 0;
+                v.SetRowCellValue(0, "FPZL_DM", "21001");
+                v.SetRowCellValue(0, "FP_DM", Fpdm);
+                v.SetRowCellValue(0, "FS", 100);
+                Workbench.Field<Button>(f, "btnSave").PerformClick();
+            });
+            SysInfo.CurrentOperatorName = "管理员";
+            FPManagement.FPManagementTests.Issue("10");
+            SysInfo.SaveClientID("1"); // this machine is client 1 (as 1015 imports it)
             Edition(EditionType.Client);
             List<string> shown;
             try
@@ -295,18 +343,18 @@ namespace Enterprise.Tests.FPServer
                     if (f is frmZIKC)
                     {
                         DataGridView kc = Workbench.Field<DataGridView>(f, "gridKC");
-                        Assert.Equal("00000004 97", kc.Rows[0].Cells["FPQH"].Value + " " + kc.Rows[0].Cells["FS"].Value);
+                        Assert.Equal("00001002 99", kc.Rows[0].Cells["FPQH"].Value + " " + kc.Rows[0].Cells["FS"].Value);
                         kc.CurrentCell = kc.Rows[0].Cells[0];
-                        Workbench.Click(f, "btnTP_Click");
+                        Workbench.Field<Button>(f, "btnTP").PerformClick();
                         return;
                     }
-                    Workbench.Click(f, "btnTP_Click");
+                    Workbench.Field<Button>(f, "btnTP").PerformClick();
                 }, answer: DialogResult.Yes);
             }
             finally { Edition(EditionType.None); }
-            Assert.Equal(new[] { "确认退回发票 " + Fpdm + "：00000004 - 00000100 吗？", "退票成功！" }, shown);
-            Assert.Equal("", Rows("select FPQH from GARVODOR_FP_KC"));
-            Assert.Equal("00000004 00000100 97 1", Rows("select FPQH,FPZH,FS,ClientID from GARVODOR_FP_TPKC"));
+            Assert.Equal(new[] { "确认退回发票 " + Fpdm + "：00001002 - 00001100 吗？", "退票成功！" }, shown);
+            Assert.Equal("00002001", Rows("select FPQH from GARVODOR_FP_KC"));
+            Assert.Equal("00001002 00001100 99 1", Rows("select FPQH,FPZH,FS,ClientID from GARVODOR_FP_TPKC"));
         }
     }
 }

@@ -42,17 +42,14 @@ namespace Enterprise.Tests.OldInvoiceTool
             return "insert into fpkj_kjcom values('" + Workbench.Nsrsbh + "','服务业','" + Fpdm + "','" + fphm + "','" + kpsj + "'," + je + ",'张三','" + fkdw + "','李四')";
         }
 
-        // The new system: 仓储业 (7/09) approved under kind 21001, numbers 00000001-00000100 of the code received 2026-01-05.
+        // The new system: the registered taxpayer (仓储业 7/09 approved under kind 21001) with its synced stock, numbers
+        // 00001001-00001100 of code 221010900101 received 2026-01-05 (and 00002001-00002050 received 2026-03-02).
         static void Seed()
         {
             Workbench.LoggedIn();
             Directory.CreateDirectory(Path.Combine(TestDatabase.Bin, "log"));
-            SysInfo.DBType = PeldaLin.GARVODOR.AppConfigService.DataBaseType.SQLite; // as StartUpService (from DataBaseSection)
             PeldaLin.GARVODOR.GlobalInfo.SysInfo.CurrentOperatorName = "管理员";
-            S.Exec("insert into GARVODOR_FP_ZL(NSRDZDAH,FPZL_DM,FPZL_MC) values(" + Workbench.Djxh + ",'21001','服务业统一发票')");
-            S.Exec("insert into GARVODOR_FP_HYMX(NSRDZDAH,NSRSBH,FPHY_DM,FPHY_MC,FPHYMX_DM,FPHYMX_MC,FPZL_DM,FPZL_MC,KKJZDJE,QX) values(" + Workbench.Djxh + ",'" + Workbench.Nsrsbh + "','7','服务业','09','仓储业','21001','服务业统一发票',10000,30)");
-            S.Exec("insert into GARVODOR_FP_HYMXMap(FPHY_DM,FPHYMX_DM,FPHYMX_KJMC,FPMC) values('7','09','辽宁省仓储业统一发票','服务业')");
-            S.Exec("insert into GARVODOR_FP_KC(NSRDZDAH,NSRSBH,FPZL_DM,FP_DM,FPQH,FPZH,FS,SYSL,FP_KCZT_DM,RKRQ,ClientID) values(" + Workbench.Djxh + ",'" + Workbench.Nsrsbh + "','21001','" + Fpdm + "','00000001','00000100',100,100,'10','2026-01-05',0)");
+            FPManagement.InvoiceStockTests.SyncStock();
         }
 
         // Job 5a: the old type 服务业 is mapped to 21001; the old invoices of the stock's range issued since it was received
@@ -61,9 +58,9 @@ namespace Enterprise.Tests.OldInvoiceTool
         public void OldInvoicesOfTheStockAreImportedUnderTheMappedType()
         {
             Seed();
-            OldDatabase(Issued("00000003", "2026-05-06 10:00:00", "120.5", "沈阳某物流有限公司"), Issued("00000004", "2026-05-07 10:00:00", "80", "沈阳某商店"),
-                Issued("00000150", "2026-05-07 11:00:00", "10", "范围外"), Issued("00000002", "2025-12-01 10:00:00", "10", "入库前"),
-                "insert into fpkj_zf values('00000004','2026-05-08 09:00:00','填错')");
+            OldDatabase(Issued("00001003", "2026-05-06 10:00:00", "120.5", "沈阳某物流有限公司"), Issued("00001004", "2026-05-07 10:00:00", "80", "沈阳某商店"),
+                Issued("00001150", "2026-05-07 11:00:00", "10", "范围外"), Issued("00001002", "2025-12-01 10:00:00", "10", "入库前"),
+                "insert into fpkj_zf values('00001004','2026-05-08 09:00:00','填错')");
             List<string> shown = S.Open("1021", f =>
             {
                 ComboBoxEdit old = Workbench.Field<ComboBoxEdit>(f, "comboBoxEdit1");
@@ -73,7 +70,7 @@ namespace Enterprise.Tests.OldInvoiceTool
                 Workbench.Click(f, "btnOK_Click");
             });
             Assert.Equal(new[] { "衔接历史数据成功！" }, shown);
-            Assert.Equal("00000003 21001 " + Fpdm + " 120.5 0 沈阳某物流有限公司 7 09 仓储业 辽宁省仓储业统一发票;00000004 21001 " + Fpdm + " 80 1 沈阳某商店 7 09 仓储业 辽宁省仓储业统一发票",
+            Assert.Equal("00001003 21001 " + Fpdm + " 120.5 0 沈阳某物流有限公司 7 09 仓储业 辽宁省仓储业统一发票;00001004 21001 " + Fpdm + " 80 1 沈阳某商店 7 09 仓储业 辽宁省仓储业统一发票",
                 S.Rows("select FPHM,FPZL_DM,BZFPDM,KPJE,ZFBZ,FKFMC,FPHY_DM,FPHYMX_DM,FPHYMX_MC,FPHYMX_KJMC from GARVODOR_FP_KP order by FPHM"));
         }
 
@@ -83,7 +80,7 @@ namespace Enterprise.Tests.OldInvoiceTool
         public void OldInvoiceIsReversedOnceWithANegativeInvoice()
         {
             Seed();
-            OldDatabase(Issued("00000003", "2026-05-06 10:00:00", "120.5", "沈阳某物流有限公司"));
+            OldDatabase(Issued("00001003", "2026-05-06 10:00:00", "120.5", "沈阳某物流有限公司"));
             string spool = Path.GetTempFileName();
             Environment.SetEnvironmentVariable("CTAIS_AUX_PRINTER", spool);
             List<string> shown = new List<string>();
@@ -101,7 +98,7 @@ namespace Enterprise.Tests.OldInvoiceTool
             }));
             reverse();
             Assert.Empty(shown);
-            Assert.Equal("00000001 -120.5 1 沈阳某物流有限公司 历史数据冲账,原发票代码:" + Fpdm + ",号码:00000003,原因:开票有误", S.Rows("select FPHM,KPJE,CZBZ,FKFMC,CZYY from GARVODOR_FP_KP"));
+            Assert.Equal("00001001 -120.5 1 沈阳某物流有限公司 历史数据冲账,原发票代码:" + Fpdm + ",号码:00001003,原因:开票有误", S.Rows("select FPHM,KPJE,CZBZ,FKFMC,CZYY from GARVODOR_FP_KP"));
             Assert.Contains("负壹佰贰拾元伍角", File.ReadAllText(spool));
             reverse();
             Assert.Contains("该发票已经冲账，不能重复冲账！", shown);
@@ -114,7 +111,7 @@ namespace Enterprise.Tests.OldInvoiceTool
         public void IncompleteOrRepeatedMappingImportsNothing()
         {
             Seed();
-            OldDatabase(Issued("00000003", "2026-05-06 10:00:00", "120.5", "沈阳某物流有限公司"));
+            OldDatabase(Issued("00001003", "2026-05-06 10:00:00", "120.5", "沈阳某物流有限公司"));
             List<string> shown = S.Open("1021", f =>
             {
                 Workbench.Field<ComboBoxEdit>(f, "comboBoxEdit1").SelectedIndex = 0;

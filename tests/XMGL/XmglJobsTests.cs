@@ -6,6 +6,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Castle.ActiveRecord;
+using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraPrinting.Control;
 using Enterprise.Tests.Startup;
 using GARVODOR.XMGL.BusinessForm;
@@ -38,9 +39,26 @@ namespace Enterprise.Tests.XMGL
             ((TextBox)Workbench.Field<Hashtable>(f, "fields")[property]).Text = text;
         }
 
-        static DataTable Detail(Form f, string name)
+        static DataGridView Detail(Form f, string name)
         {
-            return (DataTable)Workbench.Field<Hashtable>(f, "details")[name];
+            return (DataGridView)Workbench.Field<Hashtable>(f, "details")[name];
+        }
+
+        // Types a detail row into the grid's new row as a user does, the last cell left in its editor.
+        static void TypeRow(Form f, string name, params string[] values)
+        {
+            DataGridView g = Detail(f, name);
+            ((TabControl)g.Parent.Parent).SelectedTab = (TabPage)g.Parent;
+            g.Focus();
+            int row = g.NewRowIndex;
+            for (int i = 0; i < values.Length; i++)
+            {
+                g.CurrentCell = g[i, row];
+                g.BeginEdit(true);
+                g.EditingControl.Text = values[i];
+                g.NotifyCurrentCellDirty(true);
+                if (i < values.Length - 1) g.EndEdit();
+            }
         }
 
         // Opens a module; message boxes are answered OK and their texts returned, any other form goes to handle.
@@ -68,40 +86,97 @@ namespace Enterprise.Tests.XMGL
             return p;
         }
 
-        // Job 1: a real-estate project is registered with a building (its rooms generated) and a land
-        // certificate, saved as 登记中 and submitted (送审), which numbers it for the bureau.
+        /// <summary>A real-estate project registered in 不动产项目登记 (1303): one building (one unit, two floors, two rooms a
+        /// floor), saved as 登记中; submitted (网络送审) when submit.</summary>
+        internal static void RegisterRealEstateProject(string name, string number, bool submit = false)
+        {
+            Open("1303", f =>
+            {
+                if (f is BDCYXMListForm)
+                {
+                    Press(f, "btnNew_ItemClick");
+                    if (submit) Press(f, "btnAudit_ItemClick");
+                    f.Close();
+                }
+                else if (f is BDCYXMEditForm)
+                {
+                    Fill(f, "XMMC", name);
+                    Fill(f, "XMBH", number);
+                    Fill(f, "JZMJ", "200");
+                    TypeRow(f, "LFDJ", "1号楼", "1", "2", "0", "2");
+                    Workbench.Field<Button>(f, "btnSave").PerformClick();
+                }
+                else f.Close();
+            });
+        }
+
+        /// <summary>Runs 网络反馈 of module code on the bureau's decisions (stand-in xmgl.xml); returns the rows each result dialog lists.</summary>
+        static List<int> Feedback(string code, Action<Form> more = null)
+        {
+            List<int> listed = new List<int>();
+            Workbench.WithTaxServer(() => Assert.Empty(Open(code, f =>
+            {
+                if (f is ProjectListForm) { Press(f, "btnFeedBack_ItemClick"); if (more != null) more(f); f.Close(); }
+                else if (f is SyncResult) { listed.Add(((DataTable)Workbench.Field<DataGridView>(f, "grdResult").DataSource).Rows.Count); f.Close(); }
+                else if (more != null) more(f);
+                else f.Close();
+            })));
+            return listed;
+        }
+
+        /// <summary>示例花园 registered, submitted and approved by the bureau (in use, with the tax items it determined).</summary>
+        static void ApprovedProject()
+        {
+            RegisterRealEstateProject("示例花园", "", true);
+            Feedback("1303");
+        }
+
+        // Job 1: a real-estate project is registered with a building (its rooms generated) and a land certificate typed
+        // last (still in its editor when 保存 is pressed), saved as 登记中 and submitted (送审), which numbers it for the
+        // bureau; opened again, the stored detail rows are shown.
         [Fact]
         public void RealEstateProject_IsRegisteredWithItsRooms_AndSubmitted()
         {
             Workbench.LoggedIn();
+            List<int> shownRows = new List<int>();
             List<string> shown = Open("1303", f =>
             {
                 if (f is BDCYXMListForm)
                 {
                     Press(f, "btnNew_ItemClick");
                     Press(f, "btnAudit_ItemClick");
+                    Press(f, "btnOpen_ItemClick");
                     f.Close();
                 }
-                else if (f is BDCYXMEditForm)
+                else if (f is BDCYXMEditForm && shownRows.Count == 0 && Detail(f, "LFDJ").Rows.Count == 1)
                 {
                     Fill(f, "XMMC", "示例花园");
                     Fill(f, "JZMJ", "1200");
-                    Detail(f, "LFDJ").Rows.Add(null, "1号楼", "2", "3", "1", "2");
-                    Detail(f, "TDSYZQK").Rows.Add(null, "土证001", "示例市国土局", "800", "600", "0");
-                    Press(f, "btnSave_Click");
+                    TypeRow(f, "LFDJ", "1号楼", "2", "3", "1", "2");
+                    TypeRow(f, "LFDJ", "2号楼", "1", "2", "0", "1");
+                    TypeRow(f, "TDSYZQK", "土证001", "示例市国土局", "800", "600", "0");
+                    Workbench.Field<Button>(f, "btnSave").PerformClick();
+                }
+                else if (f is BDCYXMEditForm)
+                {
+                    shownRows.Add(Detail(f, "LFDJ").Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow && r.Cells[0].Value != null));
+                    shownRows.Add(Detail(f, "TDSYZQK").Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow && r.Cells[0].Value != null));
+                    f.Close();
                 }
                 else f.Close();
             });
             Assert.Empty(shown);
             Assert.Equal("示例花园|房地产开发|2|1200", Workbench.Scalar("select XMMC||'|'||XMYT||'|'||STATE||'|'||JZMJ from GARVODOR_XMGL_BDCYDJB"));
             Assert.NotEqual("", Workbench.Scalar("select SBID from GARVODOR_XMGL_BDCYDJB"));
-            Assert.Equal("16", Workbench.Scalar("select count(*) from GARVODOR_XMGL_LFMX"));
-            Assert.Equal("1-B1-2", Workbench.Scalar("select FH from GARVODOR_XMGL_LFMX order by LCS, DYS, FJH desc limit 1"));
+            Assert.Equal("18", Workbench.Scalar("select count(*) from GARVODOR_XMGL_LFMX"));
+            Assert.Equal("1-B1-2", Workbench.Scalar("select FH from GARVODOR_XMGL_LFMX where LFDJ_ID=(select id from GARVODOR_XMGL_LFDJ where LFH='1号楼') order by LCS, DYS, FJH desc limit 1"));
             Assert.Equal("土证001|600", Workbench.Scalar("select BH||'|'||BXMKFTDMJ from GARVODOR_XMGL_TDSYZQK"));
+            Assert.Equal(new[] { 2, 1 }, shownRows);
         }
 
-        // Job 1 (construction) and job 4: a construction project is registered with a subcontract and the
-        // contract payments; opened again, its registration form (with the payments subreport) previews.
+        // Job 1 (construction) and job 4: a construction project is registered with a subcontract typed last and the
+        // contract payments; opened again, its registration form previews with the subcontract in its table and the
+        // payments subreport.
         [Fact]
         public void ConstructionProject_IsRegisteredWithSubcontractsAndPayments_AndItsFormPreviews()
         {
@@ -122,12 +197,12 @@ namespace Enterprise.Tests.XMGL
                     Fill(f, "KJFP", "Y");
                     Fill(f, "HTGDGCJK", "500000");
                     Fill(f, "KGSJ", "2026-01-10");
-                    Detail(f, "GCFB").Rows.Add(null, "示例分包公司", "21010200000000X", "30000");
-                    Detail(f, "HTYD").Rows.Add(null, "2026-03-01", "100000");
-                    Detail(f, "HTYD").Rows.Add(null, "2026-06-01", "50000");
-                    Press(f, "btnSave_Click");
+                    TypeRow(f, "HTYD", "2026-03-01", "100000");
+                    TypeRow(f, "HTYD", "2026-06-01", "50000");
+                    TypeRow(f, "GCFB", "示例分包公司", "21010200000000X", "30000");
+                    Workbench.Field<Button>(f, "btnSave").PerformClick();
                 }
-                else if (f is JZYXMEditForm) { Press(f, "btnPrint_Click"); f.Close(); }
+                else if (f is JZYXMEditForm) { Workbench.Field<Button>(f, "btnPrint").PerformClick(); f.Close(); }
                 else if (f.Text == "建筑业工程项目情况登记表") { pages = Find<PrintControl>(f).PrintingSystem.PageCount; f.Close(); }
                 else f.Close();
             });
@@ -137,6 +212,17 @@ namespace Enterprise.Tests.XMGL
             Assert.Equal("150000", Workbench.Scalar("select sum(HTYDFKJE) from GARVODOR_XMGL_HTYD where JZYDJB_ID=(select id from GARVODOR_XMGL_JZYDJB)"));
             Assert.Equal(2, edits);
             Assert.Equal(1, pages);
+            // the report fills its subcontract table from the project's subcontracts (cells inside its tables)
+            ProjectSituationReportFor("GCFBs0lstFBRMC", "FBRMC");
+        }
+
+        static void ProjectSituationReportFor(string cell, string field)
+        {
+            JZYDJB p = (JZYDJB)ActiveRecordMediator.FindByPrimaryKey(typeof(JZYDJB), int.Parse(Workbench.Scalar("select id from GARVODOR_XMGL_JZYDJB")));
+            GARVODOR.XMGL.FTReport.ProjectSituationReport r = new GARVODOR.XMGL.FTReport.ProjectSituationReport(p);
+            DevExpress.XtraReports.UI.XRBinding b = Workbench.Field<DevExpress.XtraReports.UI.XRTableCell>(r, cell).DataBindings["Text"];
+            Assert.Equal(field, b.DataMember);
+            Assert.Equal(1, ((IList)b.DataSource).Count);
         }
 
         // A project under review can't be submitted again: the reason is shown and nothing changes.
@@ -144,7 +230,7 @@ namespace Enterprise.Tests.XMGL
         public void ProjectUnderReview_IsNotSubmittedAgain()
         {
             Workbench.LoggedIn();
-            Project("示例花园", 2, "S1");
+            RegisterRealEstateProject("示例花园", "", true);
             List<string> shown = Open("1303", f =>
             {
                 if (f is BDCYXMListForm) { Press(f, "btnAudit_ItemClick"); f.Close(); }
@@ -155,40 +241,44 @@ namespace Enterprise.Tests.XMGL
             Assert.Equal("2", Workbench.Scalar("select STATE from GARVODOR_XMGL_BDCYDJB"));
         }
 
-        // Job 3: 网络反馈 asks the bureau about the projects under review: the approved real-estate project
-        // becomes 已核准 with the bureau's number and the tax items it determined, the rejected construction
-        // project 未通过 with the reviewer's opinion; both are listed in the result dialog.
+        // Job 3: 网络反馈 asks the bureau about the projects under review: each approved real-estate project gets its own
+        // number, opinion and the tax items determined for it, and leaves review (已使用), so 项目变更 can save it and
+        // apply for its cancellation; the rejected construction project becomes 未通过 with the reviewer's opinion. The
+        // results are listed once: a second 网络反馈 lists nothing.
         [Fact]
-        public void ReviewSync_MovesApprovedAndRejectedProjects_AndRewritesTheTaxItems()
+        public void ReviewSync_GivesEachProjectItsOwnResult_AndApprovedOnesLeaveReview()
         {
             Workbench.LoggedIn();
-            SysInfo.DBType = DataBaseType.SQLite;
-            BDCYDJB bdc = Project("示例花园", 2, "S1");
-            ActiveRecordMediator.Create(new NSHD { PROJECTTYPE = "B", PROJECT_ID = bdc.id, NSRDZDAH = SysInfo.CurrentNSRDZDAH, ZSXM_DM = "09", ZSPM_DM = "0901", SL = 0.0005m });
-            ActiveRecordMediator.Create(new JZYDJB { XMMC = "示例工程", STATE = 2, SBID = "S2", ZCBR = "总承包人", NSRDZDAH = SysInfo.CurrentNSRDZDAH });
-            List<int> listed = new List<int>();
-            NetParamSection n = Singleton<ApplicationCfg>.Instance.GetCustomSection<NetParamSection>("NetParamSection");
-            string data = n.DataServer, security = n.SecurityDataServer;
-            List<string> shown;
-            using (TaxServerProcess srv = new TaxServerProcess())
+            RegisterRealEstateProject("示例小区", "", true);
+            RegisterRealEstateProject("示例花园", "", true);
+            Open("1304", f =>
             {
-                n.DataServer = n.SecurityDataServer = srv.Url;
-                try
+                if (f is JZYXMListForm) { Press(f, "btnNew_ItemClick"); Press(f, "btnAudit_ItemClick"); f.Close(); }
+                else if (f is JZYXMEditForm) { Fill(f, "XMMC", "示例工程"); Fill(f, "ZCBR", "总承包人"); Workbench.Field<Button>(f, "btnSave").PerformClick(); }
+                else f.Close();
+            });
+            bool saveAndCancel = false;
+            List<int> listed = Feedback("1303", f =>
+            {
+                if (f is BDCYXMListForm)
                 {
-                    shown = Open("1303", f =>
-                    {
-                        if (f is BDCYXMListForm) { Press(f, "btnFeedBack_ItemClick"); f.Close(); }
-                        else if (f is SyncResult) { listed.Add(((DataTable)Workbench.Field<DataGridView>(f, "grdResult").DataSource).Rows.Count); f.Close(); }
-                        else f.Close();
-                    });
+                    ((GridListForm)f).gridView1.FocusedRowHandle = 1;
+                    Press(f, "btnModify_ItemClick");
                 }
-                finally { n.DataServer = data; n.SecurityDataServer = security; }
-            }
-            Assert.Empty(shown);
-            Assert.Equal("3|BDC2026001|2026-03-15|资料齐全，同意登记", Workbench.Scalar("select STATE||'|'||XMBH||'|'||substr(SPRQ,1,10)||'|'||SPYJ from GARVODOR_XMGL_BDCYDJB"));
-            Assert.Equal("02 0.05,14 6,15 0.01", Workbench.Scalar("select group_concat(ZSXM_DM||' '||SL, ',') from (select * from GARVODOR_XMGL_NSHD where PROJECTTYPE='B' and PROJECT_ID=" + bdc.id + " order by ZSXM_DM)"));
+                else if (f is BDCYXMEditForm)
+                {
+                    saveAndCancel = Workbench.Field<Button>(f, "btnSave").Enabled && Workbench.Field<Button>(f, "btnCancelProject").Enabled;
+                    f.Close();
+                }
+                else f.Close();
+            });
+            listed.AddRange(Feedback("1303"));
+            listed.AddRange(Feedback("1304"));
+            Assert.Equal("5|BDC2026002|2026-04-20|同意登记;5|BDC2026001|2026-03-15|资料齐全，同意登记", Workbench.Scalar("select group_concat(STATE||'|'||XMBH||'|'||substr(SPRQ,1,10)||'|'||SPYJ, ';') from (select * from GARVODOR_XMGL_BDCYDJB order by id)"));
+            Assert.Equal("02 0.05,14 6,15 0.01", Workbench.Scalar("select group_concat(ZSXM_DM||' '||SL, ',') from (select * from GARVODOR_XMGL_NSHD where PROJECTTYPE='B' and PROJECT_ID=(select id from GARVODOR_XMGL_BDCYDJB where XMMC='示例花园') order by ZSXM_DM)"));
             Assert.Equal("4|合同金额与合同约定付款不符", Workbench.Scalar("select STATE||'|'||SPYJ from GARVODOR_XMGL_JZYDJB"));
-            Assert.Equal(new[] { 2 }, listed);
+            Assert.True(saveAndCancel);
+            Assert.Equal(new[] { 3 }, listed);
         }
 
         // Job 2: the sales view lists the project and its building; selecting the building draws its floors
@@ -198,7 +288,7 @@ namespace Enterprise.Tests.XMGL
         {
             Workbench.LoggedIn();
             SysInfo.DBType = DataBaseType.SQLite;
-            BDCYDJB p = Project("示例花园", 5, "S1");
+            ApprovedProject();
             List<string> details = new List<string>();
             List<string> shown = Open("1301", f =>
             {
@@ -232,18 +322,17 @@ namespace Enterprise.Tests.XMGL
             Assert.Contains("开票情况：未开票", details[0]);
         }
 
-        // Job 2: the invoicing view picks a room and invoices it: frmBaseXB opens filled in with the project,
-        // the invoice is uploaded to the bureau, saved, and the room is marked presale-invoiced and redrawn.
+        // Job 2: the invoicing view picks a room of the approved project and invoices it (销售不动产 approved at registration,
+        // stock synced): frmBaseXB opens filled in with the project, the invoice is uploaded to the bureau, saved, and the
+        // room is marked presale-invoiced and redrawn.
         [Fact]
         public void InvoicingView_InvoicesAPickedRoom_AndMarksItInvoiced()
         {
             Workbench.LoggedIn();
             SysInfo.DBType = DataBaseType.SQLite;
             SysInfo.CurrentOperatorName = "管理员";
-            BDCYDJB p = Project("示例花园", 5, "S1");
-            Workbench.Scalar("insert into GARVODOR_FP_HYMX(NSRDZDAH,NSRSBH,FPHY_DM,FPHY_MC,FPHYMX_DM,FPHYMX_MC,FPZL_DM,FPZL_MC,KKJZDJE,QX) values(" + Workbench.Djxh + ",'" + Workbench.Nsrsbh + "','9','销售不动产','04','销售不动产','21001','销售不动产统一发票',10000000,30)");
-            Workbench.Scalar("insert into GARVODOR_FP_HYMXMap(FPHY_DM,FPHYMX_DM,FPHYMX_KJMC,FPMC) values('9','04','辽宁省销售不动产统一发票（自开）','销售不动产')");
-            Workbench.Scalar("insert into GARVODOR_FP_KC(NSRDZDAH,NSRSBH,FPZL_DM,FP_DM,FPQH,FPZH,FS,SYSL,FP_KCZT_DM,RKRQ) values(" + Workbench.Djxh + ",'" + Workbench.Nsrsbh + "','21001','221010900101','00001001','00001100',100,100,'10','2026-01-05')");
+            ApprovedProject();
+            FPManagement.InvoiceStockTests.SyncStock();
             Environment.SetEnvironmentVariable("CTAIS_AUX_PRINTER", System.IO.Path.GetTempFileName());
             string project = null, redrawn = null;
             NetParamSection n = Singleton<ApplicationCfg>.Instance.GetCustomSection<NetParamSection>("NetParamSection");

@@ -81,7 +81,8 @@ namespace PeldaLin.GARVODOR.FPServer
                     foreach (DataColumn c in this.dsZHYMX.Tables[0].Columns)
                         if (this.dsHYMX.Tables[0].Columns.Contains(c.ColumnName))
                             hymx[c.ColumnName] = zhymx[c];
-                    hymx["ID"] = SysInfo.GetAvailableID();
+                    // the table numbers its rows itself, as for the approvals the registration imports into it
+                    hymx["ID"] = DBNull.Value;
                     hymx["ClientID"] = this.clientID;
                     this.dsHYMX.Tables[0].Rows.Add(hymx);
                 }
