@@ -17,7 +17,7 @@ namespace Enterprise.Tests.FPManagement
         const string Kjmc = "辽宁省仓储业统一发票";
 
         // The registered taxpayer may issue 仓储业 invoices (7/09, detail control UcCCY, kind 21001, limit 10000) and
-        // holds the numbers 00001001-00001100 of code 221010900101 (synced through 1002).
+        // holds the numbers 00001001-00001100 of code 221010900001 (synced through 1002).
         static void Seed()
         {
             Workbench.LoggedIn();
@@ -121,8 +121,8 @@ namespace Enterprise.Tests.FPManagement
                 Workbench.Click(f, "btnPrint_Click");
             });
             Assert.Empty(shown);
-            Assert.Equal("00001001 沈阳某物流有限公司 100", viewed);
-            Assert.Equal("00001002 -100 1 原发票代码:221010900101,号码:00001001,原因:开票有误", Workbench.Scalar("select FPHM||' '||KPJE||' '||CZBZ||' '||CZYY from GARVODOR_FP_KP where FPHM='00001002'"));
+            Assert.Equal("00001001 沈阳某物流有限公司 100.00", viewed);
+            Assert.Equal("00001002 -100 1 原发票代码:221010900001,号码:00001001,原因:开票有误", Workbench.Scalar("select FPHM||' '||KPJE||' '||CZBZ||' '||CZYY from GARVODOR_FP_KP where FPHM='00001002'"));
             Assert.Equal("-100.00", Workbench.Scalar("select JE from GARVODOR_FP_CCY_CONTEXT where FPKPID=(select ID from GARVODOR_FP_KP where FPHM='00001002')"));
             Assert.Equal("1", Workbench.Scalar("select CZBZ from GARVODOR_FP_KP where FPHM='00001001'"));
             File.Delete(spool);

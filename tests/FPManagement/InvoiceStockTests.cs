@@ -38,7 +38,7 @@ namespace Enterprise.Tests.FPManagement
             return shown;
         }
 
-        /// <summary>The stock the bureau allocated (stand-in fpkc.xml) synced through 1002: 00001001-00001100 and 00002001-00002050 of code 221010900101.</summary>
+        /// <summary>The stock the bureau allocated (stand-in fpkc.xml) synced through 1002: 00001001-00001100 and 00002001-00002050 of code 221010900001.</summary>
         internal static void SyncStock()
         {
             Open(f => Workbench.Field<Button>(f, "btnTB").PerformClick(), DialogResult.Yes, new List<int>());
@@ -75,7 +75,7 @@ namespace Enterprise.Tests.FPManagement
             Assert.Empty(shown);
             Assert.Equal(new[] { 2 }, offered);
             Assert.Equal(2, listed);
-            Assert.Equal("221010900101 00001001-00001100 100 100 2026-01-05 0;221010900101 00002001-00002050 50 50 2026-03-02 0", Stock());
+            Assert.Equal("221010900001 00001001-00001100 100 100 2026-01-05 0;221010900001 00002001-00002050 50 50 2026-03-02 0", Stock());
             Assert.Equal("00001001-00001100;00002001-00002050", Workbench.Scalar("select group_concat(FPQH||'-'||FPZH, ';') from (select * from GARVODOR_FP_KC_LY order by FPQH)"));
         }
 
@@ -99,14 +99,14 @@ namespace Enterprise.Tests.FPManagement
         {
             Workbench.LoggedIn();
             string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "fpkc-" + Guid.NewGuid().ToString("N") + ".xml");
-            System.IO.File.WriteAllText(file, "<taxML><fpkc><fpzl_dm>21001</fpzl_dm><fp_dm>221010900101</fp_dm><fpqh>00003001</fpqh><fpzh>00003020</fpzh><fs>20</fs><fp_kczt_dm>10</fp_kczt_dm><rkrq>2026-04-01</rkrq><swjg_dm>12101000000</swjg_dm><swjg_mc>示例市税务局</swjg_mc></fpkc></taxML>", System.Text.Encoding.GetEncoding("gb2312"));
+            System.IO.File.WriteAllText(file, "<taxML><fpkc><fpzl_dm>21001</fpzl_dm><fp_dm>221010900001</fp_dm><fpqh>00003001</fpqh><fpzh>00003020</fpzh><fs>20</fs><fp_kczt_dm>10</fp_kczt_dm><rkrq>2026-04-01</rkrq><swjg_dm>12101000000</swjg_dm><swjg_mc>示例市税务局</swjg_mc></fpkc></taxML>", System.Text.Encoding.GetEncoding("gb2312"));
             List<int> offered = new List<int>();
             List<string> shown = Open(f => Workbench.Field<Button>(f, "btnDR").PerformClick(), DialogResult.Yes, offered, file);
             System.IO.File.Delete(file);
             Assert.Equal(new[] { 1 }, offered);
             Assert.Single(shown);
             Assert.Contains("介质导入发票库存信息成功", shown[0]);
-            Assert.Equal("221010900101 00003001-00003020 20 20 2026-04-01 0", Stock());
+            Assert.Equal("221010900001 00003001-00003020 20 20 2026-04-01 0", Stock());
         }
     }
 }

@@ -22,7 +22,7 @@ namespace Enterprise.Tests.FPServer
     [Collection("Database")]
     public class FPServerTests
     {
-        const string Fpdm = "221010900101";
+        const string Fpdm = "221010900001";
 
         internal static void Exec(string sql)
         {
@@ -41,7 +41,7 @@ namespace Enterprise.Tests.FPServer
             return dir;
         }
 
-        // The registered taxpayer with its synced stock (00001001-00001100, 00002001-00002050 of 221010900101, free) and
+        // The registered taxpayer with its synced stock (00001001-00001100, 00002001-00002050 of 221010900001, free) and
         // client 1 (前台一号) made valid in 客户端管理 (1011).
         static void Seed()
         {
