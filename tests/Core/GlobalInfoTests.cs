@@ -1,8 +1,3 @@
-using System.Data;
-using System.Data.SQLite;
-using PeldaLin.GARVODOR.AppConfigService;
-using PeldaLin.GARVODOR.BaseClasses;
-using PeldaLin.GARVODOR.DataProveder.Service;
 using PeldaLin.GARVODOR.GlobalInfo;
 using Xunit;
 
@@ -16,22 +11,19 @@ namespace Enterprise.Tests.Core
         [Fact]
         public void AllocatesIdsAndLoadsTaxpayer()
         {
-            TestDatabase.Reset();
-            Singleton<DataProviderService>.Instance.DoUpdateParameter(
-                "insert into GARVODOR_KJYWRJCXX(NSRDZDAH,NSRSBH,MC,ZGRS,GSKYRQ) values(@h,@s,@m,@r,@d)",
-                new IDbDataParameter[] { new SQLiteParameter("@h", "3701020001"), new SQLiteParameter("@s", "370102163000123"),
-                    new SQLiteParameter("@m", "济南华信商贸有限公司"), new SQLiteParameter("@r", 35), new SQLiteParameter("@d", "2008-03-01") });
-            SysInfo.DBType = DataBaseType.SQLite;
+            Workbench.LoggedIn();
 
-            Assert.Equal(new long[] { 1, 2 }, SysInfo.GetAvailableID(2));
-            Assert.Equal(3, SysInfo.GetAvailableID());
+            long[] ids = SysInfo.GetAvailableID(2);
+            Assert.Equal(ids[0] + 1, ids[1]);
+            Assert.Equal(ids[1] + 1, SysInfo.GetAvailableID());
 
+            // the registered taxpayer, its 17-digit id whole
             SysInfo.CurrentNSRDZDAH = SysInfo.GetUniqueNSRDZDAH();
-            Assert.Equal(3701020001m, SysInfo.CurrentNSRDZDAH);
+            Assert.Equal(10012101000000001m, SysInfo.CurrentNSRDZDAH);
             Assert.True(SysInfo.GetBizInfos());
-            Assert.Equal("济南华信商贸有限公司", SysInfo.CurrentKJYWRMC);
-            Assert.Equal("370102163000123", SysInfo.CurrentNSRSBH);
-            Assert.Equal(new System.DateTime(2008, 3, 1), SysInfo.CurrentGSKYRQ);
+            Assert.Equal("示例科技有限公司", SysInfo.CurrentKJYWRMC);
+            Assert.Equal(Workbench.Nsrsbh, SysInfo.CurrentNSRSBH);
+            Assert.Equal(new System.DateTime(2020, 3, 1), SysInfo.CurrentGSKYRQ);
         }
     }
 }
