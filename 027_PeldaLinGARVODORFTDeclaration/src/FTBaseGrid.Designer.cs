@@ -100,6 +100,7 @@ namespace PeldaLin.GARVODOR.FTDeclaration
             InitializeComponent();
 
             m_FTableInfo = ti;
+            m_AccYear = ApplicationConfig.AccYear; m_AccPeriod = ApplicationConfig.AccPeriod;
 
             if (rowfiter.Length == 0)
             {
@@ -1365,9 +1366,11 @@ namespace PeldaLin.GARVODOR.FTDeclaration
         /// <param name="c_id">记录ID</param>
         private void NewRecord(TableInfo newTable, TaxerInfo newTaxer, long c_id)
         {
+            m_TableInfo = newTable;
             DataRow dr = m_dsTZData.GetNewRecord(true, c_id);//保存
             
             dr["cID"] = c_id;
+            dr["PCLSH"] = Declaration.CurrentPclsh; dr["YXBZ"] = "Y";
             dr["cYear"] = m_AccYear;
             dr["cPeriod"] = m_AccPeriod;
             dr["cTaxRegCode"] = m_TaxRegCode;

@@ -2430,6 +2430,7 @@ namespace PeldaLin.GARVODOR.SBFMX
 
         private void UpdateZJFS()
         {
+            this.lblZJFS.Text = Math.Round(decimal.Parse(this.bandedGridColumn6.SummaryItem.SummaryValue.ToString()) + decimal.Parse(this.bandedGridColumn7.SummaryItem.SummaryValue.ToString()), 2, MidpointRounding.AwayFromZero).ToString();
         }
 
         private void frm_ImportFromTxt(object sender, EventArgs e)

@@ -10,7 +10,7 @@ namespace PeldaLin.GARVODOR.PTFrameWork.MainNavControl.FormNavigation
 {
     /// <summary>
     /// 个人所得税（代扣代缴）当月申报表导航：T05001–T05018 各表的填写和申报状态、申报业务状态服务给出的可用操作，
-    /// 以及按所属期导出文本（ZIP）和 XML 申报数据
+    /// 双击一张表打开其明细录入（FrmPTDisplay），以及按所属期导出文本（ZIP）和 XML 申报数据
     /// </summary>
     public class WorkViewControl : Form
     {
@@ -33,6 +33,7 @@ namespace PeldaLin.GARVODOR.PTFrameWork.MainNavControl.FormNavigation
             lvTables.Columns.Add("表号", 90);
             lvTables.Columns.Add("申报表", 360);
             lvTables.Columns.Add("状态", 100);
+            lvTables.ItemActivate += new EventHandler(lvTables_ItemActivate);
             Panel buttons = new Panel { Dock = DockStyle.Bottom, Height = 44 };
             btnExportZip.Text = "导出文本(ZIP)";
             btnExportZip.SetBounds(380, 8, 150, 28);
@@ -53,6 +54,7 @@ namespace PeldaLin.GARVODOR.PTFrameWork.MainNavControl.FormNavigation
             string year = SysInfo.GSSKSSYear, month = SysInfo.GSSKSSMonth;
             period = TaxInfo.GetCurrentMonth(int.Parse(year), int.Parse(month));
             BizStatusService biz = Singleton<BizStatusService>.Instance;
+            biz.GetPCLSH();
             int msg;
             PTPermitAction action = biz.RequestActions(RequestAction.OpenPtData, out msg);
             lblState.Text = "所属期：" + year + "年" + month + "月    申报状态：" + (biz.GetPTState() == PTState.Apply ? "已申报" : "未申报")
@@ -82,6 +84,16 @@ namespace PeldaLin.GARVODOR.PTFrameWork.MainNavControl.FormNavigation
             }
         }
 
+        // 双击（或回车）一张表：打开它的明细录入，关闭后刷新各表状态
+        private void lvTables_ItemActivate(object sender, EventArgs e)
+        {
+            if (lvTables.SelectedItems.Count == 0)
+                return;
+            using (FrmPTDisplay frm = new FrmPTDisplay((TableName)lvTables.SelectedItems[0].Tag))
+                frm.ShowDialog(this);
+            InitStatus();
+        }
+
         private void btnExportZip_Click(object sender, EventArgs e)
         {
             new GsExportToTxt().ExportToZip(period.StartDate.ToString("yyyy-MM-dd"), period.EndDate.ToString("yyyy-MM-dd"));
@@ -95,7 +107,8 @@ namespace PeldaLin.GARVODOR.PTFrameWork.MainNavControl.FormNavigation
             string dir = Path.Combine(Path.Combine(Application.StartupPath, ".."), "Export");
             Directory.CreateDirectory(dir);
             string file = Path.Combine(dir, SysInfo.CurrentNSRSBH + "_" + period.StartDate.ToString("yyyyMM") + "_GS.xml");
-            File.WriteAllText(file, xml, System.Text.Encoding.GetEncoding("gb2312"));
+            // ExportToXml gives the upload's blocks (taxpayers, details, summary) one after another: the file holds them under one root
+            File.WriteAllText(file, "<?xml version=\"1.0\" encoding=\"gb2312\"?>\r\n<GSSB>\r\n" + xml + "</GSSB>\r\n", System.Text.Encoding.GetEncoding("gb2312"));
             MessageBox.Show("申报数据已导出到：" + Path.GetFullPath(file), "消息提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
     }
