@@ -1,10 +1,13 @@
+using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using PeldaLin.GARVODOR.BaseClasses;
-using PeldaLin.GARVODOR.DataProveder.Service;
+using System.Xml;
+using DevExpress.XtraGrid.Views.Grid;
+using PeldaLin.GARVODOR.BizStatusSrv;
+using PeldaLin.GARVODOR.FTDeclaration;
 using PeldaLin.GARVODOR.PTFrameWork.MainNavControl.FormNavigation;
 using Xunit;
 
@@ -13,35 +16,87 @@ namespace Enterprise.Tests.ApplyNav
     [Collection("Database")]
     public class WorkViewControlTests
     {
-        // Job 2: 个人所得税申报 lists the month's forms T05001–T05018 with their state and exports the month's XML.
-        [Fact]
-        public void MonthlyFormsShowStateAndExportXml()
+        // 张三 entered as staff through 0401 (员工基础信息).
+        static void Staff()
         {
-            Workbench.LoggedIn();
-            // the workbench sets the period to the month before this one
-            System.DateTime p = System.DateTime.Today.AddMonths(-1);
-            string y = p.Year.ToString(), m = p.ToString("MM"), q = p.ToString("yyyy-MM-01"), z = new System.DateTime(p.Year, p.Month, 1).AddMonths(1).AddDays(-1).ToString("yyyy-MM-dd");
-            Singleton<DataProviderService>.Instance.ExcuteCommandWithNonData(new[] {
-                "insert into GARVODOR_NSRXX(ID,wjrybz,gh,sfzzlx,sfzzhm,xmzw,xb) values(7,'N','A01','身份证','11010519491231002X','张三','男')",
-                "insert into T05001(cid,NSRID,cTaxRegCode,cYear,cPeriod,YXBZ,SDXM_DM,F05001001,F05001002,F05001003,F05001004,F05001005,F05001006,F05001008,F05001009,F05001010,F05001011,F05001012,F05001013,F05001014,F05001015,F05001016,F05001018,F05001019,F05001020,F05001021,F05001022,F05001023,F05001024,F05001025,F05001026)"
-                + " values(1,7,'" + Workbench.Djxh + "','" + y + "','" + m + "','Y','0101','A01','张三','身份证','11010519491231002X','" + q + "','" + z + "',6000,400,100,20,300,0,0,0,3500,820,1680,0.03,0,50.4,40,10.4,0,50.4)" });
-            List<string> rows = null, shown = new List<string>();
+            NSRJCXX.NSRJCXXTests.Open<PeldaLin.GARVODOR.NSRJCXX.NSRJCXXCX>("0401", list => Workbench.Field<Button>(list, "btnAdd").PerformClick(), d =>
+            {
+                NSRJCXX.NSRJCXXTests.FillEmployee((PeldaLin.GARVODOR.NSRJCXX.NSRJCXX)d, "张三", "11010519491231002X");
+                Workbench.Field<Button>(d, "btnOK").PerformClick();
+                d.Close();
+            });
+        }
+
+        // Opens 0501 (个人所得税申报); on its list each form name + state is kept, T05001 is opened (double-click) and handed
+        // to detail, then export() runs on the list. Message boxes are answered OK/Yes and their texts kept.
+        static List<string> Open0501(List<string> rows, Action<FrmPTDisplay> detail, Action<WorkViewControl> export, List<string> shown)
+        {
+            string state = null;
             Workbench.Open("0501", f =>
             {
                 FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
                 if (f is WorkViewControl)
                 {
-                    rows = Workbench.Field<ListView>(f, "lvTables").Items.Cast<ListViewItem>().Select(i => i.SubItems[0].Text + i.SubItems[2].Text).ToList();
-                    Workbench.Click(f, "btnExportXml_Click");
+                    ListView lv = Workbench.Field<ListView>(f, "lvTables");
+                    state = Workbench.Field<Label>(f, "lblState").Text;
+                    lv.Items[0].Selected = true;
+                    Workbench.Click(f, "lvTables_ItemActivate");
+                    rows.AddRange(lv.Items.Cast<ListViewItem>().Select(i => i.SubItems[0].Text + i.SubItems[2].Text));
+                    export((WorkViewControl)f);
                     f.Close();
                 }
-                else if (text != null) { shown.Add(text.GetValue(f).ToString()); f.DialogResult = DialogResult.OK; }
+                else if (f is FrmPTDisplay) { detail((FrmPTDisplay)f); f.Close(); }
+                else if (text != null) { string t = text.GetValue(f).ToString(); shown.Add(t.Substring(t.IndexOf(']') + 1).Trim()); f.DialogResult = DialogResult.Yes; }
             });
-            Assert.Equal(17, rows.Count);
+            return new List<string> { state };
+        }
+
+        // Job 2: a month's wage row is added for the employee in T05001's grid, typed, saved (a save with nothing changed is
+        // refused first), listed as 已填写 and exported as one XML document (root holding taxpayers, details and summary).
+        [Fact]
+        public void RowEnteredInTheMonthsFormIsSavedListedAndExported()
+        {
+            Workbench.LoggedIn();
+            Staff();
+            List<string> rows = new List<string>(), shown = new List<string>();
+            string file = null;
+            Open0501(rows, d =>
+            {
+                Workbench.Field<Button>(d, "btnSave").PerformClick();
+                Workbench.Field<Button>(d, "btnAdd").PerformClick();
+                GridView view = Workbench.Field<FTBaseGrid>(d, "m_grid").grdvPTBase;
+                view.SetRowCellValue(0, "F05001008", 6000m);
+                view.SetRowCellValue(0, "F05001009", 400m);
+                Workbench.Field<Button>(d, "btnSave").PerformClick();
+            }, f =>
+            {
+                Workbench.Click(f, "btnExportXml_Click");
+                file = shown.Last().Substring("申报数据已导出到：".Length);
+            }, shown);
+            Assert.Equal(new[] { "记录未改变，无需保存！", "申报明细数据保存成功！", "数据查询成功，是否上传！" }, shown.Take(3));
             Assert.Equal("T05001[已填写]", rows[0]);
-            Assert.Equal("T05002[未填写]", rows[1]);
-            string file = shown.Last().Substring("申报数据已导出到：".Length);
-            Assert.Matches("<jbgz>6000</jbgz>.*<ykjse>50.4</ykjse>", File.ReadAllText(file, System.Text.Encoding.GetEncoding("gb2312")));
+            Assert.Equal("张三 201 11010519491231002X 6000 400 400 5600 Y 1", Workbench.Scalar("select ifnull(F05001002,'-')||' '||ifnull(F05001003,'-')||' '||ifnull(F05001004,'-')||' '||ifnull(F05001008,'-')||' '||ifnull(F05001009,'-')||' '||ifnull(F05001014,'-')||' '||ifnull(F05001019,'-')||' '||ifnull(YXBZ,'-')||' '||ifnull(PCLSH,'-') from T05001"));
+            XmlDocument doc = new XmlDocument();
+            doc.Load(file);
+            Assert.Equal(new[] { "NSRJBXX", "gsmxxx", "HZSBB" }, doc.DocumentElement.ChildNodes.OfType<XmlElement>().Select(e => e.Name));
+            Assert.Equal("6000", doc.SelectSingleNode("//gsmxxx/ITEM/jbgz").InnerText);
+        }
+
+        // Job 1: with the month filed (the status service's build and apply steps, as a filing run in an earlier start leaves
+        // them), 0501 shows it filed and read-only, and the form's grid opens read-only.
+        [Fact]
+        public void FiledMonthShowsFiledAndReadOnly()
+        {
+            Workbench.LoggedIn();
+            BizStatusService earlier = (BizStatusService)Activator.CreateInstance(typeof(BizStatusService), true);
+            earlier.GetPCLSH();
+            earlier.BuildActionComplete();
+            earlier.ApplyActionComplete();
+            List<string> rows = new List<string>(), shown = new List<string>();
+            bool canAdd = true;
+            string state = Open0501(rows, d => canAdd = Workbench.Field<Button>(d, "btnAdd").Enabled, f => { }, shown)[0];
+            Assert.Contains("申报状态：已申报    申报表只读", state);
+            Assert.False(canAdd);
         }
     }
 }

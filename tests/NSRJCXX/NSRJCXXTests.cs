@@ -22,7 +22,7 @@ namespace Enterprise.Tests.NSRJCXX
 
         // Opens a module of menu 04 from the workbench; each form of type T goes to work, a message box is
         // answered Yes/OK and its text kept, a file dialog gets the file `file`, any other form goes to dialog.
-        static List<string> Open<T>(string code, Action<T> work, Action<Form> dialog = null, string file = null, Func<bool> saveChanges = null) where T : Form
+        internal static List<string> Open<T>(string code, Action<T> work, Action<Form> dialog = null, string file = null, Func<bool> saveChanges = null) where T : Form
         {
             List<string> shown = new List<string>();
             Workbench.Open(code, f =>
@@ -54,7 +54,7 @@ namespace Enterprise.Tests.NSRJCXX
         static T F<T>(object form, string name) { return Workbench.Field<T>(form, name); }
 
         // Fills the required fields of a domestic employee (ID type 居民身份证).
-        static void FillEmployee(PeldaLin.GARVODOR.NSRJCXX.NSRJCXX d, string name, string id)
+        internal static void FillEmployee(PeldaLin.GARVODOR.NSRJCXX.NSRJCXX d, string name, string id)
         {
             F<BaseTextBox>(d, "txtXMZW").Text = name;
             F<ComboBoxEdit>(d, "cmbSFZZLX").SelectedIndex = 0;

@@ -109,6 +109,27 @@ namespace Enterprise.Tests.SBFMX
             });
         }
 
+        // Deleting a saved person and saving again leaves the header's total (JEHJ) at the rest's contributions.
+        [Fact]
+        public void DeletedPersonLeavesTheTotalOfTheRest()
+        {
+            Workbench.LoggedIn();
+            string[][] persons = { new[] { "张三", "210102198001011234", "00000001", "3000" }, new[] { "李四", "210102198502022345", "00000002", "2000" } };
+            Assert.Equal(new[] { "保存成功！" }, EnterAndSave(persons));
+            Assert.Equal("450", Workbench.Scalar("select JEHJ from GARVODOR_SBFMX_ZB"));
+            List<string> shown = OpenSBFMX(f =>
+            {
+                BandedGridView view = Workbench.Field<BandedGridView>(f, "bandedGridView1");
+                view.ClearSelection();
+                view.FocusedRowHandle = 1;
+                view.SelectRow(1);
+                Item(f, "btnItemDelete_ItemClick");
+                Item(f, "btnItemSave_ItemClick");
+            });
+            Assert.Equal("张三", Workbench.Scalar("select group_concat(XM) from GARVODOR_SBFMX_FB1"));
+            Assert.Equal("270", Workbench.Scalar("select JEHJ from GARVODOR_SBFMX_ZB"));
+        }
+
         [Fact]
         public void SaveChecksStaffNumberAndDuplicateIDsAndRoundsWageWhenSet()
         {

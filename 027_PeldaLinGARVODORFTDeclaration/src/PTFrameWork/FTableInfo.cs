@@ -52,6 +52,8 @@ namespace PeldaLin.GARVODOR.PTFrameWork
                     break;
                 default:
                     m_FullName = tn.ToString();
+                    // 个人所得税明细表（T050xx）：纳税人、所属期列取自 TableInfo
+                    if (tn <= TableName.T05018) { TableInfo ti = new TableInfo(tn); m_FullName = ti.GetTableFullName(); m_NSRSBH = ti.ColNameIDCode; m_NSRMC = ti.ColNameName; m_SKSSQStart = ti.ColNameStartDate; m_SKSSQEnd = ti.ColNameEndDate; }
                     break;
             }
         }

@@ -106,7 +106,7 @@ namespace PeldaLin.GARVODOR.PTFrameWork.MainNavControl.FormNavigation
 
         private void btnSave_Click(object sender, EventArgs e)
         {
-            Validate();
+            btnSave.Focus();
             if (!m_grid.GridDataSet.HasChanges())
             {
                 MessageDialog.Show((int)Messages.记录未改变无需保存);
