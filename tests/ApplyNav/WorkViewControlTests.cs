@@ -17,7 +17,7 @@ namespace Enterprise.Tests.ApplyNav
     public class WorkViewControlTests
     {
         // 张三 entered as staff through 0401 (员工基础信息).
-        static void Staff()
+        internal static void Staff()
         {
             NSRJCXX.NSRJCXXTests.Open<PeldaLin.GARVODOR.NSRJCXX.NSRJCXXCX>("0401", list => Workbench.Field<Button>(list, "btnAdd").PerformClick(), d =>
             {

@@ -1,8 +1,11 @@
 using System;
+using System.Windows.Forms;
 using PeldaLin.GARVODOR.BaseClasses;
 using PeldaLin.GARVODOR.BizStatusSrv;
 using PeldaLin.GARVODOR.DataProveder.Service;
 using PeldaLin.GARVODOR.GlobalInfo;
+using PeldaLin.GARVODOR.PTFrameWork;
+using PeldaLin.GARVODOR.PTFrameWork.MainNavControl.FormNavigation;
 using Xunit;
 
 namespace Enterprise.Tests.BizStatusSrv
@@ -12,11 +15,25 @@ namespace Enterprise.Tests.BizStatusSrv
     {
         static BizStatusService Start()
         {
-            TestDatabase.Reset();
-            TestDatabase.Taxpayer(3701020001m);
+            Workbench.LoggedIn();
             BizStatusService s = Singleton<BizStatusService>.Instance;
             s.IsRepairPt = false;
             return s;
+        }
+
+        // Files year-month through the service's steps (build, apply, the bureau's answer), as a filing run in that month did.
+        static void Filed(DateTime month, string feedback)
+        {
+            string y = SysInfo.GSSKSSYear, m = SysInfo.GSSKSSMonth;
+            SysInfo.GSSKSSYear = month.ToString("yyyy");
+            SysInfo.GSSKSSMonth = month.ToString("MM");
+            BizStatusService earlier = (BizStatusService)Activator.CreateInstance(typeof(BizStatusService), true);
+            earlier.GetPCLSH();
+            earlier.BuildActionComplete();
+            earlier.ApplyActionComplete();
+            earlier.FeedBackActionComplete(feedback);
+            SysInfo.GSSKSSYear = y;
+            SysInfo.GSSKSSMonth = m;
         }
 
         // Monthly PIT filing: no data -> cannot build; data -> build, file, feedback; a failed feedback resets build and filing
@@ -33,7 +50,13 @@ namespace Enterprise.Tests.BizStatusSrv
             Assert.Equal(PTPermitAction.ReadOnly, s.RequestActions(RequestAction.ApplyWithNet, out code));
             Assert.Equal(1060005, code);
 
-            db.ExcuteCommandWithNonData("insert into T05001(CTaxRegCode,cYear,cPeriod,YXBZ) values('3701020001','" + SysInfo.GSSKSSYear + "','" + SysInfo.GSSKSSMonth + "','Y')");
+            // a wage row entered in the month's T05001 form for the employee entered in 0401
+            ApplyNav.WorkViewControlTests.Staff();
+            Workbench.Drive(f =>
+            {
+                if (f is FrmPTDisplay) { Workbench.Field<Button>(f, "btnAdd").PerformClick(); Workbench.Field<Button>(f, "btnSave").PerformClick(); f.Close(); }
+                else f.DialogResult = DialogResult.OK;
+            }, () => new FrmPTDisplay(TableName.T05001).ShowDialog());
             Assert.Equal(PTPermitAction.BuildEnable, s.RequestActions(RequestAction.BuidData, out code));
             s.BuildActionComplete();
             s.BuildActionComplete();
@@ -58,10 +81,7 @@ namespace Enterprise.Tests.BizStatusSrv
         public void ListsLostMonthsAndNumbersSupplements()
         {
             BizStatusService s = Start();
-            DataProviderService db = Singleton<DataProviderService>.Instance;
-            DateTime m = DateTime.Now.AddMonths(-4);
-            db.ExcuteCommandWithNonData("insert into GARVODOR_PTStatus(EnterPriseId,cYear,cPeriod,PCLSH,ApplyState,FeedBackState) values('3701020001','"
-                + m.ToString("yyyy") + "','" + m.ToString("MM") + "',1,1,1)");
+            Filed(DateTime.Now.AddMonths(-4), "1");
             var lost = s.GetLostApplies();
             Assert.Equal(new[] { DateTime.Now.AddMonths(-3).ToString("yyyyMM"), DateTime.Now.AddMonths(-2).ToString("yyyyMM") },
                 lost.ConvertAll(a => a.Year + a.Month).ToArray());
@@ -69,10 +89,10 @@ namespace Enterprise.Tests.BizStatusSrv
 
             s.IsRepairPt = true;
             Assert.Equal("2", s.GetPCLSH());
-            string where = "'3701020001','" + SysInfo.GSSKSSYear + "','" + SysInfo.GSSKSSMonth + "'";
-            db.ExcuteCommandWithNonData("insert into GARVODOR_PTStatus(EnterPriseId,cYear,cPeriod,PCLSH,FeedBackState) values(" + where + ",2,0)");
+            s.BuildActionComplete();
+            s.ApplyActionComplete();
             Assert.Equal("2", s.GetPCLSH());
-            db.ExcuteCommandWithNonData("update GARVODOR_PTStatus set FeedBackState=1 where PCLSH=2");
+            s.FeedBackActionComplete("1");
             Assert.Equal("3", s.GetPCLSH());
         }
     }
