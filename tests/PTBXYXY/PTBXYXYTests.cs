@@ -27,8 +27,6 @@ namespace Enterprise.Tests.PTBXYXY
             Assert.True(dps.ExcuteCommandWithNonData(new[] {
                 dj + "'02','0790',0.05,'2019-01-01',null)", dj + "'16','0201',0.07,'2019-01-01',null)",
                 dj + "'16','0202',0.05,'2019-01-01','2019-12-31')", dj + "'61','0200',0.03,'2019-01-01',null)", dj + "'67','0200',0.02,null,null)",
-                "insert into GARVODOR_DM_ZSXM(ZSXM_DM,ZSXM_MC,YXBZ) values('02','营业税','Y')",
-                "insert into GARVODOR_DM_ZSPM(ZSXM_DM,ZSPM_DM,ZSPM_MC,YXBZ) values('02','0790','其他服务业','Y')",
                 kc + "0,800,0)", kc + "4000,0,0.2)",
                 "insert into GARVODOR_NSRXX(ID,NSRDZDAH,SFZZHM,IsXGZJYRY) values(1,'1001','A1','Y')",
                 "insert into GARVODOR_NSRXX(ID,NSRDZDAH,SFZZHM,IsXGZJYRY) values(2,'1001','A2','N')",
@@ -56,7 +54,7 @@ namespace Enterprise.Tests.PTBXYXY
             DataProviderService dps = Setup();
             Func<Table_AllDKDS> batch7 = () => new Table_AllDKDS("2020", "03", new DateTime(2020, 3, 1), new DateTime(2020, 3, 31), 7, 1);
             Func<string> rows = () => dps.GetScalar("select group_concat(ZSXM_DM||'/'||ZSPM_DM||' '||ZSXM_MC||ZSPM_MC||' '||SL||' '||XSJE||' '||SE||' '||SBLSH, ';') from (select * from GARVODOR_TDKDS where IsBXYXY='Y' order by ID)").ToString();
-            const string expected = "02/0790 营业税其他服务业 0.05 20000 408.11 7;16/0201  0.07 408.11 28.57 7;61/0200  0.03 408.11 12.24 7;67/0200  0.02 408.11 8.16 7";
+            const string expected = "02/0790 营业税其他服务业 0.05 20000 408.11 7;16/0201 城市维护建设税市区 0.07 408.11 28.57 7;61/0200 教育费附加营业税教育费附加 0.03 408.11 12.24 7;67/0200 地方教育附加营业税地方教育附加 0.02 408.11 8.16 7";
 
             batch7().LoadBXYXYData();
             Assert.Equal(expected, rows());
