@@ -19,7 +19,7 @@ namespace PeldaLin.GARVODOR.CICTaxModule
     /// <summary>
     /// 工作台中的所得税模块窗口：建立主工作项及其工作区 tabWorkspace1，加载 ReportModuleInit
     /// </summary>
-    [PlugRedenType(PlugRedenType.Dialog)]
+    [PlugRedenType(PlugRedenType.MDI)]
     public class CICTaxShellForm : Form
     {
         private TabWorkspace tabWorkspace1 = new TabWorkspace();

@@ -57,6 +57,11 @@ namespace PeldaLin.GARVODOR.CICTaxModule
             ApplicationConfig.AccPeriod = "-1";      //-1期间为年度
             //初始化数据折旧函数
             telnozoFormula.Initmei();
+            //本纳税人本年度尚无涉税参数类别时，拷贝所得税政策模板
+            if (DataUtil.GetIFromSQL("select count(*) as iCount from FT_TaxInfo_TaxInfoSort where cYear = '" + accyear + "' and iEnpInfoID = " + ApplicationConfig.EnpInfoID.ToString()) == 0)
+            {
+                CopyModal();
+            }
         }
 
         static void Application_ThreadException(object sender, System.Threading.ThreadExceptionEventArgs e)

@@ -1834,7 +1834,10 @@ namespace PeldaLin.GARVODOR.DataImport
 					}
 				}		
 			}
-			OleDbConnection odcSouce = new OleDbConnection(fc.ConnectionString);
+			// Through the provider factory: where OleDb is missing (Mono) this throws before a connection object exists,
+			// whose finalizer would otherwise end the program.
+			IDbConnection odcSouce = System.Data.Common.DbProviderFactories.GetFactory("System.Data.OleDb").CreateConnection();
+			odcSouce.ConnectionString = fc.ConnectionString;
 			return odcSouce ;
 		}
 
@@ -1847,9 +1850,9 @@ namespace PeldaLin.GARVODOR.DataImport
 			TextToObject();
 			FinSoftChoice fc = (FinSoftChoice)m_lstSoft[grdvFin.FocusedRowHandle];
 			
-			System.Data.IDbConnection odcSouce = GetConnection() ;
 			try
 			{
+				System.Data.IDbConnection odcSouce = GetConnection() ;
 				odcSouce.Open();
 				odcSouce.Close();
 				return null;

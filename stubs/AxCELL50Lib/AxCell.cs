@@ -3,7 +3,8 @@
 // (col, row, sheet), rows and columns numbered from 1 and sheets from 0. Workbooks are written to a
 // buffer or file as plain XML (the stand-in's own file form). Formulas are worked out by a small
 // evaluator (cell addresses, + - * /, comparisons, SUM, ROUND, IF, MAX, MIN, ABS and defined MAXD/MIND).
-// There is no licence: Login registers nothing.
+// A character, Enter, F2 or a double click on a cell that takes input opens an in-place editor; its text goes in
+// through InputText (the form's EditFinish, then ChangeCell). There is no licence: Login registers nothing.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -727,7 +728,7 @@ namespace AxCELL50Lib
                         CellData d = Get(c, r, sheet);
                         Rectangle rc = new Rectangle(x, y, CellW, CellH);
                         g.DrawRectangle(pen, rc);
-                        if (d != null && d.Input != 5) TextRenderer.DrawText(g, CellText(d.Value), Font, rc, ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
+                        if (d != null) TextRenderer.DrawText(g, CellText(d.Value), Font, rc, ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
                         if (sheet == curSheet && c == curCol && r == curRow) g.DrawRectangle(Pens.Black, x + 1, y + 1, CellW - 2, CellH - 2);
                         x += CellW;
                     }
@@ -742,12 +743,28 @@ namespace AxCELL50Lib
             if (curSheet < sheets.Count) Draw(e.Graphics, curSheet, Point.Empty);
         }
 
+        // The column and row drawn at x, y (hidden ones take no room).
+        private int ColAt(int x)
+        {
+            int c = 1;
+            for (; x >= 0; c++) if (!S_(curSheet).HiddenCols.Contains(c)) x -= CellW;
+            return c - 1;
+        }
+
+        private int RowAt(int y)
+        {
+            int r = 1;
+            for (; y >= 0; r++) if (!S_(curSheet).HiddenRows.Contains(r)) y -= CellH;
+            return r - 1;
+        }
+
         /// <summary>A click moves the cursor to the cell under the mouse, after the form approves it.</summary>
         protected override void OnMouseDown(MouseEventArgs e)
         {
             base.OnMouseDown(e);
+            EndEdit(true);
             Focus();
-            int col = e.X / CellW + 1, row = e.Y / CellH + 1;
+            int col = ColAt(e.X), row = RowAt(e.Y);
             _DCell2000Events_MouseLClickEvent ev = new _DCell2000Events_MouseLClickEvent(col, row);
             MouseLClick?.Invoke(this, ev);
             if (ev.approve != 0) MoveToCell(col, row);
@@ -756,19 +773,74 @@ namespace AxCELL50Lib
         protected override void OnMouseDoubleClick(MouseEventArgs e)
         {
             base.OnMouseDoubleClick(e);
-            MouseDClick?.Invoke(this, new _DCell2000Events_MouseDClickEvent(e.X / CellW + 1, e.Y / CellH + 1));
+            MouseDClick?.Invoke(this, new _DCell2000Events_MouseDClickEvent(ColAt(e.X), RowAt(e.Y)));
+            StartEdit(null);
         }
 
         protected override void OnMouseMove(MouseEventArgs e)
         {
             base.OnMouseMove(e);
-            MouseMoving?.Invoke(this, new _DCell2000Events_MouseMovingEvent(e.X / CellW + 1, e.Y / CellH + 1));
+            MouseMoving?.Invoke(this, new _DCell2000Events_MouseMovingEvent(ColAt(e.X), RowAt(e.Y)));
         }
 
         protected override void OnKeyDown(KeyEventArgs e)
         {
             base.OnKeyDown(e);
             KeyDownEvent?.Invoke(this, new _DCell2000Events_KeyDownEvent((int)e.KeyCode, e.Control ? 2 : e.Shift ? 1 : 0));
+            // The arrow keys move the cursor; Enter and F2 edit the current cell, as in the real sheet.
+            int dc = e.KeyCode == Keys.Left ? -1 : e.KeyCode == Keys.Right ? 1 : 0, dr = e.KeyCode == Keys.Up ? -1 : e.KeyCode == Keys.Down ? 1 : 0;
+            if (dc != 0 || dr != 0) MoveToCell(Math.Max(1, curCol + dc), Math.Max(1, curRow + dr));
+            else if (e.KeyCode == Keys.F2 || e.KeyCode == Keys.Enter) StartEdit(null);
+        }
+
+        protected override bool IsInputKey(Keys keyData)
+        {
+            Keys k = keyData & Keys.KeyCode;
+            return k == Keys.Left || k == Keys.Right || k == Keys.Up || k == Keys.Down || k == Keys.Enter || base.IsInputKey(keyData);
+        }
+
+        /// <summary>A character typed on a cell that takes input starts editing it with that character.</summary>
+        protected override void OnKeyPress(KeyPressEventArgs e)
+        {
+            base.OnKeyPress(e);
+            if (!char.IsControl(e.KeyChar)) { StartEdit(e.KeyChar.ToString()); e.Handled = true; }
+        }
+
+        private TextBox editor;
+
+        /// <summary>Opens the in-place editor on the current cell (with its text, or with the first typed character);
+        /// Enter or leaving it puts the text in through InputText, Escape drops it.</summary>
+        private void StartEdit(string typed)
+        {
+            if (WorkbookReadonly || GetCellInput(curCol, curRow, curSheet) == (int)CELLSTYLE.NO_OPEN_CELLOR) return;
+            if (editor == null)
+            {
+                editor = new TextBox { BorderStyle = BorderStyle.None, Visible = false };
+                editor.KeyDown += (o, e) =>
+                {
+                    if (e.KeyCode == Keys.Enter) { e.SuppressKeyPress = true; EndEdit(true); }
+                    else if (e.KeyCode == Keys.Escape) { e.SuppressKeyPress = true; EndEdit(false); }
+                };
+                editor.Leave += (o, e) => EndEdit(true);
+                Controls.Add(editor);
+            }
+            Sheet sh = S_(curSheet);
+            int x = 0, y = 0;
+            for (int c = 1; c < curCol; c++) if (!sh.HiddenCols.Contains(c)) x += CellW;
+            for (int r = 1; r < curRow; r++) if (!sh.HiddenRows.Contains(r)) y += CellH;
+            editor.Bounds = new Rectangle(x + 2, y + 3, CellW - 4, CellH - 5);
+            editor.Text = typed ?? GetCellString(curCol, curRow, curSheet);
+            editor.Visible = true;
+            editor.Focus();
+            editor.SelectionStart = editor.Text.Length;
+        }
+
+        private void EndEdit(bool keep)
+        {
+            if (editor == null || !editor.Visible) return;
+            editor.Visible = false;
+            Focus();
+            if (keep && InputText(editor.Text) && !CalcManaually) CalculateAll();
         }
 
         /// <summary>Puts text typed for the current cell into it, as a person typing into the sheet would: the form

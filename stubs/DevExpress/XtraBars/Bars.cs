@@ -202,7 +202,7 @@ namespace DevExpress.XtraBars
         internal LinkPersistInfo Info;
         public BarItem Item { get; private set; }
         public bool BeginGroup { get { return Info.BeginGroup; } set { Info.BeginGroup = value; } }
-        public string Caption { get { return Info.UserDefines.HasFlag(BarLinkUserDefines.Caption) && Info.Caption != null ? Info.Caption : Item.Caption; } }
+        public string Caption { get { return Info.UserDefines.HasFlag(BarLinkUserDefines.Caption) && !string.IsNullOrEmpty(Info.Caption) ? Info.Caption : Item.Caption; } }
         public bool Visible { get { return Info.Visible; } set { Info.Visible = value; } }
     }
 
