@@ -28,12 +28,17 @@ namespace PeldaLin.GARVODOR.CICTaxModule
         /// <param name="shell">主工作项："Report"（年度申报表）或 "Subject"（申报向导）</param>
         public CICTaxShellForm(string shell)
         {
+            this.SuspendLayout();
             this.Name = "CICTaxShellForm";
             this.Text = "企业所得税";
-            this.ClientSize = new System.Drawing.Size(800, 560);
+            // Scaled with the font as its pages are (the guide page is laid out 814x546 for a 6x12 font), so they fit inside.
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
+            this.AutoScaleMode = AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(822, 574);
             tabWorkspace1.Name = "tabWorkspace1";
             tabWorkspace1.Dock = DockStyle.Fill;
             this.Controls.Add(tabWorkspace1);
+            this.ResumeLayout(false);
             shellWorkItem = shell == "Subject" ? (WorkItem)new ShellSubjectWorkItem() : new ShellReportWorkItem();
             shellWorkItem.Workspaces.Add(tabWorkspace1, "tabWorkspace1");
             shellWorkItem.Items.AddNew<ReportModuleInit>().Load();

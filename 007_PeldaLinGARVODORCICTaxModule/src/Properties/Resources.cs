@@ -16,3 +16,17 @@ namespace CICTaxResourceData
         }
     }
 }
+
+namespace CICTaxModule.Properties
+{
+    /// <summary>
+    /// 财务报表申报向导的背景图：原图片未随代码提供，以空白图片代替
+    /// </summary>
+    internal class Resources
+    {
+        internal static System.Drawing.Bitmap dplct4
+        {
+            get { return new System.Drawing.Bitmap(16, 16); }
+        }
+    }
+}

@@ -3,7 +3,9 @@ using System.Data;
 namespace PeldaLin.GARVODOR.GlobalInfo
 {
     /// <summary>申报周期</summary>
-    public enum DeclarationCycleType { Monthly, Quarterly, Yearly, CYCLE1 = Monthly, CYCLE2 = Quarterly, Semiannual, ByMonth = Monthly, ByQuarter = Quarterly, ByYear = Yearly, MONTH = Monthly, QUARTOR = Quarterly, YEAR = Yearly }
+    public enum DeclarationCycleType { Monthly, Quarterly, Yearly, CYCLE1 = Monthly, CYCLE2 = Quarterly, Semiannual, ByMonth = Monthly, ByQuarter = Quarterly, ByYear = Yearly, MONTH = Monthly, QUARTOR = Quarterly, YEAR = Yearly,
+        /// <summary>财务报表申报向导：月度上期（CDXXG，按月申报）、月度当期（CDDQ）、汇算清缴选季度（CDYCDJD）</summary>
+        CDXXG = Monthly, CDDQ = 10, CDYCDJD = 11 }
 
     public sealed partial class TaxInfo
     {
