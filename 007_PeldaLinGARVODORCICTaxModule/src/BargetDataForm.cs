@@ -65,6 +65,12 @@ namespace PeldaLin.GARVODOR.CICTaxModule
             foreach (DataColumn c in m_Data.Columns)
                 c.ReadOnly = false;
             grdData.DataSource = m_Data;
+            // The grid makes its columns when it binds on showing: they are named then.
+            grdData.DataBindingComplete += delegate { SetColumns(); };
+        }
+
+        private void SetColumns()
+        {
             grdData.Columns["cBargetCode"].HeaderText = "项目编码";
             grdData.Columns["cBargetCode"].ReadOnly = true;
             grdData.Columns["cBargetName"].HeaderText = "项目名称";
@@ -83,6 +89,7 @@ namespace PeldaLin.GARVODOR.CICTaxModule
         public bool Save()
         {
             grdData.EndEdit();
+            this.BindingContext[m_Data].EndCurrentEdit();
             foreach (DataRow row in m_Data.Rows)
             {
                 if (row.RowState != DataRowState.Modified)
