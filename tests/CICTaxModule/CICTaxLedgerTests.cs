@@ -14,27 +14,17 @@ namespace Enterprise.Tests.CICTaxModule
     [Collection("Database")]
     public class CICTaxLedgerTests
     {
-        static void Sql(params string[] sql)
-        {
-            Singleton<DataProviderService>.Instance.ExcuteCommandWithNonData(sql);
-        }
-
         static string Text(Form f)
         {
             FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
             return text == null ? null : text.GetValue(f).ToString();
         }
 
-        // The tax year with two fixed-asset categories and the ledger items: a basic value, the month and a month's depreciation.
+        // Logged in; the tax year (its asset categories and ledger items ship with the model).
         static string AssetYear()
         {
             CICTaxSettingsTests.LoggedIn();
             string year = (int.Parse(SysInfo.DeclarationYear) - 1).ToString();
-            Sql("insert into CapitalType(cType,cCapitalType) values('房屋建筑物','1')",
-                "insert into CapitalType(cType,cCapitalType) values('机器设备','1')",
-                "insert into FT_BusModal_Barget(cYear,cBargetCode,cBargetName,cBargetType,iBargetLen,cBargetFrom,bShow,iOrder) values('" + year + "','13017001001001','原值','1',2,'0','1',1)",
-                "insert into FT_BusModal_Barget(cYear,cBargetCode,cBargetName,cBargetType,iBargetLen,cBargetFrom,bShow,iOrder) values('" + year + "','13017001002001','月份','0',2,'0','1',1)",
-                "insert into FT_BusModal_Barget(cYear,cBargetCode,cBargetName,cBargetType,iBargetLen,cBargetFrom,bShow,iOrder) values('" + year + "','13017001002002','本月折旧','1',2,'0','1',2)");
             return year;
         }
 
@@ -87,17 +77,18 @@ namespace Enterprise.Tests.CICTaxModule
         }
 
         // Job: 台账 (0708) shows the fixed-asset ledger rows of the tax year and the enterprise, one grid column per
-        // ledger item. (Its save is empty and the row editor TZEditForm only edits the rows in memory: nothing
-        // in the code writes the ledger, so only reading is tested.)
+        // ledger item, as entered on the guide. (Its save is empty and the row editor TZEditForm only edits the rows in
+        // memory: nothing in the code writes the ledger, so only reading is tested.)
         [Fact]
         public void LedgerShowsTheRowsOfTheTaxYear()
         {
-            CICTaxSettingsTests.LoggedIn();
-            string year = (int.Parse(SysInfo.DeclarationYear) - 1).ToString();
-            Sql("insert into FT_BusModal_Barget(cYear,cBargetCode,cBargetName,cBargetType,iBargetLen,cBargetFrom,bShow,iOrder) values('" + year + "','13017001001001','原值','1',2,'0','1',1)",
-                "insert into T13017001001(cYear,iEnpInfoID,cType,F13017001001001) values('" + year + "'," + Workbench.Djxh + ",'房屋建筑物',800)",
-                "insert into T13017001001(cYear,iEnpInfoID,cType,F13017001001001) values('" + (int.Parse(year) - 1) + "'," + Workbench.Djxh + ",'房屋建筑物',700)",
-                "insert into T13017001001(cYear,iEnpInfoID,cType,F13017001001001) values('" + year + "'," + Workbench.Djxh + ",'机器设备',300)");
+            AssetYear();
+            OpenAssets(f =>
+            {
+                VGridControl basic = Workbench.Field<VGridControl>(f, "grdCapitalBasic");
+                basic.SetCellValue(basic.Rows[0], 0, 800m);
+                Workbench.Click(f, "mnuOperationSave_Click");
+            });
             List<string> seen = new List<string>();
             Workbench.Open("0708", f =>
             {
@@ -106,7 +97,7 @@ namespace Enterprise.Tests.CICTaxModule
                 for (int i = 0; i < tz.grdvTZ.RowCount; i++) seen.Add(Convert.ToDecimal(tz.grdvTZ.GetRowCellValue(i, "F13017001001001")).ToString("0"));
                 f.Close();
             });
-            Assert.Equal(new[] { "固定资产台账:原值", "800", "300" }, seen);
+            Assert.Equal(new[] { "固定资产台账:原值", "800", "0" }, seen);
         }
     }
 }

@@ -74,34 +74,52 @@ namespace Enterprise.Tests.CICTaxModule
             });
         }
 
-        // Job: 涉税参数录入 on the guide opens the tax parameters of the tax year (the year before the filing
-        // year), by category; an edited value is saved.
+        // Presses the toolbar button with this caption, as a click on it does.
+        internal static void Press(Control form, string caption)
+        {
+            foreach (Control c in form.Controls)
+            {
+                if (c is ToolStrip)
+                    foreach (ToolStripItem i in ((ToolStrip)c).Items)
+                        if (i.Text == caption && i.Visible) { i.PerformClick(); return; }
+                Press(c, caption);
+            }
+        }
+
+        // Job: 涉税参数录入 on the guide shows the tax year's categories copied from the shipped model; a value typed
+        // for an item is saved, and an item added under the category that takes new ones is saved with its category's
+        // code once it has a name (an empty name is refused with its row).
         [Fact]
-        public void TaxParameterEditedFromTheGuideIsSaved()
+        public void TaxParametersEnteredFromTheGuideAreSaved()
         {
             LoggedIn();
-            string year = (int.Parse(PeldaLin.GARVODOR.GlobalInfo.SysInfo.DeclarationYear) - 1).ToString();
-            Sql("insert into FT_BusModal_RepToBarget(cYear,cRepCode,cBargetCode) values('" + year + "','21001301','13998001')",
-                "insert into FT_BusModal_RepToBarget(cYear,cRepCode,cBargetCode) values('" + year + "','21001301','13998001001')",
-                "insert into FT_TaxInfo_TaxInfoSort(cYear,cTaxInfoSortCode,cTaxInfoSortName,bChoiceFlag,cBargetAttribute,iOrder) values('" + year + "','13998001','企业基本信息','1','1',1)",
-                "insert into FT_TaxInfo_TaxInfo(iTaxInfoID,cYear,cTaxInfoCode,cTaxInfoName,cTaxInfoValue,cTaxInfoType,bChoiceFlag,iOrder) values(1,'" + year + "','13998001001','从业人数','0','N','1',1)");
-            List<string> shown = new List<string>();
+            List<string> shown = new List<string>(), tree = new List<string>();
             OpenGuide(v => Workbench.Click(v, "lblPrepareTaxInfo_Click"), f =>
             {
                 FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
                 if (f is TaxInfoForm)
                 {
-                    TreeView tree = Workbench.Field<TreeView>(f, "treTaxInfo");
-                    Assert.Equal("企业基本信息", tree.SelectedNode.Text);
-                    ((TaxInfoForm)f).grdvTaxInfo.SetRowCellValue(0, "cTaxInfoValue", "120");
-                    ((TaxInfoForm)f).grdvTaxInfo.UpdateCurrentRow();
-                    Workbench.Click(f, "mnuOperationSave_Click");
+                    TaxInfoForm form = (TaxInfoForm)f;
+                    TreeView t = Workbench.Field<TreeView>(f, "treTaxInfo");
+                    foreach (TreeNode n in t.Nodes[0].Nodes) tree.Add(n.Text);
+                    form.grdvTaxInfo.SetRowCellValue(0, "cTaxInfoValue", "8000");
+                    form.grdvTaxInfo.UpdateCurrentRow();
+                    Press(f, "保存");
+                    t.SelectedNode = t.Nodes[0].Nodes[1];
+                    Press(f, "添加");
+                    Press(f, "保存");
+                    form.grdvTaxInfo.SetRowCellValue(0, "cTaxInfoName", "技术转让所得");
+                    form.grdvTaxInfo.SetRowCellValue(0, "cTaxInfoValue", "1250");
+                    form.grdvTaxInfo.UpdateCurrentRow();
+                    Press(f, "保存");
                     f.Close();
                 }
-                else if (text != null) { shown.Add(text.GetValue(f).ToString()); f.DialogResult = DialogResult.Yes; }
+                else if (text != null) { shown.Add(text.GetValue(f).ToString()); f.DialogResult = DialogResult.OK; }
             });
-            Assert.Empty(shown);
-            Assert.Equal("120", Workbench.Scalar("select cTaxInfoValue from FT_TaxInfo_TaxInfo where iTaxInfoID = 1"));
+            Assert.Equal(new[] { "收入与成本", "其他涉税项目", "减免税额" }, tree);
+            Assert.Equal(new[] { "第1行涉税项目名称不能为空！" }, shown);
+            Assert.Equal("营业收入 8000", Workbench.Scalar("select cTaxInfoName||' '||cTaxInfoValue from FT_TaxInfo_TaxInfo where cTaxInfoCode = '13998001001'"));
+            Assert.Equal("技术转让所得 1250 13998002", Workbench.Scalar("select cTaxInfoName||' '||cTaxInfoValue||' '||cTaxInfoSortCode from FT_TaxInfo_TaxInfo where cTaxInfoCode = '-1'"));
         }
     
         // Rule: opening the tax parameters copies the tax office's relief approvals of the tax year onto
@@ -112,12 +130,10 @@ namespace Enterprise.Tests.CICTaxModule
             LoggedIn();
             string year = (int.Parse(PeldaLin.GARVODOR.GlobalInfo.SysInfo.DeclarationYear) - 1).ToString();
             string djxh = PeldaLin.GARVODOR.GlobalInfo.SysInfo.CurrentNSRDZDAH.ToString();
-            Sql("insert into FT_TaxInfo_TaxInfo(iTaxInfoID,cYear,cTaxInfoCode,cTaxInfoName,bChoiceFlag,cXZCode,cXZName) values(1,'" + year + "','13998038151','减免税额一','1',null,null)",
-                "insert into FT_TaxInfo_TaxInfo(iTaxInfoID,cYear,cTaxInfoCode,cTaxInfoName,bChoiceFlag,cXZCode,cXZName) values(2,'" + year + "','13998038178','减免税额二','1','0203018','旧减免')",
-                "insert into GARVODOR_WS_JMS_SPJG(JMXH,NSRDZDAH,ZSXM_DM,JMYY_DM,JMYY_MC,YXBZ,QXBZ,SSSQ_Q,SSSQ_Z) values(1," + djxh + ",'04','0203030','高新技术企业','Y','N','" + year + "-01-01','" + year + "-12-31')",
+            Sql("insert into GARVODOR_WS_JMS_SPJG(JMXH,NSRDZDAH,ZSXM_DM,JMYY_DM,JMYY_MC,YXBZ,QXBZ,SSSQ_Q,SSSQ_Z) values(1," + djxh + ",'04','0203030','高新技术企业','Y','N','" + year + "-01-01','" + year + "-12-31')",
                 "insert into GARVODOR_WS_JMS_SPJG(JMXH,NSRDZDAH,ZSXM_DM,JMYY_DM,JMYY_MC,YXBZ,QXBZ,SSSQ_Q,SSSQ_Z) values(2," + djxh + ",'04','0203018','旧减免','Y','Y','" + year + "-01-01','" + year + "-12-31')");
             OpenGuide(v => Workbench.Click(v, "lblPrepareTaxInfo_Click"), f => f.Close());
-            Assert.Equal("1 0203030 高新技术企业;2 - -", Workbench.Scalar("select group_concat(iTaxInfoID||' '||ifnull(cXZCode,'-')||' '||ifnull(cXZName,'-'), ';') from (select * from FT_TaxInfo_TaxInfo order by iTaxInfoID)"));
+            Assert.Equal("13998038151 0203030 高新技术企业;13998038178 - -", Workbench.Scalar("select group_concat(cTaxInfoCode||' '||ifnull(cXZCode,'-')||' '||ifnull(cXZName,'-'), ';') from (select * from FT_TaxInfo_TaxInfo where cTaxInfoCode in ('13998038151','13998038178') order by cTaxInfoCode)"));
         }
     }
 }

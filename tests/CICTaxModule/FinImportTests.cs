@@ -17,22 +17,11 @@ namespace Enterprise.Tests.CICTaxModule
     {
         static readonly string Wjn = Path.GetFullPath(Path.Combine(TestDatabase.Bin, "..", "tests", "AccountDataExchange", "Kingdee98", "WJN.INI"));
 
-        // Logged in, with two model subjects and their indicators for the tax year (the year before the filing year).
+        // Logged in; the tax year (the year before the filing year), whose model subjects and indicators ship with the program.
         static string Db()
         {
             CICTaxSettingsTests.LoggedIn();
-            string y = (int.Parse(SysInfo.DeclarationYear) - 1).ToString(), enp = SysInfo.CurrentNSRDZDAH.ToString();
-            Singleton<DataProviderService>.Instance.ExcuteCommandWithNonData(new[] {
-                "insert into FT_BusModal_Subject(cSubjectCode,cSubjectName,iSubjKindCode) values('1001','现金',1)",
-                "insert into FT_BusModal_Subject(cSubjectCode,cSubjectName,iSubjKindCode) values('1002','银行存款',1)",
-                "insert into FT_BusModal_Barget(cYear,cBargetCode,cBargetName,bImportFinDataFormShow,bRelatAccount) values('" + y + "','13001','现金','1','0')",
-                "insert into FT_BusModal_Barget(cYear,cBargetCode,cBargetName,bImportFinDataFormShow,bRelatAccount,cFirstAttribute,cCurrentAttribute) values('" + y + "','1300101','库存现金','0','1','1','2')",
-                "insert into FT_BusModal_Barget(cYear,cBargetCode,cBargetName,bImportFinDataFormShow,bRelatAccount) values('" + y + "','13002','银行存款','1','0')",
-                "insert into FT_BusModal_Barget(cYear,cBargetCode,cBargetName,bImportFinDataFormShow,bRelatAccount,cFirstAttribute,cCurrentAttribute) values('" + y + "','1300201','银行存款借方','1','0','3','0')",
-                "insert into FT_BusModal_ASToTP(cYear,cBargetCode,cSubjectCode) values('" + y + "','13001','1001')",
-                "insert into FT_BusModal_ASToTP(cYear,cBargetCode,cSubjectCode) values('" + y + "','13002','1002')",
-                "insert into FT_GL_TaxPropertyData(iEnpInfoID,cYear,cBargetCode,dInit,dDebit,dCredit) values(" + enp + ",'" + y + "','1300101',0,0,0)",
-                "insert into FT_GL_TaxPropertyData(iEnpInfoID,cYear,cBargetCode,dInit,dDebit,dCredit) values(" + enp + ",'" + y + "','1300201',0,0,0)" });
+            string y = (int.Parse(SysInfo.DeclarationYear) - 1).ToString();
             return y;
         }
 
@@ -71,7 +60,7 @@ namespace Enterprise.Tests.CICTaxModule
             });
             Assert.Empty(shown);
             Assert.Equal("财务数据导入成功！", finish);
-            Assert.Equal("1300101 1000|600|200;1300201 0|300|0", Workbench.Scalar("select group_concat(cBargetCode||' '||dInit||'|'||dDebit||'|'||dCredit, ';') from (select * from FT_GL_TaxPropertyData where cYear = '" + y + "' order by cBargetCode)"));
+            Assert.Equal("1300101 1000|600|200;1300201 0|300|0", Workbench.Scalar("select group_concat(cBargetCode||' '||dInit||'|'||dDebit||'|'||dCredit, ';') from (select * from FT_GL_TaxPropertyData where cYear = '" + y + "' and cBargetCode in ('1300101','1300201') order by cBargetCode)"));
             Assert.Equal(Wjn, Workbench.Scalar("select cDBFile from PT_WA_DataImportInfo where cSoftWareVersion = '财务软件数据接口标准98-001号'"));
         }
 

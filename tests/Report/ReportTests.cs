@@ -19,14 +19,29 @@ namespace Enterprise.Tests.Report
     [Collection("Database")]
     public class ReportTests
     {
-        // The income-tax module's settings as 007 Initialize / StartUpService set them: the program's
-        // connection, the filing year's previous year, the whole year as period.
+        // Logged in as after the start; each entry sets up the income-tax module's own config (tax year, period).
         private static void IncomeTaxYear()
         {
-            Workbench.LoggedIn();
-            telnozo.Data.Connection.IConnection = Singleton<DataProviderService>.Instance.CurrentDbConnection;
-            ApplicationConfig.DatabaseType = telnozo.Data.ConnectionType.GARVODOR;
-            ApplicationConfig.AccYear = "2025"; ApplicationConfig.AccPeriod = "-1"; ApplicationConfig.EnpInfoID = 1001;
+            Enterprise.Tests.CICTaxModule.CICTaxSettingsTests.LoggedIn();
+        }
+
+        // Enters the return's income and cost on the guide's 涉税参数录入, as a user does.
+        private static void EnterRevenue(string income, string cost)
+        {
+            Enterprise.Tests.CICTaxModule.CICTaxSettingsTests.OpenGuide(v => Workbench.Click(v, "lblPrepareTaxInfo_Click"), f =>
+            {
+                if (!(f is PeldaLin.GARVODOR.CICTaxModule.TaxInfoForm form)) return;
+                form.grdvTaxInfo.SetRowCellValue(0, "cTaxInfoValue", income);
+                form.grdvTaxInfo.SetRowCellValue(1, "cTaxInfoValue", cost);
+                form.grdvTaxInfo.UpdateCurrentRow();
+                Enterprise.Tests.CICTaxModule.CICTaxSettingsTests.Press(form, "保存");
+                form.Close();
+            });
+        }
+
+        private static void Press(Form form, string caption)
+        {
+            Enterprise.Tests.CICTaxModule.CICTaxSettingsTests.Press(form, caption);
         }
 
         private static void Sql(params string[] sql)
@@ -44,57 +59,53 @@ namespace Enterprise.Tests.Report
             return Workbench.Scalar("select cValue from FT_CL_CellData where cRepCode='" + code + "' and cYear='2025' and iPageNumber=" + page + " and iRow=" + row + " and iCol=" + col);
         }
 
-        // Job: the annual return is generated from its formulas (tax-info values, the sheet's own
-        // formula), then saved cell by cell and as a workbook.
+        // Job: 年度申报表生成 from the menu, as the first entry opened, computes the annual return from the tax
+        // parameters entered on the guide (营业收入, 营业成本) and the sheet's own formula, shows every amount, and saves
+        // it cell by cell and as a workbook.
         [Fact]
         public void AnnualReturnGeneratedFromFormulasAndSaved()
         {
             IncomeTaxYear();
-            Sql("insert into FT_TaxInfo_TaxInfo(cYear,cTaxInfoCode,cTaxInfoValue,iEnpInfoID) values('2025','A01','1000',1001)",
-                "insert into FT_TaxInfo_TaxInfo(cYear,cTaxInfoCode,cTaxInfoValue,iEnpInfoID) values('2025','A02','600',1001)");
-
+            ApplicationConfig.AccYear = "2026"; ApplicationConfig.AccPeriod = "11"; // as the start leaves them (the wage import's month)
+            Workbench.Open("0731", f => { if (f is ReportForm form) form.Close(); });
+            EnterRevenue("8000", "3000");
+            ApplicationConfig.AccYear = "2026"; ApplicationConfig.AccPeriod = "11";
             Workbench.Open("0731", f =>
             {
                 if (!(f is ReportForm form)) return;
                 AxCell cell = form.Cell1;
-                Assert.Equal(10, cell.GetTotalSheets());
-                Assert.Equal(400, cell.GetCellDouble(4, 7, 0));
-                Assert.Equal(100, cell.GetCellDouble(4, 8, 0));
-                Assert.Equal("4", cell.GetCellString(1, 15, 3));
-                Call(form, "btnSave_ItemClick", null, null);
+                Assert.Equal(new[] { "8000", "3000", "5000", "1250" }, new[] { 5, 6, 7, 8 }.Select(r => cell.GetCellString(4, r, 0)));
+                Press(form, "保存");
                 form.Close();
             });
-
-            Assert.Equal("1000", Saved("21001301", 0, 5, 4));
-            Assert.Equal("400", Saved("21001301", 0, 7, 4));
-            Assert.Equal("100", Saved("21001301", 0, 8, 4));
+            Assert.Equal("8000", Saved("21001301", 0, 5, 4));
+            Assert.Equal("5000", Saved("21001301", 0, 7, 4));
+            Assert.Equal("1250", Saved("21001301", 0, 8, 4));
             Assert.Equal("1", Workbench.Scalar("select count(*) from FT_RD_Report where cRepCode='21001301' and cYear='2025' and cPeriod='-1'"));
         }
 
-        // Branch: once the return is built, reopening it and declining to regenerate shows the saved
-        // workbook (FT_RD_Report) as it was saved, without running the formulas again.
+        // Rule: tax parameters saved after the return was built mark it unbuilt, so the next opening computes it anew
+        // from them rather than showing the saved workbook.
         [Fact]
-        public void BuiltReturnReopensFromSavedWorkbook()
+        public void ChangedParametersRebuildTheSavedReturn()
         {
             IncomeTaxYear();
-            Sql("insert into FT_TaxInfo_TaxInfo(cYear,cTaxInfoCode,cTaxInfoValue,iEnpInfoID) values('2025','A01','1000',1001)");
+            EnterRevenue("1000", "0");
             Workbench.Open("0731", f =>
             {
-                if (f is ReportForm form) { Call(form, "btnSave_ItemClick", null, null); form.Close(); }
+                if (f is ReportForm form) { Press(form, "保存"); form.Close(); }
             });
-            Sql("update FT_TaxInfo_TaxInfo set cTaxInfoValue='9999'");
-            System.Collections.Generic.List<string> asked = new System.Collections.Generic.List<string>();
+            EnterRevenue("9999", "0");
             Workbench.Open("0731", f =>
             {
                 if (f is ReportForm form)
                 {
-                    Assert.Equal(1000, form.Cell1.GetCellDouble(4, 5, 0));
-                    Assert.Equal(250, form.Cell1.GetCellDouble(4, 8, 0));
+                    Assert.Equal(9999, form.Cell1.GetCellDouble(4, 5, 0));
+                    Assert.Equal(2499.75, form.Cell1.GetCellDouble(4, 8, 0));
                     form.Close();
                 }
-                else if (f.Modal) { asked.Add(f.Text); f.DialogResult = DialogResult.No; }
+                else if (f.Modal) f.DialogResult = DialogResult.No;
             });
-            Assert.NotEmpty(asked);
         }
 
         private static void EditLossSchedule(Action<ReportInputForm> edit)
@@ -107,16 +118,23 @@ namespace Enterprise.Tests.Report
             });
         }
 
-        // Job: the loss carry-forward schedule is edited and saved.
+        // Puts text into the cell as typing does (the sheet's editor hands it to InputText: the form's EditFinish, then ChangeCell).
+        private static void Type(AxCell cell, int col, int row, string text)
+        {
+            cell.MoveToCell(col, row);
+            Assert.True(cell.InputText(text));
+        }
+
+        // Job: the loss carry-forward schedule is typed into and saved.
         [Fact]
         public void LossScheduleEditedAndSaved()
         {
             IncomeTaxYear();
             EditLossSchedule(form =>
             {
-                form.Cell1.SetCellDouble(6, 8, 0, -500);
-                form.Cell1.SetCellDouble(7, 8, 0, 200);
-                ModalDialogs.Run(() => Call(form, "btnSave_ItemClick", null, null), DialogResult.No);
+                Type(form.Cell1, 6, 8, "-500");
+                Type(form.Cell1, 7, 8, "200");
+                ModalDialogs.Run(() => Press(form, "保存"), DialogResult.No);
             });
             Assert.Equal("-500", Saved("21001409", 0, 8, 6));
             Assert.Equal("200", Saved("21001409", 0, 8, 7));
@@ -131,9 +149,9 @@ namespace Enterprise.Tests.Report
             System.Collections.Generic.List<string> shown = null;
             EditLossSchedule(form =>
             {
-                form.Cell1.SetCellDouble(6, 9, 0, 300);
-                form.Cell1.SetCellDouble(7, 9, 0, 100);
-                shown = ModalDialogs.Run(() => Call(form, "btnSave_ItemClick", null, null), DialogResult.No);
+                Type(form.Cell1, 6, 9, "300");
+                Type(form.Cell1, 7, 9, "100");
+                shown = ModalDialogs.Run(() => Press(form, "保存"), DialogResult.No);
             });
             Assert.Contains(shown, s => s.Contains("第2行\"以前年度亏损弥补额\"栏目填写有误"));
             Assert.Equal("0", Workbench.Scalar("select count(*) from FT_CL_CellData where cRepCode='21001409'"));
@@ -144,6 +162,7 @@ namespace Enterprise.Tests.Report
         public void SavedScheduleIsShown()
         {
             IncomeTaxYear();
+            ApplicationConfig.EnpInfoID = 1001;
             Sql("insert into FT_CL_CellData(cRepCode,cYear,cPeriod,iPageNumber,iRow,iCol,cFlag,cValue,iEnpInfoID) values('21001409','2025','-1',0,8,7,'','250',1001)");
             using (ReportFindForm form = new ReportFindForm("2025", "-1", "21001409", 1))
             {

@@ -79,11 +79,12 @@ namespace Enterprise.Tests.WageImport
         public void TaxItemFormulaIsCheckedAndSaved(string formula, string message, string saved)
         {
             LoggedIn();
-            const string cols = "insert into PT_WA_Barget(cBargetCode,cBargetName,cBargetType,bShow,bReadOnly,bImportFinDataFormShow,cBargetFrom,cFormula,cCompFormula,iOrder) values";
-            Singleton<DataProviderService>.Instance.ExcuteCommandWithNonData(new[] {
-                cols + "('05002','工资薪金所得','0','1','0','1','0','','',1)",
-                cols + "('0500201','收入额','1','1','0','0','2','','',1)",
-                "insert into PT_WA_Item(cName,bValueType,cTaxRegCode) values('基本工资','1','" + Config.TaxRegCode + "')" });
+            Open<WageItemForm>("0805", f => { Workbench.Click(f, "btnAdd_Click"); f.Close(); }, DialogResult.OK, f =>
+            {
+                Workbench.Field<TextBox>(f, "txtWAItem").Text = "基本工资";
+                Workbench.Click(f, "btnAdd_Click");
+                f.Close();
+            });
             List<string> shown = Open<WageBargetItemForm>("0806", f =>
             {
                 Workbench.Field<TextBox>(f, "txtFormula").Text = formula;
@@ -92,7 +93,7 @@ namespace Enterprise.Tests.WageImport
             }, DialogResult.OK);
             if (message != null) Assert.Equal(new[] { message }, shown);
             else Assert.StartsWith("消息代码：[1070435]", Assert.Single(shown));
-            Assert.Equal(saved, Workbench.Scalar("select ifnull(cFormula,'')||'|'||ifnull(cCompFormula,'') from PT_WA_Barget where cBargetCode = '0500201'"));
+            Assert.Equal(saved, Workbench.Scalar("select ifnull(cFormula,'')||'|'||ifnull(cCompFormula,'') from PT_WA_Barget where cBargetCode = '05002090'"));
         }
 
         // Items are added in the edit dialog; a name used already, even one added in the same dialog, is refused.
