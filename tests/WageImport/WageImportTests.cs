@@ -96,6 +96,29 @@ namespace Enterprise.Tests.WageImport
             Assert.Equal(saved, Workbench.Scalar("select ifnull(cFormula,'')||'|'||ifnull(cCompFormula,'') from PT_WA_Barget where cBargetCode = '05002090'"));
         }
 
+        // Job: 导入员工 (0802) from an Access package: with no OleDb here the wizard stops at its own connection message
+        // on leaving the connection page, and the program goes on (no half-made connection left for the finalizer).
+        [Fact]
+        public void AccessPackageStopsAtTheConnectionMessage()
+        {
+            LoggedIn();
+            string before = null, after = null;
+            List<string> shown = Open<FinChoiceForm>("0802", f =>
+            {
+                Wizards.Wizard w = Workbench.Field<Wizards.Wizard>(f, "wizardDataImport");
+                w.Next();
+                before = w.SelectedPage.Name;
+                Workbench.Field<TextBox>(f, "txtMDBFile").Text = Config.XMLPath + "wage.mdb";
+                w.Next();
+                after = w.SelectedPage.Name;
+                f.Close();
+            });
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+            Assert.Equal("消息代码：[1070423]\nAccess数据库连接失败，请检查连接设置！", shown[0]);
+            Assert.Equal(before, after);
+        }
+
         // Items are added in the edit dialog; a name used already, even one added in the same dialog, is refused.
         [Fact]
         public void WageItemsAreAddedOnceEach()
