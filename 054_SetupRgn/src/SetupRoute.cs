@@ -470,8 +470,10 @@ namespace SetupRgn
             try
             {
 
-                NetParamSection _section = new NetParamSection();
                 ApplicationCfg _config = Singleton<ApplicationCfg>.Instance;
+                string _netParamSectionKey = "NetParamSection";
+                //安装时的FTP口令、超时等保留，只换业务文件给出的地址
+                NetParamSection _section = _config.GetCustomSection<NetParamSection>(_netParamSectionKey) ?? new NetParamSection();
                 DataRow _root = msgDS.Tables["root"].Rows[0];
                 //业务请求地址
                 _section.DataServer = _root["SBURL"].ToString();
@@ -479,9 +481,7 @@ namespace SetupRgn
                 _section.SecurityDataServer = _root["SBSSLURL"].ToString();
                 //插件下载地址
                 _section.UpdateServer = _root["SJURL"].ToString();
-                _section.FtpUserPass = "<FTP_USER_PASS>";
                 _section.SIM = "0";
-                string _netParamSectionKey = "NetParamSection";
                 if (_config.GetCustomSection<NetParamSection>(_netParamSectionKey) != null)
                     _config.SetSection<NetParamSection>(_netParamSectionKey, _section);
                 else
