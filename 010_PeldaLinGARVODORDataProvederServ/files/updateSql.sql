@@ -750,6 +750,9 @@ INSERT INTO GARVODOR_RoleModule(roleid,ModuleCode) VALUES(1,'1301');
 INSERT INTO GARVODOR_RoleModule(roleid,ModuleCode) VALUES(1,'1302');
 INSERT INTO GARVODOR_RoleModule(roleid,ModuleCode) VALUES(1,'1303');
 INSERT INTO GARVODOR_RoleModule(roleid,ModuleCode) VALUES(1,'1304');
+--057 UserAdmin: menu 01 item 系统用户管理 (users edited, deleted, passwords; roles edited and given modules)
+INSERT INTO GARVODOR_modules(ModuleCode,ModuleName,ParentCode,IsLastLevel) VALUES('0103','系统用户管理','01',1);
+INSERT INTO GARVODOR_RoleModule(roleid,ModuleCode) VALUES(1,'0103');
 --Last: the version this script brings a database to. StartUp runs, on an existing database, only the lines after its "--Version:<VersionNo>" line, so what stands above runs once.
 UPDATE GARVODOR_System SET VersionNo='2';
 --Version:2

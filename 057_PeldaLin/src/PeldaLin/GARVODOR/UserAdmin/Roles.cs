@@ -11,7 +11,7 @@ namespace PeldaLin.GARVODOR.UserAdmin
     {
         public static DataSet getRoles()
         {
-            return Singleton<DataProviderService>.Instance.QueryData("select ID,Description from GARVODOR_Roles");
+            return Singleton<DataProviderService>.Instance.QueryData("select ID,Description,Memo from GARVODOR_Roles");
         }
 
         public static DataSet getAssignRoles(string id)
