@@ -300,7 +300,6 @@ namespace PeldaLin.GARVODOR.UserAdmin
             this.lblModule.TabIndex = 13;
             this.lblModule.Text = "权限：";
             this.lblModule.TextAlign = ContentAlignment.MiddleLeft;
-            this.btnOK.DialogResult = DialogResult.OK;
             this.btnOK.Location = new Point( 0x3d, 0xec );
             this.btnOK.Name = "btnOK";
             this.btnOK.Size = new Size( 0x4b, 0x17 );

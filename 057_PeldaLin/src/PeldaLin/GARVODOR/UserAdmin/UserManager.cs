@@ -97,6 +97,9 @@ namespace PeldaLin.GARVODOR.UserAdmin
                 this.AddNode( this.tvModules.Nodes, row[ "ModuleCode" ].ToString() );
             }
             this.tvModules.ExpandAll();
+            if ( this.tvModules.Nodes.Count > 0 ) {
+                this.tvModules.Nodes[ 0 ].EnsureVisible();
+            }
             foreach ( DataRow row in modules.getAssignmodules( this.RoleID ).Tables[ 0 ].Select( "", "ModuleCode" ) ) {
                 ListViewItem item = this.lvAssign.Items.Add( row[ "ModuleName" ].ToString() );
                 item.SubItems.Add( row[ "parentname" ].ToString() );
