@@ -4,6 +4,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
@@ -24,12 +25,12 @@ namespace Enterprise.Tests.Startup
     [Collection("Database")]
     public class MainProgramTests : Workbench
     {
-        static void Main(Action<Form> handle)
+        internal static void Main(Action<Form> handle)
         {
             Drive(handle, () => typeof(Login).Assembly.EntryPoint.Invoke(null, new object[] { new string[0] }));
         }
 
-        static void LogIn(Form f, string user, string pwd)
+        internal static void LogIn(Form f, string user, string pwd)
         {
             Field<ComboBoxEdit>(f, "txtUsername").Text = user;
             Field<TextEdit>(f, "txtPassword").Text = pwd;
@@ -162,7 +163,7 @@ namespace Enterprise.Tests.Startup
             Assert.Equal("关于个人所得税扣缴申报的公告", Scalar("select BT from GARVODOR_GGInfos"));
             Assert.True(File.Exists(Path.Combine(Application.StartupPath, "..", "Bulletin", "2026", "12", "gg0001.txt")));
             Assert.Equal(new[] { "当前用户：admin", "当前日期：" + DateTime.Now.ToString("yyyy年MM月dd日"), "软件版本：" + SysInfo.VersionNo, "企业：示例科技有限公司" }, status);
-            Assert.Equal(new[] { "系统管理", "-添加用户", "-添加角色", "未配置模块" }, menu.Take(4));
+            Assert.Equal(new[] { "系统管理", "-添加用户", "-添加角色", "-系统用户管理", "未配置模块" }, menu.Take(5));
             // Each Program.Main run in this process adds StartUp's ThreadException handler once more.
             Assert.Equal("ExceptionBox", boxes.Distinct().Single());
             Assert.Contains("PulgSection.GetPulgPath", File.ReadAllText(log));
@@ -187,8 +188,23 @@ namespace Enterprise.Tests.Startup
             Assert.Equal("0", Scalar("select count(*) from GARVODOR_DM_SL"));
         }
 
-        // Job 6: admin adds a role and a user through the workbench's dialogs, the role gets one module,
-        // and the new user logs in and sees just that module.
+        // A message box's code (its text when it has none); null for another form.
+        static string Msg(Form f)
+        {
+            FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+            if (text == null) return null;
+            Match code = Regex.Match(text.GetValue(f).ToString(), @"\[(\d{7})\]");
+            return code.Success ? code.Groups[1].Value : text.GetValue(f).ToString();
+        }
+
+        static void Select(ListView list, string text)
+        {
+            list.Items.Cast<ListViewItem>().Single(i => i.Text == text).Selected = true;
+        }
+
+        // Job 6: admin adds a role and a user through the workbench's dialogs, gives the role its modules in
+        // 系统用户管理 (a menu is refused, a module given by mistake is taken back) and edits the role there;
+        // the new user logs in and sees just those modules.
         [Fact]
         public void NewUserWithNewRoleSeesOnlyItsModules()
         {
@@ -198,11 +214,17 @@ namespace Enterprise.Tests.Startup
             EdpWorkbench admin = new EdpWorkbench();
             Drive(f =>
             {
-                shown.Add(f.Name);
-                if (f is RoleAdd)
+                shown.Add(Msg(f) ?? f.Name);
+                if (f is RoleAdd && Field<string>(f, "_Name") == "")
                 {
                     Field<TextBox>(f, "txt_RoleName").Text = "出纳";
                     Field<TextBox>(f, "txt_RoleDescription").Text = "只管角色";
+                    Click(f, "btn_ok_Click");
+                }
+                else if (f is RoleAdd)
+                {
+                    Assert.Equal("出纳 只管角色", Field<TextBox>(f, "txt_RoleName").Text + " " + Field<TextBox>(f, "txt_RoleDescription").Text);
+                    Field<TextBox>(f, "txt_RoleDescription").Text = "角色与员工";
                     Click(f, "btn_ok_Click");
                 }
                 else if (f is UserAdd)
@@ -213,27 +235,118 @@ namespace Enterprise.Tests.Startup
                     Field<ComboBox>(f, "cmbModule").SelectedItem = "出纳";
                     Click(f, "btn_ok_Click");
                 }
+                else if (f is UserManager)
+                {
+                    Field<ComboBox>(f, "cmbRole").SelectedItem = "出纳";
+                    TreeView tree = Field<TreeView>(f, "tvModules");
+                    foreach (string code in new[] { "04", "0102", "0401", "1201" })
+                    {
+                        tree.SelectedNode = tree.Nodes.Find(code, true).Single();
+                        Click(f, "btnAssign_Click");
+                    }
+                    ListView assigned = Field<ListView>(f, "lvAssign");
+                    assigned.Items.Cast<ListViewItem>().Single(i => (string)i.Tag == "1201").Selected = true;
+                    Click(f, "btnRemove_Click");
+                    shown.Add(string.Join(",", assigned.Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text + "/" + i.Text)));
+                    Click(f, "btnEditRole_Click");
+                    f.Close();
+                }
                 else if (f == admin)
                 {
                     Item(f, "系统管理", "添加角色").PerformClick();
-                    modules.addRolemodule(Scalar("select ID from GARVODOR_Roles where Description='出纳'"), "0102");
                     Item(f, "系统管理", "添加用户").PerformClick();
+                    Item(f, "系统管理", "系统用户管理").PerformClick();
                     f.Close();
                 }
                 else
                     f.Close();
             }, () => Application.Run(admin));
-            Assert.Equal(new[] { "EdpWorkbench", "RoleAdd", "", "UserAdd", "" }, shown);
+            Assert.Equal(new[] { "EdpWorkbench", "RoleAdd", "添加成功！", "UserAdd", "1120111", "UserManager",
+                "1120118", "系统管理/添加角色,员工信息/员工基础信息", "RoleAdd", "修改成功！" }, shown);
             Assert.Equal("出纳", Scalar("select r.Description from GARVODOR_Users u join GARVODOR_UserRole ur on ur.UserID=u.ID join GARVODOR_Roles r on r.ID=ur.RoleID where u.UserName='li'"));
+            Assert.Equal("角色与员工", Scalar("select Memo from GARVODOR_Roles where Description='出纳'"));
 
             Drive(f => { if (f is Login) LogIn(f, "li", "pw2"); else f.Close(); }, () => new Login().ShowDialog());
             Assert.Equal("li", Singleton<LogInService>.Instance.CurrentUser.UserName);
             using (EdpWorkbench w = new EdpWorkbench())
+                Assert.Equal(new[] { "系统管理/添加角色", "员工信息/员工基础信息" }, w.MainMenuStrip.Items.Cast<ToolStripMenuItem>().SelectMany(m => m.DropDownItems.Cast<ToolStripItem>().Select(i => m.Text + "/" + i.Text)));
+        }
+
+        // Job 7: in 系统用户管理 admin changes a user's password (two that differ are refused), edits the user (an empty
+        // name is refused and the dialog stays open), the user logs in with the new password; admin deletes the user
+        // after confirming, but not himself, the user logged in.
+        [Fact]
+        public void UserManagerChangesPasswordEditsAndDeletesUser()
+        {
+            LoggedIn();
+            List<string> shown = new List<string>();
+            Action<Form> answer = f => { shown.Add(Msg(f)); f.DialogResult = DialogResult.Yes; };
+            EdpWorkbench admin = new EdpWorkbench();
+            Drive(f =>
             {
-                ToolStripMenuItem m = (ToolStripMenuItem)w.MainMenuStrip.Items.Cast<ToolStripItem>().Single();
-                Assert.Equal("系统管理", m.Text);
-                Assert.Equal("添加角色", m.DropDownItems.Cast<ToolStripItem>().Single().Text);
-            }
+                if (Msg(f) != null)
+                    answer(f);
+                else if (f is UserAdd && Field<TextBox>(f, "txtAccount").Text == "")
+                {
+                    Field<TextBox>(f, "txtAccount").Text = "wang";
+                    Field<TextBox>(f, "txtName").Text = "王五";
+                    Field<TextBox>(f, "txtPassword").Text = Field<TextBox>(f, "txtCheckPwd").Text = "pw";
+                    Field<ComboBox>(f, "cmbModule").SelectedIndex = 0;
+                    Click(f, "btn_ok_Click");
+                }
+                else if (f is UserAdd)
+                {
+                    // clicked as a user clicks: the button, then, back in the dialog, the button again
+                    Field<TextBox>(f, "txtName").Text = "";
+                    Field<Button>(f, "btnOK").PerformClick();
+                    Timer later = new Timer { Interval = 300, Enabled = true };
+                    later.Tick += (s, e) =>
+                    {
+                        later.Dispose();
+                        if (!f.Visible) return;
+                        Field<TextBox>(f, "txtName").Text = "王会计";
+                        Field<Button>(f, "btnOK").PerformClick();
+                    };
+                }
+                else if (f is UserManager)
+                {
+                    Select(Field<ListView>(f, "lvUsers"), "wang");
+                    Field<TextBox>(f, "txtPassword").Text = "new3";
+                    Field<TextBox>(f, "txtCheckPwd").Text = "new4";
+                    Click(f, "btnChangePwd_Click");
+                    Field<TextBox>(f, "txtCheckPwd").Text = "new3";
+                    Click(f, "btnChangePwd_Click");
+                    Click(f, "btnEdit_Click");
+                    f.Close();
+                }
+                else if (f == admin)
+                {
+                    Item(f, "系统管理", "添加用户").PerformClick();
+                    Item(f, "系统管理", "系统用户管理").PerformClick();
+                    f.Close();
+                }
+            }, () => Application.Run(admin));
+            Assert.Equal("王会计", Scalar("select Description from GARVODOR_Users where UserName='wang'"));
+            Drive(f => { if (f is Login) LogIn(f, "wang", "new3"); else f.Close(); }, () => new Login().ShowDialog());
+            Assert.Equal("wang", Singleton<LogInService>.Instance.CurrentUser.UserName);
+
+            Drive(f => { if (f is Login) LogIn(f, "admin", ""); else f.Close(); }, () => new Login().ShowDialog());
+            Open("0103", f =>
+            {
+                if (Msg(f) != null)
+                    answer(f);
+                else
+                {
+                    Select(Field<ListView>(f, "lvUsers"), "admin");
+                    Click(f, "btnDelete_Click");
+                    Select(Field<ListView>(f, "lvUsers"), "wang");
+                    Click(f, "btnDelete_Click");
+                    f.Close();
+                }
+            });
+            Assert.Equal(new[] { "1120111", "1120104", "1120117", "1120103", "1120107", "1120115", "1120116" }, shown);
+            Assert.Equal("admin", Scalar("select group_concat(UserName) from GARVODOR_Users"));
+            Assert.Equal("0", Scalar("select count(*) from GARVODOR_UserRole where UserID <> 0"));
         }
     }
 }
