@@ -86,7 +86,20 @@ namespace Enterprise.Tests.SetupRgn
             Assert.Equal("FPPACKAGE=3000,SBQX=15", Workbench.Scalar("select group_concat(ParaName||'='||ParaValue) from (select * from GARVODOR_BizParameter where ZGSWJG_DM = '12101000000' order by ParaName)"));
             Assert.NotEqual("0", Workbench.Scalar("select count(*) from GARVODOR_ExchangeRates where BZ_DM = '840'"));
             Assert.Equal("04,05", Workbench.Scalar("select group_concat(ZSXM_DM) from (select ZSXM_DM from GARVODOR_DJ_SZ where NSRDZDAH = '" + Djxh + "' order by XH)"));
-            Assert.Equal("http://127.0.0.1:8790/", Singleton<ApplicationCfg>.Instance.GetCustomSection<PeldaLin.GARVODOR.Net.NetParamSection>("NetParamSection").DataServer);
+            PeldaLin.GARVODOR.Net.NetParamSection net = Singleton<ApplicationCfg>.Instance.GetCustomSection<PeldaLin.GARVODOR.Net.NetParamSection>("NetParamSection");
+            Assert.Equal("http://127.0.0.1:8790/ 127.0.0.1:8721", net.DataServer + " " + net.UpdateServer);
+            // the FTP password and time-out stay as installed, so the next start fetches the bulletins (a new process reads the password anew)
+            Assert.Equal("9gyTAkYZEPdrOMjJgmgniQ== 10", net.FtpUserPass + " " + net.TimeOut);
+            string bulletin = Path.Combine(TestDatabase.Bin, "..", "Bulletin", "2026", "12", "gg0001.txt");
+            File.Delete(bulletin);
+            Array.Clear((string[])typeof(PeldaLin.GARVODOR.FtpService.FtpFuntions).GetField("credenstr", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null), 0, 2);
+            Workbench.WithTaxServer(() => Startup.MainProgramTests.Main(f =>
+            {
+                if (f is PeldaLin.GARVODOR.Main.Login) Startup.MainProgramTests.LogIn(f, "admin", "");
+                else f.Close();
+            }));
+            Assert.Equal("关于个人所得税扣缴申报的公告", Workbench.Scalar("select BT from GARVODOR_GGInfos"));
+            Assert.True(File.Exists(bulletin));
         }
 
         // The business-data file must belong to the taxpayer of the company file.
