@@ -95,8 +95,20 @@ namespace Enterprise.Tests.Startup
         [Fact]
         public void LoginChecksSaltedPasswordAndRemembersUser()
         {
-            TestDatabase.Reset();
-            Users.addUser(2, "zhang", "张会计", "pw1", null, 1, "Y", "Y");
+            LoggedIn();
+            Open("0101", f =>
+            {
+                if (f is UserAdd)
+                {
+                    Field<TextBox>(f, "txtAccount").Text = "zhang";
+                    Field<TextBox>(f, "txtName").Text = "张会计";
+                    Field<TextBox>(f, "txtPassword").Text = Field<TextBox>(f, "txtCheckPwd").Text = "pw1";
+                    Field<ComboBox>(f, "cmbModule").SelectedIndex = 0;
+                    Click(f, "btn_ok_Click");
+                }
+                else
+                    f.Close();
+            });
             Singleton<LogInService>.Instance.SaveLoginUser("admin");
             Singleton<LogInService>.Instance.CurrentUser = null;
             List<string> texts = new List<string>();
@@ -132,11 +144,11 @@ namespace Enterprise.Tests.Startup
         [Fact]
         public void StartSyncsWithServerAndOpensWorkbench()
         {
-            TestDatabase.Reset();
-            Singleton<DataProviderService>.Instance.ExcuteCommandWithNonData(new[] {
-                "insert into GARVODOR_KJYWRJCXX(NSRDZDAH,NSRSBH,MC,CREDIT) values('" + Djxh + "','" + Nsrsbh + "','示例科技有限公司','" + new CryptoUtils().EncryptRC2("123456") + "')",
-                "insert into GARVODOR_modules(ModuleCode,ModuleName,ParentCode,IsLastLevel) values('0199','未配置模块','',1)",
-                "insert into GARVODOR_RoleModule(roleid,ModuleCode) values(1,'0199')" });
+            LoggedIn();
+            // an installation whose plug-in table lacks the entry of a module the menu lists
+            string cfg = Path.Combine(TestDatabase.Bin, "PeldaLin.GARVODOR.Config");
+            File.WriteAllLines(cfg, File.ReadAllLines(cfg).Where(l => !l.Contains("<Plug key=\"0102\"")));
+            TestDatabase.Taxpayer(SysInfo.CurrentNSRDZDAH);
             string log = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "ErrorLog.txt");
             File.Delete(log);
             string[] status = null, menu = null;
@@ -149,7 +161,8 @@ namespace Enterprise.Tests.Startup
                 {
                     status = Field<BarManager>(f, "barManager").Items.Cast<BarItem>().Select(i => i.Caption).ToArray();
                     menu = f.MainMenuStrip.Items.Cast<ToolStripMenuItem>().SelectMany(m => new[] { m.Text }.Concat(m.DropDownItems.Cast<ToolStripItem>().Select(i => "-" + i.Text))).ToArray();
-                    MouseClick(f.MainMenuStrip.Items[1]);
+                    ((ToolStripMenuItem)f.MainMenuStrip.Items[0]).ShowDropDown();
+                    MouseClick(Item(f, "系统管理", "添加角色"));
                     f.Close();
                 }
                 else
@@ -163,7 +176,7 @@ namespace Enterprise.Tests.Startup
             Assert.Equal("关于个人所得税扣缴申报的公告", Scalar("select BT from GARVODOR_GGInfos"));
             Assert.True(File.Exists(Path.Combine(Application.StartupPath, "..", "Bulletin", "2026", "12", "gg0001.txt")));
             Assert.Equal(new[] { "当前用户：admin", "当前日期：" + DateTime.Now.ToString("yyyy年MM月dd日"), "软件版本：" + SysInfo.VersionNo, "企业：示例科技有限公司" }, status);
-            Assert.Equal(new[] { "系统管理", "-添加用户", "-添加角色", "-系统用户管理", "未配置模块" }, menu.Take(5));
+            Assert.Equal(new[] { "系统管理", "-添加用户", "-添加角色", "-系统用户管理" }, menu.Take(4));
             // Each Program.Main run in this process adds StartUp's ThreadException handler once more.
             Assert.Equal("ExceptionBox", boxes.Distinct().Single());
             Assert.Contains("PulgSection.GetPulgPath", File.ReadAllText(log));
@@ -173,8 +186,7 @@ namespace Enterprise.Tests.Startup
         [Fact]
         public void StartWithoutServerStillOpensWorkbench()
         {
-            TestDatabase.Reset();
-            Singleton<DataProviderService>.Instance.ExcuteCommandWithNonData("insert into GARVODOR_KJYWRJCXX(NSRDZDAH,NSRSBH,MC) values('" + Djxh + "','" + Nsrsbh + "','示例科技有限公司')");
+            LoggedIn();
             List<string> shown = new List<string>();
             Main(f =>
             {
