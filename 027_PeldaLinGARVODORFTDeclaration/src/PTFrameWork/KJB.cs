@@ -60,7 +60,7 @@ namespace PeldaLin.GARVODOR.PTFrameWork
         /// <summary>个人所得税所得项目名称</summary>
         public string GetSMMCBySMDM(string SMDM)
         {
-            DataTable dt = FDeclaration.Query("SELECT ZSPM_MC FROM GARVODOR_DM_ZSPM WHERE ZSXM_DM = '05' AND ZSPM_DM = @p0", SMDM).Tables[0];
+            DataTable dt = FDeclaration.Query("SELECT ZSPM_MC FROM GARVODOR_DM_ZSPM WHERE ZSXM_DM = '06' AND ZSPM_DM = @p0", SMDM).Tables[0];
             return dt.Rows.Count == 0 ? string.Empty : dt.Rows[0][0].ToString();
         }
     }

@@ -11,10 +11,10 @@ namespace PeldaLin.GARVODOR.GlobalInfo
         /// <summary>申报数据浏览（历史数据只读显示）打开时为真</summary>
         public static bool IsShowHistory { get; set; }
 
-        /// <summary>可查看个人所得税明细：登记了个人所得税（05）</summary>
+        /// <summary>可查看个人所得税明细：登记了个人所得税（06）</summary>
         public static bool CanAccessGSMX
         {
-            get { return Array.Exists(TaxInfo.GetAllTaxes(), t => t.Code == "05"); }
+            get { return Array.Exists(TaxInfo.GetAllTaxes(), t => t.Code == "06"); }
         }
 
         /// <summary>year年month月的总分支机构标志（0 非总分支机构）</summary>
