@@ -1492,6 +1492,29 @@ namespace PeldaLin.GARVODOR.FTDeclaration
         }
 
         /// <summary>
+        /// 地方税申报明细新增一行：纳税人与税款所属期取表头，申报流水号取当期
+        /// </summary>
+        public void Add(GlobalInfo.TaxationPeriod tp, int sblsh)
+        {
+            DataRow dr = m_dsTZData.GetNewRecord(true, GlobalInfo.SysInfo.GetAvailableID());
+            dr["cTaxRegCode"] = m_TaxRegCode;
+            dr["cYear"] = GlobalInfo.SysInfo.DeclarationYear;
+            dr["cPeriod"] = GlobalInfo.SysInfo.DeclarationMonth;
+            dr["SBLSH"] = sblsh;
+            dr["CreatedTime"] = DateTime.Now;
+            dr["Operator"] = GlobalInfo.SysInfo.CurrentOperator;
+            dr[m_FTableInfo.NSRSBH] = GlobalInfo.EnterpriseInfo.NSRSBH;
+            dr[m_FTableInfo.NSRMC] = GlobalInfo.EnterpriseInfo.MC;
+            dr[m_FTableInfo.SKSSQStart] = tp.StartDate;
+            dr[m_FTableInfo.SKSSQEnd] = tp.EndDate;
+            if (m_dsTZData.Data.Tables[0].Rows.Count == 1)
+            {
+                InitTZExpressEngine(0);
+            }
+            grdvPTBase.FocusedRowHandle = grdvPTBase.RowCount - 1;
+        }
+
+        /// <summary>
         /// 删除记录
         /// </summary>
         public void Delete(DataRow dr)

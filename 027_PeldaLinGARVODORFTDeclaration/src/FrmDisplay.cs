@@ -127,7 +127,7 @@ namespace PeldaLin.GARVODOR.FTDeclaration
             int year = Convert.ToInt32(m_Year);
             int month = Convert.ToInt32(m_Month);
 
-            TaxationPeriod tp = TaxInfo.GetTaxationPeriod(FDeclaration.GetSZDM(tn), year, month);
+            TaxationPeriod tp = GetPeriod(tn, year, month);
             m_sbLoadCondition.Append(FDeclaration.GetDateSql(m_FTableInfo.SKSSQStart, tp.StartDate));
             m_sbLoadCondition.Append(" and " + FDeclaration.GetDateSql(m_FTableInfo.SKSSQEnd, tp.EndDate));
             // The filter limits rows to the period's start and end dates, the current taxpayer
@@ -160,7 +160,7 @@ namespace PeldaLin.GARVODOR.FTDeclaration
             int year = Convert.ToInt32(m_Year);
             int month = Convert.ToInt32(m_Month);
 
-            TaxationPeriod tp = TaxInfo.GetTaxationPeriod(FDeclaration.GetSZDM(tn), year, month);
+            TaxationPeriod tp = GetPeriod(tn, year, month);
             m_sbLoadCondition.Append(FDeclaration.GetDateSql(m_FTableInfo.SKSSQStart, tp.StartDate));
             m_sbLoadCondition.Append(" and " + FDeclaration.GetDateSql(m_FTableInfo.SKSSQEnd, tp.EndDate));
             // Unlike the other constructor, this filter does not include SBLSH, so rows from every
@@ -279,33 +279,32 @@ namespace PeldaLin.GARVODOR.FTDeclaration
             }
             this.txtAddress.Text = Address;
         }
+        // 税款所属期：土地增值税（15）为当月，其余按税种纳税期限；表头显示、载入与新增明细共用
+        private static TaxationPeriod GetPeriod(TableName tn, int year, int month)
+        {
+            string szdm = FDeclaration.GetSZDM(tn);
+            return szdm == "15" ? TaxInfo.GetCurrentMonth(year, month) : TaxInfo.GetTaxationPeriod(szdm, year, month);
+        }
+
         private void ShowBaseInfo()
         {
             int year = Convert.ToInt32(m_Year);
             int month = Convert.ToInt32(m_Month);
-            TaxationPeriod tp;
-            // Tax code "15" takes its period from the current month. Every other code uses the
-            // tax's own period rule, so the dates shown can differ from the ones used in the load
-            // filter.
-            if(FDeclaration.GetSZDM(m_FTableInfo.TableName)=="15")
-                tp = TaxInfo.GetCurrentMonth(year, month);
-            else
-                tp = TaxInfo.GetTaxationPeriod(FDeclaration.GetSZDM(m_FTableInfo.TableName), year, month);
-            
+            TaxationPeriod tp = GetPeriod(m_TableName, year, month);
 
             lblDateStart.Text = tp.StartDate.ToString("yyyy-MM-dd");
             lblDateEnd.Text = tp.EndDate.ToString("yyyy-MM-dd");                   
             lblNSRSBH.Text = EnterpriseInfo.NSRSBH;            
             lblNSRMC.Text = EnterpriseInfo.MC;
 
-            if (m_FTableInfo.TableName == TableName.ENT_T12001)
+            if (m_TableName == TableName.ENT_T12001)
             {
                 this.txtAddress.Visible = true;
                 this.lblTZLD.Visible = true;
                 this.lblAddress.Visible = true;
             }          
            
-            if (m_FTableInfo.TableName == TableName.ENT_T12001)
+            if (m_TableName == TableName.ENT_T12001)
             {
                 // The address box starts from the first loaded row, which is why the grid must
                 // already exist.
@@ -376,7 +375,7 @@ namespace PeldaLin.GARVODOR.FTDeclaration
         /// <param name="e"></param>
         private void btnItemAdd_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {            
-            switch (m_TableName)
+            switch (m_FTableInfo.TableName)
             {
                 case TableName.ENT_T02001:
                     AddT02001();
@@ -388,6 +387,8 @@ namespace PeldaLin.GARVODOR.FTDeclaration
                     AddT14001();
                     break;
             }
+            int year = Convert.ToInt32(m_Year), month = Convert.ToInt32(m_Month);
+            m_grid.Add(GetPeriod(m_TableName, year, month), currentSerNo);
         }
         /// <summary>
         /// ENT_T02001 shows a tab control whose pages each hold their own FTBaseGrid. This points
@@ -502,7 +503,7 @@ namespace PeldaLin.GARVODOR.FTDeclaration
                 }
                 else
                 {
-                    if (m_FTableInfo.TableName == TableName.ENT_T12001)
+                    if (m_TableName == TableName.ENT_T12001)
                     {
                         if (IsChangeText)
                         {

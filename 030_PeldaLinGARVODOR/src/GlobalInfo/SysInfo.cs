@@ -1458,9 +1458,8 @@ namespace PeldaLin.GARVODOR.GlobalInfo
             {
                 string strDir = AppDomain.CurrentDomain.BaseDirectory;
 
-                // Strips any trailing backslash, then cuts at the last one. For example,
-                // "C:\App\bin\" gives "C:\App".
-                return strDir.TrimEnd('\\').Substring(0, strDir.TrimEnd('\\').LastIndexOf("\\"));
+                // The folder above the program's, e.g. "C:\App\bin\" gives "C:\App" (on Mono "/opt/app/bin/" gives "/opt/app").
+                return System.IO.Path.GetDirectoryName(strDir.TrimEnd('\\', '/'));
 
             }
         }
