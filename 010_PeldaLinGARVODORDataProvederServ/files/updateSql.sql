@@ -478,6 +478,7 @@ CREATE TABLE IF NOT EXISTS GARVODOR_TIntegrationDK(NSRDZDAH varchar(30), cYear v
 CREATE TABLE IF NOT EXISTS GARVODOR_SBMM(NSRDZDAH varchar(30), SBMM varchar(200), YHDQXGMM varchar(200));
 CREATE TABLE IF NOT EXISTS GARVODOR_WSPZ(NSRDZDAH varchar(30), OccurType integer, PZHM varchar(50), SMDM varchar(10), SSSQ_Q datetime, SSSQ_Z datetime, SE numeric);
 CREATE TABLE IF NOT EXISTS GARVODOR_DM_JMYY_ZSXM(ZSXM_DM varchar(10), JMYY_DM varchar(20), JMLX_DM varchar(10), YXBZ char(1));
+INSERT INTO GARVODOR_DM_JMYY_ZSXM(ZSXM_DM,JMYY_DM,JMLX_DM,YXBZ) VALUES('02','0201001','1','Y');
 CREATE TABLE IF NOT EXISTS GARVODOR_ComboxIndex(NSRDZDAH varchar(30), SZDM varchar(20), BH integer, cmbIndex integer);
 INSERT INTO GARVODOR_modules(ModuleCode,ModuleName,ParentCode,IsLastLevel) VALUES('06','地方税申报','',0);
 INSERT INTO GARVODOR_modules(ModuleCode,ModuleName,ParentCode,IsLastLevel) VALUES('0601','营业税纳税申报表','06',1);

@@ -32,6 +32,7 @@ namespace PeldaLin.GARVODOR.FTDeclaration
             tools.Items.Add(new ToolStripButton("生成", null, delegate { Build(); }));
             tools.Items.Add(new ToolStripButton("申报", null, delegate { CheckApply(); }));
             tools.Items.Add(new ToolStripButton("反馈", null, delegate { CheckFeedBack(); }));
+            tools.Items.Add(new ToolStripButton("退出", null, delegate { Close(); }));
             tools.Items.Add(lblState);
             Controls.Add(tools);
             view.DoubleClick += delegate { PickJMXZ(view.FocusedRowHandle); };
@@ -42,6 +43,7 @@ namespace PeldaLin.GARVODOR.FTDeclaration
             this.year = year;
             this.month = month;
             Text = "综合申报表";
+            Size = new System.Drawing.Size(900, 500);
             grid.MainView = view;
             view.GridControl = grid;
             view.OptionsBehavior.Editable = false;
@@ -98,8 +100,9 @@ namespace PeldaLin.GARVODOR.FTDeclaration
             if (dr == null)
                 return;
             string msg;
-            bool canChange = Singleton<FullBizStatusService>.Instance.CheckCanModifyTax(dr["SZ_DM"].ToString(), Convert.ToInt32(dr["HSBZ"]), out msg);
-            frmJMXZ f = new frmJMXZ(new JMXZ(dr["JMSE"].ToString(), dr["JMXZ_DM"].ToString()), dr["SZ_DM"].ToString(), canChange, Convert.ToInt32(dr["HSBZ"]),
+            int hsbz = dr["HSBZ"] == DBNull.Value ? 0 : Convert.ToInt32(dr["HSBZ"]); // 生成时未标核实的行为正常申报（0）
+            bool canChange = Singleton<FullBizStatusService>.Instance.CheckCanModifyTax(dr["SZ_DM"].ToString(), hsbz, out msg);
+            frmJMXZ f = new frmJMXZ(new JMXZ(dr["JMSE"].ToString(), dr["JMXZ_DM"].ToString()), dr["SZ_DM"].ToString(), canChange, hsbz,
                 Convert.ToDateTime(dr["SDQSRQ"]).ToString("yyyy-MM-dd"), Convert.ToDateTime(dr["SDJZRQ"]).ToString("yyyy-MM-dd"), dr, data);
             f.ShowDialog(this);
             if (f.ReturnValue == null || !canChange)
@@ -111,7 +114,7 @@ namespace PeldaLin.GARVODOR.FTDeclaration
         /// <summary>当期综合申报表各行</summary>
         protected virtual DataSet GetData()
         {
-            return FDeclaration.Query("SELECT Id, SZ_DM, SZMC, SM_DM, SMMC, HSBZ, SDQSRQ, SDJZRQ, JSJE, YNSE, JMSE, PZYQJNSE, BQSJSBSE, JMXZ_DM, PTState, SBCGBZ FROM GARVODOR_TIntegration"
+            return FDeclaration.Query("SELECT Id, SZ_DM, SZMC, SM_DM, SMMC, HSBZ, SDQSRQ, SDJZRQ, JSJE, YNSE, JMSE, PZYQJNSE, BQSJSBSE, JMXZ_DM, PTState, SBCGBZ, SRE, SBYNSE, cYear, cPeriod, SBLSH FROM GARVODOR_TIntegration"
                 + " WHERE NSRDZDAH = @p0 AND cYear = @p1 AND cPeriod = @p2 ORDER BY SZ_DM, SM_DM", SysInfo.CurrentNSRDZDAH, year, month);
         }
 

@@ -484,7 +484,7 @@ namespace PeldaLin.GARVODOR.FTDeclaration
                     }
                 case ("15"):
                     {
-                        strSQL = @"select count(*) as num from T01001 where cTaxRegCode = " + SysInfo.CurrentNSRDZDAH.ToString()
+                        strSQL = @"select count(*) as num from T20001 where cTaxRegCode = " + SysInfo.CurrentNSRDZDAH.ToString()
                             + " and cyear='" + strYear + "' and cPeriod='" + strMonth + "' ";
                         break;
                     }

@@ -992,7 +992,7 @@ namespace PeldaLin.GARVODOR.FullBizStatusSrv
 			{
 				if (hsbz != 0)
 				{
-					strsql = "select count(*) as num from T01001 where cTaxRegCode = " + enterpriseid + " and  cYear = '" + PeldaLin.GARVODOR.GlobalInfo.SysInfo.DeclarationYear + "' and cPeriod = '" + PeldaLin.GARVODOR.GlobalInfo.SysInfo.DeclarationMonth+"' and SBLSH="+applySerno.ToString();
+					strsql = "select count(*) as num from T20001 where cTaxRegCode = " + enterpriseid + " and  cYear = '" + PeldaLin.GARVODOR.GlobalInfo.SysInfo.DeclarationYear + "' and cPeriod = '" + PeldaLin.GARVODOR.GlobalInfo.SysInfo.DeclarationMonth+"' and SBLSH="+applySerno.ToString();
 
 				}
 				else
