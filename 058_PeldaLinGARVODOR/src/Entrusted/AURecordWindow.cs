@@ -92,6 +92,8 @@ namespace PeldaLin.GARVODOR.Entrusted
                 // of 402x458. For example, a 500x300 panel gives 520x458.
                 int formWidth = dataControl.Width + 20 > 402 ? dataControl.Width + 20 : 402;
                 int formHeight = dataControl.Height + 80 > 458 ? dataControl.Height + 80 : 458;
+                // 按钮栏随字体缩放下移（Mono的默认字体比设计字体大）：窗体至少露出整个按钮栏
+                formHeight = Math.Max(formHeight, this.operationPanel.Bottom + 10 + this.Height - this.ClientSize.Height);
                 this.SetBounds(this.Location.X, this.Location.Y, formWidth, formHeight);
                 this.tablePanel.Controls.Add(dataControl);
             }

@@ -590,7 +590,7 @@ namespace PeldaLin.GARVODOR.Entrusted
 			// 
 			// WithholdingAgentForm
 			// 
-			this.ClientSize = new System.Drawing.Size(292, 266);
+			this.ClientSize = new System.Drawing.Size(878, 405);
 			this.Controls.Add(this.panel2);
 			this.Controls.Add(this.panel1);
 			this.Controls.Add(this.barDockControlLeft);
@@ -1146,17 +1146,16 @@ namespace PeldaLin.GARVODOR.Entrusted
 			{
 				if(dataset!=null && dataset.Tables.Count>0 && dataset.Tables["ITEM"]!=null)
 				{ 					
-					// "1=0" returns no rows, only the table's column layout, which is used to
-					// build the rows to insert.
-					DataSet ds = DBHandle.Query("select * from GARVODOR_WTDZ_BDZRXXDJ where 1=0 ");
+					// 本地已登记的被代征人（证件类型+证件号码）就地更新，保留其本地ID；其余新增
+					DataSet ds = DBHandle.Query("select * from GARVODOR_WTDZ_BDZRXXDJ");
 					DataTable dt = ds.Tables[0];
 					DataTable queryTables = dataset.Tables["ITEM"];
-					// Each server ITEM becomes a new local row marked SCBZ 'Y'. Existing rows are
-					// neither matched nor removed. ToString turns DBNull into "", and a missing
-					// column in the reply throws.
+					// Each server ITEM is marked SCBZ 'Y'. ToString turns DBNull into "", and a
+					// missing column in the reply throws.
 					for(int i=0;i<queryTables.Rows.Count;i++)
 					{
-						DataRow r = dt.NewRow();
+						DataRow[] had = dt.Select("ZJLX='" + queryTables.Rows[i]["ZJLX"].ToString().Replace("'", "''") + "' and ZJHM='" + queryTables.Rows[i]["ZJHM"].ToString().Replace("'", "''") + "'");
+						DataRow r = had.Length > 0 ? had[0] : dt.NewRow();
 						r["ZJLX"] = queryTables.Rows[i]["ZJLX"].ToString();
 						r["ZJHM"] = queryTables.Rows[i]["ZJHM"].ToString();
 						r["NSRMC"] = queryTables.Rows[i]["NSRMC"].ToString();
@@ -1167,7 +1166,7 @@ namespace PeldaLin.GARVODOR.Entrusted
 						r["NSRSBH"] = queryTables.Rows[i]["NSRSBH"].ToString();
 						r["SCBZ"] = "Y";
 						r["NSRDZDAH"] = queryTables.Rows[i]["NSRDZDAH"].ToString();
-						dt.Rows.Add(r);
+						if (had.Length == 0) dt.Rows.Add(r);
 					}
 					if(DBHandle.Update((new DataSet[]{ds}),(new string[]{"GARVODOR_WTDZ_BDZRXXDJ"})))
 					{
