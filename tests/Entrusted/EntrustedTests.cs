@@ -125,38 +125,47 @@ namespace Enterprise.Tests.Entrusted
             return path;
         }
 
-        // A collector registered and uploaded before (the server keeps him with archive number dah; locally ID 1).
-        static void Uploaded(TaxServerProcess srv, string dah)
+        // Registers the people (ID, name) through 1101's 添加 (answering 继续添加 Yes until the last), then uploads those whose
+        // row indexes are given, one by one.
+        static List<string> Register(TaxServerProcess srv, string[][] people, params int[] upload)
         {
-            Workbench.Scalar("insert into GARVODOR_WTDZ_BDZRXXDJ(ID,ZJLX,ZJHM,NSRMC,SCBZ) values(1,'201','" + ID + "','张三','Y')");
-            Directory.CreateDirectory(srv.Store);
-            File.WriteAllText(Path.Combine(srv.Store, "wtdz_" + Workbench.Djxh + ".xml"),
-                "<wtdz><BDZR><ID>1</ID><ZJLX>201</ZJLX><ZJHM>" + ID + "</ZJHM><NSRMC>张三</NSRMC><NSRDZDAH>" + dah + "</NSRDZDAH></BDZR></wtdz>");
+            int saved = 0;
+            return Open(srv, "1101", f =>
+            {
+                if (f is WithheldPartyForm) { foreach (string[] p in people) Register(f, p[0], p[1]); return false; }
+                if (!(f is WithholdingAgentForm)) return false;
+                Press(f, "添加");
+                foreach (int i in upload)
+                {
+                    GridView v = F<GridView>(f, "gridView1");
+                    v.ClearSelection();
+                    v.SelectRow(i);
+                    Press(f, "数据上传");
+                }
+                return true;
+            }, answer: t => t.Contains("继续添加") ? (++saved < people.Length ? DialogResult.Yes : DialogResult.No) : DialogResult.Yes);
         }
 
-        // Job 6 (1101): a collector is registered, uploaded (marked uploaded), and after the local list is lost
-        // it comes back from the server with the archive number the bureau gave him.
+        // Job 6 (1101): two collectors are registered and uploaded (the second first); 从服务器更新 brings the archive numbers
+        // the bureau gave them onto the same rows: each keeps his local id, nobody is added twice.
         [Fact]
-        public void CollectorIsRegisteredUploadedAndDownloadedAgain()
+        public void CollectorsAreRegisteredUploadedAndUpdatedFromTheServer()
         {
             Workbench.LoggedIn();
             using (TaxServerProcess srv = new TaxServerProcess())
             {
+                Register(srv, new[] { new[] { ID, "张三" }, new[] { "210102198001010011", "王五" } }, 1, 0);
+                Assert.Equal("Y,Y", Workbench.Scalar("select group_concat(SCBZ) from GARVODOR_WTDZ_BDZRXXDJ"));
                 List<string> shown = Open(srv, "1101", f =>
                 {
-                    if (f is WithheldPartyForm) { Register(f, ID, "张三"); return false; }
                     if (!(f is WithholdingAgentForm)) return false;
-                    Press(f, "添加");
-                    SelectAll(f);
-                    Press(f, "数据上传");
-                    Assert.Equal("Y", Workbench.Scalar("select SCBZ from GARVODOR_WTDZ_BDZRXXDJ where ZJHM='" + ID + "'"));
-                    Workbench.Scalar("delete from GARVODOR_WTDZ_BDZRXXDJ");
                     Press(f, "从服务器更新");
                     return true;
-                }, answer: t => t.Contains("继续添加") ? DialogResult.No : DialogResult.Yes);
+                });
                 Assert.Contains("更新数据成功！", shown);
-                Assert.Equal("201 " + ID + " 张三 Y 9" + Workbench.Djxh.Substring(0, 10) + "000001",
-                    Workbench.Scalar("select ZJLX||' '||ZJHM||' '||NSRMC||' '||SCBZ||' '||NSRDZDAH from GARVODOR_WTDZ_BDZRXXDJ"));
+                string dah = "9" + Workbench.Djxh.Substring(0, 10);
+                Assert.Equal("1 " + ID + " 张三 Y " + dah + "000002;2 210102198001010011 王五 Y " + dah + "000001",
+                    Workbench.Scalar("select group_concat(ID||' '||ZJHM||' '||NSRMC||' '||SCBZ||' '||NSRDZDAH, ';') from (select * from GARVODOR_WTDZ_BDZRXXDJ order by ID)"));
             }
         }
 
@@ -169,7 +178,7 @@ namespace Enterprise.Tests.Entrusted
             string export = Path.Combine(Path.GetTempPath(), "wtdz-export-" + Guid.NewGuid().ToString("N") + ".xls");
             using (TaxServerProcess srv = new TaxServerProcess())
             {
-                Uploaded(srv, "91001210100000001");
+                Register(srv, new[] { new[] { ID, "张三" } }, 0);
                 string template = DetailTemplate();
                 int pages = 0;
                 List<string> shown = Open(srv, "1102", f =>
@@ -256,13 +265,13 @@ namespace Enterprise.Tests.Entrusted
         public void RegistrationWithoutNameOrWithARegisteredIdIsNotSaved()
         {
             Workbench.LoggedIn();
-            Workbench.Scalar("insert into GARVODOR_WTDZ_BDZRXXDJ(ID,ZJLX,ZJHM,NSRMC,SCBZ) values(1,'201','" + ID + "','张三','Y')");
             using (TaxServerProcess srv = new TaxServerProcess())
             {
                 List<string> shown = Open(srv, "1101", f =>
                 {
                     if (f is WithheldPartyForm)
                     {
+                        Register(f, ID, "张三");
                         Register(f, "210102198001010011", "");
                         Register(f, ID, "张三丰");
                         return true;
@@ -270,7 +279,7 @@ namespace Enterprise.Tests.Entrusted
                     if (f is WithholdingAgentForm) { Press(f, "添加"); return true; }
                     return false;
                 });
-                Assert.Equal(new[] { "证件类型、证件号码和纳税人名称必须填写！", "该证件的被代征人已经登记！" }, shown);
+                Assert.Equal(new[] { "是否继续添加新记录？", "证件类型、证件号码和纳税人名称必须填写！", "该证件的被代征人已经登记！" }, shown);
                 Assert.Equal("张三", Workbench.Scalar("select group_concat(NSRMC) from GARVODOR_WTDZ_BDZRXXDJ"));
             }
         }
@@ -280,11 +289,32 @@ namespace Enterprise.Tests.Entrusted
         public void UploadSendsNothingWhenNoSelectedRowMayGoUp()
         {
             Workbench.LoggedIn();
-            Workbench.Scalar("insert into GARVODOR_WTDZ_BDZRXXDJ(ID,ZJLX,ZJHM,NSRMC,SCBZ) values(1,'201','" + ID + "','张三','Y')");
-            Workbench.Scalar("insert into GARVODOR_WTDZ_BDZRXXDJ(ID,ZJLX,ZJHM,NSRMC,SCBZ) values(2,'201','210102198001010011','王五','N')");
-            Workbench.Scalar("insert into GARVODOR_WTDZ_DZXXMXLR(ID,DZID,NSRMC,ZZLX,YSSDE,SL,YNSE,SCBZ) values(1,'2','赵六','201','100','0.2','20','N')");
             using (TaxServerProcess srv = new TaxServerProcess())
             {
+                Register(srv, new[] { new[] { ID, "张三" }, new[] { "210102198001010011", "王五" } }, 0);
+                Directory.Delete(srv.Store, true);
+                Open(srv, "1102", f =>
+                {
+                    if (f is WithholdingAgentForm)
+                    {
+                        F<GridView>(f, "gridView1").ClearSelection();
+                        F<GridView>(f, "gridView1").SelectRow(1);
+                        Workbench.Click(f, "gridControl1_DoubleClick");
+                        return false;
+                    }
+                    if (f is AURecordWindow)
+                    {
+                        EntrustedCollectorForm c = F<EntrustedCollectorForm>(f, "dataWindow");
+                        Workbench.Click(c, "button1_Click");
+                        F<TextBox>(c, "nsrmcTEXT").Text = "赵六";
+                        F<TextBox>(c, "yssdeTEXT").Text = "100";
+                        Workbench.Click(f, "button1_Click");
+                        return true;
+                    }
+                    if (f is DJXXMXLR) { Press(f, "添加"); return true; }
+                    return false;
+                }, answer: t => t.Contains("继续添加") ? DialogResult.No : DialogResult.Yes);
+                Assert.Equal("2", Workbench.Scalar("select DZID from GARVODOR_WTDZ_DZXXMXLR"));
                 List<string> shown = Open(srv, "1101", f =>
                 {
                     if (!(f is WithholdingAgentForm)) return false;
@@ -300,7 +330,7 @@ namespace Enterprise.Tests.Entrusted
                     return true;
                 }));
                 Assert.Equal(new[] { "选中的数据中无符合上传要求数据！", "选中的数据中无符合上传要求数据！" }, shown);
-                Assert.Empty(Directory.GetFiles(srv.Store));
+                Assert.False(Directory.Exists(srv.Store));
             }
         }
 
@@ -333,7 +363,6 @@ namespace Enterprise.Tests.Entrusted
         public void CollectorImportLeavesOutIncompleteUnknownAndRegisteredRows()
         {
             Workbench.LoggedIn();
-            Workbench.Scalar("insert into GARVODOR_WTDZ_BDZRXXDJ(ID,ZJLX,ZJHM,NSRMC,SCBZ) values(1,'201','" + ID + "','张三','Y')");
             HSSFWorkbook wb = new HSSFWorkbook();
             ISheet sheet = wb.CreateSheet("委托代征人信息");
             string[][] rows = { new[] { "证件类型", "证件号码", "纳税人名称" }, new[] { "居民身份证", ID, "张三丰" }, new[] { "居民身份证", "", "王五" },
@@ -347,6 +376,7 @@ namespace Enterprise.Tests.Entrusted
             using (FileStream fs = File.Create(file)) wb.Write(fs);
             using (TaxServerProcess srv = new TaxServerProcess())
             {
+                Register(srv, new[] { new[] { ID, "张三" } }, 0);
                 List<string> shown = Open(srv, "1101", f =>
                 {
                     if (f is XXDR)

@@ -3,8 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using PeldaLin.GARVODOR.BaseClasses;
-using PeldaLin.GARVODOR.DataProveder.Service;
+using DevExpress.XtraGrid.Views.Grid;
 using PeldaLin.GARVODOR.FTDeclaration;
 using PeldaLin.GARVODOR.GlobalInfo;
 using Xunit;
@@ -14,66 +13,13 @@ namespace Enterprise.Tests.FTDeclaration
     [Collection("Database")]
     public class FTDeclarationTests
     {
-        // Declaration month May 2024: the monthly business tax (02) and property rental tax (07) are filed for April.
+        // The registered taxpayer (营业税, 房产税, 土地增值税 monthly, a relief approval for 营业税), declaring in May 2024:
+        // the monthly returns are for April, 土地增值税 for May.
         static void Start()
         {
             Workbench.LoggedIn();
-            SysInfo.DBType = PeldaLin.GARVODOR.AppConfigService.DataBaseType.SQLite; // as StartUpService (from DataBaseSection)
             SysInfo.DeclarationYear = "2024";
             SysInfo.DeclarationMonth = "05";
-            Sql("insert into GARVODOR_DM_ZSXM(ZSXM_DM,ZSXM_MC,YXBZ,XYBZ) values('02','营业税','Y','Y'),('07','房产税','Y','Y')");
-            Sql("insert into GARVODOR_DJ_SZ(NSRDZDAH,XH,ZSXM_DM,YXBZ,NSQX_DM) values('" + Workbench.Djxh + "',1,'02','Y','06'),('" + Workbench.Djxh + "',2,'07','Y','06')");
-            Sql("insert into GARVODOR_DM_ZSPM(ZSXM_DM,ZSPM_DM,ZSPM_MC,YXBZ,XYBZ) values('02','0101','交通运输业','Y','Y'),('02','0301','建筑业','Y','Y')");
-            TaxInfo.ClearBizCodeInMemory();
-        }
-
-        static void Sql(string sql)
-        {
-            Assert.True(Singleton<DataProviderService>.Instance.ExcuteCommandWithNonData(sql), sql);
-        }
-
-        // A business-tax detail row of April (006 base, 007 rate, 008 tax, 011 payable).
-        static void Detail(int cid, string item, string jsyj, string sl, string se)
-        {
-            Sql("insert into T02001(CID,cTaxRegCode,cYear,cPeriod,SBLSH,F02001003,F02001004,F02001005,F02001006,F02001007,F02001008,F02001009,F02001010,F02001011) values("
-                + cid + "," + Workbench.Djxh + ",'2024','05',1,'2024-04-01','2024-04-30','" + item + "'," + jsyj + "," + sl + "," + se + ",0,0," + se + ")");
-        }
-
-        // Opens module code from the workbench; work runs on the form of type T, message boxes are answered Yes and their texts kept.
-        static List<string> Open<T>(string code, Action<T> work, Action<Form> dialog = null) where T : Form
-        {
-            List<string> shown = new List<string>();
-            Workbench.Open(code, f =>
-            {
-                FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
-                if (f is T) { work((T)f); f.Close(); }
-                else if (text != null) { shown.Add(text.GetValue(f).ToString()); f.DialogResult = DialogResult.Yes; }
-                else if (dialog != null) dialog(f);
-                else f.Close();
-            });
-            return shown;
-        }
-
-        // 营业税 opened from the workbench: the base is changed, tax and payable follow from their formulas; closing asks
-        // to save, Yes saves the row for the month and the window closes (it stayed open after a successful save).
-        [Fact]
-        public void BusinessTaxReturnComputesItsCellsAndIsSavedForTheMonth()
-        {
-            Start();
-            Detail(1, "0101", "1000", "0.05", "50");
-            string title = null, payable = null;
-            List<string> shown = Open<FrmDisplay>("0601", f =>
-            {
-                title = f.Text;
-                f.m_grid.grdvPTBase.SetRowCellValue(0, "F02001006", 3000m);
-                payable = Convert.ToString(f.m_grid.GridDataSet.Tables[0].Rows[0]["F02001011"]);
-            });
-            Assert.Equal("营业税纳税申报表", title);
-            Assert.Equal("150", payable);
-            Assert.Equal(2, shown.Count);
-            Assert.Contains("数据已修改，是否保存？", shown[0]);
-            Assert.Contains("申报明细数据保存成功！", shown[1]);
-            Assert.Equal("3000 150 150", Workbench.Scalar("select F02001006||' '||F02001008||' '||F02001011 from T02001 where CID=1"));
         }
 
         static object Call(object o, string method, params object[] args)
@@ -81,54 +27,153 @@ namespace Enterprise.Tests.FTDeclaration
             return o.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(o, args);
         }
 
-        // Saving without a change only tells so (记录未改变无需保存); nothing is written and the window closes without asking.
+        // Opens module code from the workbench; work runs on the form of type T (then closed), message boxes are answered
+        // Yes (a save prompt on closing No) and their texts kept, other forms go to dialog.
+        static List<string> Open<T>(string code, Action<T> work, Action<Form> dialog = null) where T : Form
+        {
+            List<string> shown = new List<string>();
+            Workbench.Open(code, f =>
+            {
+                FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                if (f is T) { work((T)f); f.Close(); }
+                else if (text != null)
+                {
+                    string t = text.GetValue(f).ToString();
+                    shown.Add(t);
+                    f.DialogResult = t.Contains("是否保存") ? DialogResult.No : DialogResult.Yes;
+                }
+                else if (dialog != null) dialog(f);
+                else f.Close();
+            });
+            return shown;
+        }
+
+        // 添加 one detail row per (item, base, rate) as the user does, then 保存.
+        static void Enter(FrmDisplay f, string no, params object[][] rows)
+        {
+            foreach (object[] r in rows)
+            {
+                Call(f, "btnItemAdd_ItemClick", null, null);
+                GridView v = f.m_grid.grdvPTBase;
+                v.SetRowCellValue(v.FocusedRowHandle, "F" + no + "005", r[0]);
+                v.SetRowCellValue(v.FocusedRowHandle, "F" + no + "006", r[1]);
+                v.SetRowCellValue(v.FocusedRowHandle, "F" + no + "007", r[2]);
+            }
+            Call(f, "btnItemSave_ItemClick", null, null);
+        }
+
+        // 0601 营业税: 添加 gives rows of the taxpayer and the April period (its table is shown under its own name, no
+        // tab pages), tax = base x rate; saved, closed and opened again the rows come back, ids and dates whole.
+        [Fact]
+        public void BusinessTaxReturnIsEnteredSavedAndOpenedAgain()
+        {
+            Start();
+            List<string> shown = Open<FrmDisplay>("0601", f => Enter(f, "02001", new object[] { "0790", 3000m, 0.05m }, new object[] { "0101", 2000m, 0.03m }));
+            Assert.Equal(new[] { "申报明细数据保存成功！", "数据已修改，是否保存？" }, shown.Select(s => s.Substring(s.IndexOf('\n') + 1)).ToArray());
+            Assert.Equal("10012101000000001 91210100MA0000001X 2024-04-01 00:00:00 2024-04-30 00:00:00 0790 3000 0.05 150 150;10012101000000001 91210100MA0000001X 2024-04-01 00:00:00 2024-04-30 00:00:00 0101 2000 0.03 60 60",
+                Workbench.Scalar("select group_concat(cTaxRegCode||' '||F02001001||' '||F02001003||' '||F02001004||' '||F02001005||' '||F02001006||' '||F02001007||' '||F02001008||' '||F02001011, ';') from (select * from T02001 order by CID)"));
+            int rows = 0;
+            string title = null;
+            Open<FrmDisplay>("0601", f => { rows = f.m_grid.GridDataSet.Tables[0].Rows.Count; title = f.Text; });
+            Assert.Equal(2, rows);
+            Assert.Equal("营业税纳税申报表", title);
+        }
+
+        // Saving without a change only tells so; nothing is written.
         [Fact]
         public void SavingAnUnchangedReturnWritesNothing()
         {
             Start();
-            Detail(1, "0101", "1000", "0.05", "50");
             List<string> shown = Open<FrmDisplay>("0601", f => Call(f, "btnItemSave_ItemClick", null, null));
-            Assert.Equal(1, shown.Count);
+            Assert.Single(shown);
             Assert.Contains("记录未改变，无需保存！", shown[0]);
-            Assert.Equal("1000 50 ", Workbench.Scalar("select F02001006||' '||F02001011||' '||ifnull(ModifiedTime,'') from T02001 where CID=1"));
+            Assert.Equal("0", Workbench.Scalar("select count(*) from T02001"));
         }
 
-        // 综合申报表 of May: apply is refused before it is built (1060005); 生成 sums the April business-tax detail per item
-        // into GARVODOR_TIntegration, after which apply is granted and feedback refused (1060008).
+        // 0602 房产税出租房屋 shows its address box; the address typed there goes onto the saved rows.
         [Fact]
-        public void CombinedReturnIsBuiltFromTheDetailAndItsPermitsFollow()
+        public void RentalReturnTakesTheAddressOntoItsRows()
         {
             Start();
-            Detail(1, "0101", "1000", "0.05", "50");
-            Detail(2, "0101", "2000", "0.05", "100");
-            Detail(3, "0301", "4000", "0.03", "120");
+            bool shownBox = false;
+            Open<FrmDisplay>("0602", f =>
+            {
+                TextBox address = Workbench.Field<TextBox>(f, "txtAddress");
+                shownBox = address.Visible;
+                address.Text = "示例市中山路2号";
+                Enter(f, "12001", new object[] { "0200", 10000m, 0.12m });
+            });
+            Assert.True(shownBox);
+            Assert.Equal("0200 1200 示例市中山路2号", Workbench.Scalar("select F12001005||' '||F12001008||' '||F12001013 from T12001"));
+        }
+
+        // April's 营业税 (two rows of one item) and May's 土地增值税 entered through 0601 and 0604.
+        static void EnterDetail()
+        {
+            Open<FrmDisplay>("0601", f => Enter(f, "02001", new object[] { "0790", 3000m, 0.05m }, new object[] { "0790", 1000m, 0.05m }, new object[] { "0101", 2000m, 0.03m }));
+            Open<FrmDisplay>("0604", f => Enter(f, "20001", new object[] { "1501", 500000m, 0.01m }));
+        }
+
+        // 0606: apply is refused before the build (1060005); 生成 sums the detail per item into the combined return
+        // (土地增值税 from 0604's table, as 汇算 with HSBZ 1), after which apply is granted and feedback refused (1060008).
+        [Fact]
+        public void CombinedReturnIsBuiltFromTheEnteredDetail()
+        {
+            Start();
+            EnterDetail();
             bool before = true, apply = false, feedback = true;
+            int rows = 0;
             List<string> shown = Open<frmDisPlayZHSBB>("0606", f =>
             {
                 before = (bool)Call(f, "CheckApply");
                 Call(f, "Build");
+                rows = Workbench.Field<GridView>(f, "view").RowCount;
                 apply = (bool)Call(f, "CheckApply");
                 feedback = (bool)Call(f, "CheckFeedBack");
             });
             Assert.False(before);
             Assert.True(apply);
             Assert.False(feedback);
-            Assert.Equal(2, shown.Count);
-            Assert.Contains("1060005", shown[0]);
-            Assert.Contains("1060008", shown[1]);
-            Assert.Equal("0101 交通运输业 3000 150 150 2;0301 建筑业 4000 120 120 2", Workbench.Scalar(
-                "select group_concat(SM_DM||' '||SMMC||' '||JSJE||' '||YNSE||' '||BQSJSBSE||' '||PTState, ';') from (select * from GARVODOR_TIntegration where SZ_DM='02' and cYear='2024' and cPeriod='05' order by SM_DM)"));
+            Assert.Equal(new[] { "1060005", "1060008" }, shown.Select(s => s.Substring(s.IndexOf('[') + 1, 7)).ToArray());
+            Assert.Equal(3, rows);
+            Assert.Equal("02 0101 交通运输业 2000 60  2024-04-01;02 0790 其他服务业 4000 200  2024-04-01;15 1501 住宅 500000 5000 1 2024-05-01",
+                Workbench.Scalar("select group_concat(SZ_DM||' '||SM_DM||' '||SMMC||' '||JSJE||' '||BQSJSBSE||' '||ifnull(HSBZ,'')||' '||date(SDQSRQ), ';') from (select * from GARVODOR_TIntegration where cYear='2024' and cPeriod='05' order by SZ_DM, SM_DM)"));
         }
 
-        // 申报数据浏览 lists the months with filings since the taxpayer was registered; the May business-tax return opens
-        // in it read-only with April's rows.
+        // Double-clicking a built row opens its relief choice (the row has no HSBZ: a normal return); the approved
+        // relief (12000 over 2020-2029: 1200 a year) refuses 2000 and takes 30, which is written onto the row.
         [Fact]
-        public void HistoryListsFiledMonthsAndOpensAReturnReadOnly()
+        public void ReliefOfABuiltRowKeepsToTheApprovedQuota()
         {
             Start();
-            Sql("update GARVODOR_KJYWRJCXX set CreatedTime='2024-03-10'");
-            Detail(1, "0101", "1000", "0.05", "50");
-            FrmDisplay shownForm = null;
+            EnterDetail();
+            List<string> shown = Open<frmDisPlayZHSBB>("0606", f =>
+            {
+                Call(f, "Build");
+                Call(f, "PickJMXZ", 0);
+            }, d =>
+            {
+                if (!(d is frmJMXZ)) { d.Close(); return; }
+                GridView v = Workbench.Field<GridView>(d, "gridView2");
+                Workbench.Click(d, "btnAdd_Click");
+                v.SetRowCellValue(0, "jmxzdm", "0201001");
+                v.SetRowCellValue(0, "jmje", 2000m);
+                Workbench.Click(d, "btnSave_Click");
+                v.SetRowCellValue(0, "jmje", 30m);
+                Workbench.Click(d, "btnSave_Click");
+                if (d.Visible) d.Close();
+            });
+            Assert.Equal(new[] { "当前可用减免不能大于1200" }, shown);
+            Assert.Equal("0201001 30", Workbench.Scalar("select JMXZ_DM||' '||JMSE from GARVODOR_TIntegration where SM_DM='0101'"));
+        }
+
+        // 申报数据浏览 lists May with the filed returns; the 营业税 return opens in it read-only with April's rows.
+        [Fact]
+        public void HistoryOpensAFiledReturnReadOnly()
+        {
+            Start();
+            Open<FrmDisplay>("0601", f => Enter(f, "02001", new object[] { "0790", 3000m, 0.05m }));
+            Workbench.Scalar("update GARVODOR_KJYWRJCXX set CreatedTime='2024-03-10'");
             int rows = -1;
             bool editable = true;
             Open<frmHistory>("0607", f =>
@@ -137,9 +182,9 @@ namespace Enterprise.Tests.FTDeclaration
                 TreeNode month = tree.Nodes[0].Nodes.Cast<TreeNode>().First(n => n.Text == "2024年").Nodes.Cast<TreeNode>().First(n => n.Text == "5月");
                 TreeNode yys = month.Nodes.Cast<TreeNode>().First(n => n.Text == "营业税纳税申报表");
                 Call(f, "trvHistory_NodeMouseClick", tree, new TreeNodeMouseClickEventArgs(yys, MouseButtons.Left, 1, 0, 0));
-                shownForm = (FrmDisplay)f.MdiChildren[0];
+                FrmDisplay shownForm = (FrmDisplay)f.MdiChildren[0];
                 rows = shownForm.m_grid.GridDataSet.Tables[0].Rows.Count;
-                editable = shownForm.m_grid.grdvPTBase.OptionsBehavior.Editable;
+                editable = shownForm.m_grid.grdPTBase.Controls.OfType<DataGridView>().First().Columns.Cast<DataGridViewColumn>().Any(c => !c.ReadOnly);
             });
             Assert.Equal(1, rows);
             Assert.False(editable);

@@ -15,14 +15,10 @@ namespace Enterprise.Tests.FullBizStatusSrv
 
         static FullBizStatusService Start(params string[] rows)
         {
-            TestDatabase.Reset();
-            TestDatabase.Taxpayer(3701020001m);
-            TaxInfo.ClearBizCodeInMemory();
+            Workbench.LoggedIn();
             db = Singleton<DataProviderService>.Instance;
-            db.ExcuteCommandWithNonData("insert into GARVODOR_DM_ZSXM(ZSXM_DM,ZSXM_MC,YXBZ,XYBZ) values('02','营业税','Y','Y'),('04','企业所得税','Y','Y')");
-            db.ExcuteCommandWithNonData("insert into GARVODOR_DJ_SZ(NSRDZDAH,XH,ZSXM_DM,YXBZ,NSQX_DM) values('3701020001',1,'02','Y','06'),('3701020001',2,'04','Y','08')");
             foreach (string r in rows)
-                db.ExcuteCommandWithNonData("insert into GARVODOR_TIntegration(NSRDZDAH,cYear,cPeriod,SBLSH,PCLSH,HSBZ,SZ_DM,SZMC,PTState) values(3701020001,'2024','04',1,1,0," + r + ")");
+                db.ExcuteCommandWithNonData("insert into GARVODOR_TIntegration(NSRDZDAH,cYear,cPeriod,SBLSH,PCLSH,HSBZ,SZ_DM,SZMC,PTState) values('" + Workbench.Djxh + "','2024','04',1,1,0," + r + ")");
             FullBizStatusService s = Singleton<FullBizStatusService>.Instance;
             s.Init(false, "202404", 1, 1);
             return s;
@@ -65,7 +61,8 @@ namespace Enterprise.Tests.FullBizStatusSrv
         }
 
         // A failed feedback with a tax still unbuilt combines to FeedFailAndNotBuilded; editing a tax's details sends it back to
-        // unbuilt. Taxes due in April: the monthly one and the quarterly one (periods March / first quarter), in May only the monthly one.
+        // unbuilt. Taxes due in April (registered, newest first): the monthly ones and the quarterly 企业所得税 (periods March /
+        // first quarter), in May only the monthly ones.
         [Fact]
         public void CombinesStatesAndListsDueTaxes()
         {
@@ -74,9 +71,9 @@ namespace Enterprise.Tests.FullBizStatusSrv
             s.NotifyWriteDetail2("07", 0);
             Assert.Equal(MixState.FeedFailAndNotBuilded, s.GetMuilState());
 
-            Assert.Equal(new[] { "04", "02" }, s.CurrentMonthNeedApplyTaxes.Select(t => t.TaxCode).ToArray());
-            Assert.Equal("企业所得税", s.CurrentMonthNeedApplyTaxes[0].TaxName);
-            Assert.Equal(new[] { "02" }, TaxInfo.GetNeedDeclareTaxes(2024, 5).Select(t => t.Code).ToArray());
+            Assert.Equal(new[] { "08", "15", "13", "07", "02", "06", "04" }, s.CurrentMonthNeedApplyTaxes.Select(t => t.TaxCode).ToArray());
+            Assert.Equal("企业所得税", s.CurrentMonthNeedApplyTaxes[6].TaxName);
+            Assert.Equal(new[] { "08", "15", "13", "07", "02", "06" }, TaxInfo.GetNeedDeclareTaxes(2024, 5).Select(t => t.Code).ToArray());
             TaxationPeriod q = TaxInfo.GetTaxationPeriod("04", 2024, 4), m = TaxInfo.GetTaxationPeriod("02", 2024, 4);
             Assert.Equal(new DateTime(2024, 1, 1), q.StartDate);
             Assert.Equal(new DateTime(2024, 3, 31), q.EndDate);

@@ -18,26 +18,21 @@ namespace Enterprise.Tests.TAXDeclaration
     [Collection("Database")]
     public class TAXDeclarationTests
     {
-        const string Credit = "TXMM2024";
+        const string Credit = "000000"; // the communication password given at the registration, kept as the taxpayer's credential
 
-        // The April 2024 combined return (batch 1, first filing of the month, by a self-employed taxpayer: no financial statements due) with one PIT row in state ptState, filed by
-        // way ptType; the taxpayer's communication password (its credential, RC2-encrypted as set-up stores it).
+        // The April 2024 combined return of the registered taxpayer (the month's first filing, as the workbench opens it)
+        // with a PIT row and a 营业税 row in state ptState, filed by way ptType.
         static void Start(int ptState, PTType ptType)
         {
             Workbench.LoggedIn();
-            SysInfo.DBType = DataBaseType.SQLite;
-            TaxInfo.ClearBizCodeInMemory();
-            Workbench.Scalar("update GARVODOR_KJYWRJCXX set JJLX_DM = '410', CREDIT = '" + new CryptoUtils().EncryptRC2(Credit) + "'");
-            SysInfo.GetBizInfos();
-            Workbench.Scalar("insert into GARVODOR_DM_ZSXM(ZSXM_DM,ZSXM_MC,YXBZ,XYBZ) values('06','个人所得税','Y','Y')");
-            Workbench.Scalar("insert into GARVODOR_DJ_SZ(NSRDZDAH,XH,ZSXM_DM,YXBZ,NSQX_DM) values('" + Workbench.Djxh + "',1,'06','Y','06')");
-            Workbench.Scalar("insert into GARVODOR_TIntegration(NSRDZDAH,cYear,cPeriod,SBLSH,PCLSH,HSBZ,SZ_DM,SZMC,SM_DM,SMMC,PTState,PTType,SRE,BQSJSBSE,NSRS) values("
-                + Workbench.Djxh + ",'2024','04',1,1,0,'06','个人所得税','0100','工资薪金所得'," + ptState + "," + (int)ptType + ",8000,45,1)");
+            foreach (string row in new[] { "'06','个人所得税','0100','工资薪金所得',8000,45", "'02','营业税','0790','其他服务业',null,375" })
+                Workbench.Scalar("insert into GARVODOR_TIntegration(NSRDZDAH,cYear,cPeriod,SBLSH,PCLSH,HSBZ,SZ_DM,SZMC,SM_DM,SMMC,SRE,BQSJSBSE,PTState,PTType,NSRS) values('"
+                    + Workbench.Djxh + "','2024','04',1,1,0," + row + "," + ptState + "," + (int)ptType + ",1)");
             Singleton<FullBizStatusService>.Instance.Init(false, "202404", 1, 1);
         }
 
         // Opens module code, runs its main form's handler (a toolbar click), answers the messages; a file dialog gets file.
-        static List<string> Run(string code, string handler, string file = null)
+        static List<string> Run(string code, string handler, string file = null, Action<Form> form = null)
         {
             List<string> shown = new List<string>();
             Workbench.Open(code, f =>
@@ -45,6 +40,7 @@ namespace Enterprise.Tests.TAXDeclaration
                 FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
                 if (f is frmDeclareTaxAll || f is frmFeedBackTaxAll)
                 {
+                    if (form != null) form(f);
                     f.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { null, null });
                     f.Close();
                 }
@@ -64,29 +60,22 @@ namespace Enterprise.Tests.TAXDeclaration
 
         static string State()
         {
-            return Workbench.Scalar("select PTState from GARVODOR_TIntegration");
+            return Workbench.Scalar("select group_concat(distinct PTState) from GARVODOR_TIntegration");
         }
 
-        // Job 4, network filing: the upload needs the communication password from the USB key; there is no key, so the
-        // filing stops at that refusal: nothing is sent or recorded, the return stays built.
+        // Job 4, network filing of the month's first return: its summary totals the rows (45 + 375 元); an enterprise must file
+        // its financial statements with it, which are not made yet: the filing stops there, nothing is sent or recorded.
         [Fact]
-        public void NetworkFilingStopsWithoutTheKeysPassword()
+        public void NetworkFilingOfTheMonthsFirstReturnWantsTheFinancialStatements()
         {
             Start(2, PTType.None);
-            List<string> shown = Run("1201", "lbtnQuery_ItemClick");
-            Assert.Equal(new[] { "错误代码：[1090103]\n申报失败：不能提取申报密码，请设置申报密码后再试！" }, shown.ToArray());
+            string total = null;
+            List<string> shown = Run("1201", "lbtnQuery_ItemClick", form: f => total = Workbench.Field<Label>(f, "lbTotalDeclare").Text);
+            Assert.Equal("实际应纳税额合计：420元", total);
+            Assert.Single(shown);
+            Assert.Contains("当月的第一次申报，必须填写财务报表数据", shown[0]);
             Assert.Equal("2", State());
             Assert.Equal("0", Workbench.Scalar("select count(*) from GARVODOR_DeclaredInfo"));
-        }
-
-        // Job 4, media filing: the export file is encrypted with the key's password too: no key, no file.
-        [Fact]
-        public void MediaFilingStopsWithoutTheKeysPassword()
-        {
-            Start(2, PTType.None);
-            List<string> shown = Run("1202", "lbtnQuery_ItemClick");
-            Assert.Equal(new[] { "不能提取申报密码，请设置申报密码后再试！", "错误代码：[1090210]\n申报时出错：不能提取申报密码，请设置申报密码后再试！" }, shown.ToArray());
-            Assert.Equal("2", State());
         }
 
         // Job 4, network feedback: the query to the tax office needs the key's password as well.

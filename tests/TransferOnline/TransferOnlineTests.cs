@@ -25,8 +25,8 @@ namespace Enterprise.Tests.TransferOnline
         {
             Workbench.LoggedIn();
             SysInfo.DBType = DataBaseType.SQLite;
-            Workbench.Scalar("insert into GARVODOR_TIntegration(NSRDZDAH,cYear,cPeriod,SZ_DM,SZMC,SM_DM,SMMC,SBLSH,PCLSH,PTState,BQSJSBSE) values(" + Workbench.Djxh + ",'" + Year + "','" + Month + "','06','个人所得税','0100','工资薪金所得',1,1,4,120.5)");
-            Workbench.Scalar("insert into GARVODOR_DeclaredInfo(NSRDZDAH,cYear,cPeriod,PCLSH,SBLSH,SBID) values(" + Workbench.Djxh + ",'" + Year + "','" + Month + "',1,1,'" + Sbid + "')");
+            Workbench.Scalar("insert into GARVODOR_TIntegration(NSRDZDAH,cYear,cPeriod,SZ_DM,SZMC,SM_DM,SMMC,SBLSH,PCLSH,PTState,BQSJSBSE) values('" + Workbench.Djxh + "','" + Year + "','" + Month + "','06','个人所得税','0100','工资薪金所得',1,1,4,120.5)");
+            Workbench.Scalar("insert into GARVODOR_DeclaredInfo(NSRDZDAH,cYear,cPeriod,PCLSH,SBLSH,SBID) values('" + Workbench.Djxh + "','" + Year + "','" + Month + "',1,1,'" + Sbid + "')");
         }
 
         // Opens 网上划款 (1205) with the tax-server stand-in running, clicks 划款 once per entry of clicks (each may first
@@ -49,6 +49,8 @@ namespace Enterprise.Tests.TransferOnline
                         if (f is TransferContrl)
                         {
                             Assert.Equal("120.50", Workbench.Field<Label>(f, "lblynse").Text);
+                            // the debit account the registration brought (frmGetKHXX from the bureau's answer)
+                            Assert.Equal("6222000000000001 示例银行", Workbench.Field<Label>(f, "lblyhzh").Text + " " + Workbench.Field<Label>(f, "lblyhmc").Text);
                             foreach (Action before in clicks) { before(); Workbench.Click(f, "btnTransfer_Click"); }
                             f.Close();
                         }
