@@ -1427,30 +1427,14 @@ namespace PeldaLin.GARVODOR.PTFrameWork
             return Convert.ToInt32(SumKJB("count(distinct v)", "NSRID", pclsh));
         }
 
-        // 申报汇总的收入额、实际应纳税额合计：当期综合申报表（GARVODOR_TIntegration）批次pclsh各行之和
         public static decimal getSRE(int pclsh)
         {
-            return SumZHSBB("SRE", pclsh);
+            return Convert.ToDecimal(SumKJB("sum(v)", "SRE", pclsh));
         }
 
         public static decimal getNSE(int pclsh)
         {
-            return SumZHSBB("BQSJSBSE", pclsh);
-        }
-
-        private static decimal SumZHSBB(string column, int pclsh)
-        {
-            DataProviderService _service = Singleton<DataProviderService>.Instance;
-            object[] values = { SysInfo.CurrentNSRDZDAH.ToString(), SysInfo.DeclarationYear, SysInfo.DeclarationMonth, pclsh };
-            IDbDataParameter[] pa = new IDbDataParameter[values.Length];
-            for (int i = 0; i < pa.Length; i++)
-            {
-                pa[i] = _service.GetDbFactory().CreateParameter();
-                pa[i].ParameterName = "@p" + i;
-                pa[i].Value = values[i];
-            }
-            object o = _service.DoDataSet("select sum(" + column + ") from GARVODOR_TIntegration where NSRDZDAH=@p0 and cYear=@p1 and cPeriod=@p2 and PCLSH=@p3", pa).Tables[0].Rows[0][0];
-            return o == DBNull.Value ? 0 : Convert.ToDecimal(o);
+            return Convert.ToDecimal(SumKJB("sum(v)", "SJYNSE", pclsh));
         }
 
         /// <summary>

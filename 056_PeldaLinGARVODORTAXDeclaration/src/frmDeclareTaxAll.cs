@@ -175,12 +175,13 @@ namespace PeldaLin.GARVODOR.TAXDeclaration
                     lbPersions.Text = lbPersions.Text.Replace("{0}人", "");
                 }
                 // In the Unknown or Applied states the totals are not queried and read 0.
+                // 合计为本次申报汇总各行之和（综合申报表各税目行；个人所得税明细表的合计只含其中的个人所得税）
                 lbTotalIncome.Text = lbTotalIncome.Text.Replace("{0}",
                     (bizservice.CurrentState == MixState.Unknown || bizservice.CurrentState == MixState.Applied) ?
-                    "0" : PTFrameWork.Declaration.getSRE(masterPCLSH).ToString());
+                    "0" : SumOf(ds, "SRE"));
                 lbTotalDeclare.Text = lbTotalDeclare.Text.Replace("{0}",
                      (bizservice.CurrentState == MixState.Unknown || bizservice.CurrentState == MixState.Applied) ?
-                    "0" : PTFrameWork.Declaration.getNSE(masterPCLSH).ToString());
+                    "0" : SumOf(ds, "sjynse"));
             }
             catch (Exception)
             {
@@ -195,6 +196,12 @@ namespace PeldaLin.GARVODOR.TAXDeclaration
 
 
         private DataSet dsSBFMM;
+
+        private static string SumOf(DataSet ds, string column)
+        {
+            object o = ds.Tables[0].Compute("Sum(" + column + ")", "");
+            return o == DBNull.Value ? "0" : Convert.ToDecimal(o).ToString();
+        }
 
         private bool IsValidSBF(DataSet dsSBF, out string msg)
         {
