@@ -59,13 +59,24 @@ namespace Enterprise.Tests
             TestDatabase.Reset();
             SysInfo.DBType = PeldaLin.GARVODOR.AppConfigService.DataBaseType.SQLite; // as StartUpService, from DataBaseSection
             // the taxpayer as a new user registers it: frmGetKHXX fetches it, its registered taxes and approvals from the tax server
+            string refused = null;
+            DialogResult registered = DialogResult.None;
             WithTaxServer(() => Drive(f =>
             {
-                if (!(f is frmGetKHXX)) throw new InvalidOperationException("unexpected form: " + f.Text);
+                if (!(f is frmGetKHXX))
+                {
+                    // the refusal's message (server not reached, taxpayer unknown): noted and closed, as a user would
+                    FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                    refused = f.Text + " " + (text != null ? text.GetValue(f) : "");
+                    f.Close();
+                    return;
+                }
                 Field<TextBox>(f, "txtNSRSBH").Text = Nsrsbh;
                 Field<TextBox>(f, "txtTXMM").Text = "000000";
                 ((Button)f.AcceptButton).PerformClick();
-            }, () => new frmGetKHXX().ShowDialog()));
+                if (f.Visible) f.DialogResult = DialogResult.Cancel;
+            }, () => registered = new frmGetKHXX().ShowDialog()));
+            if (registered != DialogResult.OK) throw new InvalidOperationException("the taxpayer was not registered: " + refused);
             TestDatabase.Taxpayer(SysInfo.GetUniqueNSRDZDAH());
             SysInfo.GetBizInfos();
             Singleton<LogInService>.Instance.CurrentUser = new User("admin", "");

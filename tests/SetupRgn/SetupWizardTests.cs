@@ -85,7 +85,7 @@ namespace Enterprise.Tests.SetupRgn
             Assert.Equal(Djxh + " 91210100MA0000001X 示例科技有限公司", Workbench.Scalar("select NSRDZDAH||' '||NSRSBH||' '||MC from GARVODOR_KJYWRJCXX"));
             Assert.Equal("FPPACKAGE=3000,SBQX=15", Workbench.Scalar("select group_concat(ParaName||'='||ParaValue) from (select * from GARVODOR_BizParameter where ZGSWJG_DM = '12101000000' order by ParaName)"));
             Assert.NotEqual("0", Workbench.Scalar("select count(*) from GARVODOR_ExchangeRates where BZ_DM = '840'"));
-            Assert.Equal("04,05", Workbench.Scalar("select group_concat(ZSXM_DM) from (select ZSXM_DM from GARVODOR_DJ_SZ where NSRDZDAH = '" + Djxh + "' order by XH)"));
+            Assert.Equal("04,06,02,02,07,13,15,08", Workbench.Scalar("select group_concat(ZSXM_DM) from (select ZSXM_DM from GARVODOR_DJ_SZ where NSRDZDAH = '" + Djxh + "' order by XH)"));
             PeldaLin.GARVODOR.Net.NetParamSection net = Singleton<ApplicationCfg>.Instance.GetCustomSection<PeldaLin.GARVODOR.Net.NetParamSection>("NetParamSection");
             Assert.Equal("http://127.0.0.1:8790/ 127.0.0.1:8721", net.DataServer + " " + net.UpdateServer);
             // the FTP password and time-out stay as installed, so the next start fetches the bulletins (a new process reads the password anew)

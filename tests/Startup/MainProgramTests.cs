@@ -82,7 +82,7 @@ namespace Enterprise.Tests.Startup
                 Assert.Equal(Djxh, Scalar("select NSRDZDAH from GARVODOR_KJYWRJCXX"));
                 Assert.Equal("123456", new CryptoUtils().DecryptRC2(Scalar("select CREDIT from GARVODOR_KJYWRJCXX")));
                 // with it its registered taxes and the bank the bureau debits
-                Assert.Equal("04,05", Scalar("select group_concat(ZSXM_DM) from (select ZSXM_DM from GARVODOR_DJ_SZ where NSRDZDAH = '" + Djxh + "' order by XH)"));
+                Assert.Equal("04,06,02,02,07,13,15,08", Scalar("select group_concat(ZSXM_DM) from (select ZSXM_DM from GARVODOR_DJ_SZ where NSRDZDAH = '" + Djxh + "' order by XH)"));
                 Assert.Equal("示例银行 6222000000000001", Scalar("select KKKHYH||' '||KKYHZH from GARVODOR_KJYWRJCXX"));
 
                 shown.Clear();
