@@ -74,7 +74,7 @@ namespace Enterprise.Tests
                 Field<TextBox>(f, "txtNSRSBH").Text = Nsrsbh;
                 Field<TextBox>(f, "txtTXMM").Text = "000000";
                 ((Button)f.AcceptButton).PerformClick();
-                if (f.Visible) f.DialogResult = DialogResult.Cancel;
+                if (f.DialogResult == DialogResult.None) f.DialogResult = DialogResult.Cancel; // refused: the form stays open
             }, () => registered = new frmGetKHXX().ShowDialog()));
             if (registered != DialogResult.OK) throw new InvalidOperationException("the taxpayer was not registered: " + refused);
             TestDatabase.Taxpayer(SysInfo.GetUniqueNSRDZDAH());
