@@ -100,6 +100,7 @@ namespace PeldaLin.GARVODOR.FTDeclaration
             InitializeComponent();
 
             m_FTableInfo = ti;
+            m_AccYear = ApplicationConfig.AccYear; m_AccPeriod = ApplicationConfig.AccPeriod;
 
             if (rowfiter.Length == 0)
             {
@@ -1365,9 +1366,11 @@ namespace PeldaLin.GARVODOR.FTDeclaration
         /// <param name="c_id">记录ID</param>
         private void NewRecord(TableInfo newTable, TaxerInfo newTaxer, long c_id)
         {
+            m_TableInfo = newTable;
             DataRow dr = m_dsTZData.GetNewRecord(true, c_id);//保存
             
             dr["cID"] = c_id;
+            dr["PCLSH"] = Declaration.CurrentPclsh; dr["YXBZ"] = "Y";
             dr["cYear"] = m_AccYear;
             dr["cPeriod"] = m_AccPeriod;
             dr["cTaxRegCode"] = m_TaxRegCode;
@@ -1488,6 +1491,29 @@ namespace PeldaLin.GARVODOR.FTDeclaration
         public void Add(TableInfo newTable, TaxerInfo newTaxer, long cid)
         {
             NewRecord(newTable, newTaxer, cid);
+            grdvPTBase.FocusedRowHandle = grdvPTBase.RowCount - 1;
+        }
+
+        /// <summary>
+        /// 地方税申报明细新增一行：纳税人与税款所属期取表头，申报流水号取当期
+        /// </summary>
+        public void Add(GlobalInfo.TaxationPeriod tp, int sblsh)
+        {
+            DataRow dr = m_dsTZData.GetNewRecord(true, GlobalInfo.SysInfo.GetAvailableID());
+            dr["cTaxRegCode"] = m_TaxRegCode;
+            dr["cYear"] = GlobalInfo.SysInfo.DeclarationYear;
+            dr["cPeriod"] = GlobalInfo.SysInfo.DeclarationMonth;
+            dr["SBLSH"] = sblsh;
+            dr["CreatedTime"] = DateTime.Now;
+            dr["Operator"] = GlobalInfo.SysInfo.CurrentOperator;
+            dr[m_FTableInfo.NSRSBH] = GlobalInfo.EnterpriseInfo.NSRSBH;
+            dr[m_FTableInfo.NSRMC] = GlobalInfo.EnterpriseInfo.MC;
+            dr[m_FTableInfo.SKSSQStart] = tp.StartDate;
+            dr[m_FTableInfo.SKSSQEnd] = tp.EndDate;
+            if (m_dsTZData.Data.Tables[0].Rows.Count == 1)
+            {
+                InitTZExpressEngine(0);
+            }
             grdvPTBase.FocusedRowHandle = grdvPTBase.RowCount - 1;
         }
 
