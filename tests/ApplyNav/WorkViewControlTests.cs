@@ -27,6 +27,15 @@ namespace Enterprise.Tests.ApplyNav
             });
         }
 
+        // The start's sync after login (StartUpService.UpdateKFBZINFO): the PIT rates and the deduction from the tax server.
+        internal static void TaxParameters()
+        {
+            Type start = typeof(PeldaLin.GARVODOR.Main.GSCSCX_BO).Assembly.GetType("PeldaLin.GARVODOR.Main.StartUpService");
+            List<string> shown = null;
+            Workbench.WithTaxServer(() => shown = ModalDialogs.Run(() => start.GetMethod("UpdateKFBZINFO", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Activator.CreateInstance(start, true), null)));
+            Assert.Empty(shown);
+        }
+
         // Opens 0501 (个人所得税申报); on its list each form name + state is kept, T05001 is opened (double-click) and handed
         // to detail, then export() runs on the list. Message boxes are answered OK/Yes and their texts kept.
         static List<string> Open0501(List<string> rows, Action<FrmPTDisplay> detail, Action<WorkViewControl> export, List<string> shown)
@@ -51,12 +60,14 @@ namespace Enterprise.Tests.ApplyNav
             return new List<string> { state };
         }
 
-        // Job 2: a month's wage row is added for the employee in T05001's grid, typed, saved (a save with nothing changed is
-        // refused first), listed as 已填写 and exported as one XML document (root holding taxpayers, details and summary).
+        // Job 2: a month's wage row is added for the employee in T05001's grid, typed, its tax computed by the rates and deduction
+        // the start fetched, saved (a save with nothing changed is refused first), listed as 已填写 and exported as one XML
+        // document (root holding taxpayers, details and summary).
         [Fact]
         public void RowEnteredInTheMonthsFormIsSavedListedAndExported()
         {
             Workbench.LoggedIn();
+            TaxParameters();
             Staff();
             List<string> rows = new List<string>(), shown = new List<string>();
             string file = null;
@@ -65,7 +76,7 @@ namespace Enterprise.Tests.ApplyNav
                 Workbench.Field<Button>(d, "btnSave").PerformClick();
                 Workbench.Field<Button>(d, "btnAdd").PerformClick();
                 GridView view = Workbench.Field<FTBaseGrid>(d, "m_grid").grdvPTBase;
-                view.SetRowCellValue(0, "F05001008", 6000m);
+                view.SetRowCellValue(0, "F05001008", 10000m);
                 view.SetRowCellValue(0, "F05001009", 400m);
                 Workbench.Field<Button>(d, "btnSave").PerformClick();
             }, f =>
@@ -75,11 +86,12 @@ namespace Enterprise.Tests.ApplyNav
             }, shown);
             Assert.Equal(new[] { "记录未改变，无需保存！", "申报明细数据保存成功！", "数据查询成功，是否上传！" }, shown.Take(3));
             Assert.Equal("T05001[已填写]", rows[0]);
-            Assert.Equal("张三 201 11010519491231002X 6000 400 400 5600 Y 1", Workbench.Scalar("select ifnull(F05001002,'-')||' '||ifnull(F05001003,'-')||' '||ifnull(F05001004,'-')||' '||ifnull(F05001008,'-')||' '||ifnull(F05001009,'-')||' '||ifnull(F05001014,'-')||' '||ifnull(F05001019,'-')||' '||ifnull(YXBZ,'-')||' '||ifnull(PCLSH,'-') from T05001"));
+            // 10000 - 400 insurance - 5000 deduction = 4600: 10 % less 210
+            Assert.Equal("张三 201 11010519491231002X 10000 400 400 5000 4600 0.1 210 250 250 Y 1", Workbench.Scalar("select " + string.Join("||' '||", "F05001002 F05001003 F05001004 F05001008 F05001009 F05001014 F05001016 F05001019 F05001020 F05001021 F05001022 F05001026 YXBZ PCLSH".Split(' ').Select(c => "ifnull(" + c + ",'-')")) + " from T05001"));
             XmlDocument doc = new XmlDocument();
             doc.Load(file);
             Assert.Equal(new[] { "NSRJBXX", "gsmxxx", "HZSBB" }, doc.DocumentElement.ChildNodes.OfType<XmlElement>().Select(e => e.Name));
-            Assert.Equal("6000", doc.SelectSingleNode("//gsmxxx/ITEM/jbgz").InnerText);
+            Assert.Equal("10000", doc.SelectSingleNode("//gsmxxx/ITEM/jbgz").InnerText);
         }
 
         // Job 1: with the month filed (the status service's build and apply steps, as a filing run in an earlier start leaves

@@ -172,7 +172,7 @@ namespace Enterprise.Tests.Startup
                 }
             }));
             Assert.Equal("12101000000", Scalar("select ZGSWJG_DM from GARVODOR_KJYWRJCXX"));
-            Assert.Equal("2", Scalar("select count(*) from GARVODOR_DM_SL"));
+            Assert.Equal("7", Scalar("select count(*) from GARVODOR_DM_SL"));
             Assert.Equal("关于个人所得税扣缴申报的公告", Scalar("select BT from GARVODOR_GGInfos"));
             Assert.True(File.Exists(Path.Combine(Application.StartupPath, "..", "Bulletin", "2026", "12", "gg0001.txt")));
             Assert.Equal(new[] { "当前用户：admin", "当前日期：" + DateTime.Now.ToString("yyyy年MM月dd日"), "软件版本：" + SysInfo.VersionNo, "企业：示例科技有限公司" }, status);
