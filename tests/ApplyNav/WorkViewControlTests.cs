@@ -5,6 +5,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using System.Xml;
+using ICSharpCode.SharpZipLib.Zip;
 using DevExpress.XtraGrid.Views.Grid;
 using PeldaLin.GARVODOR.BizStatusSrv;
 using PeldaLin.GARVODOR.FTDeclaration;
@@ -38,7 +39,8 @@ namespace Enterprise.Tests.ApplyNav
 
         // Opens 0501 (个人所得税申报); on its list each form name + state is kept, T05001 is opened (double-click) and handed
         // to detail, then export() runs on the list. Message boxes are answered OK/Yes and their texts kept.
-        static List<string> Open0501(List<string> rows, Action<FrmPTDisplay> detail, Action<WorkViewControl> export, List<string> shown)
+        // A folder dialog gets the folder `folder`.
+        static List<string> Open0501(List<string> rows, Action<FrmPTDisplay> detail, Action<WorkViewControl> export, List<string> shown, string folder = null)
         {
             string state = null;
             Workbench.Open("0501", f =>
@@ -56,13 +58,19 @@ namespace Enterprise.Tests.ApplyNav
                 }
                 else if (f is FrmPTDisplay) { detail((FrmPTDisplay)f); f.Close(); }
                 else if (text != null) { string t = text.GetValue(f).ToString(); shown.Add(t.Substring(t.IndexOf(']') + 1).Trim()); f.DialogResult = DialogResult.Yes; }
+                else
+                {
+                    FieldInfo owner = typeof(CommonDialog).GetNestedTypes(BindingFlags.NonPublic).Select(t => t.GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic)).FirstOrDefault(o => o != null && o.DeclaringType.IsInstanceOfType(f));
+                    FolderBrowserDialog fbd = owner == null ? null : owner.GetValue(f) as FolderBrowserDialog;
+                    if (fbd != null) { fbd.SelectedPath = folder; f.DialogResult = DialogResult.OK; }
+                }
             });
             return new List<string> { state };
         }
 
         // Job 2: a month's wage row is added for the employee in T05001's grid, typed, its tax computed by the rates and deduction
-        // the start fetched, saved (a save with nothing changed is refused first), listed as 已填写 and exported as one XML
-        // document (root holding taxpayers, details and summary).
+        // the start fetched, saved (a save with nothing changed is refused first), listed as 已填写, exported as one XML
+        // document (root holding taxpayers, details and summary) and as the passworded ZIP of summary and detail, which is logged.
         [Fact]
         public void RowEnteredInTheMonthsFormIsSavedListedAndExported()
         {
@@ -70,7 +78,8 @@ namespace Enterprise.Tests.ApplyNav
             TaxParameters();
             Staff();
             List<string> rows = new List<string>(), shown = new List<string>();
-            string file = null;
+            string file = null, dir = Path.Combine(Path.GetTempPath(), "gszip" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
             Open0501(rows, d =>
             {
                 Workbench.Field<Button>(d, "btnSave").PerformClick();
@@ -83,7 +92,8 @@ namespace Enterprise.Tests.ApplyNav
             {
                 Workbench.Click(f, "btnExportXml_Click");
                 file = shown.Last().Substring("申报数据已导出到：".Length);
-            }, shown);
+                Workbench.Click(f, "btnExportZip_Click");
+            }, shown, dir);
             Assert.Equal(new[] { "记录未改变，无需保存！", "申报明细数据保存成功！", "数据查询成功，是否上传！" }, shown.Take(3));
             Assert.Equal("T05001[已填写]", rows[0]);
             // 10000 - 400 insurance - 5000 deduction = 4600: 10 % less 210
@@ -92,6 +102,16 @@ namespace Enterprise.Tests.ApplyNav
             doc.Load(file);
             Assert.Equal(new[] { "NSRJBXX", "gsmxxx", "HZSBB" }, doc.DocumentElement.ChildNodes.OfType<XmlElement>().Select(e => e.Name));
             Assert.Equal("10000", doc.SelectSingleNode("//gsmxxx/ITEM/jbgz").InnerText);
+            Assert.Equal("201|11010519491231002X|张三|250|1|10000|250", string.Join("|", new[] { "//NSRJBXX/ITEM/zjlx", "//NSRJBXX/ITEM/zjhm", "//NSRJBXX/ITEM/nsrxm", "//gsmxxx/ITEM/ykjse", "//HZSBB//NSRS", "//HZSBB//JBGZ", "//HZSBB//YKJSE" }.Select(x => doc.SelectSingleNode(x).InnerText)));
+            string zip = Assert.Single(Directory.GetFiles(dir));
+            using (var zf = new ZipFile(zip) { Password = "ZIP_PASSWORD_PLACEHOLDER" })
+            {
+                string[] names = zf.Cast<ZipEntry>().Select(en => en.Name).OrderBy(n => n).ToArray();
+                Assert.Equal(new[] { "HZ_", "MX_" }, names.Select(n => n.Substring(0, 3)));
+                Assert.Contains("<NSRS>1</NSRS>", new StreamReader(zf.GetInputStream(zf.GetEntry(names[0]))).ReadToEnd());
+            }
+            Directory.Delete(dir, true);
+            Assert.Equal("T05001|已导出|admin|1", Workbench.Scalar("select tablecode||'|'||sbzt||'|'||operator||'|'||(select count(*) from T05001 where sbid=1) from GARVODOR_SB_Log"));
         }
 
         // Job 1: with the month filed (the status service's build and apply steps, as a filing run in an earlier start leaves

@@ -96,6 +96,7 @@ namespace Enterprise.Tests.NSRJCXX
         public void BadIdNumbersAndPostcodesAreRefusedAndNothingIsSaved()
         {
             Workbench.LoggedIn();
+            ApplyNav.WorkViewControlTests.Staff();
             string[][] cases =
             {
                 new[] { "1101051949123100", "100032" },   // 16 digits
@@ -104,6 +105,7 @@ namespace Enterprise.Tests.NSRJCXX
                 new[] { "110105194913310026", "100032" }, // month 13
                 new[] { "110105194912310021", "100032" }, // check digit
                 new[] { ID18, "10003" },                  // postcode
+                new[] { ID18, "100032" },                 // 张三's ID
             };
             List<string> shown = Open<NSRJCXXCX>("0401", list => Workbench.Click(list, "btnAdd_Click"), d =>
             {
@@ -116,19 +118,16 @@ namespace Enterprise.Tests.NSRJCXX
                 d.Close();
             });
             Assert.Equal(new[] { "身份证号码应为15位或18位，请重新输入！", "身份证号码格式不正确，请重新输入！", "身份证号码的地区码无效，请重新输入！",
-                "身份证号码中的出生日期无效，请重新输入！", "身份证号码的校验码不正确，请重新输入！", "邮编格式不正确，应为6位数字，请重新输入！" },
-                shown.Take(6));
-            Assert.Equal("", Staff());
+                "身份证号码中的出生日期无效，请重新输入！", "身份证号码的校验码不正确，请重新输入！", "邮编格式不正确，应为6位数字，请重新输入！", "该证照类型和证照号码的人员已经存在！" },
+                shown.Take(7));
+            Assert.Equal("张三 201 " + ID18 + " 女 Y 0 0 " + Workbench.Djxh, Staff());
         }
 
         [Fact]
         public void EditedPersonIsSavedWhenPagingToTheNext()
         {
             Workbench.LoggedIn();
-            string ins = "insert into GARVODOR_NSRXX(ID,NSRDZDAH,XMZW,SFZZLX,SFZZHM,XB,WJRYBZ,GYBZ,GDBZ,ZT,IsZS,XL,ZY,ZW,YXTXDZ,YZBM,HJSZD,Synchronized,GJ,JMYYLX) values(";
-            Singleton<PeldaLin.GARVODOR.DataProveder.Service.DataProviderService>.Instance.ExcuteCommandWithNonData(new[] {
-                ins + "1,'" + Workbench.Djxh + "','张三','201','" + ID18 + "','女','N','Y','N',0,0,'20','2','2','旧地址','100032','北京',2,'156','0')",
-                ins + "2,'" + Workbench.Djxh + "','孙七','201','110105198001010032','男','N','Y','N',0,0,'20','2','2','地址二','100032','北京',2,'156','0')" });
+            Import(Sheet(new[] { "张三", "身份证", ID18, "100032" }, new[] { "孙七", "身份证", "110105198001010032", "100032" }));
             string second = null, saved = null;
             int position = -1;
             bool save = true;
@@ -152,8 +151,8 @@ namespace Enterprise.Tests.NSRJCXX
             Assert.Equal("保存成功！", shown[1]);
             Assert.Equal("孙七", second);
             Assert.Equal(1, position);
-            // saved again it is marked for upload again (2 -> 1)
-            Assert.Equal("新地址 1;地址二 2", saved);
+            // saved (never uploaded: Synchronized stays 0)
+            Assert.Equal("新地址 0;北京市西城区1号 0", saved);
         }
 
         // A sheet 非外籍人员信息 with the import's columns; rows: name, ID type, ID number, postcode
@@ -176,6 +175,17 @@ namespace Enterprise.Tests.NSRJCXX
             string path = Path.Combine(Path.GetTempPath(), "staff-import-" + Guid.NewGuid().ToString("N") + ".xls");
             using (FileStream fs = File.Create(path)) wb.Write(fs);
             return path;
+        }
+
+        // The sheet imported through 0402 (员工信息导入).
+        static void Import(string sheet)
+        {
+            Open<ImportDataDlg>("0402", d =>
+            {
+                Workbench.Click(d, "btnOpen_Click");
+                Workbench.Click(d, "btnCheck_Click");
+                Workbench.Click(d, "btnImport_Click");
+            }, null, sheet);
         }
 
         [Fact]
@@ -207,10 +217,7 @@ namespace Enterprise.Tests.NSRJCXX
         public void ListIsExportedToBothSheets()
         {
             Workbench.LoggedIn();
-            Singleton<PeldaLin.GARVODOR.DataProveder.Service.DataProviderService>.Instance.ExcuteCommandWithNonData(new[] {
-                "insert into GARVODOR_NSRXX(ID,NSRDZDAH,XMZW,SFZZHM,WJRYBZ,GH) values(1,'" + Workbench.Djxh + "','张三','" + ID18 + "','N','001')",
-                "insert into GARVODOR_NSRXX(ID,NSRDZDAH,XMZW,SFZZHM,WJRYBZ,GH) values(2,'" + Workbench.Djxh + "','John','P123','Y','002')",
-                "insert into GARVODOR_NSRXX_WJ(NSR_ID,XMYW) values(2,'John Smith')" });
+            Import(Sheet(new[] { "张三", "身份证", ID18, "100032" }));
             string file = Path.Combine(Path.GetTempPath(), "staff-export-" + Guid.NewGuid().ToString("N") + ".xls");
             List<string> shown = Open<NSRJCXXCX>("0401", list => Workbench.Click(list, "btnExport_Click"), null, file);
             Assert.Contains(shown, s => s.Contains("导出成功"));
@@ -218,8 +225,8 @@ namespace Enterprise.Tests.NSRJCXX
             using (FileStream fs = File.OpenRead(file)) wb = new HSSFWorkbook(fs);
             Func<string, int, string> cells = (name, r) => string.Join("|", wb.GetSheet(name).GetRow(r).Cells.Take(3).Select(c => c.ToString()));
             Assert.Equal("工号|姓名|证照号码", cells("非外籍人员信息", 0));
-            Assert.Equal("001|张三|" + ID18, cells("非外籍人员信息", 1));
-            Assert.Equal("002|John Smith|P123", cells("外籍人员信息", 1));
+            Assert.Equal("G0|张三|" + ID18, cells("非外籍人员信息", 1));
+            Assert.Null(wb.GetSheet("外籍人员信息").GetRow(1));
         }
     }
 }

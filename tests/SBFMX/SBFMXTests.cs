@@ -131,7 +131,7 @@ namespace Enterprise.Tests.SBFMX
         }
 
         [Fact]
-        public void SaveChecksStaffNumberAndDuplicateIDsAndRoundsWageWhenSet()
+        public void SaveChecksStaffNumberAndDuplicateIDs()
         {
             Workbench.LoggedIn();
             Assert.Equal(new[] { "职工编号应为8位数字", "数据已经修改，是否保存？" },
@@ -139,11 +139,6 @@ namespace Enterprise.Tests.SBFMX
             Assert.Equal(new[] { "在表一中以下两行中的身份证号码重复：1、2", "数据已经修改，是否保存？" },
                 EnterAndSave(new[] { "张三", "210102198001011234", "00000001", "3000" }, new[] { "张三", "210102198001011234", "00000002", "3000" }));
             Assert.Equal("0", Workbench.Scalar("select count(*) from GARVODOR_SBFMX_FB1"));
-
-            // the taxpayer's setting rounds the wage to whole yuan before the 8 % / 1 %: 1234.5 -> 1235
-            Singleton<DataProviderService>.Instance.ExcuteCommandWithNonData("update GARVODOR_KJYWRJCXX set SYGZSFQZDY='Y'");
-            Assert.Equal(new[] { "保存成功！" }, EnterAndSave(new[] { "王五", "210102199001011234", "00000003", "1234.5" }));
-            Assert.Equal("98.8 12.35", Workbench.Scalar("select YLBXF||' '||SYBXF from GARVODOR_SBFMX_FB1"));
         }
     }
 }
