@@ -74,18 +74,6 @@ namespace Enterprise.Tests.XMGL
             return shown;
         }
 
-        static BDCYDJB Project(string name, short state, string sbid)
-        {
-            BDCYDJB p = new BDCYDJB { XMMC = name, XMBH = state >= 3 ? "BDC2026001" : "", XMYT = "房地产开发", STATE = state, SBID = sbid, JZMJ = 200m, NSRDZDAH = SysInfo.CurrentNSRDZDAH, TBRQ = DateTime.Today };
-            LFDJ b = new LFDJ { LFH = "1号楼", DYS = 1, LCS_DS = 2, LCS_DX = 0, FJS = 2, BDCYDJB = p };
-            b.LFMXs = LFDJ.BuildLFMX(b);
-            foreach (LFMX r in b.LFMXs) r.JZMJ = 50m;
-            p.LFDJs = new ArrayList { b };
-            p.TDSYZQKs = new ArrayList { new TDSYZQK { BH = "土证001", FZDW = "示例市国土局", MJ = 800m, BXMKFTDMJ = 600m, BDCYDJB = p } };
-            ActiveRecordMediator.Create(p);
-            return p;
-        }
-
         /// <summary>A real-estate project registered in 不动产项目登记 (1303): one building (one unit, two floors, two rooms a
         /// floor), saved as 登记中; submitted (网络送审) when submit.</summary>
         internal static void RegisterRealEstateProject(string name, string number, bool submit = false)
@@ -275,7 +263,7 @@ namespace Enterprise.Tests.XMGL
             listed.AddRange(Feedback("1303"));
             listed.AddRange(Feedback("1304"));
             Assert.Equal("5|BDC2026002|2026-04-20|同意登记;5|BDC2026001|2026-03-15|资料齐全，同意登记", Workbench.Scalar("select group_concat(STATE||'|'||XMBH||'|'||substr(SPRQ,1,10)||'|'||SPYJ, ';') from (select * from GARVODOR_XMGL_BDCYDJB order by id)"));
-            Assert.Equal("02 0.05,14 6,15 0.01", Workbench.Scalar("select group_concat(ZSXM_DM||' '||SL, ',') from (select * from GARVODOR_XMGL_NSHD where PROJECTTYPE='B' and PROJECT_ID=(select id from GARVODOR_XMGL_BDCYDJB where XMMC='示例花园') order by ZSXM_DM)"));
+            Assert.Equal("02 0.05,14 6,15 0.01,16 0.07,61 0.03,67 0.02", Workbench.Scalar("select group_concat(ZSXM_DM||' '||SL, ',') from (select * from GARVODOR_XMGL_NSHD where PROJECTTYPE='B' and PROJECT_ID=(select id from GARVODOR_XMGL_BDCYDJB where XMMC='示例花园') order by ZSXM_DM)"));
             Assert.Equal("4|合同金额与合同约定付款不符", Workbench.Scalar("select STATE||'|'||SPYJ from GARVODOR_XMGL_JZYDJB"));
             Assert.True(saveAndCancel);
             Assert.Equal(new[] { 3 }, listed);
@@ -405,7 +393,7 @@ namespace Enterprise.Tests.XMGL
         {
             Workbench.LoggedIn();
             SysInfo.DBType = DataBaseType.SQLite;
-            BDCYDJB p = Project("示例花园", 5, "S1");
+            ApprovedProject();
             Workbench.Scalar("update GARVODOR_XMGL_LFMX set FPKJLX='2', JSFPJE=300000 where FH='1-2-1'");
             Workbench.Scalar("update GARVODOR_XMGL_LFMX set FPKJLX='1', YSKFPJE=100000 where FH='1-1-1'");
             Workbench.Scalar("update GARVODOR_XMGL_LFMX set FWYT='车库' where FH='1-1-2'");
@@ -433,25 +421,24 @@ namespace Enterprise.Tests.XMGL
                 else f.Close();
             });
             Assert.Empty(shown);
-            Assert.Equal("3 1 1 1 150 50 100000 300000", row);
-            Assert.Equal("4 1 1 2 200 50 100000 300000", total);
+            Assert.Equal("3 1 1 1 0 0 100000 300000", row);
+            Assert.Equal("4 1 1 2 0 0 100000 300000", total);
             Assert.Equal(1, pages);
         }
 
         // Job 5: at start-up (the data-import step after the login sync), once the projects are approved and the
         // month is not filed yet, the project taxes are built for the month before: the business tax of the
         // presale invoices (× 5%) goes to the worksheet T02001 and the revenue to YYSJSSR, the combined return
-        // gets the business tax and its surcharges (on the tax); an earlier month's invoice is left out, and a
+        // gets the business tax, the land taxes the bureau determined for the project (land use: no land area given, 0;
+        // land appreciation 1% of the revenue) and the surcharges (on the tax); an earlier month's invoice is left out, and a
         // second start replaces the month's rows.
         [Fact]
         public void AutoTax_IsBuiltAtStartUp_ForTheMonthsBusinessTaxAndSurcharges()
         {
             Workbench.LoggedIn();
             SysInfo.DBType = DataBaseType.SQLite;
-            BDCYDJB p = Project("示例花园", 5, "S1");
-            Workbench.Scalar("update GARVODOR_XMGL_BDCYDJB set SPRQ='2025-06-01'");
-            foreach (string[] item in new[] { new[] { "02", "0203", "0.05" }, new[] { "16", "1601", "0.07" }, new[] { "61", "6101", "0.03" }, new[] { "67", "6701", "0.02" } })
-                ActiveRecordMediator.Create(new NSHD { PROJECTTYPE = "B", PROJECT_ID = p.id, NSRDZDAH = SysInfo.CurrentNSRDZDAH, ZSXM_DM = item[0], ZSPM_DM = item[1], SL = decimal.Parse(item[2]) });
+            ApprovedProject(); // with the tax items the bureau determined for it (stand-in xmgl.xml)
+            BDCYDJB p = BDCYDJB.FindAll("XMMC='示例花园'", null).Single();
             LFMX room = (LFMX)((LFDJ)p.LFDJs[0]).LFMXs[0];
             DateTime month = DateTime.Today.AddMonths(-1);
             Invoice(p, room, 1, 100000m, month.ToString("yyyy-MM-10"));
@@ -463,7 +450,7 @@ namespace Enterprise.Tests.XMGL
             string period = "cYear='" + DateTime.Today.Year + "' and cPeriod='" + DateTime.Today.Month.ToString("00") + "'";
             Assert.Equal("100000|5000|0203", Workbench.Scalar("select group_concat((F02001006+0)||'|'||(F02001015+0)||'|'||F02001005) from T02001 where IsProjectData='Y' and " + period));
             Assert.Equal("100000", Workbench.Scalar("select group_concat(JSSR+0) from GARVODOR_XMGL_YYSJSSR"));
-            Assert.Equal("02 100000 5000 5000,16 5000 350 350,61 5000 150 150,67 5000 100 100",
+            Assert.Equal("02 100000 5000 5000,14 0 0 0,15 100000 1000 1000,16 5000 350 350,61 5000 150 150,67 5000 100 100",
                 Workbench.Scalar("select group_concat(SZ_DM||' '||(SRE+0)||' '||(SBYNSE+0)||' '||(BQSJSBSE+0), ',') from (select * from GARVODOR_TIntegration where IsProjectData='Y' and " + period + " order by SZ_DM)"));
         }
 
