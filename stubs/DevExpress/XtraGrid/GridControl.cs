@@ -32,6 +32,7 @@ namespace DevExpress.XtraGrid
             Grid.BackgroundColor = System.Drawing.SystemColors.Window;
             Grid.DataError += (s, e) => e.ThrowException = false;
             Grid.KeyDown += (s, e) => ProcessGridKey?.Invoke(this, e);
+            Grid.DoubleClick += (s, e) => OnDoubleClick(e);
             Controls.Add(Grid);
             ViewCollection = new ViewCollection(this);
         }
