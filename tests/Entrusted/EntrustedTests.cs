@@ -186,7 +186,9 @@ namespace Enterprise.Tests.Entrusted
                     if (f is WithholdingAgentForm)
                     {
                         F<GridView>(f, "gridView1").SelectRow(0);
-                        Workbench.Click(f, "gridControl1_DoubleClick");
+                        // the user's double-click on the list (the grid's own control raises it)
+                        DataGridView g = F<DevExpress.XtraGrid.GridControl>(f, "gridControl1").Controls.OfType<DataGridView>().First();
+                        typeof(Control).GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(g, new object[] { EventArgs.Empty });
                         return false;
                     }
                     if (f is AURecordWindow)

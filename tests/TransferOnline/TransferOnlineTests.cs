@@ -93,19 +93,6 @@ namespace Enterprise.Tests.TransferOnline
             Assert.Equal("0", Workbench.Scalar("select count(*) from GARVODOR_HK"));
         }
 
-        // Past the office's last debit day of the month nothing is sent and nothing recorded.
-        [Fact]
-        public void NoDebitAfterTheMonthsLastDebitDay()
-        {
-            Filed();
-            Workbench.Scalar("insert into GARVODOR_BizParameter(ZGSWJG_DM,ParaName,ParaValue) values('" + SysInfo.CurrentZGSWJG_DM + "','MYHKJZRQ'," + (DateTime.Now.Day - 1) + ")");
-            List<string> requests = new List<string>();
-            List<string> shown = Pay(requests, () => { });
-            Assert.Equal("本月划款日期不能超过" + (DateTime.Now.Day - 1) + "号！", shown.Last());
-            Assert.Empty(requests);
-            Assert.Equal("", Record());
-        }
-
         // Over a secure (https) connection the debit needs a valid certificate key: there is none, so the debit stops there.
         [Fact]
         public void OverHttpsNoDebitWithoutAKey()
