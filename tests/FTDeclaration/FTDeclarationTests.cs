@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using PeldaLin.GARVODOR.FTDeclaration;
 using PeldaLin.GARVODOR.GlobalInfo;
@@ -156,7 +157,13 @@ namespace Enterprise.Tests.FTDeclaration
                 if (!(d is frmJMXZ)) { d.Close(); return; }
                 GridView v = Workbench.Field<GridView>(d, "gridView2");
                 Workbench.Click(d, "btnAdd_Click");
-                v.SetRowCellValue(0, "jmxzdm", "0201001");
+                // 减免性质 is chosen from its drop-down, which lists the approval filled in after the grid was bound
+                DataGridView g = Workbench.Field<GridControl>(d, "gridControl2").Controls.OfType<DataGridView>().First();
+                g.CurrentCell = g.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.OwningColumn.DataPropertyName == "jmxzdm");
+                g.BeginEdit(false);
+                ComboBox list = (ComboBox)g.EditingControl;
+                list.SelectedIndex = list.Items.Cast<object>().Select(list.GetItemText).ToList().FindIndex(t => t.StartsWith("0201001"));
+                g.EndEdit();
                 v.SetRowCellValue(0, "jmje", 2000m);
                 Workbench.Click(d, "btnSave_Click");
                 v.SetRowCellValue(0, "jmje", 30m);

@@ -245,7 +245,15 @@ namespace DevExpress.XtraGrid.Views.Base
                 CancelEventArgs c = new CancelEventArgs();
                 ShowingEditor?.Invoke(this, c);
                 e.Cancel = c.Cancel;
-                // a drop-down lists its repository item's items as they stand when it opens (forms fill them per row)
+                // a drop-down lists its repository item's items as they stand when it opens (forms fill them per row, or after binding)
+                RepositoryItemImageComboBox image = ColumnOf(e.ColumnIndex) != null ? ColumnOf(e.ColumnIndex).ColumnEdit as RepositoryItemImageComboBox : null;
+                DataTable list = image != null && g.Columns[e.ColumnIndex] is ItemComboColumn ? ((ItemComboColumn)g.Columns[e.ColumnIndex]).DataSource as DataTable : null;
+                if (list != null && list.Rows.Count != image.Items.Count)
+                {
+                    list.Rows.Clear();
+                    foreach (ImageComboBoxItem i in image.Items)
+                        try { list.Rows.Add(ToType(i.Value, list.Columns[0].DataType), i.Description); } catch (ArgumentException) { }
+                }
                 RepositoryItemComboBox combo = ColumnOf(e.ColumnIndex) != null ? ColumnOf(e.ColumnIndex).ColumnEdit as RepositoryItemComboBox : null;
                 DataGridViewComboBoxCell cell = g[e.ColumnIndex, e.RowIndex] as DataGridViewComboBoxCell;
                 if (combo == null || cell == null || cell.DataSource != null) return;
