@@ -27,18 +27,8 @@ namespace Enterprise.Tests.AccountDataExchange
             ApplicationConfig.AccYear = "2025";
             ApplicationConfig.EnpInfoID = 7;
             ApplicationConfig.DataImportFirst = true;
-            foreach (string sql in new[] {
-                "insert into FT_BusModal_Subject(cSubjectCode,cSubjectName,iSubjKindCode) values('1001','现金',1)",
-                "insert into FT_BusModal_Subject(cSubjectCode,cSubjectName,iSubjKindCode) values('1002','银行存款',1)",
-                "insert into FT_BusModal_Barget(cYear,cBargetCode,cBargetName,bImportFinDataFormShow,bRelatAccount) values('2025','13001','现金','1','0')",
-                "insert into FT_BusModal_Barget(cYear,cBargetCode,cBargetName,bImportFinDataFormShow,bRelatAccount,cFirstAttribute,cCurrentAttribute) values('2025','1300101','库存现金','0','1','1','2')",
-                "insert into FT_BusModal_Barget(cYear,cBargetCode,cBargetName,bImportFinDataFormShow,bRelatAccount) values('2025','13002','银行存款','1','0')",
-                "insert into FT_BusModal_Barget(cYear,cBargetCode,cBargetName,bImportFinDataFormShow,bRelatAccount,cFirstAttribute,cCurrentAttribute) values('2025','1300201','银行存款借方','1','0','3','0')",
-                "insert into FT_BusModal_ASToTP(cYear,cBargetCode,cSubjectCode) values('2025','13001','1001')",
-                "insert into FT_BusModal_ASToTP(cYear,cBargetCode,cSubjectCode) values('2025','13002','1002')",
-                "insert into FT_GL_TaxPropertyData(iEnpInfoID,cYear,cBargetCode,dInit,dDebit,dCredit) values(7,'2025','1300101',0,0,0)",
-                "insert into FT_GL_TaxPropertyData(iEnpInfoID,cYear,cBargetCode,dInit,dDebit,dCredit) values(7,'2025','1300201',0,0,0)" })
-                Singleton<DataProviderService>.Instance.ExcuteCommandWithNonData(sql);
+            // the year's model (subjects, indicators, their links) ships; the taxpayer's indicators are copied from it as the module does
+            Assert.True(PeldaLin.GARVODOR.CICTaxModule.Initialize.CopyModal());
         }
 
         static IList Read(FinSoftChoice fs, string path, List<string> shown)

@@ -1132,6 +1132,14 @@ namespace PeldaLin.GARVODOR.GlobalInfo
 					sbDWBM = set.Tables[0].Rows[0]["SBDWBM"].ToString().Trim();
 				}
 
+				// 企业所得税会计制度：企业所得税参数（GARVODOR_EntParam，随登记信息下发或由初始化向导保存）第7项，会计制度列表的序号（0 企业会计制度）
+				IDbDataParameter p = service.GetDbFactory().CreateParameter();
+				p.ParameterName = "@n";
+				p.Value = currentNSRDZDAH.ToString();
+				DataSet kjzd = service.DoDataSet("SELECT ParaValue FROM GARVODOR_EntParam WHERE NSRDZDAH = @n AND ParaIndex = 7", new IDbDataParameter[] { p });
+				int index;
+				EnterpriseInfo.QYSDS_KJZD = kjzd.Tables[0].Rows.Count > 0 && int.TryParse(kjzd.Tables[0].Rows[0][0].ToString(), out index) && index >= 0 ? index + 1 : 0;
+
 				returnValue=true;
 			}
 			return returnValue;
