@@ -139,9 +139,7 @@ namespace PeldaLin.GARVODOR.CICTaxModule
             // so it must never contain SQL text.
             string sql = "select count(*) from ft_cl_celldata where cRepCode='{0}' and cYear='{1}' and cPeriod='{2}' and iEnpInfoID={3}";
             sql = string.Format(sql, EscapeSql(reportCode), EscapeSql(reportYear), EscapeSql(reportPeriod), EnterpriseInfo.NSRDZDAH.ToString());
-            // The cast expects COUNT(*) to come back as a boxed int; any other type makes it
-            // throw.
-            if ((int)dataProv.GetScalar(sql) == 0)
+            if (Convert.ToInt32(dataProv.GetScalar(sql)) == 0)
             {
                 res = false;
             }

@@ -404,7 +404,7 @@ namespace PeldaLin.GARVODOR.CICTaxModule
             sql = "select count(*) from GARVODOR_TIntegration where sz_dm = '04'and sm_dm = '0000' and cYear = '" + cYear + "' and cPeriod = '" +
                     cPeriod + "'";
 
-            iRes = (int)dataProv.GetScalar(sql);
+            iRes = Convert.ToInt32(dataProv.GetScalar(sql));
 
             // 单位存在
             if (iRes == 1 && sZSFS_Z.Equals("查帐征收") && cZSFS_Y.Equals("据实预缴") &&
