@@ -12,12 +12,11 @@ namespace Enterprise.Tests.CICTaxModule
     public class CICTaxReportTests
     {
         // Job: 年度纳税申报表 loads the module into its workspace, which lists the annual schedules of the
-        // enterprise's accounting system; a schedule's link opens 004's input form for it.
+        // accounting system registered with the taxpayer (企业会计制度); a schedule's link opens 004's input form for it.
         [Fact]
         public void ModuleListsSchedulesAndOpensTheInputForm()
         {
             CICTaxSettingsTests.LoggedIn();
-            EnterpriseInfo.QYSDS_KJZD = 3;
             List<string> links = null;
             Form opened = null;
             Workbench.Open("0701", f =>
@@ -31,7 +30,7 @@ namespace Enterprise.Tests.CICTaxModule
                 }
                 else if (f is global::Report.ReportInputForm) { opened = f; f.Close(); }
             });
-            Assert.Equal(new[] { "21001404", "21001407", "21001410", "21001411", "21001412", "21001413", "21001414", "21001415", "21001416", "21001409", "21001408", "21001401" }, links);
+            Assert.Equal(new[] { "21001402", "21001405", "21001410", "21001411", "21001412", "21001413", "21001414", "21001415", "21001416", "21001409", "21001408", "21001401" }, links);
             Assert.NotNull(opened);
             Assert.Equal("21001409", Workbench.Field<string>(opened, "m_RepCode"));
             Assert.Equal((int.Parse(SysInfo.DeclarationYear) - 1).ToString(), global::JalraDex.Data.ApplicationConfig.AccYear);

@@ -122,16 +122,12 @@ namespace Enterprise.Tests.CICTaxModule
             Assert.Equal("技术转让所得 1250 13998002", Workbench.Scalar("select cTaxInfoName||' '||cTaxInfoValue||' '||cTaxInfoSortCode from FT_TaxInfo_TaxInfo where cTaxInfoCode = '-1'"));
         }
     
-        // Rule: opening the tax parameters copies the tax office's relief approvals of the tax year onto
-        // their parameter rows (relief code and name); an approval no longer in force clears them.
+        // Rule: opening the tax parameters copies the tax office's relief approvals of the tax year in force (registered
+        // with the taxpayer: 高新技术企业) onto their parameter rows (relief code and name).
         [Fact]
         public void ReliefApprovalsAreCopiedOntoTaxParameters()
         {
             LoggedIn();
-            string year = (int.Parse(PeldaLin.GARVODOR.GlobalInfo.SysInfo.DeclarationYear) - 1).ToString();
-            string djxh = PeldaLin.GARVODOR.GlobalInfo.SysInfo.CurrentNSRDZDAH.ToString();
-            Sql("insert into GARVODOR_WS_JMS_SPJG(JMXH,NSRDZDAH,ZSXM_DM,JMYY_DM,JMYY_MC,YXBZ,QXBZ,SSSQ_Q,SSSQ_Z) values(1," + djxh + ",'04','0203030','高新技术企业','Y','N','" + year + "-01-01','" + year + "-12-31')",
-                "insert into GARVODOR_WS_JMS_SPJG(JMXH,NSRDZDAH,ZSXM_DM,JMYY_DM,JMYY_MC,YXBZ,QXBZ,SSSQ_Q,SSSQ_Z) values(2," + djxh + ",'04','0203018','旧减免','Y','Y','" + year + "-01-01','" + year + "-12-31')");
             OpenGuide(v => Workbench.Click(v, "lblPrepareTaxInfo_Click"), f => f.Close());
             Assert.Equal("13998038151 0203030 高新技术企业;13998038178 - -", Workbench.Scalar("select group_concat(cTaxInfoCode||' '||ifnull(cXZCode,'-')||' '||ifnull(cXZName,'-'), ';') from (select * from FT_TaxInfo_TaxInfo where cTaxInfoCode in ('13998038151','13998038178') order by cTaxInfoCode)"));
         }

@@ -1,0 +1,69 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using PeldaLin.GARVODOR.BaseClasses;
+using PeldaLin.GARVODOR.CICTaxModule;
+using PeldaLin.GARVODOR.FullBizStatusSrv;
+using PeldaLin.GARVODOR.GlobalInfo;
+using Xunit;
+
+namespace Enterprise.Tests.CICTaxModule
+{
+    [Collection("Database")]
+    public class FinancialReportTests
+    {
+        // Job: 财务报表 (0703) lists the statements of the accounting system registered with the taxpayer (企业会计制度);
+        // they are typed in and saved; the audit refuses a balance sheet whose totals differ and passes once they agree,
+        // which 1201's first filing of the month asks for.
+        [Fact]
+        public void StatementsEnteredSavedAndAudited()
+        {
+            CICTaxSettingsTests.LoggedIn();
+            Assert.Equal(1, EnterpriseInfo.QYSDS_KJZD);
+            var typed = new Queue<string[]>(new[] {
+                new[] { "3 6 1000", "4 6 1200", "7 6 600", "8 6 700", "7 7 400", "8 7 400" },
+                new[] { "3 5 5000", "4 5 60000" },
+                new[] { "8 7 500" } });
+            var shown = new List<string>();
+            Workbench.Open("0703", f =>
+            {
+                if (f is global::Report.ReportFinInputForm input)
+                {
+                    foreach (string t in typed.Dequeue())
+                    {
+                        string[] p = t.Split(' ');
+                        input.Cell1.MoveToCell(int.Parse(p[0]), int.Parse(p[1]));
+                        Assert.True(input.Cell1.InputText(p[2]));
+                    }
+                    CICTaxSettingsTests.Press(input, "保存");
+                    input.Close();
+                }
+                else if (f is FinancialReportView view)
+                {
+                    Action<string> open = code => typeof(FinancialReportView).GetMethod("ReportLabel_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                        .Invoke(view, new object[] { view.Controls["lbl" + code], EventArgs.Empty });
+                    open("21001370");
+                    open("21001371");
+                    Workbench.Click(view, "btnReportCheck_Click");
+                    open("21001370");
+                    Workbench.Click(view, "btnReportCheck_Click");
+                    view.Close();
+                }
+                else if (f is global::Report.FinCheckForm)
+                {
+                    foreach (object error in Workbench.Field<ListBox>(f, "lstError").Items) shown.Add(error.ToString());
+                    f.Close();
+                }
+                else if (f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic) is System.Reflection.FieldInfo text)
+                {
+                    shown.Add(text.GetValue(f).ToString());
+                    f.Close();
+                }
+            });
+            Assert.Equal(new[] { "资产负债表：资产总计期末数必须等于负债和所有者权益（或股东权益）总计期末数", "财务报表审核通过！" }, shown);
+            Assert.Equal("1000|1200|1000|1200", Workbench.Scalar("select group_concat(cValue, '|') from (select cValue from FT_CL_CellData where cRepCode = '21001370' and iRow = 42 order by iCol)"));
+            Assert.Equal("5000", Workbench.Scalar("select cValue from FT_CL_CellData where cRepCode = '21001371' and iRow = 5 and iCol = 3"));
+            Assert.True(Singleton<FullBizStatusService>.Instance.IsFinancialAudit(0));
+        }
+    }
+}
