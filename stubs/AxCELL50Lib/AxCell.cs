@@ -840,12 +840,11 @@ namespace AxCELL50Lib
             if (editor == null || !editor.Visible) return;
             editor.Visible = false;
             Focus();
-            if (keep) InputText(editor.Text);
+            if (keep && InputText(editor.Text) && !CalcManaually) CalculateAll();
         }
 
         /// <summary>Puts text typed for the current cell into it, as a person typing into the sheet would: the form
-        /// approves the edit (EditFinish), then the change is announced (ChangeCell) and the sheet recalculated (unless
-        /// calculation is manual). Read-only cells and workbooks take nothing.</summary>
+        /// approves the edit (EditFinish), then the change is announced (ChangeCell). Read-only cells and workbooks take nothing.</summary>
         public bool InputText(string text)
         {
             if (WorkbookReadonly || GetCellInput(curCol, curRow, curSheet) == (int)CELLSTYLE.NO_OPEN_CELLOR) return false;
@@ -858,7 +857,6 @@ namespace AxCELL50Lib
             else
                 SetCellString(curCol, curRow, curSheet, ev.text);
             ChangeCell?.Invoke(this, new _DCell2000Events_ChangeCellEvent(curCol, curRow));
-            if (!CalcManaually) CalculateAll();
             return true;
         }
     }

@@ -35,6 +35,7 @@ namespace Enterprise.Tests.CICTaxModule
                         input.Cell1.MoveToCell(int.Parse(p[0]), int.Parse(p[1]));
                         Assert.True(input.Cell1.InputText(p[2]));
                     }
+                    input.Cell1.CalculateAll(); // as the sheet's editor does once the typed text is in
                     CICTaxSettingsTests.Press(input, "保存");
                     input.Close();
                 }
