@@ -6,19 +6,20 @@ using System.Windows.Forms;
 
 namespace Enterprise.Tests
 {
-    /// <summary>Runs an action on the test thread and answers every modal form it opens (MessageBox included); returns their title + "\n" + message.</summary>
+    /// <summary>Runs an action on the test thread and answers every modal form it opens (MessageBox included), not the modal form it runs in; returns their title + "\n" + message.</summary>
     public static class ModalDialogs
     {
         public static List<string> Run(Action action, DialogResult answer = DialogResult.OK)
         {
             var shown = new List<string>();
             var answered = new List<Form>();
+            var open = new HashSet<Form>(Application.OpenForms.Cast<Form>());
             var timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
                 {
-                    if (!f.Modal) continue;
+                    if (!f.Modal || open.Contains(f) || answered.Contains(f)) continue;
                     FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
                     shown.Add(f.Text + "\n" + (text != null ? text.GetValue(f) : ""));
                     f.DialogResult = answer;
