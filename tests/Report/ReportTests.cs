@@ -67,7 +67,7 @@ namespace Enterprise.Tests.Report
         {
             IncomeTaxYear();
             ApplicationConfig.AccYear = "2026"; ApplicationConfig.AccPeriod = "11"; // as the start leaves them (the wage import's month)
-            Workbench.Open("0731", f => { if (f is ReportForm form) form.Close(); });
+            Workbench.Open("0731", f => { if (f is ReportForm form) form.Close(); else if (f.Modal) f.DialogResult = DialogResult.No; });
             EnterRevenue("8000", "3000");
             ApplicationConfig.AccYear = "2026"; ApplicationConfig.AccPeriod = "11";
             Workbench.Open("0731", f =>
@@ -112,7 +112,7 @@ namespace Enterprise.Tests.Report
         {
             Workbench.Open("0732", f =>
             {
-                if (!(f is ReportInputForm form)) return;
+                if (!(f is ReportInputForm form)) { if (f.Modal) f.DialogResult = DialogResult.No; return; } // closing unsaved: not saved
                 edit(form);
                 form.Close();
             });
