@@ -190,6 +190,13 @@ namespace DevExpress.XtraGrid.Views.Base
             catch (Exception) { return value; }
         }
 
+        // an image combo's (value, description) list, each value in the list's value type
+        private static void FillItems(DataTable list, RepositoryItemImageComboBox image)
+        {
+            foreach (ImageComboBoxItem i in image.Items)
+                try { list.Rows.Add(ToType(i.Value, list.Columns[0].DataType), i.Description); } catch (ArgumentException) { }
+        }
+
         private static DataGridViewColumn MakeColumn(GridColumn c, PropertyDescriptor p)
         {
             Type t = p != null ? p.PropertyType : null;
@@ -202,8 +209,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 DataTable items = new DataTable();
                 items.Columns.Add("Value", t != null ? Nullable.GetUnderlyingType(t) ?? t : typeof(object));
                 items.Columns.Add("Description", typeof(string));
-                foreach (ImageComboBoxItem i in image.Items)
-                    try { items.Rows.Add(ToType(i.Value, t), i.Description); } catch (ArgumentException) { }
+                FillItems(items, image);
                 return new ItemComboColumn { DataSource = items, ValueMember = "Value", DisplayMember = "Description", DisplayStyle = DataGridViewComboBoxDisplayStyle.Nothing };
             }
             RepositoryItemLookUpEditBase look = c.ColumnEdit as RepositoryItemLookUpEditBase;
@@ -251,8 +257,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 if (list != null && list.Rows.Count != image.Items.Count)
                 {
                     list.Rows.Clear();
-                    foreach (ImageComboBoxItem i in image.Items)
-                        try { list.Rows.Add(ToType(i.Value, list.Columns[0].DataType), i.Description); } catch (ArgumentException) { }
+                    FillItems(list, image);
                 }
                 RepositoryItemComboBox combo = ColumnOf(e.ColumnIndex) != null ? ColumnOf(e.ColumnIndex).ColumnEdit as RepositoryItemComboBox : null;
                 DataGridViewComboBoxCell cell = g[e.ColumnIndex, e.RowIndex] as DataGridViewComboBoxCell;
