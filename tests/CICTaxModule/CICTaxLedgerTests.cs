@@ -42,8 +42,8 @@ namespace Enterprise.Tests.CICTaxModule
         }
 
         // Job: 资产折旧 on the guide opens the fixed-asset ledger of the tax year; an empty year gets one basic
-        // row and twelve month rows per asset category; a category's value and a month's depreciation entered
-        // are saved on that category's rows (both in one transaction on the program's connection).
+        // row and twelve month rows per asset category, their values empty; a category's value and a month's
+        // depreciation entered are saved on that category's rows only (both in one transaction on the program's connection).
         [Fact]
         public void AssetEnteredFromTheGuideIsSaved()
         {
@@ -57,7 +57,7 @@ namespace Enterprise.Tests.CICTaxModule
                 Workbench.Click(f, "mnuOperationSave_Click");
             });
             Assert.Empty(shown);
-            Assert.Equal("房屋建筑物 0;机器设备 5000", Workbench.Scalar("select group_concat(cType||' '||ifnull(F13017001001001,'-'), ';') from (select * from T13017001001 where cYear = '" + year + "' order by iId)"));
+            Assert.Equal("房屋建筑物 -;机器设备 5000", Workbench.Scalar("select group_concat(cType||' '||ifnull(F13017001001001,'-'), ';') from (select * from T13017001001 where cYear = '" + year + "' order by iId)"));
             Assert.Equal("机器设备 3 100", Workbench.Scalar("select group_concat(cType||' '||F13017001002001||' '||F13017001002002, ';') from T13017001002 where F13017001002002 <> 0"));
             Assert.Equal("24", Workbench.Scalar("select count(*) from T13017001002 where cYear = '" + year + "'"));
         }
@@ -73,7 +73,7 @@ namespace Enterprise.Tests.CICTaxModule
                 basic.SetCellValue(basic.Rows[0], 0, 750m);
             });
             Assert.Equal(new[] { "固定资产数据已经过修改，是否保存？" }, shown);
-            Assert.Equal("房屋建筑物 750;机器设备 0", Workbench.Scalar("select group_concat(cType||' '||F13017001001001, ';') from (select * from T13017001001 where cYear = '" + year + "' order by iId)"));
+            Assert.Equal("房屋建筑物 750;机器设备 -", Workbench.Scalar("select group_concat(cType||' '||ifnull(F13017001001001,'-'), ';') from (select * from T13017001001 where cYear = '" + year + "' order by iId)"));
         }
 
         // Job: 台账 (0708) shows the fixed-asset ledger rows of the tax year and the enterprise, one grid column per
@@ -94,10 +94,14 @@ namespace Enterprise.Tests.CICTaxModule
             {
                 TZForm tz = (TZForm)f;
                 seen.Add(tz.Text + ":" + tz.grdvTZ.Columns[0].Caption);
-                for (int i = 0; i < tz.grdvTZ.RowCount; i++) seen.Add(Convert.ToDecimal(tz.grdvTZ.GetRowCellValue(i, "F13017001001001")).ToString("0"));
+                for (int i = 0; i < tz.grdvTZ.RowCount; i++)
+                {
+                    object value = tz.grdvTZ.GetRowCellValue(i, "F13017001001001");
+                    seen.Add(value is DBNull ? "-" : Convert.ToDecimal(value).ToString("0"));
+                }
                 f.Close();
             });
-            Assert.Equal(new[] { "固定资产台账:原值", "800", "0" }, seen);
+            Assert.Equal(new[] { "固定资产台账:原值", "800", "-" }, seen);
         }
     }
 }
