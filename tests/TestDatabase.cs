@@ -61,7 +61,7 @@ namespace Enterprise.Tests
         // What a fresh start of the program has, as an earlier test in this process may have changed it: the statics the program
         // sets from its start on (GlobalInfo, the staff list's taxpayer) as initialised, no exception handlers added by a start or
         // a module, the services made once per run (Singleton<T>) made anew in place, so references held to them stay good.
-        static void Restart()
+        internal static void Restart()
         {
             foreach (Type t in typeof(SysInfo).Assembly.GetTypes().Where(t => t.Namespace == typeof(SysInfo).Namespace && !t.Name.Contains("<") && !t.IsGenericTypeDefinition))
                 Reinitialise(t);

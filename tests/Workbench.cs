@@ -77,6 +77,19 @@ namespace Enterprise.Tests
                 if (f.DialogResult == DialogResult.None) f.DialogResult = DialogResult.Cancel; // refused: the form stays open
             }, () => registered = new frmGetKHXX().ShowDialog()));
             if (registered != DialogResult.OK) throw new InvalidOperationException("the taxpayer was not registered: " + refused);
+            LogIn();
+        }
+
+        // The program started anew on the database as it stands, admin logged in.
+        public static void Restarted()
+        {
+            TestDatabase.Restart();
+            SysInfo.DBType = PeldaLin.GARVODOR.AppConfigService.DataBaseType.SQLite;
+            LogIn();
+        }
+
+        static void LogIn()
+        {
             TestDatabase.Taxpayer(SysInfo.GetUniqueNSRDZDAH());
             SysInfo.GetBizInfos();
             Singleton<LogInService>.Instance.CurrentUser = new User("admin", "");

@@ -31,6 +31,17 @@ namespace Enterprise.Tests.CICTaxModule
         internal static void LoggedIn()
         {
             Workbench.LoggedIn();
+            Connected();
+        }
+
+        internal static void Restarted()
+        {
+            Workbench.Restarted();
+            Connected();
+        }
+
+        static void Connected()
+        {
             telnozo.Data.Connection.IConnection = Singleton<DataProviderService>.Instance.CurrentDbConnection;
             telnozo.Data.ApplicationConfig.DatabaseType = telnozo.Data.ConnectionType.GARVODOR;
             PeldaLin.GARVODOR.GlobalInfo.SysInfo.DBType = PeldaLin.GARVODOR.AppConfigService.DataBaseType.SQLite;

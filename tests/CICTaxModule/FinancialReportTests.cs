@@ -12,6 +12,13 @@ namespace Enterprise.Tests.CICTaxModule
     [Collection("Database")]
     public class FinancialReportTests
     {
+        // a click on the statement's name in the list
+        static void Open(FinancialReportView view, string code)
+        {
+            typeof(FinancialReportView).GetMethod("ReportLabel_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(view, new object[] { view.Controls["lbl" + code], EventArgs.Empty });
+        }
+
         // Job: 财务报表 (0703) lists the statements of the accounting system registered with the taxpayer (企业会计制度);
         // they are typed in and saved; the audit refuses a balance sheet whose totals differ and passes once they agree,
         // which 1201's first filing of the month asks for.
@@ -41,8 +48,7 @@ namespace Enterprise.Tests.CICTaxModule
                 }
                 else if (f is FinancialReportView view)
                 {
-                    Action<string> open = code => typeof(FinancialReportView).GetMethod("ReportLabel_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                        .Invoke(view, new object[] { view.Controls["lbl" + code], EventArgs.Empty });
+                    Action<string> open = code => Open(view, code);
                     open("21001370");
                     open("21001371");
                     Workbench.Click(view, "btnReportCheck_Click");
@@ -65,6 +71,29 @@ namespace Enterprise.Tests.CICTaxModule
             Assert.Equal("1000|1200|1000|1200", Workbench.Scalar("select group_concat(cValue, '|') from (select cValue from FT_CL_CellData where cRepCode = '21001370' and iRow = 42 order by iCol)"));
             Assert.Equal("5000", Workbench.Scalar("select cValue from FT_CL_CellData where cRepCode = '21001371' and iRow = 5 and iCol = 3"));
             Assert.True(Singleton<FullBizStatusService>.Instance.IsFinancialAudit(0));
+
+            // Rule: after a new start a statement stored before counts as entered: listed as filled, and saved again as a change.
+            CICTaxSettingsTests.Restarted();
+            string state = null;
+            Workbench.Open("0703", f =>
+            {
+                if (f is global::Report.ReportFinInputForm input)
+                {
+                    input.Cell1.MoveToCell(3, 5);
+                    Assert.True(input.Cell1.InputText("6000"));
+                    CICTaxSettingsTests.Press(input, "保存");
+                    input.Close();
+                }
+                else if (f is FinancialReportView view)
+                {
+                    state = view.Controls["lblst21001371"].Text;
+                    Open(view, "21001371");
+                    view.Close();
+                }
+                else f.Close();
+            });
+            Assert.Equal("[已填写]", state);
+            Assert.Equal("6000", Workbench.Scalar("select cValue from FT_CL_CellData where cRepCode = '21001371' and iRow = 5 and iCol = 3"));
         }
     }
 }

@@ -24,16 +24,16 @@ namespace Enterprise.Tests.JalraDex
             Singleton<DataProviderService>.Instance.ExcuteCommandWithNonData(
                 "insert into FT_CL_CellData(cRepCode,cYear,cPeriod,iPageNumber,iRow,iCol,cValue,iEnpInfoID) values('21001401','2025','-1',1,3,4,'12.5',3701020001)");
             CICTaxEventsService serv = CICTaxEventsService.GetEventsService();
-            var changes = new List<string>();
-            serv.ReportStatusChanged += (s, e) => changes.Add(e.BeforeReportStatus + ">" + e.AfterReportStatus);
+            var changes = new List<ReportStatus[]>();
+            serv.ReportStatusChanged += (s, e) => changes.Add(new[] { e.BeforeReportStatus, e.AfterReportStatus });
 
             Assert.Equal(ReportStatus.Created, serv.GetReportStatus("21001401", "2025", "-1"));
             Assert.Equal(ReportStatus.NoCreate, serv.GetReportStatus("21001402", "2025", "-1"));
-            serv.SetReportStatus("21001401", "2025", "-1", ReportStatus.Confirmed);
-            serv.SetReportStatus("21001401", "2025", "-1", ReportStatus.Confirmed);
-            serv.SetReportStatus("21001403", "2025", "-1", ReportStatus.Confirmed);
-            Assert.Equal(ReportStatus.Confirmed, serv.GetReportStatus("21001401", "2025", "-1"));
-            Assert.Equal(new[] { "Created>Confirmed" }, changes);
+            serv.SetReportStatus("21001401", "2025", "-1", ReportStatus.Calculated);
+            serv.SetReportStatus("21001401", "2025", "-1", ReportStatus.Calculated);
+            serv.SetReportStatus("21001403", "2025", "-1", ReportStatus.Calculated);
+            Assert.Equal(ReportStatus.Calculated, serv.GetReportStatus("21001401", "2025", "-1"));
+            Assert.Equal(new[] { new[] { ReportStatus.Created, ReportStatus.Calculated } }, changes);
         }
 
         // The CIT module's data sets run on the program's own connection (031 hands it to telnozo
