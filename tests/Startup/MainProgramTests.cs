@@ -25,9 +25,10 @@ namespace Enterprise.Tests.Startup
     [Collection("Database")]
     public class MainProgramTests : Workbench
     {
+        // The start's splash window is no form a user answers: the start closes it itself.
         internal static void Main(Action<Form> handle)
         {
-            Drive(handle, () => typeof(Login).Assembly.EntryPoint.Invoke(null, new object[] { new string[0] }));
+            Drive(f => { if (!(f is SplashFormNew)) handle(f); }, () => typeof(Login).Assembly.EntryPoint.Invoke(null, new object[] { new string[0] }));
         }
 
         internal static void LogIn(Form f, string user, string pwd)

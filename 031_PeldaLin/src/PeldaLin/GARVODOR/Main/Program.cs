@@ -146,12 +146,22 @@ namespace PeldaLin.GARVODOR.Main
 
             try
             {
-
+                // Mono's X11 driver does not run a second UI thread safely (the start hangs or fails at random): there the
+                // splash runs on this thread, as 002's UpdateProgress does
+                if (Type.GetType("Mono.Runtime") != null)
+                {
+                    progressForm = new SplashFormNew();
+                    progressForm.FormClosed += delegate { progressForm = null; };
+                    progressForm.Show();
+                }
+                else
+                {
                 // start the form in its own thread
                 workStart2 = new ThreadStart(ShowP);
 
                 workThread2 = new Thread(workStart2);
                 workThread2.Start();
+                }
                 isruning = true;
                 /*
                  * Current original thread continues to execute
