@@ -48,11 +48,10 @@ namespace Enterprise.Tests.CICTaxModule
                 }
                 else if (f is FinancialReportView view)
                 {
-                    Action<string> open = code => Open(view, code);
-                    open("21001370");
-                    open("21001371");
+                    Open(view, "21001370");
+                    Open(view, "21001371");
                     Workbench.Click(view, "btnReportCheck_Click");
-                    open("21001370");
+                    Open(view, "21001370");
                     Workbench.Click(view, "btnReportCheck_Click");
                     view.Close();
                 }
