@@ -71,14 +71,14 @@ namespace Enterprise.Tests.Entrusted
             }
         }
 
-        // Presses the toolbar button (or menu item under one) captioned caption.
+        // Presses the toolbar button (or menu item under one) that reads caption (its caption drawn, not only its tooltip).
         static void Press(Form form, string caption)
         {
             Func<IEnumerable<ToolStripItem>, IEnumerable<ToolStripItem>> all = null;
             all = items => items.SelectMany(i => new[] { i }.Concat(i is ToolStripDropDownItem ? all(((ToolStripDropDownItem)i).DropDownItems.Cast<ToolStripItem>()) : new ToolStripItem[0]));
             Func<Control, IEnumerable<Control>> tree = null;
             tree = c => new[] { c }.Concat(c.Controls.Cast<Control>().SelectMany(x => tree(x)));
-            tree(form).OfType<ToolStrip>().SelectMany(t => all(t.Items.Cast<ToolStripItem>())).First(i => i.Text == caption).PerformClick();
+            tree(form).OfType<ToolStrip>().SelectMany(t => all(t.Items.Cast<ToolStripItem>())).First(i => i.Text == caption && i.DisplayStyle != ToolStripItemDisplayStyle.Image).PerformClick();
         }
 
         // Calls a toolbar item's ItemClick handler (an item the form hides).
@@ -237,6 +237,7 @@ namespace Enterprise.Tests.Entrusted
                     string.Join("|", wb.GetSheetAt(0).GetRow(1).Cells.Where(c => c.ToString() != "").Select(c => c.ToString())));
             }
         }
+
         // A detail needs a collector picked from the register: without one nothing is saved.
         [Fact]
         public void DetailWithoutCollectorIsNotSaved()

@@ -94,7 +94,7 @@ namespace DevExpress.XtraBars
                     made.Add(strip);
                     if (holder != null) holder.Controls.Add(strip);
                     else { form.Controls.Add(strip); if (side == BarDockStyle.Bottom) strip.SendToBack(); else strip.BringToFront(); }
-                    size += side == BarDockStyle.Left || side == BarDockStyle.Right ? strip.PreferredSize.Width : strip.PreferredSize.Height;
+                    size += side == BarDockStyle.Left || side == BarDockStyle.Right ? strip.PreferredSize.Width : strip.AutoSize ? strip.PreferredSize.Height : strip.Height;
                 }
                 if (holder != null)
                 {
@@ -239,6 +239,10 @@ namespace DevExpress.XtraBars
                 if (info.BeginGroup && strip.Items.Count > 0) strip.Items.Add(new ToolStripSeparator());
                 strip.Items.Add(info.Item.Make(new BarItemLink(info.Item, info), false));
             }
+            // Mono sizes an item with its caption below its glyph as if they stood side by side: the bar is made tall enough
+            int tall = strip.Items.Cast<ToolStripItem>().Where(i => i.Image != null && i.TextImageRelation == TextImageRelation.ImageAboveText)
+                .Select(i => i.GetPreferredSize(Size.Empty).Height + i.Image.Height).DefaultIfEmpty(0).Max();
+            if (tall > 0) { strip.AutoSize = false; strip.Height = tall + strip.Padding.Vertical; }
             return strip;
         }
     }
@@ -300,7 +304,9 @@ namespace DevExpress.XtraBars
             t.Visible = Shown && link.Visible;
             t.Image = glyph ?? LargeGlyph ?? Listed(Manager != null ? Manager.Images : null, ImageIndex) ?? Listed(Manager != null ? Manager.LargeImages : null, LargeImageIndex);
             t.ToolTipText = Hint;
-            BarItemPaintStyle style = link.Info.UserDefines.HasFlag(BarLinkUserDefines.PaintStyle) ? link.Info.PaintStyle : PaintStyle;
+            // a large button draws its caption beside its glyph in a bar whatever its paint style (DevExpress' ShowCaptionOnBar)
+            BarItemPaintStyle style = this is BarLargeButtonItem ? BarItemPaintStyle.CaptionGlyph
+                : link.Info.UserDefines.HasFlag(BarLinkUserDefines.PaintStyle) ? link.Info.PaintStyle : PaintStyle;
             if (!inMenu && t.Image != null)
             {
                 t.DisplayStyle = style == BarItemPaintStyle.CaptionGlyph ? ToolStripItemDisplayStyle.ImageAndText : ToolStripItemDisplayStyle.Image;
