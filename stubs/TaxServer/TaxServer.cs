@@ -348,7 +348,8 @@ namespace TaxServer
         /// <summary>Entrusted collection (委托代征; ETAX_EAI, CoreProcess, S12N6432 by the content's action or CLASSPATH): the
         /// collectors' registrations (uploadwtdzxx: each needs ZJLX, ZJHM, NSRMC; the bureau gives each person an archive number
         /// NSRDZDAH; a resent person keeps his) and the collection details (uploaddzxxmx: each needs a registered collector, by
-        /// DZID or NSRDZDAH, and YNSE = YSSDE * SL to the cent) are kept per taxpayer (wtdz_NSR.xml); query gives back what was
+        /// his archive number NSRDZDAH when the row carries it, else by DZID, the ID he was uploaded with; and YNSE = YSSDE * SL
+        /// to the cent) are kept per taxpayer (wtdz_NSR.xml); query gives back what was
         /// kept (queryOBJ BDZRXX or DZXX); WTDZSxpmdm gives the collection items and rates (data/wtdzpm.xml) valid today.
         /// Accepted rows are answered by their ID (ITEM/ID) in iedscommonreturn's CtaisSession; nothing accepted is an error.</summary>
         static string Entrusted(string sid, string nsr, XmlElement biz)
@@ -403,8 +404,8 @@ namespace TaxServer
                 {
                     foreach (XmlElement row in biz.SelectNodes("/taxML/DZXXMX/ITEM"))
                     {
-                        string dzid = Text(row, "DZID"), dah = Text(row, "nsrdzdah");
-                        XmlElement dzr = root.SelectNodes("BDZR").Cast<XmlElement>().FirstOrDefault(e => (dzid.Length > 0 && Text(e, "ID") == dzid) || (dah.Length > 0 && Text(e, "NSRDZDAH") == dah));
+                        string dzid = Text(row, "DZID"), dah = Text(row, "NSRDZDAH");
+                        XmlElement dzr = root.SelectNodes("BDZR").Cast<XmlElement>().FirstOrDefault(e => dah.Length > 0 ? Text(e, "NSRDZDAH") == dah : dzid.Length > 0 && Text(e, "ID") == dzid);
                         decimal yssde, sl, ynse;
                         if (dzr == null)
                             refused.Add("ID为" + Text(row, "ID") + "的代征明细的代征人未登记");

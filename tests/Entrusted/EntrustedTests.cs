@@ -238,6 +238,57 @@ namespace Enterprise.Tests.Entrusted
             }
         }
 
+        // Job 6 (1102) in a new installation: the collectors come from the server (从服务器更新 gives them new local IDs), two
+        // details for one of them go up at once by the archive number the bureau gave him.
+        [Fact]
+        public void DetailsOfCollectorsFetchedFromTheServerAreUploadedTogether()
+        {
+            Workbench.LoggedIn();
+            using (TaxServerProcess srv = new TaxServerProcess())
+            {
+                Register(srv, new[] { new[] { ID, "张三" }, new[] { "210102198001010011", "王五" } }, 1);
+                Workbench.LoggedIn();
+                Open(srv, "1101", f =>
+                {
+                    if (!(f is WithholdingAgentForm)) return false;
+                    Press(f, "从服务器更新");
+                    return true;
+                });
+                int saved = 0;
+                List<string> shown = Open(srv, "1102", f =>
+                {
+                    if (f is WithholdingAgentForm)
+                    {
+                        F<GridView>(f, "gridView1").SelectRow(0);
+                        Workbench.Click(f, "gridControl1_DoubleClick");
+                        return false;
+                    }
+                    if (f is AURecordWindow)
+                    {
+                        EntrustedCollectorForm c = F<EntrustedCollectorForm>(f, "dataWindow");
+                        c.GetType().GetMethod("linkLabel1_LinkClicked", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { null, null });
+                        foreach (string name in new[] { "李四", "赵六" })
+                        {
+                            Workbench.Click(c, "button1_Click");
+                            F<TextBox>(c, "nsrmcTEXT").Text = name;
+                            ComboBoxEdit zspm = F<ComboBoxEdit>(c, "zspmCombo");
+                            zspm.SelectedIndex = Enumerable.Range(0, zspm.Properties.Items.Count).First(i => zspm.Properties.Items[i].ToString() == "个人所得税");
+                            F<TextBox>(c, "yssdeTEXT").Text = "100";
+                            Workbench.Click(f, "button1_Click");
+                        }
+                        return false;
+                    }
+                    if (!(f is DJXXMXLR)) return false;
+                    Press(f, "添加");
+                    SelectAll(f);
+                    Press(f, "数据上传");
+                    return true;
+                }, answer: t => t.Contains("继续添加") && ++saved == 2 ? DialogResult.No : DialogResult.Yes);
+                Assert.Contains("上传数据成功！", shown);
+                Assert.Equal("1 李四 20 Y;1 赵六 20 Y", Workbench.Scalar("select group_concat(DZID||' '||NSRMC||' '||YNSE||' '||SCBZ, ';') from (select * from GARVODOR_WTDZ_DZXXMXLR order by ID)"));
+            }
+        }
+
         // A detail needs a collector picked from the register: without one nothing is saved.
         [Fact]
         public void DetailWithoutCollectorIsNotSaved()
