@@ -310,6 +310,43 @@ namespace Enterprise.Tests.XMGL
             Assert.Contains("开票情况：未开票", details[0]);
         }
 
+        // Job 2 after a cancellation: 示例花园's 注销申请 (项目注销, 送审) is approved by 网络反馈 (不再使用); 1301 lists the
+        // taxpayer's other project and draws its building's rooms.
+        [Fact]
+        public void BuildingDiagram_AfterAProjectIsCancelled_DrawsTheOtherProjectsRooms()
+        {
+            Workbench.LoggedIn();
+            SysInfo.DBType = DataBaseType.SQLite;
+            RegisterRealEstateProject("示例花园", "", true);
+            RegisterRealEstateProject("示例小区", "", true);
+            Feedback("1303");
+            Assert.Empty(Open("1303", f =>
+            {
+                if (f is BDCYXMListForm) { Press(f, "btnCancel_ItemClick"); Press(f, "btnAudit_ItemClick"); f.Close(); }
+                else if (f is BDCYXMEditForm) Workbench.Field<Button>(f, "btnCancelProject").PerformClick();
+                else f.Close();
+            }));
+            Feedback("1303");
+            Assert.Equal("示例花园 14,示例小区 5", Workbench.Scalar("select group_concat(XMMC||' '||STATE) from (select * from GARVODOR_XMGL_BDCYDJB order by id)"));
+            List<string> projects = new List<string>();
+            Architecture drawn = null;
+            List<string> shown = Open("1301", f =>
+            {
+                if (f is XMZGTForm)
+                {
+                    TreeView tree = Workbench.Field<TreeView>(f, "treLeft");
+                    projects.AddRange(tree.Nodes[0].Nodes.Cast<TreeNode>().Select(x => x.Text));
+                    tree.SelectedNode = tree.Nodes[0].Nodes[0].Nodes[0];
+                    drawn = Singleton<IllusSrv>.Instance.TopBuild as Architecture;
+                    f.Close();
+                }
+                else f.Close();
+            });
+            Assert.Empty(shown);
+            Assert.Equal(new[] { "示例小区" }, projects);
+            Assert.Equal("1-2-2", ((LFMX)((Room)drawn.PartBuilds[0].PartBuilds[1]).BizInfo).FH);
+        }
+
         // Job 2: the invoicing view picks a room of the approved project and invoices it (销售不动产 approved at registration,
         // stock synced): frmBaseXB opens filled in with the project, the invoice is uploaded to the bureau, saved, and the
         // room is marked presale-invoiced and redrawn.

@@ -100,8 +100,10 @@ namespace GARVODOR.XMGL.ZGT
                 }
                 else if (SysInfo.DBType == DataBaseType.SQLite)
                 {
+                    // Only the projects the model loads (a cancelled one, STATE 14, is not), with their buildings.
                     m_TreeSql = "select substr('0000'||id,-4) as id1, XMMC as LFH from GARVODOR_XMGL_BDCYDJB where NSRDZDAH =" + SysInfo.CurrentNSRDZDAH
-                    + " union select substr('0000'||BDCYDJB_ID,-4)||substr('000000'||id,-6) as id1, LFH from GARVODOR_XMGL_LFDJ order by id1";
+                    + " and state not in(14) union select substr('0000'||a.BDCYDJB_ID,-4)||substr('000000'||a.id,-6) as id1, a.LFH from GARVODOR_XMGL_LFDJ a,GARVODOR_XMGL_BDCYDJB b"
+                    + " where a.BDCYDJB_ID=b.id and b.NSRDZDAH =" + SysInfo.CurrentNSRDZDAH + " and b.state not in(14) order by id1";
                 }
             }
             else if (formType.Equals("2"))
