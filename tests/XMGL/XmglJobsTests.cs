@@ -121,7 +121,7 @@ namespace Enterprise.Tests.XMGL
 
         // Job 1: a real-estate project is registered with a building (its rooms generated) and a land certificate typed
         // last (still in its editor when 保存 is pressed), saved as 登记中 and submitted (送审), which numbers it for the
-        // bureau; opened again, the stored detail rows are shown.
+        // bureau; opened again, the stored detail rows are shown and 土地使用权情况表 prints the certificate's 原已开发土地面积.
         [Fact]
         public void RealEstateProject_IsRegisteredWithItsRooms_AndSubmitted()
         {
@@ -142,15 +142,17 @@ namespace Enterprise.Tests.XMGL
                     Fill(f, "JZMJ", "1200");
                     TypeRow(f, "LFDJ", "1号楼", "2", "3", "1", "2");
                     TypeRow(f, "LFDJ", "2号楼", "1", "2", "0", "1");
-                    TypeRow(f, "TDSYZQK", "土证001", "示例市国土局", "800", "600", "0");
+                    TypeRow(f, "TDSYZQK", "土证001", "示例市国土局", "800", "200", "600", "0");
                     Workbench.Field<Button>(f, "btnSave").PerformClick();
                 }
                 else if (f is BDCYXMEditForm)
                 {
                     shownRows.Add(Detail(f, "LFDJ").Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow && r.Cells[0].Value != null));
                     shownRows.Add(Detail(f, "TDSYZQK").Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow && r.Cells[0].Value != null));
+                    Workbench.Field<Button>(f, "btnPrint").PerformClick();
                     f.Close();
                 }
+                else if (f.Text == "土地使用权情况表") { shownRows.Add(Find<PrintControl>(f).PrintingSystem.PageCount); f.Close(); }
                 else f.Close();
             });
             Assert.Empty(shown);
@@ -158,13 +160,18 @@ namespace Enterprise.Tests.XMGL
             Assert.NotEqual("", Workbench.Scalar("select SBID from GARVODOR_XMGL_BDCYDJB"));
             Assert.Equal("18", Workbench.Scalar("select count(*) from GARVODOR_XMGL_LFMX"));
             Assert.Equal("1-B1-2", Workbench.Scalar("select FH from GARVODOR_XMGL_LFMX where LFDJ_ID=(select id from GARVODOR_XMGL_LFDJ where LFH='1号楼') order by LCS, DYS, FJH desc limit 1"));
-            Assert.Equal("土证001|600", Workbench.Scalar("select BH||'|'||BXMKFTDMJ from GARVODOR_XMGL_TDSYZQK"));
-            Assert.Equal(new[] { 2, 1 }, shownRows);
+            Assert.Equal("土证001|200|600", Workbench.Scalar("select BH||'|'||YYKFTDMJ||'|'||BXMKFTDMJ from GARVODOR_XMGL_TDSYZQK"));
+            Assert.Equal(new[] { 2, 1, 1 }, shownRows);
+            // the report, as the preview builds it from the saved project, prints the certificate's 原已开发土地面积
+            GARVODOR.XMGL.FTReport.LandUseRightReport report = new GARVODOR.XMGL.FTReport.LandUseRightReport();
+            report.PassParameters(BDCYDJB.FindAll().Single());
+            DevExpress.XtraReports.UI.XRBinding b = Workbench.Field<DevExpress.XtraReports.UI.XRTableCell>(report, "TDSYZQKs0lstYYKFTDMJ").DataBindings["Text"];
+            Assert.Equal(200m, ((TDSYZQK)((IList)b.DataSource)[0]).YYKFTDMJ);
         }
 
-        // Job 1 (construction) and job 4: a construction project is registered with a subcontract typed last and the
-        // contract payments; opened again, its registration form previews with the subcontract in its table and the
-        // payments subreport.
+        // Job 1 (construction) and job 4: a construction project is registered with the fields its registration form
+        // prints (address, builder, permits, contractor kind, ...), a subcontract typed last and the contract payments;
+        // opened again, its registration form previews with them, the subcontract in its table and the payments subreport.
         [Fact]
         public void ConstructionProject_IsRegisteredWithSubcontractsAndPayments_AndItsFormPreviews()
         {
@@ -185,6 +192,14 @@ namespace Enterprise.Tests.XMGL
                     Fill(f, "KJFP", "Y");
                     Fill(f, "HTGDGCJK", "500000");
                     Fill(f, "KGSJ", "2026-01-10");
+                    Fill(f, "CBFS", "包工包料");
+                    Fill(f, "XMDZ", "示例市和平路8号");
+                    Fill(f, "XMYS", "480000");
+                    Fill(f, "JZDWMC", "示例建设单位");
+                    Fill(f, "JZDWNSRSBH", "91210100MA0000009Z");
+                    Fill(f, "WCJYGLZBM", "WJ-2026-007");
+                    Fill(f, "SGXKZBH", "SG-2026-015");
+                    Fill(f, "SJCBSMC", "示例上级承包商");
                     TypeRow(f, "HTYD", "2026-03-01", "100000");
                     TypeRow(f, "HTYD", "2026-06-01", "50000");
                     TypeRow(f, "GCFB", "示例分包公司", "21010200000000X", "30000");
@@ -200,16 +215,16 @@ namespace Enterprise.Tests.XMGL
             Assert.Equal("150000", Workbench.Scalar("select sum(HTYDFKJE) from GARVODOR_XMGL_HTYD where JZYDJB_ID=(select id from GARVODOR_XMGL_JZYDJB)"));
             Assert.Equal(2, edits);
             Assert.Equal(1, pages);
-            // the report fills its subcontract table from the project's subcontracts (cells inside its tables)
-            ProjectSituationReportFor("GCFBs0lstFBRMC", "FBRMC");
-        }
-
-        static void ProjectSituationReportFor(string cell, string field)
-        {
+            // the report (as the preview builds it from the saved project) prints the typed fields and fills its
+            // subcontract table from the project's subcontracts (cells inside its tables)
             JZYDJB p = (JZYDJB)ActiveRecordMediator.FindByPrimaryKey(typeof(JZYDJB), int.Parse(Workbench.Scalar("select id from GARVODOR_XMGL_JZYDJB")));
             GARVODOR.XMGL.FTReport.ProjectSituationReport r = new GARVODOR.XMGL.FTReport.ProjectSituationReport(p);
-            DevExpress.XtraReports.UI.XRBinding b = Workbench.Field<DevExpress.XtraReports.UI.XRTableCell>(r, cell).DataBindings["Text"];
-            Assert.Equal(field, b.DataMember);
+            Assert.Equal("示例市和平路8号|480,000.00|示例建设单位|91210100MA0000009Z|WJ-2026-007|SG-2026-015|示例上级承包商",
+                string.Join("|", new[] { "txtXMDZ", "txtXMYS", "txtJZDWMC", "txtJZDWNSRSBH", "txtWCJYGLZBM", "txtSGXKZBH", "txtSJCBSMC" }.Select(n => Workbench.Field<DevExpress.XtraReports.UI.XRLabel>(r, n).Text)));
+            Assert.True(Workbench.Field<DevExpress.XtraReports.UI.XRCheckBox>(r, "xrCheckBox1").Checked); // 承包人性质 总承包人
+            Assert.True(Workbench.Field<DevExpress.XtraReports.UI.XRCheckBox>(r, "cheBGBL").Checked);
+            DevExpress.XtraReports.UI.XRBinding b = Workbench.Field<DevExpress.XtraReports.UI.XRTableCell>(r, "GCFBs0lstFBRMC").DataBindings["Text"];
+            Assert.Equal("FBRMC", b.DataMember);
             Assert.Equal(1, ((IList)b.DataSource).Count);
         }
 

@@ -37,7 +37,7 @@ namespace GARVODOR.XMGL.BusinessForm
             AddField("JZMJ", "建筑面积");
             AddField("XMDZ", "项目地址");
             AddDetail("LFDJ", "楼栋", new string[] { "LFH", "DYS", "LCS_DS", "LCS_DX", "FJS" }, new string[] { "楼房号", "单元数", "地上层数", "地下层数", "每层户数" });
-            AddDetail("TDSYZQK", "土地使用证", new string[] { "BH", "FZDW", "MJ", "BXMKFTDMJ", "DKFTDMJ" }, new string[] { "证书编号", "发证单位", "面积", "本项目开发面积", "待开发面积" });
+            AddDetail("TDSYZQK", "土地使用证", new string[] { "BH", "FZDW", "MJ", "YYKFTDMJ", "BXMKFTDMJ", "DKFTDMJ" }, new string[] { "证书编号", "发证单位", "面积", "原已开发土地面积", "本项目开发面积", "待开发面积" });
             btnPrint.Text = "土地使用权情况表";
         }
 

@@ -47,7 +47,7 @@ namespace GARVODOR.XMGL.BusinessForm
             Label l = new Label();
             l.Text = caption;
             l.AutoSize = false;
-            l.Size = new Size(110, 22);
+            l.Size = new Size(150, 22);
             l.TextAlign = ContentAlignment.MiddleRight;
             TextBox t = new TextBox();
             t.Name = "txt" + property;
@@ -181,7 +181,7 @@ namespace GARVODOR.XMGL.BusinessForm
             btnClose = new Button();
             Panel bottom = new Panel();
             pnlFields.Dock = DockStyle.Top;
-            pnlFields.Height = 130;
+            pnlFields.AutoSize = true; // as many rows as the form has fields
             pnlFields.Name = "pnlFields";
             tabDetails.Dock = DockStyle.Fill;
             tabDetails.Name = "tabDetails";
@@ -208,7 +208,7 @@ namespace GARVODOR.XMGL.BusinessForm
             Controls.Add(pnlFields);
             Controls.Add(bottom);
             CancelButton = btnClose;
-            Size = new Size(640, 480);
+            Size = new Size(1060, 640);
             StartPosition = FormStartPosition.CenterParent;
         }
 
