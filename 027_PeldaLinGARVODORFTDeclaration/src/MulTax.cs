@@ -513,6 +513,7 @@ namespace PeldaLin.GARVODOR.FTDeclaration
             // The order here is the order in which CanBuildTaxs and BuildZHSBB handle the taxes.
             List<string> lst = new List<string>(10);
             lst.Add("07"); //房产税
+            lst.Add("08"); //房产税（从价，0605 的 T30001）
             lst.Add("74"); //资源税
             lst.Add("06"); //个人所得税
             lst.Add("060"); //个体工商户所得税个人

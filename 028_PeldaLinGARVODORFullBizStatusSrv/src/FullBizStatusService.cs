@@ -984,6 +984,18 @@ namespace PeldaLin.GARVODOR.FullBizStatusSrv
 					return true;
 				strsql = "select count(*) as num from T12001 where cTaxRegCode = " + enterpriseid + " and " + GetDateSql("F12001003", period.StartDate) + " and " + GetDateSql("F12001004", period.EndDate) + " and SBLSH=" + applySerno.ToString();
 			}
+			else if (SZDM == "08")		// 房产税（从价）：0605 的 T30001，只计综合申报表生成时取的 FSXWLB 1 的行
+			{
+				object[] v = { enterpriseid, period.StartDate.ToString("yyyy-MM-dd"), period.EndDate.ToString("yyyy-MM-dd"), applySerno };
+				IDbDataParameter[] pa = new IDbDataParameter[v.Length];
+				for (int i = 0; i < v.Length; i++)
+				{
+					pa[i] = dataProv.GetDbFactory().CreateParameter();
+					pa[i].ParameterName = "@p" + i;
+					pa[i].Value = v[i];
+				}
+				return Convert.ToInt32(dataProv.DoDataSet("select count(*) from T30001 where cTaxRegCode = @p0 and date(F30001003) = @p1 and date(F30001004) = @p2 and SBLSH = @p3 and FSXWLB = 1", pa).Tables[0].Rows[0][0]) > 0;
+			}
 			else if (SZDM == "13")		// 土地增值税
 			{
                 strsql = "select count(*) as num from T14001 where cTaxRegCode = " + enterpriseid + " and " + GetDateSql("F14001003", period.StartDate) + " and " + GetDateSql("F14001004", period.EndDate) + " and SBLSH=" + applySerno.ToString();

@@ -116,12 +116,14 @@ namespace Enterprise.Tests.FTDeclaration
         }
 
         // 0606: apply is refused before the build (1060005); 生成 sums the detail per item into the combined return
-        // (土地增值税 from 0604's table, as 汇算 with HSBZ 1), after which apply is granted and feedback refused (1060008).
+        // (土地增值税 from 0604's table, as 汇算 with HSBZ 1; 房产税 from 0605's), after which apply is granted and feedback
+        // refused (1060008).
         [Fact]
         public void CombinedReturnIsBuiltFromTheEnteredDetail()
         {
             Start();
             EnterDetail();
+            Open<FrmDisplay>("0605", f => Enter(f, "30001", new object[] { "0100", 12000m, 0.012m }));
             bool before = true, apply = false, feedback = true;
             int rows = 0;
             List<string> shown = Open<frmDisPlayZHSBB>("0606", f =>
@@ -136,8 +138,8 @@ namespace Enterprise.Tests.FTDeclaration
             Assert.True(apply);
             Assert.False(feedback);
             Assert.Equal(new[] { "1060005", "1060008" }, shown.Select(s => s.Substring(s.IndexOf('[') + 1, 7)).ToArray());
-            Assert.Equal(3, rows);
-            Assert.Equal("02 0101 交通运输业 2000 60  2024-04-01;02 0790 其他服务业 4000 200  2024-04-01;15 1501 住宅 500000 5000 1 2024-05-01",
+            Assert.Equal(4, rows);
+            Assert.Equal("02 0101 交通运输业 2000 60  2024-04-01;02 0790 其他服务业 4000 200  2024-04-01;08 0100 从价计征 12000 144  2024-04-01;15 1501 住宅 500000 5000 1 2024-05-01",
                 Workbench.Scalar("select group_concat(SZ_DM||' '||SM_DM||' '||SMMC||' '||JSJE||' '||BQSJSBSE||' '||ifnull(HSBZ,'')||' '||date(SDQSRQ), ';') from (select * from GARVODOR_TIntegration where cYear='2024' and cPeriod='05' order by SZ_DM, SM_DM)"));
         }
 
