@@ -37,10 +37,10 @@ namespace Enterprise.Tests.ApplyNav
             Assert.Empty(shown);
         }
 
-        // Opens 0501 (个人所得税申报); on its list each form name + state is kept, T05001 is opened (double-click) and handed
-        // to detail, then export() runs on the list. Message boxes are answered OK/Yes and their texts kept.
-        // A folder dialog gets the folder `folder`.
-        static List<string> Open0501(List<string> rows, Action<FrmPTDisplay> detail, Action<WorkViewControl> export, List<string> shown, string folder = null)
+        // Opens 0501 (个人所得税申报); on its list each form name + state is kept, the forms `tables` (T05001 if none) are
+        // opened (double-click) one by one and handed to detail, then export() runs on the list. Message boxes are answered
+        // OK/Yes and their texts kept. A folder dialog gets the folder `folder`.
+        static List<string> Open0501(List<string> rows, Action<FrmPTDisplay> detail, Action<WorkViewControl> export, List<string> shown, string folder = null, params string[] tables)
         {
             string state = null;
             Workbench.Open("0501", f =>
@@ -50,8 +50,12 @@ namespace Enterprise.Tests.ApplyNav
                 {
                     ListView lv = Workbench.Field<ListView>(f, "lvTables");
                     state = Workbench.Field<Label>(f, "lblState").Text;
-                    lv.Items[0].Selected = true;
-                    Workbench.Click(f, "lvTables_ItemActivate");
+                    foreach (string table in tables.Length == 0 ? new[] { "T05001" } : tables)
+                    {
+                        lv.SelectedItems.Clear();
+                        lv.Items.Cast<ListViewItem>().First(i => i.Text == table).Selected = true;
+                        Workbench.Click(f, "lvTables_ItemActivate");
+                    }
                     rows.AddRange(lv.Items.Cast<ListViewItem>().Select(i => i.SubItems[0].Text + i.SubItems[2].Text));
                     export((WorkViewControl)f);
                     f.Close();
@@ -66,6 +70,16 @@ namespace Enterprise.Tests.ApplyNav
                 }
             });
             return new List<string> { state };
+        }
+
+        // 添加 a row for the employee chosen, types the values into it (column, value, ...) and 保存.
+        static void AddRow(FrmPTDisplay d, params object[] cells)
+        {
+            Workbench.Field<Button>(d, "btnAdd").PerformClick();
+            GridView view = Workbench.Field<FTBaseGrid>(d, "m_grid").grdvPTBase;
+            for (int i = 0; i < cells.Length; i += 2)
+                view.SetRowCellValue(0, (string)cells[i], cells[i + 1]);
+            Workbench.Field<Button>(d, "btnSave").PerformClick();
         }
 
         // Job 2: a month's wage row is added for the employee in T05001's grid, typed, its tax computed by the rates and deduction
@@ -83,11 +97,7 @@ namespace Enterprise.Tests.ApplyNav
             Open0501(rows, d =>
             {
                 Workbench.Field<Button>(d, "btnSave").PerformClick();
-                Workbench.Field<Button>(d, "btnAdd").PerformClick();
-                GridView view = Workbench.Field<FTBaseGrid>(d, "m_grid").grdvPTBase;
-                view.SetRowCellValue(0, "F05001008", 10000m);
-                view.SetRowCellValue(0, "F05001009", 400m);
-                Workbench.Field<Button>(d, "btnSave").PerformClick();
+                AddRow(d, "F05001008", 10000m, "F05001009", 400m);
             }, f =>
             {
                 Workbench.Click(f, "btnExportXml_Click");
@@ -112,6 +122,73 @@ namespace Enterprise.Tests.ApplyNav
             }
             Directory.Delete(dir, true);
             Assert.Equal("T05001|已导出|admin|1", Workbench.Scalar("select tablecode||'|'||sbzt||'|'||operator||'|'||(select count(*) from T05001 where sbid=1) from GARVODOR_SB_Log"));
+        }
+
+        // Every form of the month's list opens its grid for the employees (none stops at a column its grid or filter reads).
+        [Fact]
+        public void EveryFormOfTheMonthOpens()
+        {
+            Workbench.LoggedIn();
+            Staff();
+            List<string> rows = new List<string>(), opened = new List<string>();
+            Open0501(rows, d => opened.Add(d.Text.Substring(0, d.Text.IndexOf('（'))), f => { }, new List<string>(), null,
+                Enum.GetNames(typeof(PeldaLin.GARVODOR.PTFrameWork.TableName)).Where(n => n.StartsWith("T050")).ToArray());
+            Assert.Equal(17, opened.Count);
+            Assert.Equal(new[] { "正常工资薪金收入", "外籍正常工资薪金收入", "全年一次性奖金收入", "非工薪资金收入" }, opened.Take(4));
+        }
+
+        // Job 3: a non-wage row (T05003) for the employee, its income item picked above the grid before 添加, typed, its
+        // taxable amount and tax computed, saved and listed as 已填写; the XML export carries it in its detail and summary.
+        [Fact]
+        public void NonWageRowIsSavedWithItsIncomeItemAndExported()
+        {
+            Workbench.LoggedIn();
+            Staff();
+            List<string> rows = new List<string>(), shown = new List<string>();
+            string file = null;
+            Open0501(rows, d =>
+            {
+                Workbench.Field<ComboBox>(d, "cmbSDXM").SelectedValue = "0400";
+                AddRow(d, "F05003012", 3000m, "F05003014", 800m, "F05003018", 0.2m);
+            }, f =>
+            {
+                Workbench.Click(f, "btnExportXml_Click");
+                file = shown.Last().Substring("申报数据已导出到：".Length);
+            }, shown, null, "T05003");
+            Assert.Equal("申报明细数据保存成功！", shown[0]);
+            Assert.Contains("T05003[已填写]", rows);
+            // 3000 - 800 = 2200 at 20 %
+            Assert.Equal("张三 201 11010519491231002X 0400 156 3000 2200 440 440", Workbench.Scalar("select F05003001||' '||F05003002||' '||F05003003||' '||SDXM_DM||' '||GJ_DM||' '||F05003012||' '||F05003017||' '||F05003020||' '||F05003022 from T05003"));
+            XmlDocument doc = new XmlDocument();
+            doc.Load(file);
+            Assert.Equal("04|0400|3000|2200|440|04 劳务报酬所得|440", string.Join("|", new[] { "//gsmxxx/ITEM/sdxm", "//gsmxxx/ITEM/jsrd", "//gsmxxx/ITEM/jbgz", "//gsmxxx/ITEM/ynssde", "//gsmxxx/ITEM/ykjse", "//HZSBB//SDXM", "//HZSBB//YKJSE" }.Select(x => doc.SelectSingleNode(x).InnerText)));
+        }
+
+        // Job 4: the foreign staff's form (T05002) lists the foreign employee only (entered through 0401); his row, with its
+        // 适用公式 chosen, is saved with the tax by the monthly brackets the start fetched.
+        [Fact]
+        public void ForeignStaffRowIsSavedWithItsTax()
+        {
+            Workbench.LoggedIn();
+            TaxParameters();
+            Staff();
+            List<string> entered = NSRJCXX.NSRJCXXTests.Open<PeldaLin.GARVODOR.NSRJCXX.NSRJCXXCX>("0401", list => Workbench.Field<Button>(list, "btnAdd").PerformClick(), d =>
+            {
+                NSRJCXX.NSRJCXXTests.FillForeignEmployee((PeldaLin.GARVODOR.NSRJCXX.NSRJCXX)d, "Smith", "E12345678");
+                Workbench.Field<Button>(d, "btnOK").PerformClick();
+                d.Close();
+            });
+            Assert.Contains("保存成功！", entered);
+            List<string> rows = new List<string>(), shown = new List<string>(), staff = new List<string>();
+            Open0501(rows, d =>
+            {
+                staff.AddRange(Workbench.Field<ComboBox>(d, "cmbNSR").Items.Cast<object>().Select(i => i.ToString().Trim()));
+                AddRow(d, "F05002050", "公式一", "F05002090", 20000m, "F05002110", 5000m);
+            }, f => { }, shown, null, "T05002");
+            Assert.Equal(new[] { "Smith" }, staff);
+            Assert.Equal("申报明细数据保存成功！", shown[0]);
+            // 20000 - 5000 = 15000: 20 % less 1410
+            Assert.Equal("Smith E12345678 840 公式一 20000 15000 0.2 1410 1590 1590", Workbench.Scalar("select F05002020||' '||F05002032||' '||F05002040||' '||F05002050||' '||F05002090||' '||F05002140||' '||F05002150||' '||F05002160||' '||F05002170||' '||F05002190 from T05002"));
         }
 
         // Job 1: with the month filed (the status service's build and apply steps, as a filing run in an earlier start leaves

@@ -67,6 +67,24 @@ namespace Enterprise.Tests.NSRJCXX
             F<BaseTextBox>(d, "txtHJSZD_GY").Text = "北京";
         }
 
+        // Fills the required fields of a foreign employee (外籍: passport, sex, nationality 美国, places, term, units and postcodes
+        // of the foreign tab).
+        internal static void FillForeignEmployee(PeldaLin.GARVODOR.NSRJCXX.NSRJCXX d, string name, string passport)
+        {
+            F<CheckEdit>(d, "chkIsWJ").Checked = true;
+            FillEmployee(d, name, passport);
+            F<BaseTextBox>(d, "txtXMYW").Text = name;
+            F<ComboBoxEdit>(d, "cmbXB").SelectedIndex = 0;
+            ComboBoxEdit gj = F<ComboBoxEdit>(d, "cmbGJ");
+            gj.SelectedIndex = gj.Properties.Items.Cast<object>().Select(o => o.ToString()).ToList().IndexOf("美国");
+            foreach (string t in new[] { "txtCSDZW", "txtCSDYW", "txtJWDZZW", "txtJWDZYW", "txtJWPQDWMCZW", "txtJWPQDWMCYW", "txtJWPQDWDZZW", "txtJWPQDWDZYW" })
+                F<BaseTextBox>(d, t).Text = "New York";
+            F<BaseTextBox>(d, "txtJNRZDWYZBM").Text = F<BaseTextBox>(d, "txtJNSPDWYZBM").Text = "100032";
+            F<BaseTextBox>(d, "txtRZQX").Text = "2";
+            F<ComboBoxEdit>(d, "cmbSFYRJ").SelectedIndex = 0;
+            F<ComboBoxEdit>(d, "cmbLJSJYJ").SelectedIndex = 0;
+        }
+
         static string Staff()
         {
             return Workbench.Scalar("select group_concat(XMZW||' '||SFZZLX||' '||SFZZHM||' '||ifnull(XB,'')||' '||GYBZ||' '||ZT||' '||Synchronized||' '||NSRDZDAH, ';') from (select * from GARVODOR_NSRXX order by ID)");

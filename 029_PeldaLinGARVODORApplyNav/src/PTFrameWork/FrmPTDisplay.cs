@@ -18,7 +18,7 @@ namespace PeldaLin.GARVODOR.PTFrameWork.MainNavControl.FormNavigation
     {
         private readonly TableInfo m_TableInfo;
         private readonly FTBaseGrid m_grid;
-        private readonly ComboBox cmbNSR = new ComboBox();
+        private readonly ComboBox cmbNSR = new ComboBox(), cmbSDXM = new ComboBox();
         private readonly Button btnAdd = new Button(), btnDelete = new Button(), btnSave = new Button(), btnExit = new Button();
         private readonly BizStatusService biz = Singleton<BizStatusService>.Instance;
 
@@ -56,6 +56,18 @@ namespace PeldaLin.GARVODOR.PTFrameWork.MainNavControl.FormNavigation
             btnExit.SetBounds(590, 6, 80, 28);
             btnExit.Click += delegate { Close(); };
             top.Controls.AddRange(new Control[] { lbl, cmbNSR, btnAdd, btnDelete, btnSave, btnExit });
+            // 所得项目不由表定的（非工薪收入 T05003，TableInfo.SDMX_DM 为空）：每行的所得项目（SDXM_DM）添加前选
+            if (m_TableInfo.SDMX_DM.Length == 0)
+            {
+                Label lblSDXM = new Label { Text = "所得项目：", AutoSize = true };
+                lblSDXM.SetBounds(680, 12, 70, 20);
+                cmbSDXM.DropDownStyle = ComboBoxStyle.DropDownList;
+                cmbSDXM.SetBounds(750, 8, 130, 24);
+                cmbSDXM.DisplayMember = "ZSPM_MC";
+                cmbSDXM.ValueMember = "ZSPM_DM";
+                cmbSDXM.DataSource = Singleton<DataProviderService>.Instance.GetTable("select ZSPM_DM,ZSPM_MC from GARVODOR_DM_ZSPM where ZSXM_DM='06' and ZSPM_DM<>'0100' order by ZSPM_DM");
+                top.Controls.AddRange(new Control[] { lblSDXM, cmbSDXM });
+            }
             Controls.Add(m_grid);
             Controls.Add(top);
 
@@ -72,7 +84,7 @@ namespace PeldaLin.GARVODOR.PTFrameWork.MainNavControl.FormNavigation
             if (biz.RequestActions(RequestAction.OpenPtData, out code) == PTPermitAction.ReadOnly)
             {
                 m_grid.grdvPTBase.OptionsBehavior.Editable = false;
-                btnAdd.Enabled = btnDelete.Enabled = btnSave.Enabled = cmbNSR.Enabled = false;
+                btnAdd.Enabled = btnDelete.Enabled = btnSave.Enabled = cmbNSR.Enabled = cmbSDXM.Enabled = false;
             }
         }
 
@@ -82,6 +94,8 @@ namespace PeldaLin.GARVODOR.PTFrameWork.MainNavControl.FormNavigation
             if (item == null)
                 return;
             m_grid.Add(m_TableInfo, item.Taxer, m_grid.GetCID());
+            if (cmbSDXM.SelectedValue != null)
+                m_grid.grdvPTBase.GetDataRow(m_grid.grdvPTBase.FocusedRowHandle)["SDXM_DM"] = cmbSDXM.SelectedValue;
         }
 
         private void btnDelete_Click(object sender, EventArgs e)
