@@ -57,6 +57,24 @@ namespace Enterprise.Tests.FPMonthReport
             Directory.Delete(dir, true);
         }
 
+        // The code of the stock the bureau allocated (synced through 1002) is named in the report as it is typed.
+        [Fact]
+        public void CodeOfTheSyncedStockIsNamed()
+        {
+            Workbench.LoggedIn();
+            FPManagement.InvoiceStockTests.SyncStock();
+            string code = Workbench.Scalar("select FP_DM from GARVODOR_FP_KC"), name = null;
+            S.Open("1031", f =>
+            {
+                Workbench.Click(f, "btnAddKj_Click");
+                GridView kj = Workbench.Field<GridView>(f, "gridView1");
+                kj.FocusedRowHandle = 0;
+                kj.SetRowCellValue(0, "FPDM", code);
+                name = kj.GetRowCellValue(0, "FPMC").ToString();
+            }, answer: System.Windows.Forms.DialogResult.No);
+            Assert.Equal("221010900001 地方税务统一发票", code + " " + name);
+        }
+
         // A range whose end is before its start counts no invoices: the save is refused with its message and nothing is written.
         [Fact]
         public void ReversedRangeIsRefusedAndNothingSaved()
