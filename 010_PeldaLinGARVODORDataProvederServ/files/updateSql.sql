@@ -60,7 +60,7 @@ INSERT INTO GARVODOR_DM_ZSXM(ZSXM_DM,ZSXM_MC,YXBZ,XYBZ) VALUES('02','营业税',
 INSERT INTO GARVODOR_DM_ZSPM(ZSXM_DM,ZSPM_DM,ZSPM_MC,YXBZ,XYBZ) VALUES('02','0101','交通运输业','Y','Y'),('02','0201','建筑业','Y','Y'),('02','0203','其他工程作业','Y','Y'),('02','0301','金融保险业','Y','Y'),('02','0601','娱乐业','Y','Y'),('02','0709','租赁业','Y','Y'),('02','0790','其他服务业','Y','Y'),('02','0901','销售不动产','Y','Y'),('06','0100','工资薪金所得','Y','Y'),('06','0200','个体工商户生产经营所得','Y','Y'),('06','0300','对企事业单位的承包经营承租经营所得','Y','Y'),('06','0400','劳务报酬所得','Y','Y'),('06','0500','稿酬所得','Y','Y'),('06','0600','特许权使用费所得','Y','Y'),('06','0700','利息股息红利所得','Y','Y'),('06','0800','财产租赁所得','Y','Y'),('06','0900','财产转让所得','Y','Y'),('06','1000','偶然所得','Y','Y'),('06','9000','其他所得','Y','Y'),('07','0100','从价计征','Y','Y'),('07','0200','从租计征','Y','Y'),('08','0100','从价计征','Y','Y'),('08','0200','从租计征','Y','Y'),('13','0300','煤炭','Y','Y'),('13','0400','其他非金属矿原矿','Y','Y'),('14','1401','城镇土地使用税','Y','Y'),('15','1501','住宅','Y','Y'),('15','1502','非普通住宅','Y','Y'),('15','1503','非住宅建筑物及附着物','Y','Y'),('16','0201','市区','Y','Y'),('16','0202','县城、镇','Y','Y'),('16','0203','其他地区','Y','Y'),('61','0200','营业税教育费附加','Y','Y'),('67','0200','营业税地方教育附加','Y','Y');
 --017 GGSrv: bulletins
 CREATE TABLE GARVODOR_GGInfos(XH integer, FBN varchar(4), FBY varchar(2), BDSWJG_DM varchar(20), FTPFWQWJM varchar(200), SWJG_DM_FB varchar(20), SWJG_MC_FB varchar(100), BT varchar(200), XGGBZ char(1), GGContent blob);
---013 PTFrameWork: period, state and export columns of the PIT forms, declaration log, foreign-staff detail tables
+--013 PTFrameWork: period, state, export and grid-key (CID) columns of the PIT forms, declaration log, foreign-staff detail tables
 ALTER TABLE T05001 ADD COLUMN cYear varchar(4);
 ALTER TABLE T05001 ADD COLUMN cPeriod varchar(2);
 ALTER TABLE T05001 ADD COLUMN NSRID integer;
@@ -181,6 +181,22 @@ ALTER TABLE T05017 ADD COLUMN F05017908 numeric;
 ALTER TABLE T05018 ADD COLUMN PCLSH integer;
 ALTER TABLE T05018 ADD COLUMN F05018080 numeric;
 ALTER TABLE T05001 ADD COLUMN cid integer;
+ALTER TABLE T05002 ADD COLUMN cid integer;
+ALTER TABLE T05003 ADD COLUMN cid integer;
+ALTER TABLE T05004 ADD COLUMN cid integer;
+ALTER TABLE T05005 ADD COLUMN cid integer;
+ALTER TABLE T05006 ADD COLUMN cid integer;
+ALTER TABLE T05007 ADD COLUMN cid integer;
+ALTER TABLE T05008 ADD COLUMN cid integer;
+ALTER TABLE T05009 ADD COLUMN cid integer;
+ALTER TABLE T05010 ADD COLUMN cid integer;
+ALTER TABLE T05011 ADD COLUMN cid integer;
+ALTER TABLE T05012 ADD COLUMN cid integer;
+ALTER TABLE T05013 ADD COLUMN cid integer;
+ALTER TABLE T05014 ADD COLUMN cid integer;
+ALTER TABLE T05015 ADD COLUMN cid integer;
+ALTER TABLE T05017 ADD COLUMN cid integer;
+ALTER TABLE T05018 ADD COLUMN cid integer;
 ALTER TABLE T05001 ADD COLUMN SDXM_DM varchar(10);
 ALTER TABLE T05001 ADD COLUMN F05001001 varchar(30);
 ALTER TABLE T05001 ADD COLUMN F05001002 varchar(30);
@@ -373,7 +389,7 @@ INSERT INTO PT_WA_Formula(iOrder,cFunName,cFunParams,cFunMemo) VALUES(3,'BFVD','
 INSERT INTO PT_WA_Formula(iOrder,cFunName,cFunParams,cFunMemo) VALUES(4,'ROUND','ROUND(数值,小数位数)','四舍五入');
 INSERT INTO PT_WA_Formula(iOrder,cFunName,cFunParams,cFunMemo) VALUES(5,'MAX','MAX(数值1,数值2)','取较大的数');
 INSERT INTO PT_WA_Formula(iOrder,cFunName,cFunParams,cFunMemo) VALUES(6,'MIN','MIN(数值1,数值2)','取较小的数');
-INSERT INTO PT_WA_Barget(cBargetCode,cBargetName,cBargetType,cBargetLen,bShow,bReadOnly,bImportFinDataFormShow,cBargetFrom,cFormulaSQL,cCompFormula,iOrder) VALUES('05002','工资薪金所得','0','200','1','0','1','0','','',1),('05002090','收入额','1','18','1','0','0','0','','',1);
+INSERT INTO PT_WA_Barget(cBargetCode,cBargetName,cBargetType,cBargetLen,bShow,bReadOnly,bImportFinDataFormShow,cBargetFrom,cFormulaSQL,cCompFormula,iOrder) VALUES('05002','工资薪金所得','0','200','1','0','1','0','','',1),('05002090','收入额','1','2','1','0','0','0','','',9);
 INSERT INTO GARVODOR_modules(ModuleCode,ModuleName,ParentCode,IsLastLevel) VALUES('08','工资数据导入','',0);
 INSERT INTO GARVODOR_modules(ModuleCode,ModuleName,ParentCode,IsLastLevel) VALUES('0801','导入设置','08',1);
 INSERT INTO GARVODOR_modules(ModuleCode,ModuleName,ParentCode,IsLastLevel) VALUES('0802','导入员工','08',1);
@@ -460,12 +476,12 @@ INSERT INTO GARVODOR_modules(ModuleCode,ModuleName,ParentCode,IsLastLevel) VALUE
 INSERT INTO GARVODOR_modules(ModuleCode,ModuleName,ParentCode,IsLastLevel) VALUES('0402','员工信息导入','04',1);
 INSERT INTO GARVODOR_RoleModule(roleid,ModuleCode) VALUES(1,'0401');
 INSERT INTO GARVODOR_RoleModule(roleid,ModuleCode) VALUES(1,'0402');
---027 FTDeclaration: local-tax detail tables (F+table no.+item: 003/004 period, 005 item, 006 base, 007 rate, 008 tax = base*rate, 009 relief, 010 paid, 011 payable = 008-009-010) with their indicator definitions, units, farmland-occupation and deed-tax main/sub tables and the land/house data of their combined-return rows, combined-return title, withholding report, filing password, received tax certificates, relief approvals; module 06 (plug-ins in PeldaLin.GARVODOR.Config)
+--027 FTDeclaration: local-tax detail tables (F+table no.+item: 003/004 period, 005 item, 006 base, 007 rate, 008 tax = base*rate, 009 relief, 010 paid, 011 payable = 008-009-010; a 0605 房产税 row takes FSXWLB 1, the one category the code writes (061's project taxes) and 0606 builds T30001 from) with their indicator definitions, units, farmland-occupation and deed-tax main/sub tables and the land/house data of their combined-return rows, combined-return title, withholding report, filing password, received tax certificates, relief approvals; module 06 (plug-ins in PeldaLin.GARVODOR.Config)
 CREATE TABLE IF NOT EXISTS T02001(CID INTEGER PRIMARY KEY, cTaxRegCode varchar(30), cYear varchar(4), cPeriod varchar(2), SBLSH integer, PCLSH integer, IsProjectData char(1), ProjectId integer, PROJECTTYPE varchar(10), FSXWLB integer, CreatedTime datetime, ModifiedTime datetime, Operator varchar(50), F02001001 varchar(200), F02001002 varchar(200), F02001003 datetime, F02001004 datetime, F02001005 varchar(200), F02001006 numeric, F02001007 numeric, F02001008 numeric, F02001009 numeric, F02001010 numeric, F02001011 numeric, F02001012 varchar(200), F02001013 varchar(200), F02001014 varchar(200), F02001015 numeric, F02001016 numeric, F02001017 numeric, F02001018 numeric, F02001019 numeric, F02001020 numeric, F02001021 numeric, F02001022 numeric, F02001023 numeric, F02001024 numeric, F02001025 numeric);
 CREATE TABLE IF NOT EXISTS T12001(CID INTEGER PRIMARY KEY, cTaxRegCode varchar(30), cYear varchar(4), cPeriod varchar(2), SBLSH integer, PCLSH integer, IsProjectData char(1), ProjectId integer, PROJECTTYPE varchar(10), FSXWLB integer, CreatedTime datetime, ModifiedTime datetime, Operator varchar(50), F12001001 varchar(200), F12001002 varchar(200), F12001003 datetime, F12001004 datetime, F12001005 varchar(200), F12001006 numeric, F12001007 numeric, F12001008 numeric, F12001009 numeric, F12001010 numeric, F12001011 numeric, F12001012 varchar(200), F12001013 varchar(200), F12001014 varchar(200), F12001015 numeric, F12001016 numeric, F12001017 numeric, F12001018 numeric, F12001019 numeric, F12001020 numeric, F12001021 numeric, F12001022 numeric, F12001023 numeric, F12001024 numeric, F12001025 numeric);
 CREATE TABLE IF NOT EXISTS T14001(CID INTEGER PRIMARY KEY, cTaxRegCode varchar(30), cYear varchar(4), cPeriod varchar(2), SBLSH integer, PCLSH integer, IsProjectData char(1), ProjectId integer, PROJECTTYPE varchar(10), FSXWLB integer, CreatedTime datetime, ModifiedTime datetime, Operator varchar(50), F14001001 varchar(200), F14001002 varchar(200), F14001003 datetime, F14001004 datetime, F14001005 varchar(200), F14001006 numeric, F14001007 numeric, F14001008 numeric, F14001009 numeric, F14001010 numeric, F14001011 numeric, F14001012 varchar(200), F14001013 varchar(200), F14001014 varchar(200), F14001015 numeric, F14001016 numeric, F14001017 numeric, F14001018 numeric, F14001019 numeric, F14001020 numeric, F14001021 numeric, F14001022 numeric, F14001023 numeric, F14001024 numeric, F14001025 numeric);
 CREATE TABLE IF NOT EXISTS T20001(CID INTEGER PRIMARY KEY, cTaxRegCode varchar(30), cYear varchar(4), cPeriod varchar(2), SBLSH integer, PCLSH integer, IsProjectData char(1), ProjectId integer, PROJECTTYPE varchar(10), FSXWLB integer, CreatedTime datetime, ModifiedTime datetime, Operator varchar(50), F20001001 varchar(200), F20001002 varchar(200), F20001003 datetime, F20001004 datetime, F20001005 varchar(200), F20001006 numeric, F20001007 numeric, F20001008 numeric, F20001009 numeric, F20001010 numeric, F20001011 numeric, F20001012 varchar(200), F20001013 varchar(200), F20001014 varchar(200), F20001015 numeric, F20001016 numeric, F20001017 numeric, F20001018 numeric, F20001019 numeric, F20001020 numeric, F20001021 numeric, F20001022 numeric, F20001023 numeric, F20001024 numeric, F20001025 numeric);
-CREATE TABLE IF NOT EXISTS T30001(CID INTEGER PRIMARY KEY, cTaxRegCode varchar(30), cYear varchar(4), cPeriod varchar(2), SBLSH integer, PCLSH integer, IsProjectData char(1), ProjectId integer, PROJECTTYPE varchar(10), FSXWLB integer, CreatedTime datetime, ModifiedTime datetime, Operator varchar(50), F30001001 varchar(200), F30001002 varchar(200), F30001003 datetime, F30001004 datetime, F30001005 varchar(200), F30001006 numeric, F30001007 numeric, F30001008 numeric, F30001009 numeric, F30001010 numeric, F30001011 numeric, F30001012 varchar(200), F30001013 varchar(200), F30001014 varchar(200), F30001015 numeric, F30001016 numeric, F30001017 numeric, F30001018 numeric, F30001019 numeric, F30001020 numeric, F30001021 numeric, F30001022 numeric, F30001023 numeric, F30001024 numeric, F30001025 numeric);
+CREATE TABLE IF NOT EXISTS T30001(CID INTEGER PRIMARY KEY, cTaxRegCode varchar(30), cYear varchar(4), cPeriod varchar(2), SBLSH integer, PCLSH integer, IsProjectData char(1), ProjectId integer, PROJECTTYPE varchar(10), FSXWLB integer DEFAULT 1, CreatedTime datetime, ModifiedTime datetime, Operator varchar(50), F30001001 varchar(200), F30001002 varchar(200), F30001003 datetime, F30001004 datetime, F30001005 varchar(200), F30001006 numeric, F30001007 numeric, F30001008 numeric, F30001009 numeric, F30001010 numeric, F30001011 numeric, F30001012 varchar(200), F30001013 varchar(200), F30001014 varchar(200), F30001015 numeric, F30001016 numeric, F30001017 numeric, F30001018 numeric, F30001019 numeric, F30001020 numeric, F30001021 numeric, F30001022 numeric, F30001023 numeric, F30001024 numeric, F30001025 numeric);
 CREATE TABLE IF NOT EXISTS T01001(CID INTEGER PRIMARY KEY, cTaxRegCode varchar(30), cYear varchar(4), cPeriod varchar(2), SBLSH integer, PCLSH integer, IsProjectData char(1), ProjectId integer, PROJECTTYPE varchar(10), FSXWLB integer, CreatedTime datetime, ModifiedTime datetime, Operator varchar(50), F01001001 varchar(200), F01001002 varchar(200), F01001003 datetime, F01001004 datetime, F01001005 varchar(200), F01001006 numeric, F01001007 numeric, F01001008 numeric, F01001009 numeric, F01001010 numeric, F01001011 numeric, F01001012 varchar(200), F01001013 varchar(200), F01001014 varchar(200), F01001015 numeric, F01001016 numeric, F01001017 numeric, F01001018 numeric, F01001019 numeric, F01001020 numeric, F01001021 numeric, F01001022 numeric, F01001023 numeric, F01001024 numeric, F01001025 numeric);
 INSERT INTO PT_WA_Barget(cBargetCode,cBargetName,cBargetType,cBargetLen,bShow,bReadOnly,bImportFinDataFormShow,cBargetFrom,cFormulaSQL,cCompFormula,iOrder) VALUES('02001001','纳税人识别号','0','200','1','0','0','0','','',1),('02001002','纳税人名称','0','200','1','0','0','0','','',2),('02001003','税款所属期起','4','18','1','0','0','0','','',3),('02001004','税款所属期止','4','18','1','0','0','0','','',4),('02001005','税目','0','200','1','0','0','6','','',5),('02001006','计税依据','1','2','1','0','0','0','','',6),('02001007','税率','1','4','1','0','0','0','','',7),('02001008','应纳税额','1','2','1','1','0','2','BFVD(''02001006'') * BFVD(''02001007'')','',8),('02001009','减免税额','1','2','1','0','0','0','','',9),('02001010','已缴税额','1','2','1','0','0','0','','',10),('02001011','本期应补(退)税额','1','2','1','1','0','2','BFVD(''02001008'') - BFVD(''02001009'') - BFVD(''02001010'')','',11);
 INSERT INTO PT_WA_Barget(cBargetCode,cBargetName,cBargetType,cBargetLen,bShow,bReadOnly,bImportFinDataFormShow,cBargetFrom,cFormulaSQL,cCompFormula,iOrder) VALUES('12001001','纳税人识别号','0','200','1','0','0','0','','',1),('12001002','纳税人名称','0','200','1','0','0','0','','',2),('12001003','税款所属期起','4','18','1','0','0','0','','',3),('12001004','税款所属期止','4','18','1','0','0','0','','',4),('12001005','税目','0','200','1','0','0','6','','',5),('12001006','计税依据','1','2','1','0','0','0','','',6),('12001007','税率','1','4','1','0','0','0','','',7),('12001008','应纳税额','1','2','1','1','0','2','BFVD(''12001006'') * BFVD(''12001007'')','',8),('12001009','减免税额','1','2','1','0','0','0','','',9),('12001010','已缴税额','1','2','1','0','0','0','','',10),('12001011','本期应补(退)税额','1','2','1','1','0','2','BFVD(''12001008'') - BFVD(''12001009'') - BFVD(''12001010'')','',11);
@@ -691,7 +707,7 @@ INSERT INTO GARVODOR_FP_HYMXMap(FPHY_DM,FPHYMX_DM,FPHYMX_KJMC,FPMC) VALUES('0','
 CREATE TABLE IF NOT EXISTS GARVODOR_BizParameter(ZGSWJG_DM varchar(20), ParaName varchar(100), ParaValue numeric);
 CREATE TABLE IF NOT EXISTS GARVODOR_HD_HDZS_QG(NSRDZDAH varchar(30), ZSXM_DM varchar(2), HDZS_LX_DM varchar(2), HDSE numeric, SL numeric, yxbz char(1), yxq_q datetime, yxq_z datetime);
 CREATE TABLE IF NOT EXISTS GARVODOR_EntParam(NSRDZDAH varchar(30), ParaIndex integer, ParaValue varchar(50));
---029 ApplyNav: vehicle and vessel tax withheld by insurers (registration, tax detail); menu 05 items 申报表填写, 个人所得税申报
+--029 ApplyNav: vehicle and vessel tax withheld by insurers (registration, tax detail); menu 05 items 申报表填写, 个人所得税申报; the columns a row added for an employee carries and the field definitions of T05001, T05002 and T05003
 CREATE TABLE IF NOT EXISTS TblCarShipInfo(ID INTEGER PRIMARY KEY, NSRDZDAH varchar(30), BXGSSBSKSSNY varchar(7), CCPH varchar(20), FDJHM varchar(50), CJHM varchar(50), YZMC varchar(100), YZSBM varchar(30), CCLX varchar(4), ZBZL numeric);
 CREATE TABLE IF NOT EXISTS GARVODOR_CCSBMX(ID INTEGER PRIMARY KEY, NSRDZDAH varchar(30), BXGSSBSKSSNY varchar(7), CCPH varchar(20), FDJHM varchar(50), YZSBM varchar(30), BDH varchar(50), SKSSQQ datetime, SKSSQZ datetime, YNSE numeric, JMSE numeric, ZNJ numeric, HJJE numeric);
 INSERT INTO GARVODOR_modules(ModuleCode,ModuleName,ParentCode,IsLastLevel) VALUES('0501','个人所得税申报','05',1);
@@ -704,7 +720,50 @@ ALTER TABLE T05001 ADD COLUMN CreatedTime datetime;
 ALTER TABLE T05001 ADD COLUMN ModifiedTime datetime;
 ALTER TABLE T05001 ADD COLUMN Operator varchar(50);
 INSERT INTO PT_WA_Barget(cBargetCode,cBargetName,cBargetType,cBargetLen,bShow,bReadOnly,bIsBasic,cBargetFrom,cFormulaSQL,cCompFormula,iOrder) VALUES('05001001','工号','0','30','1','1','1','0','','',1),('05001002','姓名','0','30','1','1','1','0','','',2),('05001003','证件类型','0','30','1','1','1','0','','',3),('05001004','证件号码','0','30','1','1','1','0','','',4),('05001005','所得期间起','4','10','1','1','0','0','','',5),('05001006','所得期间止','4','10','1','1','0','0','','',6),('05001008','收入额','1','2','1','0','0','0','','',7),('05001009','基本养老保险金','1','2','1','0','0','0','','',8),('05001010','基本医疗保险金','1','2','1','0','0','0','','',9),('05001011','失业保险金','1','2','1','0','0','0','','',10),('05001012','住房公积金','1','2','1','0','0','0','','',11),('05001013','其他免税所得','1','2','1','0','0','0','','',12),('05001014','免税项目合计','1','2','1','1','0','0','BFVD(''05001009'')+BFVD(''05001010'')+BFVD(''05001011'')+BFVD(''05001012'')+BFVD(''05001013'')','',13),('05001015','其他不征税所得','1','2','1','0','0','0','','',14),('05001016','费用扣除标准','1','2','1','1','0','0','0','',15),('05001018','准予扣除的捐赠额','1','2','1','0','0','0','','',16),('05001019','应纳税所得额','1','2','1','1','0','0','IF(BFVD(''05001008'')-BFVD(''05001014'')-BFVD(''05001015'')-BFVD(''05001016'')-BFVD(''05001018'')>0,BFVD(''05001008'')-BFVD(''05001014'')-BFVD(''05001015'')-BFVD(''05001016'')-BFVD(''05001018''),0)','',17),('05001020','税率','1','2','1','1','0','0','GETGSJJSL(BFVD(''05001019''))','',18),('05001021','速算扣除数','1','2','1','1','0','0','GETGSJJSSKCS(BFVD(''05001019''))','',19),('05001022','应纳税额','1','2','1','1','0','0','BFVD(''05001019'')*BFVD(''05001020'')-BFVD(''05001021'')','',20),('05001023','已扣缴税额','1','2','1','0','0','0','','',21),('05001024','财政已扣额','1','2','1','0','0','0','','',22),('05001025','减免税额','1','2','1','0','0','0','','',23),('05001026','应扣缴税额','1','2','1','1','0','0','BFVD(''05001022'')-BFVD(''05001023'')-BFVD(''05001024'')-BFVD(''05001025'')','',24);
---025 FPServer (invoice server: clients, their industries and stock, invoices received from clients, projects per client), 042 FPMonthReport (hand-written invoice monthly report, invoice codes), 050 OldInvoiceTool; menu 10 发票管理 items
+ALTER TABLE T05002 ADD COLUMN IsReadOnly bit;
+ALTER TABLE T05002 ADD COLUMN sbid integer;
+ALTER TABLE T05002 ADD COLUMN ZJLX_DM varchar(10);
+ALTER TABLE T05002 ADD COLUMN GJ_DM varchar(10);
+ALTER TABLE T05002 ADD COLUMN CreatedTime datetime;
+ALTER TABLE T05002 ADD COLUMN Operator varchar(50);
+ALTER TABLE T05002 ADD COLUMN SDXM_DM varchar(10);
+ALTER TABLE T05002 ADD COLUMN sygs_dm varchar(2);
+ALTER TABLE T05002 ADD COLUMN F05002010 varchar(30);
+ALTER TABLE T05002 ADD COLUMN F05002020 varchar(30);
+ALTER TABLE T05002 ADD COLUMN F05002031 varchar(30);
+ALTER TABLE T05002 ADD COLUMN F05002032 varchar(30);
+ALTER TABLE T05002 ADD COLUMN F05002040 varchar(30);
+ALTER TABLE T05002 ADD COLUMN F05002050 varchar(30);
+ALTER TABLE T05002 ADD COLUMN F05002070 datetime;
+ALTER TABLE T05002 ADD COLUMN F05002080 datetime;
+ALTER TABLE T05002 ADD COLUMN F05002100 numeric;
+ALTER TABLE T05002 ADD COLUMN F05002110 numeric;
+ALTER TABLE T05002 ADD COLUMN F05002140 numeric;
+ALTER TABLE T05002 ADD COLUMN F05002150 numeric;
+ALTER TABLE T05002 ADD COLUMN F05002160 numeric;
+ALTER TABLE T05002 ADD COLUMN F05002170 numeric;
+ALTER TABLE T05002 ADD COLUMN F05002180 numeric;
+ALTER TABLE T05002 ADD COLUMN F05002901 numeric;
+ALTER TABLE T05002 ADD COLUMN F05002902 numeric;
+ALTER TABLE T05002 ADD COLUMN F05002903 numeric;
+ALTER TABLE T05002 ADD COLUMN F05002904 numeric;
+ALTER TABLE T05003 ADD COLUMN IsReadOnly bit;
+ALTER TABLE T05003 ADD COLUMN sbid integer;
+ALTER TABLE T05003 ADD COLUMN ZJLX_DM varchar(10);
+ALTER TABLE T05003 ADD COLUMN CreatedTime datetime;
+ALTER TABLE T05003 ADD COLUMN Operator varchar(50);
+ALTER TABLE T05003 ADD COLUMN F05003001 varchar(30);
+ALTER TABLE T05003 ADD COLUMN F05003002 varchar(30);
+ALTER TABLE T05003 ADD COLUMN F05003003 varchar(30);
+ALTER TABLE T05003 ADD COLUMN F05003010 datetime;
+ALTER TABLE T05003 ADD COLUMN F05003011 datetime;
+ALTER TABLE T05003 ADD COLUMN F05003021 numeric;
+ALTER TABLE T05003 ADD COLUMN F05003025 numeric;
+ALTER TABLE T05003 ADD COLUMN F05003027 numeric;
+ALTER TABLE T05003 ADD COLUMN F05003902 numeric;
+INSERT INTO PT_WA_Barget(cBargetCode,cBargetName,cBargetType,cBargetLen,bShow,bReadOnly,bIsBasic,cBargetFrom,cFormulaSQL,cCompFormula,iOrder) VALUES('05002010','工号','0','30','1','1','1','0','','',1),('05002020','姓名','0','30','1','1','1','0','','',2),('05002031','证件类型','0','30','1','1','1','0','','',3),('05002032','证件号码','0','30','1','1','1','0','','',4),('05002040','国籍','0','30','1','1','0','0','','',5),('05002050','适用公式','0','30','1','0','0','1','公式一|公式二|公式三|公式四','',6),('05002070','所得期间起','4','10','1','1','0','0','','',7),('05002080','所得期间止','4','10','1','1','0','0','','',8),('05002100','免税项目合计','1','2','1','0','0','0','','',10),('05002110','费用扣除标准','1','2','1','0','0','0','','',11),('05002901','通过非营利性机构/国家机关的公益性捐赠额','1','2','1','0','0','0','','',12),('05002902','未通过非营利性机构/国家机关的公益性捐赠额','1','2','1','0','0','0','','',13),('05002903','非公益性捐赠额','1','2','1','0','0','0','','',14),('05002904','准予扣除的捐赠额','1','2','1','0','0','0','','',15),('05002140','应纳税所得额','1','2','1','1','0','0','IF(BFVD(''05002090'')-BFVD(''05002100'')-BFVD(''05002110'')-BFVD(''05002904'')>0,BFVD(''05002090'')-BFVD(''05002100'')-BFVD(''05002110'')-BFVD(''05002904''),0)','',16),('05002150','税率','1','2','1','1','0','0','GETGSJJSL(BFVD(''05002140''))','',17),('05002160','速算扣除数','1','2','1','1','0','0','GETGSJJSSKCS(BFVD(''05002140''))','',18),('05002170','应纳税额','1','2','1','1','0','0','BFVD(''05002140'')*BFVD(''05002150'')-BFVD(''05002160'')','',19),('05002180','减免税额','1','2','1','0','0','0','','',20),('05002190','应扣缴税额','1','2','1','1','0','0','BFVD(''05002170'')-BFVD(''05002180'')','',21);
+INSERT INTO PT_WA_Barget(cBargetCode,cBargetName,cBargetType,cBargetLen,bShow,bReadOnly,bIsBasic,cBargetFrom,cFormulaSQL,cCompFormula,iOrder) VALUES('05003001','姓名','0','30','1','1','1','0','','',1),('05003002','证件类型','0','30','1','1','1','0','','',2),('05003003','证件号码','0','30','1','1','1','0','','',3),('05003010','所得期间起','4','10','1','1','0','0','','',4),('05003011','所得期间止','4','10','1','1','0','0','','',5),('05003012','收入额','1','2','1','0','0','0','','',6),('05003013','允许扣除的税费','1','2','1','0','0','0','','',7),('05003027','免税所得','1','2','1','0','0','0','','',8),('05003014','费用扣除标准','1','2','1','0','0','0','','',9),('05003016','准予扣除的捐赠额','1','2','1','0','0','0','','',10),('05003017','应纳税所得额','1','2','1','1','0','0','IF(BFVD(''05003012'')-BFVD(''05003013'')-BFVD(''05003027'')-BFVD(''05003014'')-BFVD(''05003016'')>0,BFVD(''05003012'')-BFVD(''05003013'')-BFVD(''05003027'')-BFVD(''05003014'')-BFVD(''05003016''),0)','',11),('05003018','税率','1','2','1','0','0','0','','',12),('05003019','速算扣除数','1','2','1','0','0','0','','',13),('05003020','应纳税额','1','2','1','1','0','0','BFVD(''05003017'')*BFVD(''05003018'')-BFVD(''05003019'')','',14),('05003025','已扣缴税额','1','2','1','0','0','0','','',15),('05003902','财政已扣额','1','2','1','0','0','0','','',16),('05003021','减免税额','1','2','1','0','0','0','','',17),('05003022','应扣缴税额','1','2','1','1','0','0','BFVD(''05003020'')-BFVD(''05003025'')-BFVD(''05003902'')-BFVD(''05003021'')','',18);
+--025 FPServer (invoice server: clients, their industries and stock, invoices received from clients, projects per client), 042 FPMonthReport (hand-written invoice monthly report, invoice codes: a fixed-value one and the code of the stock the bureau allocates, stand-in fpkc.xml), 050 OldInvoiceTool; menu 10 发票管理 items
 CREATE TABLE IF NOT EXISTS GARVODOR_FP_ZHYMX(ID INTEGER PRIMARY KEY, NSRDZDAH integer, NSRSBH varchar(30), FPHY_DM varchar(10), FPHY_MC varchar(100), FPHYMX_DM varchar(10), FPHYMX_MC varchar(100), FPZL_DM varchar(20), FPZL_MC varchar(100), KKJZDJE numeric, QX integer);
 CREATE TABLE IF NOT EXISTS GARVODOR_XMFP(ID INTEGER PRIMARY KEY, NSRDZDAH integer, XMBH varchar(200), XMMC varchar(200), ClientId integer, ClientName varchar(100));
 CREATE TABLE IF NOT EXISTS GARVODOR_FP_DM(FP_DM varchar(20) PRIMARY KEY, FPZL_DM varchar(20), FPLB_DM varchar(20), FP_MC varchar(100), FPME numeric);
@@ -727,6 +786,7 @@ INSERT INTO GARVODOR_RoleModule(roleid,ModuleCode) VALUES(1,'1021');
 INSERT INTO GARVODOR_RoleModule(roleid,ModuleCode) VALUES(1,'1022');
 INSERT INTO GARVODOR_RoleModule(roleid,ModuleCode) VALUES(1,'1031');
 INSERT INTO GARVODOR_FP_DM(FP_DM,FPZL_DM,FPLB_DM,FP_MC,FPME) VALUES('221010970901','21001','10','定额发票（拾元）',10);
+INSERT INTO GARVODOR_FP_DM(FP_DM,FPZL_DM,FP_MC) VALUES('221010900001','21001','地方税务统一发票');
 --058 Entrusted/WTDZ: collectors registered for entrusted collection (SCBZ N not uploaded, Y uploaded; NSRDZDAH from the bureau), collection details (DZID the collector's ID or archive number), the bureau's collection items and their taxable items with rates; menu 11 委托代征
 CREATE TABLE IF NOT EXISTS GARVODOR_WTDZ_BDZRXXDJ(ID INTEGER PRIMARY KEY, ZJLX varchar(10), ZJHM varchar(50), NSRMC varchar(100), LXDH varchar(50), NSRDZ varchar(200), SCJX varchar(100), SSHY varchar(100), NSRSBH varchar(30), SCBZ varchar(1), NSRDZDAH varchar(30));
 CREATE TABLE IF NOT EXISTS GARVODOR_WTDZ_DZXXMXLR(ID INTEGER PRIMARY KEY, DZID varchar(30), NSRMC varchar(100), ZZLX varchar(10), SBH varchar(50), ZSPM varchar(10), SM varchar(20), YSSDE varchar(20), SL varchar(20), YNSE varchar(20), SCBZ varchar(1));
