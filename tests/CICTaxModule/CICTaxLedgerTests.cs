@@ -76,6 +76,32 @@ namespace Enterprise.Tests.CICTaxModule
             Assert.Equal("房屋建筑物 750;机器设备 -", Workbench.Scalar("select group_concat(cType||' '||ifnull(F13017001001001,'-'), ';') from (select * from T13017001001 where cYear = '" + year + "' order by iId)"));
         }
 
+        // Job: 弥补亏损历史信息 on the guide shows the five years before the tax year, a column each (its caption the year),
+        // and a row for each item (亏损或盈利额, 合并分立企业转入可弥补的亏损额, the amount of a later profit set against it);
+        // an amount typed under a year is saved.
+        [Fact]
+        public void LossHistoryEnteredFromTheGuideIsSaved()
+        {
+            string year = AssetYear();
+            List<string> captions = new List<string>(), shown = new List<string>();
+            CICTaxSettingsTests.OpenGuide(v => Workbench.Click(v, "lblMBKS_Click"), f =>
+            {
+                if (f is telnozoMenuGrid g)
+                {
+                    foreach (DevExpress.XtraGrid.Columns.GridColumn c in g.grdvMenu.Columns) captions.Add(c.Caption);
+                    g.grdvMenu.SetRowCellValue(0, "F13800003", -3000m);
+                    g.grdvMenu.UpdateCurrentRow();
+                    CICTaxSettingsTests.Press(f, "保存");
+                    f.Close();
+                }
+                else if (Text(f) != null) { shown.Add(Text(f)); f.DialogResult = DialogResult.OK; }
+            });
+            int y = int.Parse(year);
+            Assert.Equal(new[] { "项目", (y - 5).ToString(), (y - 4).ToString(), (y - 3).ToString(), (y - 2).ToString(), (y - 1).ToString() }, captions);
+            Assert.Equal(new[] { "弥补亏损历史信息保存成功！" }, shown);
+            Assert.Equal("亏损或盈利额 -3000;合并分立企业转入可弥补的亏损额 0;本年盈利弥补以前年度亏损额 0", Workbench.Scalar("select group_concat(F13800001||' '||F13800003, ';') from (select * from T13800 where cYear = '" + year + "' order by Iid)"));
+        }
+
         // Job: 台账 (0708) shows the fixed-asset ledger rows of the tax year and the enterprise, one grid column per
         // ledger item, as entered on the guide. (Its save is empty and the row editor TZEditForm only edits the rows in
         // memory: nothing in the code writes the ledger, so only reading is tested.)

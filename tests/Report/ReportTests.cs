@@ -119,25 +119,29 @@ namespace Enterprise.Tests.Report
         }
 
         // Puts text into the cell as typing does (the sheet's editor hands it to InputText: the form's EditFinish, then ChangeCell).
-        private static void Type(AxCell cell, int col, int row, string text)
+        internal static void Type(AxCell cell, int col, int row, string text)
         {
             cell.MoveToCell(col, row);
             Assert.True(cell.InputText(text));
         }
 
-        // Job: the loss carry-forward schedule is typed into and saved.
+        // Job: the loss carry-forward schedule is typed into and saved, every input column (合并分立企业转入 col 5 to col 12).
         [Fact]
         public void LossScheduleEditedAndSaved()
         {
             IncomeTaxYear();
             EditLossSchedule(form =>
             {
+                Type(form.Cell1, 5, 8, "-100");
                 Type(form.Cell1, 6, 8, "-500");
                 Type(form.Cell1, 7, 8, "200");
+                Type(form.Cell1, 12, 9, "150");
                 ModalDialogs.Run(() => Press(form, "保存"), DialogResult.No);
             });
+            Assert.Equal("-100", Saved("21001409", 0, 8, 5));
             Assert.Equal("-500", Saved("21001409", 0, 8, 6));
             Assert.Equal("200", Saved("21001409", 0, 8, 7));
+            Assert.Equal("150", Saved("21001409", 0, 9, 12));
         }
 
         // Rule: a year's loss may be carried forward only from a loss, and never more than it; the
