@@ -62,6 +62,74 @@ namespace Enterprise.Tests.CICTaxModule
             Assert.Equal("24", Workbench.Scalar("select count(*) from T13017001002 where cYear = '" + year + "'"));
         }
 
+        // Types text into a cell of one of the form's grids as a user does, leaving it in the cell's editor.
+        static void Type(Control grid, int col, int row, string text)
+        {
+            DataGridView g = (DataGridView)grid.Controls[0];
+            g.Focus();
+            g.CurrentCell = g[col, row];
+            g.BeginEdit(true);
+            g.EditingControl.Text = text;
+            g.NotifyCurrentCellDirty(true);
+        }
+
+        // Job: an asset is entered and saved under one type, then under another, and 退出 closes the form; letters left
+        // in a cell that takes a number (a month's depreciation, 原值) are dropped when the type changes.
+        [Fact]
+        public void AssetsOfTwoTypesAreSavedAndExitClosesTheForm()
+        {
+            string year = AssetYear();
+            bool closed = false;
+            List<string> shown = OpenAssets(f =>
+            {
+                f.FormClosed += (s, e) => closed = true;
+                DevExpress.XtraEditors.ComboBoxEdit type = Workbench.Field<DevExpress.XtraEditors.ComboBoxEdit>(f, "cbxCapitalType");
+                DevExpress.XtraTab.XtraTabControl tabs = Workbench.Field<DevExpress.XtraTab.XtraTabControl>(f, "tabBargetData");
+                VGridControl basic = Workbench.Field<VGridControl>(f, "grdCapitalBasic");
+                Type(basic, 0, 0, "5000");
+                CICTaxSettingsTests.Press(f, "保存");
+                tabs.SelectedTabPageIndex = 1;
+                Type(f.grdCapitalChange, 1, 2, "abc");
+                type.SelectedIndex = 1;
+                Type(f.grdCapitalChange, 1, 4, "250");
+                tabs.SelectedTabPageIndex = 0;
+                Type(basic, 0, 0, "3000");
+                CICTaxSettingsTests.Press(f, "保存");
+                Type(basic, 0, 0, "x");
+                type.SelectedIndex = 0;
+                CICTaxSettingsTests.Press(f, "退出");
+            });
+            Assert.True(closed);
+            Assert.Empty(shown);
+            Assert.Equal("房屋建筑物 5000;机器设备 3000", Workbench.Scalar("select group_concat(cType||' '||ifnull(F13017001001001,'-'), ';') from (select * from T13017001001 where cYear = '" + year + "' order by iId)"));
+            Assert.Equal("机器设备 5 250", Workbench.Scalar("select group_concat(cType||' '||F13017001002001||' '||F13017001002002, ';') from T13017001002 where F13017001002002 <> 0"));
+        }
+
+        // Rule: the 原值 entered shows in its cell while the cell has the focus (the form draws it in its own number format).
+        [Fact]
+        public void ValueEnteredIsShown()
+        {
+            AssetYear();
+            int colours = 0;
+            OpenAssets(f =>
+            {
+                VGridControl basic = Workbench.Field<VGridControl>(f, "grdCapitalBasic");
+                Type(basic, 0, 0, "5000");
+                DataGridView g = (DataGridView)basic.Controls[0];
+                g.EndEdit();
+                System.Drawing.Rectangle cell = g.GetCellDisplayRectangle(0, 0, false);
+                using (System.Drawing.Bitmap b = new System.Drawing.Bitmap(g.Width, g.Height))
+                {
+                    g.DrawToBitmap(b, new System.Drawing.Rectangle(0, 0, g.Width, g.Height));
+                    HashSet<System.Drawing.Color> seen = new HashSet<System.Drawing.Color>();
+                    for (int x = cell.Left + 2; x < cell.Right - 2; x++)
+                        for (int y = cell.Top + 2; y < cell.Bottom - 2; y++) seen.Add(b.GetPixel(x, y));
+                    colours = seen.Count;
+                }
+            });
+            Assert.True(colours > 1);
+        }
+
         // Rule: closing with unsaved edits asks whether to save; Yes saves them.
         [Fact]
         public void ClosingWithEditsAsksAndSaves()

@@ -85,7 +85,8 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (ap.Font != null) e.CellStyle.Font = ap.Font;
             if (a.DisplayText == text) return;
             bool sel = (e.State & DataGridViewElementStates.Selected) != 0;
-            e.PaintBackground(e.ClipBounds, sel);
+            // the cell as the grid paints it, without its text (Mono's PaintBackground leaves out a selected cell's background, so its text was white on white)
+            e.Paint(e.ClipBounds, e.PaintParts & ~DataGridViewPaintParts.ContentForeground);
             TextFormatFlags f = TextFormatFlags.VerticalCenter | (ap.TextOptions.HAlignment == HorzAlignment.Far ? TextFormatFlags.Right : ap.TextOptions.HAlignment == HorzAlignment.Center ? TextFormatFlags.HorizontalCenter : TextFormatFlags.Left);
             TextRenderer.DrawText(e.Graphics, a.DisplayText, e.CellStyle.Font, e.CellBounds, sel ? e.CellStyle.SelectionForeColor : e.CellStyle.ForeColor, f);
             e.Handled = true;

@@ -229,8 +229,9 @@ namespace DevExpress.XtraGrid.Views.Base
         private void Hook(DataGridView g)
         {
             HookInput(g);
-            // As DevExpress: leaving the grid (a button of the form takes the focus) posts the open editor and the focused row.
-            g.Leave += delegate { if (GridControl != null && GridControl.MainView == this) UpdateCurrentRow(); };
+            // As DevExpress: leaving the grid (a button of the form takes the focus) posts the open editor and the focused row;
+            // text the cell cannot take is dropped (an editor left open goes stale when the form filters the list anew).
+            g.Leave += delegate { if (GridControl != null && GridControl.MainView == this) { UpdateCurrentRow(); if (g.IsCurrentCellInEditMode) g.CancelEdit(); } };
             g.CurrentCellChanged += delegate
             {
                 if (GridControl == null || GridControl.MainView != this) return;

@@ -66,7 +66,8 @@ namespace DevExpress.XtraVerticalGrid
                     if (!a.Appearance.ForeColor.IsEmpty) e.CellStyle.ForeColor = a.Appearance.ForeColor;
                     if (a.CellText == text) return;
                     bool sel = (e.State & DataGridViewElementStates.Selected) != 0;
-                    e.PaintBackground(e.ClipBounds, sel);
+                    // the cell as the grid paints it, without its text (Mono's PaintBackground leaves out a selected cell's background, so its text was white on white)
+                    e.Paint(e.ClipBounds, e.PaintParts & ~DataGridViewPaintParts.ContentForeground);
                     TextRenderer.DrawText(e.Graphics, a.CellText, e.CellStyle.Font, e.CellBounds, sel ? e.CellStyle.SelectionForeColor : e.CellStyle.ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.Right);
                     e.Handled = true;
                 }
@@ -183,7 +184,8 @@ namespace DevExpress.XtraVerticalGrid
             CellValueChanged?.Invoke(this, new Events.CellValueChangedEventArgs(row, recordIndex, value));
         }
 
-        public void UpdateFocusedRecord() { grid.EndEdit(); }
+        // posts the open editor; text the cell cannot take is dropped (an editor left open goes stale when the rows are laid out anew)
+        public void UpdateFocusedRecord() { if (!grid.EndEdit()) grid.CancelEdit(); }
     }
 
     public class VGridRows : CollectionBase
