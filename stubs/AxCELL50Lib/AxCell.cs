@@ -4,7 +4,8 @@
 // buffer or file as plain XML (the stand-in's own file form). Formulas are worked out by a small
 // evaluator (cell addresses, + - * /, comparisons, SUM, ROUND, IF, MAX, MIN, ABS and defined MAXD/MIND).
 // A character, Enter, F2 or a double click on a cell that takes input opens an in-place editor; its text goes in
-// through InputText (the form's EditFinish, then ChangeCell). There is no licence: Login registers nothing.
+// through InputText (the form's EditFinish, then ChangeCell). The sheet scrolls with its scroll bars, and a cell the
+// cursor moves to (arrow keys, MoveToCell) is scrolled into view. There is no licence: Login registers nothing.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -95,10 +96,20 @@ namespace AxCELL50Lib
         public event _DCell2000Events_ButtonCellClickedEventHandler ButtonCellClicked;
         public event _DCell2000Events_AllowInputFormulaEventHandler AllowInputFormula;
 
+        // The sheet scrolls: its scroll bars (shown unless the form hides them) set the first row and column drawn.
+        private readonly VScrollBar vScroll = new VScrollBar { Dock = DockStyle.Right };
+        private readonly HScrollBar hScroll = new HScrollBar { Dock = DockStyle.Bottom };
+        private readonly HashSet<int> hiddenVScroll = new HashSet<int>(), hiddenHScroll = new HashSet<int>();
+        private int topRow = 1, leftCol = 1;
+
         public AxCell()
         {
             DoubleBuffered = true;
             BackColor = Color.White;
+            Controls.Add(vScroll);
+            Controls.Add(hScroll);
+            vScroll.ValueChanged += (o, e) => { EndEdit(true); topRow = vScroll.Value + 1; Invalidate(); };
+            hScroll.ValueChanged += (o, e) => { EndEdit(true); leftCol = hScroll.Value + 1; Invalidate(); };
         }
 
         // The designer code brackets the settings it makes with these, as for any ActiveX host.
@@ -133,7 +144,7 @@ namespace AxCELL50Lib
 
         public int GetTotalSheets() { return sheets.Count; }
         public int GetCurSheet() { return curSheet; }
-        public void SetCurSheet(int sheet) { S_(sheet); curSheet = sheet; Invalidate(); }
+        public void SetCurSheet(int sheet) { S_(sheet); if (sheet != curSheet) topRow = leftCol = 1; curSheet = sheet; Invalidate(); }
         public int GetRows(int sheet) { return S_(sheet).Rows + 1; }
         public int GetCols(int sheet) { return S_(sheet).Cols + 1; }
         public void SetRows(int rows, int sheet) { S_(sheet).Rows = rows - 1; }
@@ -150,7 +161,39 @@ namespace AxCELL50Lib
 
         public int GetCurrentCol() { return curCol; }
         public int GetCurrentRow() { return curRow; }
-        public void MoveToCell(int col, int row) { curCol = col; curRow = row; Invalidate(); }
+        public void MoveToCell(int col, int row) { curCol = col; curRow = row; ShowCell(); Invalidate(); }
+
+        /// <summary>Scrolls the current cell into view.</summary>
+        private void ShowCell()
+        {
+            Sheet sh = S_(curSheet);
+            int height = ClientSize.Height - (hScroll.Visible ? hScroll.Height : 0), width = ClientSize.Width - (vScroll.Visible ? vScroll.Width : 0);
+            if (curRow < topRow) topRow = curRow;
+            while (topRow < curRow && Span(topRow, curRow, sh.HiddenRows, CellH) > height) topRow++;
+            if (curCol < leftCol) leftCol = curCol;
+            while (leftCol < curCol && Span(leftCol, curCol, sh.HiddenCols, CellW) > width) leftCol++;
+            Scrolls();
+        }
+
+        // The room rows (or columns) from..to take, hidden ones none.
+        private static int Span(int from, int to, HashSet<int> hidden, int size)
+        {
+            int n = 0;
+            for (int i = from; i <= to; i++) if (!hidden.Contains(i)) n += size;
+            return n;
+        }
+
+        // The scroll bars as the current sheet stands: shown or hidden, its rows and columns, the first ones drawn.
+        private void Scrolls()
+        {
+            Sheet sh = S_(curSheet);
+            vScroll.Visible = !hiddenVScroll.Contains(curSheet);
+            hScroll.Visible = !hiddenHScroll.Contains(curSheet);
+            vScroll.Maximum = Math.Max(sh.Rows, topRow) + vScroll.LargeChange - 2;
+            hScroll.Maximum = Math.Max(sh.Cols, leftCol) + hScroll.LargeChange - 2;
+            vScroll.Value = topRow - 1;
+            hScroll.Value = leftCol - 1;
+        }
 
         /// <summary>The cell the cursor goes to after editing (col,row) is (nextCol,nextRow); the stand-in moves there at once.</summary>
         public void SetCellNextPos(int col, int row, int sheet, int nextCol, int nextRow) { }
@@ -565,14 +608,14 @@ namespace AxCELL50Lib
         public void closefile()
         {
             sheets = new List<Sheet> { new Sheet { Name = "第1页" } };
-            curSheet = 0; modified = 0;
+            curSheet = 0; modified = 0; topRow = leftCol = 1;
             Invalidate();
         }
 
         private void Load(Stream s)
         {
             sheets = Read(s);
-            curSheet = 0; curCol = 1; curRow = 1; modified = 0;
+            curSheet = 0; curCol = 1; curRow = 1; modified = 0; topRow = leftCol = 1;
             Invalidate();
         }
 
@@ -661,8 +704,8 @@ namespace AxCELL50Lib
         /// <summary>Ends the edit in progress; the stand-in edits no cell in place, so there is none.</summary>
         public void SaveEdit() { }
 
-        public void ShowHScroll(int show, int sheet) { }
-        public void ShowVScroll(int show, int sheet) { }
+        public void ShowHScroll(int show, int sheet) { if (show == 0) hiddenHScroll.Add(sheet); else hiddenHScroll.Remove(sheet); Invalidate(); }
+        public void ShowVScroll(int show, int sheet) { if (show == 0) hiddenVScroll.Add(sheet); else hiddenVScroll.Remove(sheet); Invalidate(); }
         public void ShowSheetLabel(int show, int sheet) { }
         public void ShowSideLabel(int show, int sheet) { if (show == 0) hiddenSideLabel.Add(sheet); else hiddenSideLabel.Remove(sheet); }
         public void ShowTopLabel(int show, int sheet) { if (show == 0) hiddenTopLabel.Add(sheet); else hiddenTopLabel.Remove(sheet); }
@@ -673,7 +716,7 @@ namespace AxCELL50Lib
         {
             using (System.Drawing.Printing.PrintDocument doc = new System.Drawing.Printing.PrintDocument())
             {
-                doc.PrintPage += (o, e) => { Draw(e.Graphics, sheet, e.MarginBounds.Location); e.HasMorePages = false; };
+                doc.PrintPage += (o, e) => { Draw(e.Graphics, sheet, e.MarginBounds.Location, 1, 1); e.HasMorePages = false; };
                 doc.Print();
             }
         }
@@ -683,7 +726,7 @@ namespace AxCELL50Lib
             using (System.Drawing.Printing.PrintDocument doc = new System.Drawing.Printing.PrintDocument())
             using (PrintPreviewDialog dlg = new PrintPreviewDialog { Document = doc })
             {
-                doc.PrintPage += (o, e) => { Draw(e.Graphics, sheet, e.MarginBounds.Location); e.HasMorePages = false; };
+                doc.PrintPage += (o, e) => { Draw(e.Graphics, sheet, e.MarginBounds.Location, 1, 1); e.HasMorePages = false; };
                 dlg.ShowDialog(FindForm());
             }
         }
@@ -712,17 +755,18 @@ namespace AxCELL50Lib
 
         private const int CellW = 90, CellH = 20;
 
-        private void Draw(Graphics g, int sheet, Point origin)
+        // Draws the sheet from row1 and col1 on.
+        private void Draw(Graphics g, int sheet, Point origin, int col1, int row1)
         {
             Sheet sh = S_(sheet);
             using (Pen pen = new Pen(Color.Silver))
             {
                 int y = origin.Y;
-                for (int r = 1; r <= sh.Rows; r++)
+                for (int r = row1; r <= sh.Rows; r++)
                 {
                     if (sh.HiddenRows.Contains(r)) continue;
                     int x = origin.X;
-                    for (int c = 1; c <= sh.Cols; c++)
+                    for (int c = col1; c <= sh.Cols; c++)
                     {
                         if (sh.HiddenCols.Contains(c)) continue;
                         CellData d = Get(c, r, sheet);
@@ -740,20 +784,22 @@ namespace AxCELL50Lib
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
-            if (curSheet < sheets.Count) Draw(e.Graphics, curSheet, Point.Empty);
+            if (curSheet >= sheets.Count) return;
+            Scrolls();
+            Draw(e.Graphics, curSheet, Point.Empty, leftCol, topRow);
         }
 
         // The column and row drawn at x, y (hidden ones take no room).
         private int ColAt(int x)
         {
-            int c = 1;
+            int c = leftCol;
             for (; x >= 0; c++) if (!S_(curSheet).HiddenCols.Contains(c)) x -= CellW;
             return c - 1;
         }
 
         private int RowAt(int y)
         {
-            int r = 1;
+            int r = topRow;
             for (; y >= 0; r++) if (!S_(curSheet).HiddenRows.Contains(r)) y -= CellH;
             return r - 1;
         }
@@ -826,8 +872,8 @@ namespace AxCELL50Lib
             }
             Sheet sh = S_(curSheet);
             int x = 0, y = 0;
-            for (int c = 1; c < curCol; c++) if (!sh.HiddenCols.Contains(c)) x += CellW;
-            for (int r = 1; r < curRow; r++) if (!sh.HiddenRows.Contains(r)) y += CellH;
+            for (int c = leftCol; c < curCol; c++) if (!sh.HiddenCols.Contains(c)) x += CellW;
+            for (int r = topRow; r < curRow; r++) if (!sh.HiddenRows.Contains(r)) y += CellH;
             editor.Bounds = new Rectangle(x + 2, y + 3, CellW - 4, CellH - 5);
             editor.Text = typed ?? GetCellString(curCol, curRow, curSheet);
             editor.Visible = true;
