@@ -832,7 +832,10 @@ namespace PeldaLin.GARVODOR.DataImport
 					}
 				}
 			}
-			System.Data.IDbConnection conn=new System.Data.OleDb.OleDbConnection(soft.ConnectionString);
+			// Through the provider factory: where OleDb is missing (Mono) this throws before a connection object exists,
+			// whose finalizer would otherwise end the program.
+			System.Data.IDbConnection conn=System.Data.Common.DbProviderFactories.GetFactory("System.Data.OleDb").CreateConnection();
+			conn.ConnectionString=soft.ConnectionString;
 			return conn;
 		}
 
@@ -878,9 +881,9 @@ namespace PeldaLin.GARVODOR.DataImport
 		{
 			TextToObject();
 			PubDBClass.FinSoftChoice soft=(PubDBClass.FinSoftChoice)m_lstSoft[cbxFin.SelectedIndex];
-			IDbConnection conn=GetConnection();
 			try
 			{
+				IDbConnection conn=GetConnection();
 				conn.Open();
 				conn.Close();
 				return null;

@@ -119,6 +119,25 @@ namespace Enterprise.Tests.WageImport
             Assert.Equal(before, after);
         }
 
+        // Job: 测试连接 of an Access package in 导入设置 (0801): with no OleDb here it ends at the code's own connection message,
+        // and the program goes on (no half-made connection left for the finalizer).
+        [Fact]
+        public void AccessConnectionTestEndsAtItsMessage()
+        {
+            LoggedIn();
+            List<string> shown = Open<FinChoiceSet>("0801", f =>
+            {
+                ComboBox cbx = Workbench.Field<ComboBox>(f, "cbxFin");
+                cbx.SelectedIndex = cbx.FindStringExact("工资管理系统");
+                Workbench.Field<TextBox>(f, "txtMDBFile").Text = Config.XMLPath + "wage.mdb";
+                Workbench.Click(f, "btnTestAccess_Click");
+                f.Close();
+            });
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+            Assert.StartsWith("错误代码：[1070431]\n数据库连接失败：", Assert.Single(shown));
+        }
+
         // Items are added in the edit dialog; a name used already, even one added in the same dialog, is refused.
         [Fact]
         public void WageItemsAreAddedOnceEach()
