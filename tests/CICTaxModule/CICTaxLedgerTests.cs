@@ -105,6 +105,31 @@ namespace Enterprise.Tests.CICTaxModule
             Assert.Equal("机器设备 5 250", Workbench.Scalar("select group_concat(cType||' '||F13017001002001||' '||F13017001002002, ';') from T13017001002 where F13017001002002 <> 0"));
         }
 
+        // Rule: the 原值 entered shows in its cell while the cell has the focus (the form draws it in its own number format).
+        [Fact]
+        public void ValueEnteredIsShown()
+        {
+            AssetYear();
+            int colours = 0;
+            OpenAssets(f =>
+            {
+                VGridControl basic = Workbench.Field<VGridControl>(f, "grdCapitalBasic");
+                Type(basic, 0, 0, "5000");
+                DataGridView g = (DataGridView)basic.Controls[0];
+                g.EndEdit();
+                System.Drawing.Rectangle cell = g.GetCellDisplayRectangle(0, 0, false);
+                using (System.Drawing.Bitmap b = new System.Drawing.Bitmap(g.Width, g.Height))
+                {
+                    g.DrawToBitmap(b, new System.Drawing.Rectangle(0, 0, g.Width, g.Height));
+                    HashSet<System.Drawing.Color> seen = new HashSet<System.Drawing.Color>();
+                    for (int x = cell.Left + 2; x < cell.Right - 2; x++)
+                        for (int y = cell.Top + 2; y < cell.Bottom - 2; y++) seen.Add(b.GetPixel(x, y));
+                    colours = seen.Count;
+                }
+            });
+            Assert.True(colours > 1);
+        }
+
         // Rule: closing with unsaved edits asks whether to save; Yes saves them.
         [Fact]
         public void ClosingWithEditsAsksAndSaves()
