@@ -6,6 +6,8 @@
 // A character, Enter, F2 or a double click on a cell that takes input opens an in-place editor; its text goes in
 // through InputText (the form's EditFinish, then ChangeCell). The sheet scrolls with its scroll bars, and a cell the
 // cursor moves to (arrow keys, MoveToCell) is scrolled into view. There is no licence: Login registers nothing.
+// Inserted or deleted rows move the formulas' references with the cells; rows inserted right under a range join it
+// (a total below a block of rows takes the rows added to the block).
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -285,6 +287,7 @@ namespace AxCELL50Lib
             s.HiddenRows = new HashSet<int>(s.HiddenRows.Select(r => r >= row ? r + count : r));
             foreach (int[] m in s.Merges) { if (m[1] >= row) m[1] += count; if (m[3] >= row) m[3] += count; }
             s.Rows += count;
+            MoveRefs(s, r => r >= row ? r + count : r, r => r >= row - 1 ? r + count : r);
             modified = 1;
         }
 
@@ -298,7 +301,18 @@ namespace AxCELL50Lib
             s.Merges.RemoveAll(m => m[1] >= row && m[3] < row + count);
             foreach (int[] m in s.Merges) { if (m[1] >= row + count) m[1] -= count; if (m[3] >= row + count) m[3] -= count; }
             s.Rows = Math.Max(1, s.Rows - count);
+            MoveRefs(s, r => r >= row + count ? r - count : Math.Min(r, row), r => r >= row + count ? r - count : Math.Min(r, row - 1));
             modified = 1;
+        }
+
+        // The sheet's formulas keep pointing at the cells they read when rows move: a row reference (and a range's first
+        // row) goes through first, a range's last row through last.
+        private static void MoveRefs(Sheet s, Func<int, int> first, Func<int, int> last)
+        {
+            foreach (CellData d in s.Cells.Values.Where(d => d.Formula != null))
+                d.Formula = System.Text.RegularExpressions.Regex.Replace(d.Formula, @"\b([A-Za-z]+)(\d+)(?::([A-Za-z]+)(\d+))?\b", m => m.Groups[3].Success
+                    ? m.Groups[1].Value + first(int.Parse(m.Groups[2].Value)) + ":" + m.Groups[3].Value + last(int.Parse(m.Groups[4].Value))
+                    : m.Groups[1].Value + first(int.Parse(m.Groups[2].Value)));
         }
 
         public void MergeCells(int col1, int row1, int col2, int row2) { S_(curSheet).Merges.Add(new[] { col1, row1, col2, row2 }); }
