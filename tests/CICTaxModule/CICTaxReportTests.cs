@@ -73,15 +73,15 @@ namespace Enterprise.Tests.CICTaxModule
             Assert.Equal("0", Workbench.Scalar("select cValue from FT_CL_CellData where cRepCode = '21001410' and iRow = 51 and iCol = 3"));
         }
 
-        // Opens the listed schedules one after another from their links; each is handed to edit, then closed (unsaved: not saved).
-        // Typed as the sheet's editor puts text in (its form approves it, then the sheet is worked out); nothing here may throw
-        // while a form holds unsaved figures, or its closing question would wait for an answer.
+        // Typed as the sheet's editor puts text in: its form approves it, then the sheet is worked out.
         static void Put(global::Report.ReportInputForm form, int col, int row, string text)
         {
             form.Cell1.MoveToCell(col, row);
             if (form.Cell1.InputText(text)) form.Cell1.CalculateAll();
         }
 
+        // Opens the listed schedules one after another from their links; each is handed to edit, then closed (unsaved: not
+        // saved). Nothing in edit may throw while a form holds unsaved figures, or its closing question would wait for an answer.
         static void EditSchedules(string[] codes, Action<global::Report.ReportInputForm> edit)
         {
             Workbench.Open("0701", f =>
