@@ -277,7 +277,8 @@ namespace DevExpress.XtraGrid.Views.Base
                 if (ValidatingEditor == null || !g.IsCurrentCellInEditMode) return;
                 BaseContainerValidateEditorEventArgs v = new BaseContainerValidateEditorEventArgs(e.FormattedValue);
                 ValidatingEditor(this, v);
-                if (!v.Valid) { e.Cancel = true; g.Rows[e.RowIndex].ErrorText = v.ErrorText; }
+                // as DevExpress by default, a refused value keeps the editor open and shows its ErrorText in a message box
+                if (!v.Valid) { e.Cancel = true; g.Rows[e.RowIndex].ErrorText = v.ErrorText; MessageBox.Show(g.FindForm(), v.ErrorText); }
                 else g.Rows[e.RowIndex].ErrorText = "";
             };
             g.RowValidating += (s, e) =>
@@ -325,7 +326,8 @@ namespace DevExpress.XtraGrid.Views.Base
                 if (m != null) m.PositionChanged += Moved;
             }
             int now = FocusedRowHandle;
-            if (now == lastFocused) return;
+            // a view that shows no column has no focused cell: forms read FocusedColumn on a row change, told once one shows
+            if (now == lastFocused || Grid != null && FirstShownColumn() < 0) return;
             int prev = lastFocused;
             lastFocused = now;
             FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(prev, now));
