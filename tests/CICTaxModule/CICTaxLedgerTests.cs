@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraVerticalGrid;
@@ -115,19 +116,62 @@ namespace Enterprise.Tests.CICTaxModule
             {
                 VGridControl basic = Workbench.Field<VGridControl>(f, "grdCapitalBasic");
                 Type(basic, 0, 0, "5000");
-                DataGridView g = (DataGridView)basic.Controls[0];
-                g.EndEdit();
-                System.Drawing.Rectangle cell = g.GetCellDisplayRectangle(0, 0, false);
-                using (System.Drawing.Bitmap b = new System.Drawing.Bitmap(g.Width, g.Height))
-                {
-                    g.DrawToBitmap(b, new System.Drawing.Rectangle(0, 0, g.Width, g.Height));
-                    HashSet<System.Drawing.Color> seen = new HashSet<System.Drawing.Color>();
-                    for (int x = cell.Left + 2; x < cell.Right - 2; x++)
-                        for (int y = cell.Top + 2; y < cell.Bottom - 2; y++) seen.Add(b.GetPixel(x, y));
-                    colours = seen.Count;
-                }
+                ((DataGridView)basic.Controls[0]).EndEdit();
+                colours = Colours(basic);
             });
             Assert.True(colours > 1);
+        }
+
+        // The colours the first value cell of a vertical grid is drawn in (one colour: no text drawn).
+        static int Colours(VGridControl grid)
+        {
+            DataGridView g = (DataGridView)grid.Controls[0];
+            System.Drawing.Rectangle cell = g.GetCellDisplayRectangle(0, 0, false);
+            using (System.Drawing.Bitmap b = new System.Drawing.Bitmap(g.Width, g.Height))
+            {
+                g.DrawToBitmap(b, new System.Drawing.Rectangle(0, 0, g.Width, g.Height));
+                HashSet<System.Drawing.Color> seen = new HashSet<System.Drawing.Color>();
+                for (int x = cell.Left + 2; x < cell.Right - 2; x++)
+                    for (int y = cell.Top + 2; y < cell.Bottom - 2; y++) seen.Add(b.GetPixel(x, y));
+                return seen.Count;
+            }
+        }
+
+        // Job: under 无形资产 and 递延资产 a category's 原值 and a month's 本月摊销 are saved (保存, or Yes when 退出 asks),
+        // and 退出 closes the form, leaving the workbench usable.
+        [Fact]
+        public void IntangibleAndDeferredAssetsAreSavedAndExitLeavesTheWorkbenchUsable()
+        {
+            string year = AssetYear();
+            bool usable = false;
+            List<string> shown = new List<string>();
+            CICTaxSettingsTests.OpenGuide(v =>
+            {
+                Workbench.Click(v, "lblCapital_Click");
+                usable = Application.OpenForms.OfType<PeldaLin.GARVODOR.Main.EdpWorkbench>().Single().Enabled;
+            }, f =>
+            {
+                if (f is CapitalForm)
+                {
+                    TreeView tree = Workbench.Field<TreeView>(f, "treTaxInfo");
+                    DevExpress.XtraTab.XtraTabControl tabs = Workbench.Field<DevExpress.XtraTab.XtraTabControl>(f, "tabBargetData");
+                    foreach (int kind in new[] { 1, 2 })
+                    {
+                        tree.SelectedNode = tree.Nodes[0].Nodes[kind];
+                        tabs.SelectedTabPageIndex = 0;
+                        Type(Workbench.Field<VGridControl>(f, "grdCapitalBasic"), 0, 0, kind + "000");
+                        tabs.SelectedTabPageIndex = 1;
+                        Type(((CapitalForm)f).grdCapitalChange, 1, 2, kind + "00");
+                        if (kind == 1) CICTaxSettingsTests.Press(f, "保存");
+                    }
+                    CICTaxSettingsTests.Press(f, "退出");
+                }
+                else if (Text(f) != null) { shown.Add(Text(f)); f.DialogResult = DialogResult.Yes; }
+            });
+            Assert.True(usable);
+            Assert.Equal(new[] { "递延资产数据已经过修改，是否保存？" }, shown);
+            Assert.Equal("土地使用权 1000 3 100;开办费 2000 3 200", Workbench.Scalar("select group_concat(t, ';') from (select b.cType||' '||F13017005001001||' '||F13017005002001||' '||F13017005002002 t from T13017005001 b join T13017005002 c on c.cType = b.cType and c.F13017005002002 <> 0 where b.cYear = '" + year
+                + "' union all select b.cType||' '||F13017006001001||' '||F13017006002001||' '||F13017006002002 from T13017006001 b join T13017006002 c on c.cType = b.cType and c.F13017006002002 <> 0 where b.cYear = '" + year + "')"));
         }
 
         // Rule: closing with unsaved edits asks whether to save; Yes saves them.
@@ -170,8 +214,31 @@ namespace Enterprise.Tests.CICTaxModule
             Assert.Equal("亏损或盈利额 -3000;合并分立企业转入可弥补的亏损额 0;本年盈利弥补以前年度亏损额 0", Workbench.Scalar("select group_concat(F13800001||' '||F13800003, ';') from (select * from T13800 where cYear = '" + year + "' order by Iid)"));
         }
 
+        // Rule: a loss figure the grid's check refuses (合并分立企业转入可弥补的亏损额 above zero) shows why; the editor stays open.
+        [Fact]
+        public void RefusedLossFigureShowsWhy()
+        {
+            AssetYear();
+            bool open = false;
+            List<string> shown = new List<string>();
+            CICTaxSettingsTests.OpenGuide(v => Workbench.Click(v, "lblMBKS_Click"), f =>
+            {
+                if (f is telnozoMenuGrid g)
+                {
+                    Type(g.grdMenu, 2, 1, "500");
+                    DataGridView d = (DataGridView)g.grdMenu.Controls[0];
+                    open = !d.EndEdit() && d.IsCurrentCellInEditMode;
+                    d.CancelEdit();
+                    f.Close();
+                }
+                else if (Text(f) != null) { shown.Add(Text(f)); f.DialogResult = DialogResult.OK; }
+            });
+            Assert.True(open);
+            Assert.Equal(new[] { "合并分立企业转入可弥补的亏损额必须小于等于零" }, shown);
+        }
+
         // Job: 台账 (0708) shows the fixed-asset ledger rows of the tax year and the enterprise, one grid column per
-        // ledger item, as entered on the guide. (Its save is empty and the row editor TZEditForm only edits the rows in
+        // ledger item, as entered on the guide, and 修改 shows the focused row's values. (Its save is empty and the row editor TZEditForm only edits the rows in
         // memory: nothing in the code writes the ledger, so only reading is tested.)
         [Fact]
         public void LedgerShowsTheRowsOfTheTaxYear()
@@ -184,8 +251,10 @@ namespace Enterprise.Tests.CICTaxModule
                 Workbench.Click(f, "mnuOperationSave_Click");
             });
             List<string> seen = new List<string>();
+            int colours = 0;
             Workbench.Open("0708", f =>
             {
+                if (f is TZEditForm) { colours = Colours(Workbench.Field<VGridControl>(f, "grdEditTZ")); f.Close(); return; }
                 TZForm tz = (TZForm)f;
                 seen.Add(tz.Text + ":" + tz.grdvTZ.Columns[0].Caption);
                 for (int i = 0; i < tz.grdvTZ.RowCount; i++)
@@ -193,9 +262,11 @@ namespace Enterprise.Tests.CICTaxModule
                     object value = tz.grdvTZ.GetRowCellValue(i, "F13017001001001");
                     seen.Add(value is DBNull ? "-" : Convert.ToDecimal(value).ToString("0"));
                 }
+                CICTaxSettingsTests.Press(f, "修改");
                 f.Close();
             });
             Assert.Equal(new[] { "固定资产台账:原值", "800", "-" }, seen);
+            Assert.True(colours > 1); // 修改 shows the focused row's 原值
         }
     }
 }

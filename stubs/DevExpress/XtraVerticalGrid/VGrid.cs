@@ -64,11 +64,11 @@ namespace DevExpress.XtraVerticalGrid
                     if (a.Handled) { e.Handled = true; return; }
                     if (!a.Appearance.BackColor.IsEmpty) e.CellStyle.BackColor = a.Appearance.BackColor;
                     if (!a.Appearance.ForeColor.IsEmpty) e.CellStyle.ForeColor = a.Appearance.ForeColor;
-                    if (a.CellText == text) return;
                     bool sel = (e.State & DataGridViewElementStates.Selected) != 0;
-                    // the cell as the grid paints it, without its text (Mono's PaintBackground leaves out a selected cell's background, so its text was white on white)
+                    // the cell as the grid paints it, without its text (Mono's PaintBackground leaves out a selected cell's background, so its text was white on white),
+                    // and the text drawn here, also when unchanged (Mono leaves a selected cell's text out in a row as low as the forms' 18 pixels)
                     e.Paint(e.ClipBounds, e.PaintParts & ~DataGridViewPaintParts.ContentForeground);
-                    TextRenderer.DrawText(e.Graphics, a.CellText, e.CellStyle.Font, e.CellBounds, sel ? e.CellStyle.SelectionForeColor : e.CellStyle.ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.Right);
+                    TextRenderer.DrawText(e.Graphics, a.CellText, e.CellStyle.Font, e.CellBounds, sel ? e.CellStyle.SelectionForeColor : e.CellStyle.ForeColor, TextFormatFlags.VerticalCenter | (e.Value is string ? TextFormatFlags.Left : TextFormatFlags.Right));
                     e.Handled = true;
                 }
             };
