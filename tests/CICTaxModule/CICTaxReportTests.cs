@@ -101,14 +101,14 @@ namespace Enterprise.Tests.CICTaxModule
             });
         }
 
-        // Job: figures saved on 附表一 to 附表三 show in the 主表's lines, which work out 利润总额, 应纳税所得额, 应纳所得税额 and
-        // 本年应补（退）; line 34 typed on the 主表 changes line 40. 附表四's carried loss sums into its row 13, so without a
-        // 弥补亏损 approval saving it is refused.
+        // Job: figures saved on 附表一 to 附表四 show in the 主表's lines, which work out 利润总额, 应纳税所得额, 应纳所得税额 and
+        // 本年应补（退）; line 34 typed on the 主表 changes line 40. 附表四's carried loss sums into its row 13, which the
+        // taxpayer's registered 弥补亏损 approval lets it save.
         [Fact]
         public void MainReturnWorkedOutFromSchedules()
         {
             CICTaxSettingsTests.LoggedIn();
-            var typed = new[] { ("21001402", 3, 6, "1000"), ("21001402", 3, 9, "250.5"), ("21001405", 3, 6, "400"), ("21001408", 5, 9, "100"), ("21001409", 12, 8, "50"), ("21001401", 7, 39, "20") };
+            var typed = new[] { ("21001402", 3, 6, "1000"), ("21001402", 3, 9, "250.5"), ("21001405", 3, 6, "400"), ("21001408", 5, 9, "100"), ("21001409", 12, 8, "50.5"), ("21001401", 7, 39, "20") };
             List<string> shown = new List<string>();
             double[] lines = null;
             EditSchedules(typed.Select(t => t.Item1).Distinct().ToArray(), form =>
@@ -118,9 +118,9 @@ namespace Enterprise.Tests.CICTaxModule
                 foreach (var t in typed.Where(t => t.Item1 == code)) Put(form, t.Item2, t.Item3, t.Item4);
                 shown.AddRange(ModalDialogs.Run(() => CICTaxSettingsTests.Press(form, "保存"), DialogResult.No));
             });
-            Assert.Equal(new[] { 1000, 400, 250.5, 850.5, 100, 0, 950.5, 237.63, 237.63 }, lines);
-            Assert.Contains("附表四税前弥补亏损明细表系统尚未有“弥补亏损”审批信息", Assert.Single(shown));
-            Assert.Equal("217.63", Workbench.Scalar("select cValue from FT_CL_CellData where cRepCode = '21001401' and iRow = 45 and iCol = 7"));
+            Assert.Equal(new[] { 1000, 400, 250.5, 850.5, 100, 50.5, 900, 225, 225 }, lines);
+            Assert.Empty(shown);
+            Assert.Equal("205", Workbench.Scalar("select cValue from FT_CL_CellData where cRepCode = '21001401' and iRow = 45 and iCol = 7"));
         }
 
         // Job: 附表六 takes a country added under its rows (增加), its 合计 sums it, and the added row is saved and shown again.
