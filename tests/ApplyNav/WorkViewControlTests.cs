@@ -37,6 +37,18 @@ namespace Enterprise.Tests.ApplyNav
             Assert.Empty(shown);
         }
 
+        // Smith, a foreign employee, entered through 0401.
+        static void ForeignStaff()
+        {
+            List<string> entered = NSRJCXX.NSRJCXXTests.Open<PeldaLin.GARVODOR.NSRJCXX.NSRJCXXCX>("0401", list => Workbench.Field<Button>(list, "btnAdd").PerformClick(), d =>
+            {
+                NSRJCXX.NSRJCXXTests.FillForeignEmployee((PeldaLin.GARVODOR.NSRJCXX.NSRJCXX)d, "Smith", "E12345678");
+                Workbench.Field<Button>(d, "btnOK").PerformClick();
+                d.Close();
+            });
+            Assert.Contains("保存成功！", entered);
+        }
+
         // Opens 0501 (个人所得税申报); on its list each form name + state is kept, the forms `tables` (T05001 if none) are
         // opened (double-click) one by one and handed to detail, then export() runs on the list. Message boxes are answered
         // OK/Yes and their texts kept. A folder dialog gets the folder `folder`.
@@ -172,13 +184,7 @@ namespace Enterprise.Tests.ApplyNav
             Workbench.LoggedIn();
             TaxParameters();
             Staff();
-            List<string> entered = NSRJCXX.NSRJCXXTests.Open<PeldaLin.GARVODOR.NSRJCXX.NSRJCXXCX>("0401", list => Workbench.Field<Button>(list, "btnAdd").PerformClick(), d =>
-            {
-                NSRJCXX.NSRJCXXTests.FillForeignEmployee((PeldaLin.GARVODOR.NSRJCXX.NSRJCXX)d, "Smith", "E12345678");
-                Workbench.Field<Button>(d, "btnOK").PerformClick();
-                d.Close();
-            });
-            Assert.Contains("保存成功！", entered);
+            ForeignStaff();
             List<string> rows = new List<string>(), shown = new List<string>(), staff = new List<string>();
             Open0501(rows, d =>
             {
@@ -189,6 +195,61 @@ namespace Enterprise.Tests.ApplyNav
             Assert.Equal("申报明细数据保存成功！", shown[0]);
             // 20000 - 5000 = 15000: 20 % less 1410
             Assert.Equal("Smith E12345678 840 公式一 20000 15000 0.2 1410 1590 1590", Workbench.Scalar("select F05002020||' '||F05002032||' '||F05002040||' '||F05002050||' '||F05002090||' '||F05002140||' '||F05002150||' '||F05002160||' '||F05002170||' '||F05002190 from T05002"));
+        }
+
+        // Each form of the list (the staff's, T05005 the foreign employee's) takes a row for the employee: its income and the
+        // other figures typed, its tax worked out by the form's formulas, saved, marked [已填写] and shown again on reopening;
+        // the XML export carries the rows of the forms it reads (their 境内收入额) and the ZIP export one line a row.
+        // Each form: table, the column of its tax to withhold, that tax, the typed (column, value) pairs, the income first.
+        static readonly object[][] Forms =
+        {
+            new object[] { "T05004", "F05004044", 360m, "F05004918", 12000m, "F05004040", 0.03m },
+            new object[] { "T05005", "F05005170", 790m, "F05005100", 10000m, "F05005090", 20, "F05005120", 0.1m, "F05005130", 210m },
+            new object[] { "T05006", "F05006260", 175m, "F05006170", 3000m, "F05006090", 200m, "F05006210", 0.1m, "F05006220", 105m },
+            new object[] { "T05007", "F05007240", 3000m, "F05007901", 120000m, "F05007090", 4800m, "F05007160", 60000m, "F05007190", 0.1m, "F05007200", 2520m },
+            new object[] { "T05008", "F05008260", 5290m, "F05008180", 60000m, "F05008190", 10, "F05008160", 5000m, "F05008220", 0.1m, "F05008230", 210m },
+            new object[] { "T05009", "F05009912", 1480m, "F05009080", 100000m, "F05009090", 60000m, "F05009100", 5, "F05009200", 0.1m, "F05009210", 2520m },
+            new object[] { "T05010", "F05010250", 3480m, "F05010080", 120000m, "F05010090", 12, "F05010170", 5000m, "F05010210", 0.1m, "F05010220", 210m },
+        };
+
+        [Fact]
+        public void EachFormTakesARowAndGivesItsTax()
+        {
+            Workbench.LoggedIn();
+            Staff();
+            ForeignStaff();
+            string[] tables = Forms.Select(f => (string)f[0]).ToArray();
+            Func<FrmPTDisplay, object[]> form = d => Forms.First(f => (string)f[0] == Workbench.Field<PeldaLin.GARVODOR.PTFrameWork.TableInfo>(d, "m_TableInfo").TableName.ToString());
+            List<string> rows = new List<string>(), shown = new List<string>();
+            List<object> taxes = new List<object>(), again = new List<object>();
+            Open0501(rows, d =>
+            {
+                object[] f = form(d);
+                AddRow(d, f.Skip(3).ToArray());
+                taxes.Add(Workbench.Field<FTBaseGrid>(d, "m_grid").grdvPTBase.GetRowCellValue(0, (string)f[1]));
+            }, f => { }, shown, null, tables);
+            Assert.Equal(Forms.Select(f => (decimal)f[2]), taxes.Select(Convert.ToDecimal));
+            Assert.Equal(tables.Select(t => t + "[已填写]"), rows.Where(r => tables.Contains(r.Substring(0, 6))));
+            string file = null, dir = Path.Combine(Path.GetTempPath(), "gszip" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            Open0501(rows, d => again.Add(Workbench.Field<FTBaseGrid>(d, "m_grid").grdvPTBase.GetRowCellValue(0, (string)form(d)[1])), f =>
+            {
+                Workbench.Click(f, "btnExportXml_Click");
+                file = shown.Last().Substring("申报数据已导出到：".Length);
+                Workbench.Click(f, "btnExportZip_Click");
+            }, shown, dir, tables);
+            Assert.Equal(taxes.Select(Convert.ToDecimal), again.Select(Convert.ToDecimal));
+            XmlDocument doc = new XmlDocument();
+            doc.Load(file);
+            // T05004's income is its bonus; T05008's 境内收入额 adds the month's taxable wage (none here)
+            Assert.Equal(new[] { "12000", "120000", "60000", "100000", "120000" }, doc.SelectNodes("//gsmxxx/ITEM/jnsre").Cast<XmlNode>().Select(n => n.InnerText));
+            // the ZIP holds the detail archive MX_*.zip, whose income-and-tax detail file has a line a row
+            MemoryStream mx = new MemoryStream();
+            using (var zf = new ZipFile(Directory.GetFiles(dir).Single()) { Password = "ZIP_PASSWORD_PLACEHOLDER" })
+                zf.GetInputStream(zf.Cast<ZipEntry>().First(e => e.Name.StartsWith("MX_"))).CopyTo(mx);
+            using (var zf = new ZipFile(mx) { Password = "ZIP_PASSWORD_PLACEHOLDER" })
+                Assert.Equal(5, new StreamReader(zf.GetInputStream(zf.Cast<ZipEntry>().First(e => e.Name.StartsWith("MX_TW_SRJNSMXB")))).ReadToEnd().Split('\n').Count(l => l.Trim().Length > 0));
+            Directory.Delete(dir, true);
         }
 
         // Job 1: with the month filed (the status service's build and apply steps, as a filing run in an earlier start leaves
