@@ -200,16 +200,17 @@ namespace Enterprise.Tests.ApplyNav
         // Each form of the list (the staff's, T05005 the foreign employee's) takes a row for the employee: its income and the
         // other figures typed, its tax worked out by the form's formulas, saved, marked [已填写] and shown again on reopening;
         // the XML export carries the rows of the forms it reads (their 境内收入额) and the ZIP export one line a row.
-        // Each form: table, the column of its tax to withhold, that tax, the typed (column, value) pairs, the income first.
+        // Each form: table, the column of its tax to withhold, that tax, whether the exports read it, the typed (column, value)
+        // pairs, the income first.
         static readonly object[][] Forms =
         {
-            new object[] { "T05004", "F05004044", 360m, "F05004918", 12000m, "F05004040", 0.03m },
-            new object[] { "T05005", "F05005170", 790m, "F05005100", 10000m, "F05005090", 20, "F05005120", 0.1m, "F05005130", 210m },
-            new object[] { "T05006", "F05006260", 175m, "F05006170", 3000m, "F05006090", 200m, "F05006210", 0.1m, "F05006220", 105m },
-            new object[] { "T05007", "F05007240", 3000m, "F05007901", 120000m, "F05007090", 4800m, "F05007160", 60000m, "F05007190", 0.1m, "F05007200", 2520m },
-            new object[] { "T05008", "F05008260", 5290m, "F05008180", 60000m, "F05008190", 10, "F05008160", 5000m, "F05008220", 0.1m, "F05008230", 210m },
-            new object[] { "T05009", "F05009912", 1480m, "F05009080", 100000m, "F05009090", 60000m, "F05009100", 5, "F05009200", 0.1m, "F05009210", 2520m },
-            new object[] { "T05010", "F05010250", 3480m, "F05010080", 120000m, "F05010090", 12, "F05010170", 5000m, "F05010210", 0.1m, "F05010220", 210m },
+            new object[] { "T05004", "F05004044", 360m, true, "F05004918", 12000m, "F05004040", 0.03m },
+            new object[] { "T05005", "F05005170", 790m, false, "F05005100", 10000m, "F05005090", 20, "F05005120", 0.1m, "F05005130", 210m },
+            new object[] { "T05006", "F05006260", 175m, false, "F05006170", 3000m, "F05006090", 200m, "F05006210", 0.1m, "F05006220", 105m },
+            new object[] { "T05007", "F05007240", 3000m, true, "F05007901", 120000m, "F05007090", 4800m, "F05007160", 60000m, "F05007190", 0.1m, "F05007200", 2520m },
+            new object[] { "T05008", "F05008260", 5290m, true, "F05008180", 60000m, "F05008190", 10, "F05008160", 5000m, "F05008220", 0.1m, "F05008230", 210m },
+            new object[] { "T05009", "F05009912", 1480m, true, "F05009080", 100000m, "F05009090", 60000m, "F05009100", 5, "F05009200", 0.1m, "F05009210", 2520m },
+            new object[] { "T05010", "F05010250", 3480m, true, "F05010080", 120000m, "F05010090", 12, "F05010170", 5000m, "F05010210", 0.1m, "F05010220", 210m },
         };
 
         [Fact]
@@ -225,7 +226,7 @@ namespace Enterprise.Tests.ApplyNav
             Open0501(rows, d =>
             {
                 object[] f = form(d);
-                AddRow(d, f.Skip(3).ToArray());
+                AddRow(d, f.Skip(4).ToArray());
                 taxes.Add(Workbench.Field<FTBaseGrid>(d, "m_grid").grdvPTBase.GetRowCellValue(0, (string)f[1]));
             }, f => { }, shown, null, tables);
             Assert.Equal(Forms.Select(f => (decimal)f[2]), taxes.Select(Convert.ToDecimal));
@@ -241,14 +242,15 @@ namespace Enterprise.Tests.ApplyNav
             Assert.Equal(taxes.Select(Convert.ToDecimal), again.Select(Convert.ToDecimal));
             XmlDocument doc = new XmlDocument();
             doc.Load(file);
-            // T05004's income is its bonus; T05008's 境内收入额 adds the month's taxable wage (none here)
-            Assert.Equal(new[] { "12000", "120000", "60000", "100000", "120000" }, doc.SelectNodes("//gsmxxx/ITEM/jnsre").Cast<XmlNode>().Select(n => n.InnerText));
+            // the 境内收入额 of each row is its income (T05008's adds the month's taxable wage, none here)
+            object[][] exported = Forms.Where(f => (bool)f[3]).ToArray();
+            Assert.Equal(exported.Select(f => f[5].ToString()), doc.SelectNodes("//gsmxxx/ITEM/jnsre").Cast<XmlNode>().Select(n => n.InnerText));
             // the ZIP holds the detail archive MX_*.zip, whose income-and-tax detail file has a line a row
             MemoryStream mx = new MemoryStream();
             using (var zf = new ZipFile(Directory.GetFiles(dir).Single()) { Password = "ZIP_PASSWORD_PLACEHOLDER" })
                 zf.GetInputStream(zf.Cast<ZipEntry>().First(e => e.Name.StartsWith("MX_"))).CopyTo(mx);
             using (var zf = new ZipFile(mx) { Password = "ZIP_PASSWORD_PLACEHOLDER" })
-                Assert.Equal(5, new StreamReader(zf.GetInputStream(zf.Cast<ZipEntry>().First(e => e.Name.StartsWith("MX_TW_SRJNSMXB")))).ReadToEnd().Split('\n').Count(l => l.Trim().Length > 0));
+                Assert.Equal(exported.Length, new StreamReader(zf.GetInputStream(zf.Cast<ZipEntry>().First(e => e.Name.StartsWith("MX_TW_SRJNSMXB")))).ReadToEnd().Split('\n').Count(l => l.Trim().Length > 0));
             Directory.Delete(dir, true);
         }
 
