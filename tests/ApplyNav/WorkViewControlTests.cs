@@ -198,25 +198,27 @@ namespace Enterprise.Tests.ApplyNav
         }
 
         // Each form of the list (the staff's, T05005 the foreign employee's) takes a row for the employee: its income and the
-        // other figures typed, its tax worked out by the form's formulas, saved, marked [已填写] and shown again on reopening;
+        // other figures typed, its tax worked out by the form's formulas (T05005's and T05010's rate and quick deduction by the
+        // monthly brackets the start fetched), saved, marked [已填写] and shown again on reopening;
         // the XML export carries the rows of the forms it reads (their 境内收入额) and the ZIP export one line a row.
         // Each form: table, the column of its tax to withhold, that tax, whether the exports read it, the typed (column, value)
         // pairs, the income first.
         static readonly object[][] Forms =
         {
             new object[] { "T05004", "F05004044", 360m, true, "F05004918", 12000m, "F05004040", 0.03m },
-            new object[] { "T05005", "F05005170", 790m, false, "F05005100", 10000m, "F05005090", 20, "F05005120", 0.1m, "F05005130", 210m },
+            new object[] { "T05005", "F05005170", 790m, false, "F05005100", 10000m, "F05005090", 20 },
             new object[] { "T05006", "F05006260", 175m, false, "F05006170", 3000m, "F05006090", 200m, "F05006210", 0.1m, "F05006220", 105m },
             new object[] { "T05007", "F05007240", 3000m, true, "F05007901", 120000m, "F05007090", 4800m, "F05007160", 60000m, "F05007190", 0.1m, "F05007200", 2520m },
             new object[] { "T05008", "F05008260", 5290m, true, "F05008180", 60000m, "F05008190", 10, "F05008160", 5000m, "F05008220", 0.1m, "F05008230", 210m },
             new object[] { "T05009", "F05009912", 1480m, true, "F05009080", 100000m, "F05009090", 60000m, "F05009100", 5, "F05009200", 0.1m, "F05009210", 2520m },
-            new object[] { "T05010", "F05010250", 3480m, true, "F05010080", 120000m, "F05010090", 12, "F05010170", 5000m, "F05010210", 0.1m, "F05010220", 210m },
+            new object[] { "T05010", "F05010250", 3480m, true, "F05010080", 120000m, "F05010090", 12, "F05010170", 5000m },
         };
 
         [Fact]
         public void EachFormTakesARowAndGivesItsTax()
         {
             Workbench.LoggedIn();
+            TaxParameters();
             Staff();
             ForeignStaff();
             string[] tables = Forms.Select(f => (string)f[0]).ToArray();
