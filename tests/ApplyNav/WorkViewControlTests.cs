@@ -191,6 +191,68 @@ namespace Enterprise.Tests.ApplyNav
             Assert.Equal("Smith E12345678 840 公式一 20000 15000 0.2 1410 1590 1590", Workbench.Scalar("select F05002020||' '||F05002032||' '||F05002040||' '||F05002050||' '||F05002090||' '||F05002140||' '||F05002150||' '||F05002160||' '||F05002170||' '||F05002190 from T05002"));
         }
 
+        // Each of these forms, double-clicked in 0501's list, takes a row for an employee (Smith, entered through 0401, on the
+        // foreign staff's T05011; 张三 on the others): income, deductions, rate and quick deduction typed, its taxable amount, tax
+        // and tax to withhold worked out and saved with the form's income item; reopened, the row is shown again; the list marks
+        // each form 已填写, the XML export carries the rows of the forms it reads (T05012, T05013, T05015, T05017, T05018) and
+        // the ZIP export, which reads them too, is written.
+        [Fact]
+        public void EachFormTakesARowAndGivesItsTax()
+        {
+            Workbench.LoggedIn();
+            Staff();
+            NSRJCXX.NSRJCXXTests.Open<PeldaLin.GARVODOR.NSRJCXX.NSRJCXXCX>("0401", list => Workbench.Field<Button>(list, "btnAdd").PerformClick(), d =>
+            {
+                NSRJCXX.NSRJCXXTests.FillForeignEmployee((PeldaLin.GARVODOR.NSRJCXX.NSRJCXX)d, "Smith", "E12345678");
+                Workbench.Field<Button>(d, "btnOK").PerformClick();
+                d.Close();
+            });
+            // form: the typed cells; then its 应纳税所得额, 应纳税额 and 应扣缴税额 columns and their values
+            var forms = new Dictionary<string, object[]>
+            {
+                ["T05011"] = new object[] { "F05011080", 20000m, "F05011170", 5000m, "F05011220", 0.2m, "F05011230", 1410m, "F05011190 F05011240 F05011911", "15000 1590 1590" },
+                ["T05012"] = new object[] { "F05012901", 8000m, "F05012902", 2000m, "F05012015", 400m, "F05012026", 5000m, "F05012040", 0.1m, "F05012041", 210m, "F05012030 F05012042 F05012044", "4600 250 250" },
+                ["T05013"] = new object[] { "F05013080", 36000m, "F05013090", 6m, "F05013110", 0.1m, "F05013120", 210m, "F05013100 F05013130 F05013160", "36000 2340 2340" },
+                ["T05014"] = new object[] { "F05014100", 24000m, "F05014120", 0.1m, "F05014130", 210m, "F05014110 F05014140 F05014190", "24000 2190 2190" },
+                ["T05015"] = new object[] { "F05015080", 10000m, "F05015100", 500m, "F05015210", 0.1m, "F05015220", 210m, "F05015200 F05015230 F05015250", "9500 740 740" },
+                ["T05017"] = new object[] { "F05017130", 100000m, "F05017140", 60000m, "F05017150", 1000m, "F05017180", 0.2m, "F05017170 F05017190 F05017908", "39000 7800 7800" },
+                ["T05018"] = new object[] { "F05018080", 3000m, "F05018170", 0.03m, "F05018180", 0m, "F05018160 F05018190 F05018230", "3000 90 90" },
+            };
+            List<string> rows = new List<string>(), shown = new List<string>(), reopened = new List<string>();
+            string file = null, dir = Path.Combine(Path.GetTempPath(), "gszip" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            IEnumerator<string> table = forms.Keys.GetEnumerator();
+            Open0501(rows, d =>
+            {
+                table.MoveNext();
+                ComboBox nsr = Workbench.Field<ComboBox>(d, "cmbNSR");
+                nsr.SelectedItem = nsr.Items.Cast<object>().FirstOrDefault(i => i.ToString().Contains("张三")) ?? nsr.Items[0];
+                AddRow(d, forms[table.Current].Take(forms[table.Current].Length - 2).ToArray());
+            }, f => { }, shown, null, forms.Keys.ToArray());
+            Assert.Equal(Enumerable.Repeat("申报明细数据保存成功！", 7), shown);
+            table = forms.Keys.GetEnumerator();
+            Open0501(rows, d =>
+            {
+                table.MoveNext();
+                GridView view = Workbench.Field<FTBaseGrid>(d, "m_grid").grdvPTBase;
+                reopened.Add(view.RowCount + " " + string.Join(" ", ((string)forms[table.Current][forms[table.Current].Length - 2]).Split(' ').Select(c => Convert.ToDecimal(view.GetRowCellValue(0, c)).ToString("0.##"))));
+            }, f =>
+            {
+                Workbench.Click(f, "btnExportXml_Click");
+                file = shown.Last().Substring("申报数据已导出到：".Length);
+                Workbench.Click(f, "btnExportZip_Click");
+            }, shown, dir, forms.Keys.ToArray());
+            Assert.Equal("导出数据成功！", shown.Last());
+            Assert.Single(Directory.GetFiles(dir));
+            Directory.Delete(dir, true);
+            Assert.Equal(forms.Values.Select(v => "1 " + v.Last()), reopened);
+            Assert.Equal(forms.Keys.Select(t => t + "[已填写]"), rows.Skip(17).Where(r => forms.ContainsKey(r.Substring(0, 6))));
+            XmlDocument doc = new XmlDocument();
+            doc.Load(file);
+            Assert.Equal("250 2340 740 7800 90", string.Join(" ", doc.SelectNodes("//gsmxxx/ITEM/ykjse").Cast<XmlNode>().Select(n => decimal.Parse(n.InnerText).ToString("0.##"))));
+            Assert.Equal("0106 0111 0109 0910 0114", string.Join(" ", doc.SelectNodes("//gsmxxx/ITEM/jsrd").Cast<XmlNode>().Select(n => n.InnerText)));
+        }
+
         // Job 1: with the month filed (the status service's build and apply steps, as a filing run in an earlier start leaves
         // them), 0501 shows it filed and read-only, and the form's grid opens read-only.
         [Fact]

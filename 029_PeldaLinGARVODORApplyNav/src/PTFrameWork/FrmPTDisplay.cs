@@ -94,8 +94,8 @@ namespace PeldaLin.GARVODOR.PTFrameWork.MainNavControl.FormNavigation
             if (item == null)
                 return;
             m_grid.Add(m_TableInfo, item.Taxer, m_grid.GetCID());
-            if (cmbSDXM.SelectedValue != null)
-                m_grid.grdvPTBase.GetDataRow(m_grid.grdvPTBase.FocusedRowHandle)["SDXM_DM"] = cmbSDXM.SelectedValue;
+            // 所得项目：表定的取 TableInfo.SDMX_DM，非工薪收入（T05003）取添加前选的
+            m_grid.grdvPTBase.GetDataRow(m_grid.grdvPTBase.FocusedRowHandle)["SDXM_DM"] = cmbSDXM.SelectedValue ?? m_TableInfo.SDMX_DM;
         }
 
         private void btnDelete_Click(object sender, EventArgs e)
