@@ -197,21 +197,28 @@ namespace Enterprise.Tests.ApplyNav
             Assert.Equal("Smith E12345678 840 公式一 20000 15000 0.2 1410 1590 1590", Workbench.Scalar("select F05002020||' '||F05002032||' '||F05002040||' '||F05002050||' '||F05002090||' '||F05002140||' '||F05002150||' '||F05002160||' '||F05002170||' '||F05002190 from T05002"));
         }
 
-        // Each form of the list (the staff's, T05005 the foreign employee's) takes a row for the employee: its income and the
+        // Each form of the list (the staff's, T05005 and T05011 the foreign employee's) takes a row for the employee: its income and the
         // other figures typed, its tax worked out by the form's formulas (T05005's and T05010's rate and quick deduction by the
         // monthly brackets the start fetched), saved, marked [已填写] and shown again on reopening;
         // the XML export carries the rows of the forms it reads (their 境内收入额) and the ZIP export one line a row.
-        // Each form: table, the column of its tax to withhold, that tax, whether the exports read it, the typed (column, value)
+        // Each form: table, the column of its tax to withhold, that tax, its 境内收入额 in the exports (null: not read), the typed (column, value)
         // pairs, the income first.
         static readonly object[][] Forms =
         {
-            new object[] { "T05004", "F05004044", 360m, true, "F05004918", 12000m, "F05004040", 0.03m },
-            new object[] { "T05005", "F05005170", 790m, false, "F05005100", 10000m, "F05005090", 20 },
-            new object[] { "T05006", "F05006260", 175m, false, "F05006170", 3000m, "F05006090", 200m, "F05006210", 0.1m, "F05006220", 105m },
-            new object[] { "T05007", "F05007240", 3000m, true, "F05007901", 120000m, "F05007090", 4800m, "F05007160", 60000m, "F05007190", 0.1m, "F05007200", 2520m },
-            new object[] { "T05008", "F05008260", 5290m, true, "F05008180", 60000m, "F05008190", 10, "F05008160", 5000m, "F05008220", 0.1m, "F05008230", 210m },
-            new object[] { "T05009", "F05009912", 1480m, true, "F05009080", 100000m, "F05009090", 60000m, "F05009100", 5, "F05009200", 0.1m, "F05009210", 2520m },
-            new object[] { "T05010", "F05010250", 3480m, true, "F05010080", 120000m, "F05010090", 12, "F05010170", 5000m },
+            new object[] { "T05004", "F05004044", 360m, 12000m, "F05004918", 12000m, "F05004040", 0.03m },
+            new object[] { "T05005", "F05005170", 790m, null, "F05005100", 10000m, "F05005090", 20 },
+            new object[] { "T05006", "F05006260", 175m, null, "F05006170", 3000m, "F05006090", 200m, "F05006210", 0.1m, "F05006220", 105m },
+            new object[] { "T05007", "F05007240", 3000m, 120000m, "F05007901", 120000m, "F05007090", 4800m, "F05007160", 60000m, "F05007190", 0.1m, "F05007200", 2520m },
+            new object[] { "T05008", "F05008260", 5290m, 60000m, "F05008180", 60000m, "F05008190", 10, "F05008160", 5000m, "F05008220", 0.1m, "F05008230", 210m },
+            new object[] { "T05009", "F05009912", 1480m, 100000m, "F05009080", 100000m, "F05009090", 60000m, "F05009100", 5, "F05009200", 0.1m, "F05009210", 2520m },
+            new object[] { "T05010", "F05010250", 3480m, 120000m, "F05010080", 120000m, "F05010090", 12, "F05010170", 5000m },
+            new object[] { "T05011", "F05011911", 1590m, null, "F05011080", 20000m, "F05011170", 5000m, "F05011220", 0.2m, "F05011230", 1410m },
+            new object[] { "T05012", "F05012044", 250m, 10000m, "F05012901", 8000m, "F05012902", 2000m, "F05012015", 400m, "F05012026", 5000m, "F05012040", 0.1m, "F05012041", 210m },
+            new object[] { "T05013", "F05013160", 2340m, 36000m, "F05013080", 36000m, "F05013090", 6m, "F05013110", 0.1m, "F05013120", 210m },
+            new object[] { "T05014", "F05014190", 2190m, null, "F05014100", 24000m, "F05014120", 0.1m, "F05014130", 210m },
+            new object[] { "T05015", "F05015250", 740m, 10000m, "F05015080", 10000m, "F05015100", 500m, "F05015210", 0.1m, "F05015220", 210m },
+            new object[] { "T05017", "F05017908", 7800m, 100000m, "F05017130", 100000m, "F05017140", 60000m, "F05017150", 1000m, "F05017180", 0.2m },
+            new object[] { "T05018", "F05018230", 90m, 3000m, "F05018080", 3000m, "F05018170", 0.03m, "F05018180", 0m },
         };
 
         [Fact]
@@ -244,9 +251,8 @@ namespace Enterprise.Tests.ApplyNav
             Assert.Equal(taxes.Select(Convert.ToDecimal), again.Select(Convert.ToDecimal));
             XmlDocument doc = new XmlDocument();
             doc.Load(file);
-            // the 境内收入额 of each row is its income (T05008's adds the month's taxable wage, none here)
-            object[][] exported = Forms.Where(f => (bool)f[3]).ToArray();
-            Assert.Equal(exported.Select(f => f[5].ToString()), doc.SelectNodes("//gsmxxx/ITEM/jnsre").Cast<XmlNode>().Select(n => n.InnerText));
+            object[][] exported = Forms.Where(f => f[3] != null).ToArray();
+            Assert.Equal(exported.Select(f => (decimal)f[3]), doc.SelectNodes("//gsmxxx/ITEM/jnsre").Cast<XmlNode>().Select(n => decimal.Parse(n.InnerText)));
             // the ZIP holds the detail archive MX_*.zip, whose income-and-tax detail file has a line a row
             MemoryStream mx = new MemoryStream();
             using (var zf = new ZipFile(Directory.GetFiles(dir).Single()) { Password = "ZIP_PASSWORD_PLACEHOLDER" })
