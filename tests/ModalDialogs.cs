@@ -13,16 +13,17 @@ namespace Enterprise.Tests
         {
             var shown = new List<string>();
             var answered = new List<Form>();
-            var open = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            var open = new HashSet<Form>(Workbench.OpenForms());
             var timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                // answered from the loop, not in the tick (see Workbench.Drive): the closing code a dialog runs may open another
+                foreach (Form f in Workbench.OpenForms())
                 {
-                    if (!f.Modal || open.Contains(f) || answered.Contains(f)) continue;
+                    if (!f.Modal || !f.IsHandleCreated || open.Contains(f) || answered.Contains(f)) continue;
                     FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
                     shown.Add(f.Text + "\n" + (text != null ? text.GetValue(f) : ""));
-                    f.DialogResult = answer;
+                    f.BeginInvoke(new MethodInvoker(() => f.DialogResult = answer));
                     answered.Add(f);
                 }
             };

@@ -20,37 +20,70 @@ namespace Enterprise.Tests
     {
         public const string Nsrsbh = "91210100MA0000001X", Djxh = "10012101000000001";
 
-        // Runs run(); each form this thread opens meanwhile is handed once to handle, from the message loop.
-        // A failing handler closes every form and its exception is thrown here.
-        public static void Drive(Action<Form> handle, Action run)
+        // Runs run(); each form this thread opens meanwhile is handed once to handle, from the message loop; tick(post) runs on
+        // each turn of the timer. A failing handler closes every form and its exception is thrown here; so does a wait that
+        // would last for ever: two minutes of the message loop in which no form opens or closes and no handler starts or ends.
+        // Mono lets an exception out of a Timer's tick, and the loop it leaves can no longer end (closing the workbench does not
+        // end its Application.Run): the timer's own work never throws, and what closes forms is posted to the loop; a loop still
+        // running ten seconds after a failure is ended with Application.ExitThread.
+        public static void Drive(Action<Form> handle, Action run, Action<Action<Action>> tick = null)
         {
             HashSet<Form> seen = new HashSet<Form>();
             Exception error = null;
+            int handled = 0, idle = 0, failed = 0;
+            string state = null;
+            bool running = true;
+            Control loop = new Control();
+            loop.CreateControl();
+            Action<Action> post = a => loop.BeginInvoke(new MethodInvoker(() => { if (running) a(); }));
+            Action<Exception> fail = ex =>
+            {
+                error = error ?? ex;
+                foreach (Form o in OpenForms()) o.Close();
+            };
             Timer t = new Timer { Interval = 150 };
             t.Tick += (s, e) =>
             {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
-                    if (f.Visible && f.IsHandleCreated && !f.InvokeRequired && seen.Add(f))
-                        f.BeginInvoke(new MethodInvoker(() =>
-                        {
-                            try { handle(f); }
-                            catch (Exception ex)
+                try
+                {
+                    Form[] open = OpenForms();
+                    foreach (Form f in open)
+                        if (f.Visible && f.IsHandleCreated && !f.InvokeRequired && seen.Add(f))
+                            f.BeginInvoke(new MethodInvoker(() =>
                             {
-                                error = error ?? ex;
-                                foreach (Form o in Application.OpenForms.Cast<Form>().ToArray()) o.Close();
-                            }
-                        }));
+                                handled++;
+                                try { handle(f); }
+                                catch (Exception ex) { fail(ex); }
+                                handled++;
+                            }));
+                    if (tick != null) tick(post);
+                    string now = handled + ":" + string.Join(",", open.Where(f => f.Visible).Select(f => f.GetHashCode()));
+                    if (now != state) { state = now; idle = 0; }
+                    else if (++idle * t.Interval == 120000)
+                        post(() => fail(new TimeoutException("nothing happened for two minutes; open: " + string.Join(", ", open.Where(f => f.Visible)
+                            .Select(f => f.GetType().Name + " \"" + f.Text + "\"" + (seen.Contains(f) ? " (handed)" : ""))))));
+                    if (error != null && ++failed * t.Interval == 10000) post(Application.ExitThread);
+                }
+                catch (Exception ex) { post(() => fail(ex)); }
             };
             t.Start();
             try { run(); }
             finally
             {
+                running = false;
                 t.Dispose();
+                loop.Dispose();
                 // A dialog the program closed and never disposed is left to the finalizer; Mono's (Form.Dispose(false)) takes it
                 // from its owner and lays the owner out, which fails once the runtime shuts down: disposed here, as a closed one.
                 foreach (Form f in seen) if (!f.IsDisposed && !f.Visible) f.Dispose();
             }
             if (error != null) throw error;
+        }
+
+        // The open forms, taken under the lock Mono's Application adds and removes them with (forms of other threads included).
+        public static Form[] OpenForms()
+        {
+            lock (Application.OpenForms) return Application.OpenForms.Cast<Form>().ToArray();
         }
 
         // A fresh database with the taxpayer loaded and admin logged in, as after the start.
@@ -124,15 +157,18 @@ namespace Enterprise.Tests
             EdpWorkbench w = new EdpWorkbench();
             ToolStripMenuItem item = w.MainMenuStrip.Items.Cast<ToolStripItem>().OfType<ToolStripMenuItem>()
                 .SelectMany(m => new[] { m }.Concat(m.DropDownItems.OfType<ToolStripMenuItem>())).First(m => (m.Tag as string) == moduleCode);
+            bool clicked = false;
             Drive(f =>
             {
                 if (f != w) { handle(f); return; }
                 item.PerformClick();
-                // A module shown modeless (MDI child, owned form) keeps the workbench open until it closes.
-                Form[] open = w.MdiChildren.Concat(w.OwnedForms).Where(m => !m.IsDisposed && m.Visible).ToArray();
-                if (open.Length == 0) w.Close();
-                foreach (Form m in open) m.FormClosed += (s, e) => { if (!w.MdiChildren.Concat(w.OwnedForms).Any(o => o != m && !o.IsDisposed && o.Visible)) w.BeginInvoke(new MethodInvoker(w.Close)); };
-            }, () => Application.Run(w));
+                clicked = true;
+            }, () => Application.Run(w), post =>
+            {
+                // A module shown modeless (MDI child, owned form) keeps the workbench open until it closes; looked at on each
+                // tick, so one that closed before the click returned is not waited for.
+                if (clicked && w.IsHandleCreated && w.Enabled && !w.MdiChildren.Concat(w.OwnedForms).Any(m => !m.IsDisposed && m.Visible)) post(w.Close);
+            });
         }
 
         public static T Field<T>(object o, string name)

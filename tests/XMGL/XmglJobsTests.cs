@@ -169,6 +169,46 @@ namespace Enterprise.Tests.XMGL
             Assert.Equal(200m, ((TDSYZQK)((IList)b.DataSource)[0]).YYKFTDMJ);
         }
 
+        // Job 1: a saved land certificate's 原已开发土地面积 changed in its grid (0 to 100, left in its editor) is kept by 保存;
+        // the project opened again shows 100.
+        [Fact]
+        public void RealEstateProject_SavedCertificateEditedInItsGrid_KeepsTheNewValue()
+        {
+            Workbench.LoggedIn();
+            int edits = 0;
+            object shown = null;
+            Assert.Empty(Open("1303", f =>
+            {
+                if (f is BDCYXMListForm)
+                {
+                    Press(f, "btnNew_ItemClick");
+                    Press(f, "btnOpen_ItemClick");
+                    Press(f, "btnOpen_ItemClick");
+                    f.Close();
+                }
+                else if (f is BDCYXMEditForm && ++edits == 1)
+                {
+                    Fill(f, "XMMC", "示例花园");
+                    TypeRow(f, "TDSYZQK", "土证001", "示例市国土局", "800", "0", "600", "200");
+                    Workbench.Field<Button>(f, "btnSave").PerformClick();
+                }
+                else if (f is BDCYXMEditForm && edits == 2)
+                {
+                    DataGridView g = Detail(f, "TDSYZQK");
+                    ((TabControl)g.Parent.Parent).SelectedTab = (TabPage)g.Parent;
+                    g.CurrentCell = g[3, 0];
+                    g.BeginEdit(true);
+                    g.EditingControl.Text = "100";
+                    g.NotifyCurrentCellDirty(true);
+                    Workbench.Field<Button>(f, "btnSave").PerformClick();
+                }
+                else if (f is BDCYXMEditForm) { shown = Detail(f, "TDSYZQK")[3, 0].Value; f.Close(); }
+                else f.Close();
+            }));
+            Assert.Equal(100m, Convert.ToDecimal(shown));
+            Assert.Equal("100", Workbench.Scalar("select YYKFTDMJ+0 from GARVODOR_XMGL_TDSYZQK"));
+        }
+
         // Job 1 (construction) and job 4: a construction project is registered with the fields its registration form
         // prints (address, builder, permits, contractor kind, ...), a subcontract typed last and the contract payments;
         // opened again, its registration form previews with them, the subcontract in its table and the payments subreport.

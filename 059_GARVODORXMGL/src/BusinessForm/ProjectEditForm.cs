@@ -36,7 +36,7 @@ namespace GARVODOR.XMGL.BusinessForm
         /// <summary>新建时的记录（带当前纳税人）</summary>
         protected abstract ActiveRecordBase NewRecord();
 
-        /// <summary>明细行变为实体（新行），已有的实体原样保留</summary>
+        /// <summary>明细行写到实体（新行建新实体）</summary>
         protected abstract void FormToDetails(ActiveRecordBase record);
 
         /// <summary>打印本项目的登记表</summary>
@@ -212,7 +212,7 @@ namespace GARVODOR.XMGL.BusinessForm
             StartPosition = FormStartPosition.CenterParent;
         }
 
-        /// <summary>明细表各行：已有实体的照旧，新行由 make 建实体并按列填写；正在填写的单元格先结束编辑</summary>
+        /// <summary>明细表各行按列写到实体：已有实体的写到其实体，新行由 make 建实体；正在填写的单元格先结束编辑</summary>
         protected IList Rows(string name, Func<object> make)
         {
             DataGridView g = (DataGridView)details[name];
@@ -229,9 +229,9 @@ namespace GARVODOR.XMGL.BusinessForm
                         if (c.Value != null && c.Value.ToString().Trim().Length > 0) empty = false;
                     if (empty) continue;
                     item = make();
-                    foreach (DataGridViewColumn c in g.Columns)
-                        SetValueText(item, c.Name, Convert.ToString(row.Cells[c.Index].Value));
                 }
+                foreach (DataGridViewColumn c in g.Columns)
+                    SetValueText(item, c.Name, Convert.ToString(row.Cells[c.Index].Value));
                 list.Add(item);
             }
             return list;
