@@ -23,9 +23,10 @@ namespace Enterprise.Tests
         // Runs run(); each form this thread opens meanwhile is handed once to handle, from the message loop; tick(post) runs on
         // each turn of the timer. A failing handler closes every form and its exception is thrown here; so does a wait that
         // would last for ever: two minutes of the message loop in which no form opens or closes and no handler starts or ends.
-        // Mono lets an exception out of a Timer's tick, and the loop it leaves can no longer end (closing the workbench does not
-        // end its Application.Run): the timer's own work never throws, and what closes forms is posted to the loop; a loop still
-        // running ten seconds after a failure is ended with Application.ExitThread.
+        // Mono lets an exception out of a Timer's tick (that timer then never ticks again) and a loop an exception left can no
+        // longer end (closing the workbench does not end its Application.Run; timers may stop): the timer's own work never
+        // throws and posts what closes forms to the loop; a watch apart from the timer asks the loop once a second whether
+        // anything happened, and ends a loop still running ten seconds after a failure with Application.ExitThread.
         public static void Drive(Action<Form> handle, Action run, Action<Action<Action>> tick = null)
         {
             HashSet<Form> seen = new HashSet<Form>();
@@ -41,13 +42,25 @@ namespace Enterprise.Tests
                 error = error ?? ex;
                 foreach (Form o in OpenForms()) o.Close();
             };
+            System.Threading.Timer watch = null;
+            MethodInvoker check = () =>
+            {
+                if (!running) return;
+                watch.Change(1000, System.Threading.Timeout.Infinite);
+                Form[] open = OpenForms().Where(f => f.Visible).ToArray();
+                string now = handled + ":" + string.Join(",", open.Select(f => f.GetHashCode()));
+                if (now != state) { state = now; idle = 0; }
+                else if (++idle == 120)
+                    fail(new TimeoutException("nothing happened for two minutes; open: " + string.Join(", ", open.Select(f => f.GetType().Name + " \"" + f.Text + "\""))));
+                if (error != null && ++failed % 10 == 0) Application.ExitThread();
+            };
+            watch = new System.Threading.Timer(_ => { lock (loop) if (running) loop.BeginInvoke(check); }, null, 1000, System.Threading.Timeout.Infinite);
             Timer t = new Timer { Interval = 150 };
             t.Tick += (s, e) =>
             {
                 try
                 {
-                    Form[] open = OpenForms();
-                    foreach (Form f in open)
+                    foreach (Form f in OpenForms())
                         if (f.Visible && f.IsHandleCreated && !f.InvokeRequired && seen.Add(f))
                             f.BeginInvoke(new MethodInvoker(() =>
                             {
@@ -57,12 +70,6 @@ namespace Enterprise.Tests
                                 handled++;
                             }));
                     if (tick != null) tick(post);
-                    string now = handled + ":" + string.Join(",", open.Where(f => f.Visible).Select(f => f.GetHashCode()));
-                    if (now != state) { state = now; idle = 0; }
-                    else if (++idle * t.Interval == 120000)
-                        post(() => fail(new TimeoutException("nothing happened for two minutes; open: " + string.Join(", ", open.Where(f => f.Visible)
-                            .Select(f => f.GetType().Name + " \"" + f.Text + "\"" + (seen.Contains(f) ? " (handed)" : ""))))));
-                    if (error != null && ++failed * t.Interval == 10000) post(Application.ExitThread);
                 }
                 catch (Exception ex) { post(() => fail(ex)); }
             };
@@ -70,7 +77,8 @@ namespace Enterprise.Tests
             try { run(); }
             finally
             {
-                running = false;
+                lock (loop) running = false;
+                watch.Dispose();
                 t.Dispose();
                 loop.Dispose();
                 // A dialog the program closed and never disposed is left to the finalizer; Mono's (Form.Dispose(false)) takes it
