@@ -602,6 +602,11 @@ namespace PeldaLin.GARVODOR.FTDeclaration
         #endregion
 
 
+        public TableInfo TableInfo
+        {
+            set { m_TableInfo = value; }
+        }
+
         public bool KeyRight
         {
             get { return m_KeyRight; }

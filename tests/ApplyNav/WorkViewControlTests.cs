@@ -134,6 +134,13 @@ namespace Enterprise.Tests.ApplyNav
             }
             Directory.Delete(dir, true);
             Assert.Equal("T05001|已导出|admin|1", Workbench.Scalar("select tablecode||'|'||sbzt||'|'||operator||'|'||(select count(*) from T05001 where sbid=1) from GARVODOR_SB_Log"));
+            // reopened, the saved row's income is changed and saved: 12000 - 400 - 5000 = 6600, 10 % less 210
+            Open0501(rows, d =>
+            {
+                Workbench.Field<FTBaseGrid>(d, "m_grid").grdvPTBase.SetRowCellValue(0, "F05001008", 12000m);
+                Workbench.Field<Button>(d, "btnSave").PerformClick();
+            }, f => { }, shown);
+            Assert.Equal("12000 6600 450", Workbench.Scalar("select F05001008||' '||F05001019||' '||F05001026 from T05001"));
         }
 
         // Every form of the month's list opens its grid for the employees (none stops at a column its grid or filter reads).

@@ -36,6 +36,7 @@ namespace PeldaLin.GARVODOR.PTFrameWork.MainNavControl.FormNavigation
             m_grid = new FTBaseGrid(new FTableInfo(tn), "cTaxRegCode='" + SysInfo.CurrentNSRDZDAH + "' and cYear='" + SysInfo.GSSKSSYear
                 + "' and cPeriod='" + SysInfo.GSSKSSMonth + "' and YXBZ='Y' and PCLSH=" + Declaration.CurrentPclsh);
             m_grid.GridDataSet.AcceptChanges();
+            m_grid.TableInfo = m_TableInfo;
             m_grid.Dock = DockStyle.Fill;
 
             Panel top = new Panel { Dock = DockStyle.Top, Height = 40 };
