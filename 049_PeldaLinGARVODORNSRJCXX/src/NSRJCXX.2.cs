@@ -284,9 +284,9 @@ namespace PeldaLin.GARVODOR.NSRJCXX
                     txtJNSPDWYZBM.Text = ds_NSRXXWJ.Tables[0].Rows[0]["JNSPDWYZBM"].ToString();
                     txtJNSPDWLXDH.Text = ds_NSRXXWJ.Tables[0].Rows[0]["JNSPDWLXDH"].ToString();
                     // ZFD is stored as a 1-based code, and the combo is 0-based. For example, "2"
-                    // selects index 1. An empty or non-numeric ZFD makes int.Parse throw a
-                    // FormatException.
-                    cmbZfd.SelectedIndex = int.Parse(ds_NSRXXWJ.Tables[0].Rows[0]["ZFD"].ToString()) - 1;
+                    // selects index 1; a person saved with no 支付地 has none selected.
+                    int zfd;
+                    cmbZfd.SelectedIndex = int.TryParse(ds_NSRXXWJ.Tables[0].Rows[0]["ZFD"].ToString(), out zfd) ? zfd - 1 : -1;
                     this.cmbJWZW.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.ds_NSRXXWJ, "Table.JWZW"));
                     this.cmbYJZHSJ.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.ds_NSRXXWJ, "Table.YJZHSJ"));
                     // These yes/no combos put "否" at index 0 and "是" at index 1. Only "Y" selects

@@ -173,6 +173,26 @@ namespace Enterprise.Tests.NSRJCXX
             Assert.Equal("新地址 0;北京市西城区1号 0", saved);
         }
 
+        // Job: a foreign employee entered with no 支付地 is opened again by 修改, with his data.
+        [Fact]
+        public void ForeignPersonIsOpenedAgainForEditing()
+        {
+            Workbench.LoggedIn();
+            Open<NSRJCXXCX>("0401", list => F<Button>(list, "btnAdd").PerformClick(), d =>
+            {
+                FillForeignEmployee((PeldaLin.GARVODOR.NSRJCXX.NSRJCXX)d, "Smith", "E12345678");
+                F<Button>(d, "btnOK").PerformClick();
+                d.Close();
+            });
+            string name = null;
+            Open<NSRJCXXCX>("0401", list =>
+            {
+                F<GridView>(list, "gridView1").FocusedRowHandle = 0;
+                Workbench.Click(list, "btnEdit_Click");
+            }, d => d.BeginInvoke(new MethodInvoker(() => { name = F<BaseTextBox>(d, "txtXMZW").Text; d.Close(); }))); // after the load's treaty notice
+            Assert.Equal("Smith", name);
+        }
+
         // A sheet 非外籍人员信息 with the import's columns; rows: name, ID type, ID number, postcode
         static string Sheet(params string[][] rows)
         {
