@@ -114,7 +114,9 @@ namespace Enterprise.Tests
                 }
                 Field<TextBox>(f, "txtNSRSBH").Text = Nsrsbh;
                 Field<TextBox>(f, "txtTXMM").Text = "000000";
-                ((Button)f.AcceptButton).PerformClick();
+                // refused, the form stays open and a user presses 确定 again: once more, as Mono's web request now and then fails
+                // at once with an unknown error against a server just started
+                for (int i = 0; i < 2 && f.DialogResult == DialogResult.None; i++) ((Button)f.AcceptButton).PerformClick();
                 if (f.DialogResult == DialogResult.None) f.DialogResult = DialogResult.Cancel; // refused: the form stays open
             }, () => registered = new frmGetKHXX().ShowDialog()));
             if (registered != DialogResult.OK) throw new InvalidOperationException("the taxpayer was not registered: " + refused);
