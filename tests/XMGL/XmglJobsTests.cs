@@ -209,6 +209,73 @@ namespace Enterprise.Tests.XMGL
             Assert.Equal("100", Workbench.Scalar("select YYKFTDMJ+0 from GARVODOR_XMGL_TDSYZQK"));
         }
 
+        // Opens 1303's project and types 每层户数 into its building's row (left in its editor), then 保存; returns the message boxes.
+        static List<string> ChangeRoomsAFloor(string fjs)
+        {
+            return Open("1303", f =>
+            {
+                if (f is BDCYXMListForm) { Press(f, "btnOpen_ItemClick"); f.Close(); }
+                else if (f is BDCYXMEditForm)
+                {
+                    DataGridView g = Detail(f, "LFDJ");
+                    g.CurrentCell = g[4, 0];
+                    g.BeginEdit(true);
+                    g.EditingControl.Text = fjs;
+                    g.NotifyCurrentCellDirty(true);
+                    Workbench.Field<Button>(f, "btnSave").PerformClick();
+                }
+                else f.Close();
+            });
+        }
+
+        // Job 1: a saved building's 每层户数 changed 2 to 3 builds its rooms again from its counts: 1301 draws 3 rooms on
+        // each of its floors, and the project opened again shows 3 in the building's row.
+        [Fact]
+        public void RealEstateProject_SavedBuildingsRoomsAFloorChanged_BuildsItsRoomsAgain()
+        {
+            Workbench.LoggedIn();
+            SysInfo.DBType = DataBaseType.SQLite;
+            RegisterRealEstateProject("示例小区", "");
+            Assert.Equal("4", Workbench.Scalar("select count(*) from GARVODOR_XMGL_LFMX"));
+            Assert.Empty(ChangeRoomsAFloor("3"));
+            object shown = null;
+            List<int> drawn = null;
+            Assert.Empty(Open("1303", f =>
+            {
+                if (f is BDCYXMListForm) { Press(f, "btnOpen_ItemClick"); f.Close(); }
+                else if (f is BDCYXMEditForm) { shown = Detail(f, "LFDJ")[4, 0].Value; f.Close(); }
+                else f.Close();
+            }));
+            Assert.Empty(Open("1301", f =>
+            {
+                if (f is XMZGTForm)
+                {
+                    TreeView tree = Workbench.Field<TreeView>(f, "treLeft");
+                    tree.SelectedNode = tree.Nodes[0].Nodes[0].Nodes[0];
+                    drawn = Singleton<IllusSrv>.Instance.TopBuild.PartBuilds.Select(x => x.PartBuilds.Count).ToList();
+                    f.Close();
+                }
+                else f.Close();
+            }));
+            Assert.Equal("3", Convert.ToString(shown));
+            Assert.Equal(new[] { 3, 3 }, drawn);
+            Assert.Equal("1-1-1,1-1-2,1-1-3,1-2-1,1-2-2,1-2-3", Workbench.Scalar("select group_concat(FH) from (select FH from GARVODOR_XMGL_LFMX order by FH)"));
+        }
+
+        // Job 1, 项目变更 of an approved project whose room 1-2-1 is settled (FPKJLX 2, as 1302's 结算 marks it): the building
+        // keeps its rooms and 每层户数, and the user is told why.
+        [Fact]
+        public void ApprovedProject_BuildingWithAnInvoicedRoom_KeepsItsRooms()
+        {
+            Workbench.LoggedIn();
+            ApprovedProject();
+            Workbench.Scalar("update GARVODOR_XMGL_LFMX set FPKJLX='2', JSFPJE=300000 where FH='1-2-1'");
+            string rooms = Workbench.Scalar("select group_concat(id) from GARVODOR_XMGL_LFMX");
+            Assert.Equal(new[] { "楼房“1号楼”已有房间开具了发票，其单元数、层数、每层户数不能变更！" }, ChangeRoomsAFloor("3"));
+            Assert.Equal(rooms, Workbench.Scalar("select group_concat(id) from GARVODOR_XMGL_LFMX"));
+            Assert.Equal("2|6", Workbench.Scalar("select FJS||'|'||STATE from GARVODOR_XMGL_LFDJ, GARVODOR_XMGL_BDCYDJB"));
+        }
+
         // Job 1 (construction) and job 4: a construction project is registered with the fields its registration form
         // prints (address, builder, permits, contractor kind, ...), a subcontract typed last and the contract payments;
         // opened again, its registration form previews with them, the subcontract in its table and the payments subreport.

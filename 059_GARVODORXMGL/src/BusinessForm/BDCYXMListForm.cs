@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Windows.Forms;
 using Castle.ActiveRecord;
 using GARVODOR.XMGL.FTReport;
 using GARVODOR.XMGL.Models;
@@ -26,7 +27,7 @@ namespace GARVODOR.XMGL.BusinessForm
         }
     }
 
-    /// <summary>不动产项目登记：项目、楼栋（新楼栋按单元数、层数、每层户数生成房间）、土地使用证</summary>
+    /// <summary>不动产项目登记：项目、楼栋（新楼栋及单元数、层数、每层户数变更的楼栋按其生成房间，已有房间开票的楼栋不变）、土地使用证</summary>
     public class BDCYXMEditForm : ProjectEditForm
     {
         public BDCYXMEditForm()
@@ -67,8 +68,22 @@ namespace GARVODOR.XMGL.BusinessForm
                 return b;
             });
             foreach (LFDJ b in p.LFDJs)
-                if (b.id == 0)
+            {
+                LFDJ old = b.id == 0 ? null : LFDJ.Find(b.id);
+                if (old != null && old.DYS == b.DYS && old.LCS_DS == b.LCS_DS && old.LCS_DX == b.LCS_DX && old.FJS == b.FJS)
+                    continue;
+                bool invoiced = false;
+                if (old != null)
+                    foreach (LFMX r in old.LFMXs)
+                        invoiced |= r.FPKJLX == "1" || r.FPKJLX == "2";
+                if (!invoiced)
                     b.LFMXs = LFDJ.BuildLFMX(b);
+                else
+                {
+                    b.DYS = old.DYS; b.LCS_DS = old.LCS_DS; b.LCS_DX = old.LCS_DX; b.FJS = old.FJS;
+                    MessageBox.Show("楼房“" + b.LFH + "”已有房间开具了发票，其单元数、层数、每层户数不能变更！", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                }
+            }
             p.TDSYZQKs = Rows("TDSYZQK", delegate
             {
                 TDSYZQK t = new TDSYZQK();
