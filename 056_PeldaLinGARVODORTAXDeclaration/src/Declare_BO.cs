@@ -1619,7 +1619,9 @@ namespace PeldaLin.GARVODOR.TAXDeclaration
             if (IsHasGsGtGsh)
             {
                 mh = TaxpayerNetTaxAll(key, out shall_UPDATE_NSRXX);
+                if (!shall_UPDATE_NSRXX) return mh;
             }
+            mh = TaxDataNetTaxAll(key);
 
             return mh;
         }

@@ -14,7 +14,7 @@ namespace Enterprise.Tests.CICTaxModule
     public class FinancialReportTests
     {
         // a click on the statement's name in the list
-        static void Open(FinancialReportView view, string code)
+        internal static void Open(FinancialReportView view, string code)
         {
             typeof(FinancialReportView).GetMethod("ReportLabel_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
                 .Invoke(view, new object[] { view.Controls["lbl" + code], EventArgs.Empty });

@@ -23,14 +23,14 @@ namespace Enterprise.Tests.FTDeclaration
             SysInfo.DeclarationMonth = "05";
         }
 
-        static object Call(object o, string method, params object[] args)
+        internal static object Call(object o, string method, params object[] args)
         {
             return o.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(o, args);
         }
 
         // Opens module code from the workbench; work runs on the form of type T (then closed), message boxes are answered
         // Yes (a save prompt on closing No) and their texts kept, other forms go to dialog.
-        static List<string> Open<T>(string code, Action<T> work, Action<Form> dialog = null) where T : Form
+        internal static List<string> Open<T>(string code, Action<T> work, Action<Form> dialog = null) where T : Form
         {
             List<string> shown = new List<string>();
             Workbench.Open(code, f =>
@@ -50,7 +50,7 @@ namespace Enterprise.Tests.FTDeclaration
         }
 
         // 添加 one detail row per (item, base, rate) as the user does, then 保存.
-        static void Enter(FrmDisplay f, string no, params object[][] rows)
+        internal static void Enter(FrmDisplay f, string no, params object[][] rows)
         {
             foreach (object[] r in rows)
             {

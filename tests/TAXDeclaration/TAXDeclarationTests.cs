@@ -1,12 +1,17 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
+using Enterprise.Tests.CICTaxModule;
+using Enterprise.Tests.FTDeclaration;
 using PeldaLin.GARVODOR.AppConfigService;
 using PeldaLin.GARVODOR.BaseClasses;
+using PeldaLin.GARVODOR.CICTaxModule;
 using PeldaLin.GARVODOR.ComManagement.Message;
+using PeldaLin.GARVODOR.FTDeclaration;
 using PeldaLin.GARVODOR.FullBizStatusSrv;
 using PeldaLin.GARVODOR.Generic.Security.Cryptography;
 using PeldaLin.GARVODOR.GlobalInfo;
@@ -86,6 +91,47 @@ namespace Enterprise.Tests.TAXDeclaration
             List<string> shown = Run("1203", "lbtnQuery_ItemClick");
             Assert.Equal(new[] { "错误代码：[1090103]\n申报失败：不能提取申报密码，请设置申报密码后再试！" }, shown.ToArray());
             Assert.Equal("3", State());
+        }
+
+        // Job 4, network filing as a new user comes to it: a 营业税 return entered (0601) and built (0606), the statements
+        // entered and audited (0703); 1201 uploads the return's tax data: the filing gets its business id (recorded as not
+        // filed) and stops at the key's password as 1203 does, with the code's own message.
+        [Fact]
+        public void NetworkFilingWithTheStatementsStopsWithoutTheKeysPassword()
+        {
+            CICTaxSettingsTests.LoggedIn();
+            FTDeclarationTests.Open<FrmDisplay>("0601", f => FTDeclarationTests.Enter(f, "02001", new object[] { "0101", 2000m, 0.03m }));
+            FTDeclarationTests.Open<frmDisPlayZHSBB>("0606", f => FTDeclarationTests.Call(f, "Build"));
+            var typed = new Queue<string[]>(new[] { new[] { "3 6", "7 6" }, new[] { "3 5" } }); // 货币资金 = 短期借款 (年初数); 主营业务收入
+            List<string> shown = new List<string>();
+            Workbench.Open("0703", f =>
+            {
+                FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                if (f is global::Report.ReportFinInputForm input)
+                {
+                    foreach (string[] cell in typed.Dequeue().Select(c => c.Split(' ')))
+                    {
+                        input.Cell1.MoveToCell(int.Parse(cell[0]), int.Parse(cell[1]));
+                        input.Cell1.InputText("1000");
+                    }
+                    CICTaxSettingsTests.Press(input, "保存");
+                    input.Close();
+                }
+                else if (f is FinancialReportView view)
+                {
+                    FinancialReportTests.Open(view, "21001370");
+                    FinancialReportTests.Open(view, "21001371");
+                    Workbench.Click(view, "btnReportCheck_Click");
+                    view.Close();
+                }
+                else if (text != null) { shown.Add(text.GetValue(f).ToString()); f.Close(); }
+                else f.Close();
+            });
+            Assert.Equal(new[] { "财务报表审核通过！" }, shown);
+            shown = Run("1201", "lbtnQuery_ItemClick");
+            Assert.Equal(new[] { "错误代码：[1090103]\n申报失败：不能提取申报密码，请设置申报密码后再试！" }, shown.ToArray());
+            Assert.Equal("2", State());
+            Assert.Equal("-1 未申报", Workbench.Scalar("select group_concat(ZGReturnCode||' '||ZGReturnMessage) from GARVODOR_DeclaredInfo where businessid <> ''"));
         }
 
         // The bureau's feedback file (accepted) for the filing sbm names, encrypted with the taxpayer's credential: a plain
