@@ -3,11 +3,13 @@
 // (col, row, sheet), rows and columns numbered from 1 and sheets from 0. Workbooks are written to a
 // buffer or file as plain XML (the stand-in's own file form). Formulas are worked out by a small
 // evaluator (cell addresses, + - * /, comparisons, SUM, ROUND, IF, MAX, MIN, ABS and defined MAXD/MIND).
-// A character, Enter, F2 or a double click on a cell that takes input opens an in-place editor; its text goes in
-// through InputText (the form's EditFinish, then ChangeCell). The sheet scrolls with its scroll bars, and a cell the
-// cursor moves to (arrow keys, MoveToCell) is scrolled into view. There is no licence: Login registers nothing.
+// A character, Enter, F2 or a double click on a cell that takes input opens an in-place editor (a list cell's: its items
+// to pick from); its text goes in through InputText (the form's EditFinish, then ChangeCell). The sheet scrolls with its
+// scroll bars, and a cell the cursor moves to (arrow keys, MoveToCell) is scrolled into view. There is no licence: Login
+// registers nothing.
 // Inserted or deleted rows move the formulas' references with the cells; rows inserted right under a range join it
-// (a total below a block of rows takes the rows added to the block).
+// (a total below a block of rows takes the rows added to the block). A sheet read from a workbook keeps its size:
+// a write beyond its last row or column goes nowhere.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -74,6 +76,7 @@ namespace AxCELL50Lib
         {
             public string Name;
             public int Rows = 1, Cols = 1;  // last row and column in use
+            public bool Sized;              // read from a workbook or set by SetRows/SetCols: takes no cell outside it
             public Dictionary<(int, int), CellData> Cells = new Dictionary<(int, int), CellData>();
             public HashSet<int> HiddenRows = new HashSet<int>(), HiddenCols = new HashSet<int>();
             public Dictionary<int, int> RowHeights = new Dictionary<int, int>();
@@ -149,8 +152,8 @@ namespace AxCELL50Lib
         public void SetCurSheet(int sheet) { S_(sheet); if (sheet != curSheet) topRow = leftCol = 1; curSheet = sheet; Invalidate(); }
         public int GetRows(int sheet) { return S_(sheet).Rows + 1; }
         public int GetCols(int sheet) { return S_(sheet).Cols + 1; }
-        public void SetRows(int rows, int sheet) { S_(sheet).Rows = rows - 1; }
-        public void SetCols(int cols, int sheet) { S_(sheet).Cols = cols - 1; }
+        public void SetRows(int rows, int sheet) { S_(sheet).Rows = rows - 1; S_(sheet).Sized = true; }
+        public void SetCols(int cols, int sheet) { S_(sheet).Cols = cols - 1; S_(sheet).Sized = true; }
         public string GetSheetLabel(int sheet) { return S_(sheet).Name; }
         public void SetSheetLabel(int sheet, string label) { S_(sheet).Name = label; }
 
@@ -213,6 +216,8 @@ namespace AxCELL50Lib
             if (!s.Cells.TryGetValue((col, row), out CellData d))
             {
                 d = new CellData();
+                // A sheet of a set size keeps it: a write beyond it (the forms' loops run up to GetCols) goes nowhere.
+                if (s.Sized && (col > s.Cols || row > s.Rows)) return d;
                 s.Cells[(col, row)] = d;
                 s.Rows = Math.Max(s.Rows, row);
                 s.Cols = Math.Max(s.Cols, col);
@@ -261,7 +266,7 @@ namespace AxCELL50Lib
         public string GetCellTip(int col, int row, int sheet) { return Get(col, row, sheet)?.Tip ?? ""; }
         public void SetCellTip(int col, int row, int sheet, string tip) { Make(col, row, sheet).Tip = tip; }
 
-        /// <summary>Makes the cell a drop-down list of the given items (separated by new lines or commas).</summary>
+        /// <summary>Makes the cell a drop-down list of the given items (one a line).</summary>
         public void SetDroplistCell(int col, int row, int sheet, string items, int style) { Make(col, row, sheet).DropList = items; }
 
         public string GetFormula(int col, int row, int sheet) { return Get(col, row, sheet)?.Formula ?? ""; }
@@ -640,7 +645,7 @@ namespace AxCELL50Lib
             List<Sheet> list = new List<Sheet>();
             foreach (XmlElement se in doc.DocumentElement.SelectNodes("Sheet"))
             {
-                Sheet sh = new Sheet { Name = se.GetAttribute("name") };
+                Sheet sh = new Sheet { Name = se.GetAttribute("name"), Sized = true };
                 int.TryParse(se.GetAttribute("rows"), out sh.Rows);
                 int.TryParse(se.GetAttribute("cols"), out sh.Cols);
                 foreach (XmlElement ce in se.SelectNodes("C"))
@@ -867,40 +872,61 @@ namespace AxCELL50Lib
         }
 
         private TextBox editor;
+        private ComboBox list;  // the editor of a list cell: its items to pick from
 
-        /// <summary>Opens the in-place editor on the current cell (with its text, or with the first typed character);
-        /// Enter or leaving it puts the text in through InputText, Escape drops it.</summary>
+        // An editor box: Enter or leaving it puts its text in, Escape drops it.
+        private T Box<T>(T box) where T : Control
+        {
+            box.Visible = false;
+            box.KeyDown += (o, e) =>
+            {
+                if (e.KeyCode == Keys.Enter) { e.SuppressKeyPress = true; EndEdit(true); }
+                else if (e.KeyCode == Keys.Escape) { e.SuppressKeyPress = true; EndEdit(false); }
+            };
+            box.Leave += (o, e) => EndEdit(true);
+            Controls.Add(box);
+            return box;
+        }
+
+        /// <summary>Opens the in-place editor on the current cell (with its text, or with the first typed character); a list
+        /// cell opens its items, the picked one put in as typed. Enter or leaving it puts the text in through InputText, Escape drops it.</summary>
         private void StartEdit(string typed)
         {
             if (WorkbookReadonly || GetCellInput(curCol, curRow, curSheet) == (int)CELLSTYLE.NO_OPEN_CELLOR) return;
             if (editor == null)
             {
-                editor = new TextBox { BorderStyle = BorderStyle.None, Visible = false };
-                editor.KeyDown += (o, e) =>
-                {
-                    if (e.KeyCode == Keys.Enter) { e.SuppressKeyPress = true; EndEdit(true); }
-                    else if (e.KeyCode == Keys.Escape) { e.SuppressKeyPress = true; EndEdit(false); }
-                };
-                editor.Leave += (o, e) => EndEdit(true);
-                Controls.Add(editor);
+                editor = Box(new TextBox { BorderStyle = BorderStyle.None });
+                list = Box(new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList });
+                list.SelectionChangeCommitted += (o, e) => EndEdit(true);
             }
+            string items = Get(curCol, curRow, curSheet)?.DropList, text = typed ?? GetCellString(curCol, curRow, curSheet);
+            Control box = items == null ? editor : (Control)list;
             Sheet sh = S_(curSheet);
             int x = 0, y = 0;
             for (int c = leftCol; c < curCol; c++) if (!sh.HiddenCols.Contains(c)) x += CellW;
             for (int r = topRow; r < curRow; r++) if (!sh.HiddenRows.Contains(r)) y += CellH;
-            editor.Bounds = new Rectangle(x + 2, y + 3, CellW - 4, CellH - 5);
-            editor.Text = typed ?? GetCellString(curCol, curRow, curSheet);
-            editor.Visible = true;
-            editor.Focus();
-            editor.SelectionStart = editor.Text.Length;
+            box.Bounds = new Rectangle(x + 2, y + 3, CellW - 4, CellH - 5);
+            if (items == null) editor.Text = text;
+            else
+            {
+                list.Items.Clear();
+                list.Items.AddRange(items.Split(new[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries));
+                list.SelectedIndex = typed == null ? list.FindStringExact(text) : list.FindString(typed);
+            }
+            box.Visible = true;
+            box.Focus();
+            if (items == null) editor.SelectionStart = editor.Text.Length;
+            else list.DroppedDown = true;
         }
 
         private void EndEdit(bool keep)
         {
-            if (editor == null || !editor.Visible) return;
-            editor.Visible = false;
+            Control box = editor != null && editor.Visible ? editor : list != null && list.Visible ? (Control)list : null;
+            if (box == null) return;
+            box.Visible = false;
+            list.DroppedDown = false;
             Focus();
-            if (keep && InputText(editor.Text) && !CalcManaually) CalculateAll();
+            if (keep && InputText(box.Text) && !CalcManaually) CalculateAll();
         }
 
         /// <summary>Puts text typed for the current cell into it, as a person typing into the sheet would: the form

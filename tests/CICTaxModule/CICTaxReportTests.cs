@@ -123,24 +123,29 @@ namespace Enterprise.Tests.CICTaxModule
             Assert.Equal("205", Workbench.Scalar("select cValue from FT_CL_CellData where cRepCode = '21001401' and iRow = 45 and iCol = 7"));
         }
 
-        // Job: 附表六 takes a country added under its rows (增加), its 合计 sums it, and the added row is saved and shown again.
+        // Job: 附表六 takes a country added under its rows (增加: a row, no column), its 合计 sums it, and the added row is saved
+        // and shown again.
         [Fact]
         public void ForeignTaxScheduleTakesAnAddedRow()
         {
             CICTaxSettingsTests.LoggedIn();
             List<double> totals = new List<double>();
+            List<int> cols = new List<int>();
             EditSchedules(new[] { "21001411", "21001411" }, form =>
             {
                 if (totals.Count == 0)
                 {
                     Put(form, 7, 7, "100");
+                    cols.Add(form.Cell1.GetCols(0));
                     CICTaxSettingsTests.Press(form, "增加");
+                    cols.Add(form.Cell1.GetCols(0));
                     Put(form, 7, 15, "50");
                     ModalDialogs.Run(() => CICTaxSettingsTests.Press(form, "保存"), DialogResult.No);
                 }
                 totals.Add(form.Cell1.GetCellDouble(7, 16, 0));
             });
             Assert.Equal(new[] { 150d, 150d }, totals);
+            Assert.Equal(new[] { 17, 17 }, cols);
         }
     }
 }

@@ -161,6 +161,52 @@ namespace Enterprise.Tests.Report
             Assert.Equal("0", Workbench.Scalar("select count(*) from FT_CL_CellData where cRepCode='21001409'"));
         }
 
+        // A key pressed on the sheet or on its cell editor, as the user presses it.
+        static void Key(Control c, Keys key)
+        {
+            typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { new KeyEventArgs(key) });
+        }
+
+        // Job: 附表五's 所属行业 and 附表六's 国家（地区） are list cells: Enter opens the cell's list, the item chosen is put in with
+        // Enter as typed text is; saved (the industry as its code) and shown when 0701 opens them again.
+        [Fact]
+        public void ListCellsPickedSavedAndShown()
+        {
+            IncomeTaxYear();
+            var picks = new[] { ("21001410", 3, 51, "其他企业"), ("21001411", 2, 7, "392 日本") };
+            var shown = new System.Collections.Generic.List<string>();
+            for (int pass = 0; pass < 2; pass++)
+                Workbench.Open("0701", f =>
+                {
+                    if (f is PeldaLin.GARVODOR.CICTaxModule.CICTaxShellForm shell)
+                    {
+                        Control view = shell.Workspace.SelectedTab.Controls[0];
+                        foreach (var p in picks) Call(view, "ReportLink_Click", view.Controls["lnk" + p.Item1], null);
+                        f.Close();
+                    }
+                    else if (f is ReportInputForm form)
+                    {
+                        var p = picks.Single(t => t.Item1 == Workbench.Field<string>(form, "m_RepCode"));
+                        form.Cell1.MoveToCell(p.Item2, p.Item3);
+                        if (pass == 0)
+                        {
+                            Key(form.Cell1, Keys.Enter);
+                            ComboBox list = form.Cell1.Controls.OfType<ComboBox>().Single(c => c.Visible);
+                            Assert.Equal(p.Item1 == "21001410" ? 2 : 7, list.Items.Count);
+                            list.SelectedItem = p.Item4;
+                            Key(list, Keys.Enter);
+                            Assert.False(list.Visible);
+                            Assert.Empty(ModalDialogs.Run(() => Press(form, "保存"), DialogResult.No));
+                        }
+                        shown.Add(form.Cell1.GetCellString(p.Item2, p.Item3, 0));
+                        form.Close();
+                    }
+                });
+            Assert.Equal(new[] { "其他企业", "392 日本", "其他企业", "392 日本" }, shown);
+            Assert.Equal("1", Saved("21001410", 0, 51, 3));
+            Assert.Equal("392 日本", Saved("21001411", 0, 7, 2));
+        }
+
         // Job: saved reports are listed read-only with their stored values.
         [Fact]
         public void SavedScheduleIsShown()
