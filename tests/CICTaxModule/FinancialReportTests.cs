@@ -21,7 +21,7 @@ namespace Enterprise.Tests.CICTaxModule
         }
 
         // A key pressed on the sheet or on its cell editor, as the user presses it.
-        static void Key(Control c, Keys key)
+        internal static void Key(Control c, Keys key)
         {
             typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(c, new object[] { new KeyEventArgs(key) });
         }

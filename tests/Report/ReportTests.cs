@@ -6,6 +6,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using AxCELL50Lib;
+using Enterprise.Tests.CICTaxModule;
 using JalraDex.Data;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
@@ -161,12 +162,6 @@ namespace Enterprise.Tests.Report
             Assert.Equal("0", Workbench.Scalar("select count(*) from FT_CL_CellData where cRepCode='21001409'"));
         }
 
-        // A key pressed on the sheet or on its cell editor, as the user presses it.
-        static void Key(Control c, Keys key)
-        {
-            typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { new KeyEventArgs(key) });
-        }
-
         // Job: 附表五's 所属行业 and 附表六's 国家（地区） are list cells: Enter opens the cell's list, the item chosen is put in with
         // Enter as typed text is; saved (the industry as its code) and shown when 0701 opens them again.
         [Fact]
@@ -190,11 +185,11 @@ namespace Enterprise.Tests.Report
                         form.Cell1.MoveToCell(p.Item2, p.Item3);
                         if (pass == 0)
                         {
-                            Key(form.Cell1, Keys.Enter);
+                            FinancialReportTests.Key(form.Cell1, Keys.Enter);
                             ComboBox list = form.Cell1.Controls.OfType<ComboBox>().Single(c => c.Visible);
                             Assert.Equal(p.Item1 == "21001410" ? 2 : 7, list.Items.Count);
                             list.SelectedItem = p.Item4;
-                            Key(list, Keys.Enter);
+                            FinancialReportTests.Key(list, Keys.Enter);
                             Assert.False(list.Visible);
                             Assert.Empty(ModalDialogs.Run(() => Press(form, "保存"), DialogResult.No));
                         }
