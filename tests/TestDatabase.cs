@@ -35,6 +35,9 @@ namespace Enterprise.Tests
                 if (File.Exists(shipped)) File.Copy(shipped, Path.Combine(Bin, cfg), true);
             }
             MessageDialog.ReadMsgList();
+            // Mono's file dialogs open on the desktop folder and refuse every file ("... does not exist") while that folder is
+            // missing, as on a machine with no desktop: a test run alone met it before any other dialog had moved away from it
+            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory));
             DataProviderService dps = null;
             List<string> shown = ModalDialogs.Run(() => dps = Singleton<DataProviderService>.Instance);
             if (shown.Count > 0) throw new InvalidOperationException(string.Join("\n", shown));
