@@ -24,7 +24,7 @@ namespace Enterprise.Tests.AccountDataExchange
             TestDatabase.Reset();
             telnozo.Data.Connection.IConnection = Singleton<DataProviderService>.Instance.CurrentDbConnection;
             ApplicationConfig.DatabaseType = telnozo.Data.ConnectionType.GARVODOR;
-            ApplicationConfig.AccYear = "2025";
+            ApplicationConfig.AccYear = CICTaxModule.CICTaxSettingsTests.TaxYear();
             ApplicationConfig.EnpInfoID = 7;
             ApplicationConfig.DataImportFirst = true;
             // the year's model (subjects, indicators, their links) ships; the taxpayer's indicators are copied from it as the module does
@@ -47,7 +47,7 @@ namespace Enterprise.Tests.AccountDataExchange
             Db();
             FinSoftChoice fs = new FinSoftChoice { DataType = dataType, SoftWareVersion = dataType, DbFile = Dir(path) };
             IList subjects = new ArrayList();
-            for (int kind = 1; kind <= 5; kind++) subjects.Add(FTBusModalSubject.FindSubject("2025", kind));
+            for (int kind = 1; kind <= 5; kind++) subjects.Add(FTBusModalSubject.FindSubject(ApplicationConfig.AccYear, kind));
             var shown = new List<string>();
             IList import = Read(fs, fs.DbFile, shown);
 
@@ -59,17 +59,17 @@ namespace Enterprise.Tests.AccountDataExchange
             FTBusModalSubject credit = (FTBusModalSubject)((IList)import[1])[0];
             Assert.Equal(new[] { 800d, 0d, 150d }, new[] { credit.DBeginBal, credit.DYtDebit, credit.DYtCredit });
 
-            IList mapping = FTBusModalSubjectMapping.FindAllSubjectMapping("2025", 7, fs.SoftWareVersion);
+            IList mapping = FTBusModalSubjectMapping.FindAllSubjectMapping(ApplicationConfig.AccYear, 7, fs.SoftWareVersion);
             FTBusModalSubject.SubjectMapping(subjects, import, mapping);
             IList all = new ArrayList();
             foreach (IList l in import) foreach (object s in l) all.Add(s);
-            IList lstAtt = FTBusModalASToTP.FindAll("2025");
+            IList lstAtt = FTBusModalASToTP.FindAll(ApplicationConfig.AccYear);
             var mx = new List<string>();
-            foreach (FTBusModalBarget b in FTBusModalBarget.FindMXBargets("2025", lstAtt, all, mapping)) mx.Add(b.CBargetCode);
+            foreach (FTBusModalBarget b in FTBusModalBarget.FindMXBargets(ApplicationConfig.AccYear, lstAtt, all, mapping)) mx.Add(b.CBargetCode);
             Assert.Equal(new[] { "13002", "1300201" }, mx);
-            IList bargetMapping = FTBusPubDicTPToFinAccsub.FindAll("2025", 7, fs.SoftWareVersion);
+            IList bargetMapping = FTBusPubDicTPToFinAccsub.FindAll(ApplicationConfig.AccYear, 7, fs.SoftWareVersion);
             bargetMapping.Add(new FTBusPubDicTPToFinAccsub { CBargetCode = "1300201", CFinAccSubCode = "100201" });
-            string err = FTBusModalSubject.SetBargetData(lstAtt, mapping, bargetMapping, all, CapitalMapping.FindAllCapitalMapping("2025", 7, fs.SoftWareVersion), fs);
+            string err = FTBusModalSubject.SetBargetData(lstAtt, mapping, bargetMapping, all, CapitalMapping.FindAllCapitalMapping(ApplicationConfig.AccYear, 7, fs.SoftWareVersion), fs);
 
             Assert.Null(err);
             Assert.Equal("1000|600|200", DataUtil.GetSFromSQL("select dInit || '|' || dDebit || '|' || dCredit from FT_GL_TaxPropertyData where cBargetCode = '1300101'"));
@@ -109,7 +109,7 @@ namespace Enterprise.Tests.AccountDataExchange
             IList mapping = new ArrayList { new FTBusModalSubjectMapping { CSubjectCode = "1001", CSubjectCodeImport = "1001" } };
             IList bargetMapping = new ArrayList { new FTBusPubDicTPToFinAccsub { CBargetCode = "1300201", CFinAccSubCode = "100201" } };
 
-            string err = FTBusModalSubject.SetBargetData(FTBusModalASToTP.FindAll("2025"), mapping, bargetMapping, all, new ArrayList(), fs);
+            string err = FTBusModalSubject.SetBargetData(FTBusModalASToTP.FindAll(ApplicationConfig.AccYear), mapping, bargetMapping, all, new ArrayList(), fs);
 
             Assert.NotNull(err);
             Assert.Equal("0|0|0", DataUtil.GetSFromSQL("select dInit || '|' || dDebit || '|' || dCredit from FT_GL_TaxPropertyData where cBargetCode = '1300101'"));

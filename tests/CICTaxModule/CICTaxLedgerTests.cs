@@ -7,7 +7,6 @@ using DevExpress.XtraVerticalGrid;
 using PeldaLin.GARVODOR.BaseClasses;
 using PeldaLin.GARVODOR.CICTaxModule;
 using PeldaLin.GARVODOR.DataProveder.Service;
-using PeldaLin.GARVODOR.GlobalInfo;
 using Xunit;
 
 namespace Enterprise.Tests.CICTaxModule
@@ -25,8 +24,7 @@ namespace Enterprise.Tests.CICTaxModule
         static string AssetYear()
         {
             CICTaxSettingsTests.LoggedIn();
-            string year = (int.Parse(SysInfo.DeclarationYear) - 1).ToString();
-            return year;
+            return CICTaxSettingsTests.TaxYear();
         }
 
         // Opens 资产折旧 from the guide; work(form) runs on it before it is closed; message texts are kept, answered Yes.

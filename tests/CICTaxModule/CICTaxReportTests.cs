@@ -4,7 +4,6 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using PeldaLin.GARVODOR.CICTaxModule;
-using PeldaLin.GARVODOR.GlobalInfo;
 using Xunit;
 
 namespace Enterprise.Tests.CICTaxModule
@@ -34,7 +33,7 @@ namespace Enterprise.Tests.CICTaxModule
             Assert.Equal(new[] { "21001402", "21001405", "21001410", "21001411", "21001412", "21001413", "21001414", "21001415", "21001416", "21001409", "21001408", "21001401" }, links);
             Assert.NotNull(opened);
             Assert.Equal("21001409", Workbench.Field<string>(opened, "m_RepCode"));
-            Assert.Equal((int.Parse(SysInfo.DeclarationYear) - 1).ToString(), global::JalraDex.Data.ApplicationConfig.AccYear);
+            Assert.Equal(CICTaxSettingsTests.TaxYear(), global::JalraDex.Data.ApplicationConfig.AccYear);
         }
 
         // Job: each schedule the list offers opens from its link, takes a figure typed where the form puts the cursor and
@@ -69,7 +68,7 @@ namespace Enterprise.Tests.CICTaxModule
             });
             Assert.Equal(12, links.Count);
             Assert.Equal(new[] { "\n请选择一个所属行业！" }, shown.Select(s => s.Substring(s.IndexOf('\n'))));
-            Assert.Equal(string.Join(",", links.OrderBy(c => c)), Workbench.Scalar("select group_concat(cRepCode) from (select cRepCode from FT_CL_CellData where cYear = '2025' and cPeriod = '-1' and cValue = '100' order by cRepCode)"));
+            Assert.Equal(string.Join(",", links.OrderBy(c => c)), Workbench.Scalar("select group_concat(cRepCode) from (select cRepCode from FT_CL_CellData where cYear = '" + CICTaxSettingsTests.TaxYear() + "' and cPeriod = '-1' and cValue = '100' order by cRepCode)"));
             Assert.Equal("0", Workbench.Scalar("select cValue from FT_CL_CellData where cRepCode = '21001410' and iRow = 51 and iCol = 3"));
         }
 

@@ -34,6 +34,12 @@ namespace Enterprise.Tests.CICTaxModule
             Connected();
         }
 
+        // The income-tax module's tax year, as 007 Initialize works it out: the year before the filing year.
+        internal static string TaxYear()
+        {
+            return (int.Parse(PeldaLin.GARVODOR.GlobalInfo.SysInfo.DeclarationYear) - 1).ToString();
+        }
+
         internal static void Restarted()
         {
             Workbench.Restarted();

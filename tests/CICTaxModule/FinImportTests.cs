@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using PeldaLin.GARVODOR.BaseClasses;
 using PeldaLin.GARVODOR.CICTaxModule;
 using PeldaLin.GARVODOR.DataProveder.Service;
-using PeldaLin.GARVODOR.GlobalInfo;
 using Wizards;
 using Xunit;
 
@@ -21,8 +20,7 @@ namespace Enterprise.Tests.CICTaxModule
         static string Db()
         {
             CICTaxSettingsTests.LoggedIn();
-            string y = (int.Parse(SysInfo.DeclarationYear) - 1).ToString();
-            return y;
+            return CICTaxSettingsTests.TaxYear();
         }
 
         // Opens 财务导入 on the declaration guide (0702); work runs on the import wizard, message texts are returned.

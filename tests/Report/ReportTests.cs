@@ -12,6 +12,7 @@ using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
 using PeldaLin.GARVODOR.BaseClasses;
 using PeldaLin.GARVODOR.DataProveder.Service;
+using PeldaLin.GARVODOR.GlobalInfo;
 using Report;
 using Xunit;
 
@@ -57,7 +58,7 @@ namespace Enterprise.Tests.Report
 
         private static string Saved(string code, int page, int row, int col)
         {
-            return Workbench.Scalar("select cValue from FT_CL_CellData where cRepCode='" + code + "' and cYear='2025' and iPageNumber=" + page + " and iRow=" + row + " and iCol=" + col);
+            return Workbench.Scalar("select cValue from FT_CL_CellData where cRepCode='" + code + "' and cYear='" + CICTaxSettingsTests.TaxYear() + "' and iPageNumber=" + page + " and iRow=" + row + " and iCol=" + col);
         }
 
         // Job: 年度申报表生成 from the menu, as the first entry opened, computes the annual return from the tax
@@ -67,10 +68,10 @@ namespace Enterprise.Tests.Report
         public void AnnualReturnGeneratedFromFormulasAndSaved()
         {
             IncomeTaxYear();
-            ApplicationConfig.AccYear = "2026"; ApplicationConfig.AccPeriod = "11"; // as the start leaves them (the wage import's month)
+            ApplicationConfig.AccYear = SysInfo.GSSKSSYear; ApplicationConfig.AccPeriod = SysInfo.GSSKSSMonth; // as the start leaves them (the wage import's month)
             Workbench.Open("0731", f => { if (f is ReportForm form) form.Close(); else if (f.Modal) f.DialogResult = DialogResult.No; });
             EnterRevenue("8000", "3000");
-            ApplicationConfig.AccYear = "2026"; ApplicationConfig.AccPeriod = "11";
+            ApplicationConfig.AccYear = SysInfo.GSSKSSYear; ApplicationConfig.AccPeriod = SysInfo.GSSKSSMonth;
             Workbench.Open("0731", f =>
             {
                 if (!(f is ReportForm form)) return;
@@ -82,7 +83,7 @@ namespace Enterprise.Tests.Report
             Assert.Equal("8000", Saved("21001301", 0, 5, 4));
             Assert.Equal("5000", Saved("21001301", 0, 7, 4));
             Assert.Equal("1250", Saved("21001301", 0, 8, 4));
-            Assert.Equal("1", Workbench.Scalar("select count(*) from FT_RD_Report where cRepCode='21001301' and cYear='2025' and cPeriod='-1'"));
+            Assert.Equal("1", Workbench.Scalar("select count(*) from FT_RD_Report where cRepCode='21001301' and cYear='" + CICTaxSettingsTests.TaxYear() + "' and cPeriod='-1'"));
         }
 
         // Rule: tax parameters saved after the return was built mark it unbuilt, so the next opening computes it anew
@@ -208,8 +209,8 @@ namespace Enterprise.Tests.Report
         {
             IncomeTaxYear();
             ApplicationConfig.EnpInfoID = 1001;
-            Sql("insert into FT_CL_CellData(cRepCode,cYear,cPeriod,iPageNumber,iRow,iCol,cFlag,cValue,iEnpInfoID) values('21001409','2025','-1',0,8,7,'','250',1001)");
-            using (ReportFindForm form = new ReportFindForm("2025", "-1", "21001409", 1))
+            Sql("insert into FT_CL_CellData(cRepCode,cYear,cPeriod,iPageNumber,iRow,iCol,cFlag,cValue,iEnpInfoID) values('21001409','" + CICTaxSettingsTests.TaxYear() + "','-1',0,8,7,'','250',1001)");
+            using (ReportFindForm form = new ReportFindForm(CICTaxSettingsTests.TaxYear(), "-1", "21001409", 1))
             {
                 Assert.Equal(250, form.Cell1.GetCellDouble(7, 8, 0));
                 Assert.True(form.Cell1.WorkbookReadonly);
