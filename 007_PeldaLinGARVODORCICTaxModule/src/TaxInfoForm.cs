@@ -1368,7 +1368,9 @@ namespace PeldaLin.GARVODOR.CICTaxModule
 
 		private void Add()
 		{
-			// A new row is only added while the existing data passes validation.
+			// A new row is only added while the existing data passes validation. It takes the category it is added in:
+			// DataValid may select another one (the reductions') to show a row it checks.
+			string sortCode = m_TaxInfoSortCode;
 			if(DataValid() == -1)
 			{
 				DataRow row = m_dsTaxInfo.GetNewRecord(true);
@@ -1378,7 +1380,7 @@ namespace PeldaLin.GARVODOR.CICTaxModule
 				// Code "-1" marks a user-added row. Only such rows may be deleted or renamed, and
 				// AfterSelect shows them for attribute "5" categories.
 				row["cTaxInfoCode"] = "-1";
-				row["cTaxInfoSortCode"] = m_TaxInfoSortCode;
+				row["cTaxInfoSortCode"] = sortCode;
 				row["cYear"] = ApplicationConfig.AccYear;
 				row["cTaxInfoType"] = "1";
 				row["cTaxInfoFrom"] = "0";

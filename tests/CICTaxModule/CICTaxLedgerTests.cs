@@ -62,7 +62,7 @@ namespace Enterprise.Tests.CICTaxModule
         }
 
         // Types text into a cell of one of the form's grids as a user does, leaving it in the cell's editor.
-        static void Type(Control grid, int col, int row, string text)
+        internal static void Type(Control grid, int col, int row, string text)
         {
             DataGridView g = (DataGridView)grid.Controls[0];
             g.Focus();

@@ -148,5 +148,73 @@ namespace Enterprise.Tests.CICTaxModule
             OpenGuide(v => Workbench.Click(v, "lblPrepareTaxInfo_Click"), f => f.Close());
             Assert.Equal("13998038151 0203030 高新技术企业;13998038178 - -", Workbench.Scalar("select group_concat(cTaxInfoCode||' '||ifnull(cXZCode,'-')||' '||ifnull(cXZName,'-'), ';') from (select * from FT_TaxInfo_TaxInfo where cTaxInfoCode in ('13998038151','13998038178') order by cTaxInfoCode)"));
         }
+
+        // Job: a row added under 其他涉税项目 and deleted while its name is being typed leaves the form working: the other
+        // categories list their rows. (添加 shows the reductions first: the approved 减免税额1 has no amount yet.)
+        [Fact]
+        public void AnAddedRowDeletedLeavesTheOtherCategoriesShown()
+        {
+            LoggedIn();
+            List<string> shown = new List<string>();
+            List<int> rows = new List<int>();
+            OpenTaxParameters(shown, (form, t) =>
+            {
+                t.SelectedNode = t.Nodes[0].Nodes[1];
+                Press(form, "添加");
+                t.SelectedNode = t.Nodes[0].Nodes[1];
+                CICTaxLedgerTests.Type(form.grdTaxInfo, 0, 0, "x");
+                Press(form, "删除");
+                t.SelectedNode = t.Nodes[0].Nodes[2];
+                rows.Add(form.grdvTaxInfo.RowCount);
+                t.SelectedNode = t.Nodes[0].Nodes[0];
+                rows.Add(form.grdvTaxInfo.RowCount);
+            });
+            Assert.Empty(shown);
+            Assert.Equal(new[] { 32, 2 }, rows);
+        }
+
+        // Rules of the values typed: a number's cell takes no letters; a reduction needs its relief (减免性质, the approved
+        // one of 减免税额1), else nothing is saved; a value cleared is saved as 0, as the form's editor turns an empty number.
+        [Fact]
+        public void TypedValuesFollowTheFormsRules()
+        {
+            LoggedIn();
+            List<string> shown = new List<string>();
+            string saved = null;
+            OpenTaxParameters(shown, (form, t) =>
+            {
+                DataGridView g = (DataGridView)form.grdTaxInfo.Controls[0];
+                CICTaxLedgerTests.Type(form.grdTaxInfo, 1, 1, "");
+                foreach (char c in "abc1234.5")
+                {
+                    KeyPressEventArgs e = new KeyPressEventArgs(c);
+                    typeof(Control).GetMethod("OnKeyPress", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(g.EditingControl, new object[] { e });
+                    if (!e.Handled) g.EditingControl.Text += c;
+                }
+                t.SelectedNode = t.Nodes[0].Nodes[2];
+                CICTaxLedgerTests.Type(form.grdTaxInfo, 1, 1, "100");
+                Press(form, "保存");
+                CICTaxLedgerTests.Type(form.grdTaxInfo, 1, 1, "");
+                CICTaxLedgerTests.Type(form.grdTaxInfo, 1, 0, "100");
+                Press(form, "保存");
+                saved = Workbench.Scalar("select cTaxInfoValue from FT_TaxInfo_TaxInfo where cTaxInfoCode = '13998038151'");
+                CICTaxLedgerTests.Type(form.grdTaxInfo, 1, 0, "");
+                Press(form, "保存");
+            });
+            Assert.Equal(new[] { "\"减免税额2\"减免性质不能为空！" }, shown);
+            Assert.Equal("100", saved);
+            Assert.Equal("1234.5 0 0", Workbench.Scalar("select group_concat(cTaxInfoValue, ' ') from (select * from FT_TaxInfo_TaxInfo where cTaxInfoCode in ('13998001002','13998038151','13998038152') order by cTaxInfoCode)"));
+        }
+
+        // Opens 涉税参数录入 from the guide; work(form, tree) runs on it, each message box is answered OK and its text kept.
+        static void OpenTaxParameters(List<string> shown, Action<TaxInfoForm, TreeView> work)
+        {
+            OpenGuide(v => Workbench.Click(v, "lblPrepareTaxInfo_Click"), f =>
+            {
+                FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                if (f is TaxInfoForm) { work((TaxInfoForm)f, Workbench.Field<TreeView>(f, "treTaxInfo")); f.Close(); }
+                else if (text != null) { shown.Add(text.GetValue(f).ToString()); f.DialogResult = DialogResult.OK; }
+            });
+        }
     }
 }

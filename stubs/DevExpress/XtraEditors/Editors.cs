@@ -177,8 +177,7 @@ namespace DevExpress.XtraEditors
 
         private void MaskKeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.Handled || char.IsControl(e.KeyChar) || Properties.Mask.MaskType != MaskType.Numeric) return;
-            e.Handled = !(char.IsDigit(e.KeyChar) || e.KeyChar == '.' || e.KeyChar == '-');
+            if (!e.Handled) e.Handled = Properties.RefusesKey(e.KeyChar);
         }
 
         private void SpinKeys(object sender, KeyEventArgs e)

@@ -96,11 +96,33 @@ namespace DevExpress.XtraGrid.Views.Base
                 Hook(g);
             }
             if (Columns.Count == 0 && OptionsBehavior.AutoPopulateColumns) PopulateColumns();
+            WatchDeletes(grid.DataSource);
             g.DataSource = null;
             BuildColumns();
             g.DataSource = grid.DataSource;
             lastFocused = GridControl.InvalidRowHandle;
             CheckFocus();
+        }
+
+        private DataTable watchedTable;
+
+        // As DevExpress: a row deleted from the data closes the editor open on it (Mono's grid would post the editor into
+        // the deleted row, fail, and keep its current cell on a row that is gone).
+        private void WatchDeletes(object source)
+        {
+            DataView v = source != null ? ListBindingHelper.GetList(source) as DataView : null;
+            DataTable t = v != null ? v.Table : null;
+            if (t == watchedTable) return;
+            if (watchedTable != null) watchedTable.RowDeleting -= Deleting;
+            watchedTable = t;
+            if (t != null) t.RowDeleting += Deleting;
+        }
+
+        private void Deleting(object sender, DataRowChangeEventArgs e)
+        {
+            DataGridView g = Grid;
+            DataRowView v = g != null && g.IsCurrentCellInEditMode && g.CurrentRow != null ? g.CurrentRow.DataBoundItem as DataRowView : null;
+            if (v != null && v.Row == e.Row) g.CancelEdit();
         }
 
         /// <summary>Makes a visible column for each field of the data source.</summary>
@@ -223,6 +245,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 foreach (object o in combo.Items) cc.Items.Add(Convert.ToString(o));
                 return cc;
             }
+            if (c.ColumnEdit is RepositoryItemTextEdit) return new DataGridViewTextBoxColumn { CellTemplate = new ItemTextCell() };
             return new DataGridViewTextBoxColumn();
         }
 
@@ -266,7 +289,12 @@ namespace DevExpress.XtraGrid.Views.Base
                 cell.Items.Clear();
                 foreach (object o in combo.Items) cell.Items.Add(Convert.ToString(o));
             };
-            g.EditingControlShowing += (s, e) => ShownEditor?.Invoke(this, EventArgs.Empty);
+            g.EditingControlShowing += (s, e) =>
+            {
+                e.Control.KeyPress -= MaskKeyPress;
+                e.Control.KeyPress += MaskKeyPress;
+                ShownEditor?.Invoke(this, EventArgs.Empty);
+            };
             g.CellContentClick += (s, e) =>
             {
                 RepositoryItemButtonEdit b = ColumnOf(e.ColumnIndex) != null ? ColumnOf(e.ColumnIndex).ColumnEdit as RepositoryItemButtonEdit : null;
@@ -312,6 +340,13 @@ namespace DevExpress.XtraGrid.Views.Base
         }
 
         protected virtual void HookPaint(DataGridView g) { }
+
+        // As the editor on its own: the cell's editor takes only the keys its column's mask takes.
+        private void MaskKeyPress(object sender, KeyPressEventArgs e)
+        {
+            RepositoryItemTextEdit t = FocusedColumn != null ? FocusedColumn.ColumnEdit as RepositoryItemTextEdit : null;
+            if (t != null && !e.Handled) e.Handled = t.RefusesKey(e.KeyChar);
+        }
 
         private CurrencyManager watched;
 
@@ -508,6 +543,26 @@ namespace DevExpress.XtraGrid.Views.Base
                 foreach (object i in items)
                     if (Convert.ToString(shown.GetValue(i)) == Convert.ToString(formattedValue)) return value.GetValue(i);
             return base.ParseFormattedValue(formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter);
+        }
+    }
+
+    /// <summary>A cell of a column edited by a text repository item: as DevExpress's in-place editor, a value typed anew passes
+    /// the item's EditValueChanged handlers, handed an editor that holds it, and is posted as they leave it.</summary>
+    internal class ItemTextCell : DataGridViewTextBoxCell
+    {
+        public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle, TypeConverter formattedValueTypeConverter, TypeConverter valueTypeConverter)
+        {
+            object value = base.ParseFormattedValue(formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter);
+            RepositoryItemTextEdit item = OwningColumn != null && OwningColumn.Tag is GridColumn ? ((GridColumn)OwningColumn.Tag).ColumnEdit as RepositoryItemTextEdit : null;
+            if (item == null || Equals(Convert.ToString(formattedValue), Convert.ToString(FormattedValue))) return value;
+            using (DevExpress.XtraEditors.TextEdit editor = new DevExpress.XtraEditors.TextEdit())
+            {
+                bool changed = false;
+                editor.EditValue = value is DBNull ? null : value;
+                editor.EditValueChanged += delegate { changed = true; };
+                item.RaiseEditValueChanged(editor);
+                return changed ? editor.EditValue ?? DBNull.Value : value;
+            }
         }
     }
 

@@ -72,6 +72,12 @@ namespace DevExpress.XtraEditors.Repository
             return base.GetDisplayText(value);
         }
 
+        /// <summary>A typed character the mask does not take: a numeric mask takes digits, the point and the sign only.</summary>
+        internal bool RefusesKey(char c)
+        {
+            return Mask.MaskType == MaskType.Numeric && !char.IsControl(c) && !(char.IsDigit(c) || c == '.' || c == '-');
+        }
+
         /// <summary>The value typed text stands for: a number under a numeric mask, a date under a date mask, else the text.</summary>
         public virtual object ParseText(string text)
         {
