@@ -111,27 +111,19 @@ namespace Enterprise.Tests.CICTaxModule
         {
             LoggedIn();
             List<string> shown = new List<string>(), tree = new List<string>();
-            OpenGuide(v => Workbench.Click(v, "lblPrepareTaxInfo_Click"), f =>
+            OpenTaxParameters(shown, (form, t) =>
             {
-                FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
-                if (f is TaxInfoForm)
-                {
-                    TaxInfoForm form = (TaxInfoForm)f;
-                    TreeView t = Workbench.Field<TreeView>(f, "treTaxInfo");
-                    foreach (TreeNode n in t.Nodes[0].Nodes) tree.Add(n.Text);
-                    form.grdvTaxInfo.SetRowCellValue(0, "cTaxInfoValue", "8000");
-                    form.grdvTaxInfo.UpdateCurrentRow();
-                    Press(f, "保存");
-                    t.SelectedNode = t.Nodes[0].Nodes[1];
-                    Press(f, "添加");
-                    Press(f, "保存");
-                    form.grdvTaxInfo.SetRowCellValue(0, "cTaxInfoName", "技术转让所得");
-                    form.grdvTaxInfo.SetRowCellValue(0, "cTaxInfoValue", "1250");
-                    form.grdvTaxInfo.UpdateCurrentRow();
-                    Press(f, "保存");
-                    f.Close();
-                }
-                else if (text != null) { shown.Add(text.GetValue(f).ToString()); f.DialogResult = DialogResult.OK; }
+                foreach (TreeNode n in t.Nodes[0].Nodes) tree.Add(n.Text);
+                form.grdvTaxInfo.SetRowCellValue(0, "cTaxInfoValue", "8000");
+                form.grdvTaxInfo.UpdateCurrentRow();
+                Press(form, "保存");
+                t.SelectedNode = t.Nodes[0].Nodes[1];
+                Press(form, "添加");
+                Press(form, "保存");
+                form.grdvTaxInfo.SetRowCellValue(0, "cTaxInfoName", "技术转让所得");
+                form.grdvTaxInfo.SetRowCellValue(0, "cTaxInfoValue", "1250");
+                form.grdvTaxInfo.UpdateCurrentRow();
+                Press(form, "保存");
             });
             Assert.Equal(new[] { "收入与成本", "其他涉税项目", "减免税额" }, tree);
             Assert.Equal(new[] { "第1行涉税项目名称不能为空！" }, shown);
