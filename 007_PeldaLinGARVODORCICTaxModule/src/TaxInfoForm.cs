@@ -662,6 +662,7 @@ namespace PeldaLin.GARVODOR.CICTaxModule
 			for(int i=0;i<m_dsTaxInfo.Data.Tables[0].Rows.Count;i++)
 			{
 				DataRow row = m_dsTaxInfo.Data.Tables[0].Rows[i];
+				if(row.RowState == DataRowState.Deleted) continue;
 				string cTaxInfoCode = DataPerdure.FieldString(row,"cTaxInfoCode");
 				string cShowExpression = DataPerdure.FieldString(row,"cShowExpression");
 				if(!util.StringIsEmpty(cShowExpression))
@@ -1438,6 +1439,12 @@ namespace PeldaLin.GARVODOR.CICTaxModule
 				if(DataAccess.UpdateDataSet(m_dsTaxInfo))
 				{
 					m_dsTaxInfo.Data.AcceptChanges();
+					// Queried again after the save, as telnozoMenuGrid does: added rows take the iTaxInfoID the
+					// database gave them, so a later delete or change finds them.
+					string filter = m_dsTaxInfo.Data.Tables[0].DefaultView.RowFilter;
+					grdTaxInfo.ProcessGridKey -= new System.Windows.Forms.KeyEventHandler(this.grdTaxInfo_ProcessGridKey);
+					InitDataGrid();
+					m_dsTaxInfo.Data.Tables[0].DefaultView.RowFilter = filter;
 				}
 				else
 				{

@@ -165,6 +165,40 @@ namespace Enterprise.Tests.CICTaxModule
             Assert.Equal(new[] { 32, 2 }, rows);
         }
 
+        // Job: of two saved rows under 其他涉税项目 the first is deleted; the categories still list their rows and 保存
+        // removes it, keeping the other.
+        [Fact]
+        public void ASavedRowDeletedIsRemovedBySave()
+        {
+            LoggedIn();
+            List<string> shown = new List<string>();
+            List<int> rows = new List<int>();
+            OpenTaxParameters(shown, (form, t) =>
+            {
+                for (int i = 0; i < 2; i++)
+                {
+                    t.SelectedNode = t.Nodes[0].Nodes[1];
+                    Press(form, "添加");
+                    t.SelectedNode = t.Nodes[0].Nodes[1];
+                    CICTaxLedgerTests.Type(form.grdTaxInfo, 0, i, i == 0 ? "A" : "B");
+                    CICTaxLedgerTests.Type(form.grdTaxInfo, 1, i, "100");
+                    Press(form, "保存");
+                }
+                t.SelectedNode = t.Nodes[0].Nodes[1];
+                CICTaxLedgerTests.Type(form.grdTaxInfo, 0, 0, "A");
+                Press(form, "删除");
+                foreach (TreeNode n in t.Nodes[0].Nodes)
+                {
+                    t.SelectedNode = n;
+                    rows.Add(form.grdvTaxInfo.RowCount);
+                }
+                Press(form, "保存");
+            });
+            Assert.Empty(shown);
+            Assert.Equal(new[] { 2, 1, 32 }, rows);
+            Assert.Equal("B", Workbench.Scalar("select group_concat(cTaxInfoName) from FT_TaxInfo_TaxInfo where cTaxInfoCode = '-1'"));
+        }
+
         // Rules of the values typed: a number's cell takes no letters; a reduction needs its relief (减免性质, the approved
         // one of 减免税额1), else nothing is saved; a value cleared is saved as 0, as the form's editor turns an empty number.
         [Fact]

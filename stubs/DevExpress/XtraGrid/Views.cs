@@ -390,8 +390,9 @@ namespace DevExpress.XtraGrid.Views.Base
             get
             {
                 if (Grid == null || GridControl.MainView != this) return GridControl.InvalidRowHandle;
-                if (Grid.CurrentCell != null) return Grid.CurrentCell.RowIndex;
                 CurrencyManager m = Manager();
+                // while the grid takes away a deleted row its rows outnumber the view's: the view's position is the focused row
+                if (Grid.CurrentCell != null && (m == null || Grid.Rows.Count == m.Count)) return Grid.CurrentCell.RowIndex;
                 return m != null && m.Count > 0 ? m.Position : GridControl.InvalidRowHandle;
             }
             set
