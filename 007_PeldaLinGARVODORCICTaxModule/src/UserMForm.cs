@@ -890,6 +890,8 @@ namespace PeldaLin.GARVODOR.CICTaxModule
 					if(DataAccess.UpdateDataSet(m_dsUser))
 					{					
 						m_dsUser.Data.AcceptChanges();
+						// as Windows' tree does, a neighbour of the removed node is selected (Mono's tree leaves none, and 增加 reads it)
+						treUser.SelectedNode = tn.NextNode ?? tn.PrevNode;
 						treUser.Nodes.Remove(tn);
 					}
 					else
@@ -944,9 +946,14 @@ namespace PeldaLin.GARVODOR.CICTaxModule
 				// has been updated, so the branch can tell which tree change to make.
 				if(dsState==JalraDex.WinForm.DataState.dsAdd)
 				{
-					TreeNode tnNew = new TreeNode(txtUserName.Text, 0, 1);
-					treUser.Nodes.Add(tnNew);
-					tnNew.Tag=m_DataRow;
+					// 重新查询: the added row takes the iUserCode the database gave it, and its node is selected
+					// (in browse mode, as BeforeSelect locks the selection while adding).
+					string name=txtUserName.Text;
+					this.dsState=JalraDex.WinForm.DataState.dsBrowse;
+					RefreshData();
+					foreach(TreeNode tnNew in treUser.Nodes)
+						if(tnNew.Text==name)
+							treUser.SelectedNode=tnNew;
 				}
 				else if(dsState==JalraDex.WinForm.DataState.dsEdit)
 				{

@@ -71,6 +71,31 @@ namespace Enterprise.Tests.CICTaxModule
             Assert.Equal("1 系统管理员", Workbench.Scalar("select group_concat(iUserCode||' '||cUserName) from FT_Menu_User"));
         }
 
+        // Job: an operator added and saved is changed at once and stored; another added and saved is deleted, after which
+        // 增加 goes on (a name listed is refused).
+        [Fact]
+        public void OperatorAddedIsChangedAndDeletedInTheSameOpening()
+        {
+            LoggedIn();
+            List<string> shown = Open<UserMForm>("0707", f =>
+            {
+                Action<string, string, string> save = (handler, field, text) =>
+                {
+                    Workbench.Click(f, handler);
+                    Workbench.Field<TextBox>(f, field).Text = text;
+                    Workbench.Click(f, "mnuOperationSave_Click");
+                };
+                save("mnuOperationAdd_Click", "txtUserName", "op1");
+                save("mnuOperationEdit_Click", "txtUserMemo", "second");
+                save("mnuOperationAdd_Click", "txtUserName", "op2");
+                Workbench.Click(f, "mnuOperationDelete_Click");
+                save("mnuOperationAdd_Click", "txtUserName", "op1");
+                Workbench.Click(f, "mnuOperationCancel_Click");
+            });
+            Assert.Equal(new[] { "是否确认删除操作员\"op2\"", "操作员名称不能重复！" }, shown);
+            Assert.Equal("系统管理员 ,op1 second", Workbench.Scalar("select group_concat(cUserName||' '||ifnull(cUserMemo,''), ',') from FT_Menu_User"));
+        }
+
         static void Sql(params string[] sql)
         {
             Singleton<DataProviderService>.Instance.ExcuteCommandWithNonData(sql);

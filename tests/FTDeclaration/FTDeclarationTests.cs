@@ -108,6 +108,24 @@ namespace Enterprise.Tests.FTDeclaration
             Assert.Equal("0200 1200 示例市中山路2号", Workbench.Scalar("select F12001005||' '||F12001008||' '||F12001013 from T12001"));
         }
 
+        // 删除 takes the row picked by a click on its indicator (the row header), not the one the cursor was on.
+        [Fact]
+        public void RowPickedByItsIndicatorIsTheOneDeleted()
+        {
+            Start();
+            Open<FrmDisplay>("0601", f =>
+            {
+                Enter(f, "02001", new object[] { "0790", 3000m, 0.05m }, new object[] { "0101", 2000m, 0.03m });
+                DataGridView g = f.m_grid.grdPTBase.Controls.OfType<DataGridView>().First();
+                System.Drawing.Rectangle row = g.GetRowDisplayRectangle(0, false);
+                MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, g.RowHeadersWidth / 2, row.Y + row.Height / 2, 0);
+                foreach (string m in new[] { "OnMouseDown", "OnMouseClick", "OnMouseUp" })
+                    typeof(DataGridView).GetMethod(m, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(g, new object[] { click });
+                Call(f, "btnItemDelete_ItemClick", null, null);
+            });
+            Assert.Equal("0101", Workbench.Scalar("select group_concat(F02001005) from T02001"));
+        }
+
         // April's 营业税 (two rows of one item) and May's 土地增值税 entered through 0601 and 0604.
         static void EnterDetail()
         {

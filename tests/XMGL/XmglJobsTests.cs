@@ -61,14 +61,14 @@ namespace Enterprise.Tests.XMGL
             }
         }
 
-        // Opens a module; message boxes are answered OK and their texts returned, any other form goes to handle.
-        static List<string> Open(string code, Action<Form> handle)
+        // Opens a module; message boxes are answered (OK) and their texts returned, any other form goes to handle.
+        static List<string> Open(string code, Action<Form> handle, DialogResult answer = DialogResult.OK)
         {
             List<string> shown = new List<string>();
             Workbench.Open(code, f =>
             {
                 FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
-                if (text != null) { shown.Add(text.GetValue(f).ToString()); f.DialogResult = DialogResult.OK; }
+                if (text != null) { shown.Add(text.GetValue(f).ToString()); f.DialogResult = answer; }
                 else handle(f);
             });
             return shown;
@@ -333,6 +333,43 @@ namespace Enterprise.Tests.XMGL
             DevExpress.XtraReports.UI.XRBinding b = Workbench.Field<DevExpress.XtraReports.UI.XRTableCell>(r, "GCFBs0lstFBRMC").DataBindings["Text"];
             Assert.Equal("FBRMC", b.DataMember);
             Assert.Equal(1, ((IList)b.DataSource).Count);
+        }
+
+        // 删除 in the project list (its rows a plain list): the project leaves the list and the database, and the row
+        // left focused is the one 打开 opens; the last project listed is deleted too.
+        [Fact]
+        public void ConstructionProjectsDeleted_LeaveTheList_AndTheFocusedOneIsOpened()
+        {
+            Workbench.LoggedIn();
+            int added = 0;
+            string focused = null, opened = null;
+            List<int> listed = new List<int>();
+            List<string> shown = Open("1304", f =>
+            {
+                if (f is JZYXMListForm)
+                {
+                    for (int i = 0; i < 3; i++) Press(f, "btnNew_ItemClick");
+                    GridView v = ((JZYXMListForm)f).gridView1;
+                    DataGridView g = ((JZYXMListForm)f).grdGrid.Controls.OfType<DataGridView>().First();
+                    v.FocusedRowHandle = 1;
+                    Press(f, "btnDelete_ItemClick");
+                    listed.Add(g.Rows.Count);
+                    focused = v.GetRowCellValue(g.CurrentRow.Index, "XMMC").ToString();
+                    Press(f, "btnOpen_ItemClick");
+                    v.FocusedRowHandle = 1;
+                    Press(f, "btnDelete_ItemClick");
+                    listed.Add(g.Rows.Count);
+                    f.Close();
+                }
+                else if (f is JZYXMEditForm && added < 3) { Fill(f, "XMMC", "JZ-0" + ++added); Workbench.Field<Button>(f, "btnSave").PerformClick(); }
+                else if (f is JZYXMEditForm) { opened = ((TextBox)Workbench.Field<Hashtable>(f, "fields")["XMMC"]).Text; f.Close(); }
+                else f.Close();
+            }, DialogResult.Yes);
+            Assert.Equal(new[] { "确认要删除该记录吗？删除的记录将不能恢复！", "确认要删除该记录吗？删除的记录将不能恢复！" }, shown);
+            Assert.Equal(new[] { 2, 1 }, listed);
+            Assert.Equal("JZ-03", focused);
+            Assert.Equal("JZ-03", opened);
+            Assert.Equal("JZ-01", Workbench.Scalar("select group_concat(XMMC) from GARVODOR_XMGL_JZYDJB"));
         }
 
         // A project under review can't be submitted again: the reason is shown and nothing changes.

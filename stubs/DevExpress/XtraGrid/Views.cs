@@ -327,6 +327,12 @@ namespace DevExpress.XtraGrid.Views.Base
             g.RowsRemoved += (s, e) => counted(s, e);
             g.DataBindingComplete += (s, e) => counted(s, e);
             g.KeyDown += (s, e) => ProcessGridKey?.Invoke(this, e);
+            // as DevExpress: a click on a row's indicator focuses that row (Mono's grid only selects it)
+            g.MouseDown += (s, e) =>
+            {
+                DataGridView.HitTestInfo hit = g.HitTest(e.X, e.Y);
+                if (hit.Type == DataGridViewHitTestType.RowHeader && hit.RowIndex >= 0 && GridControl != null && GridControl.MainView == this) FocusedRowHandle = hit.RowIndex;
+            };
             g.CellFormatting += (s, e) =>
             {
                 GridColumn c = ColumnOf(e.ColumnIndex);
@@ -495,7 +501,8 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             object item = GetRow(rowHandle);
             if (item is DataRowView) ((DataRowView)item).Delete();
-            else if (item != null) Manager().RemoveAt(rowHandle);
+            // a list that tells no change (an ArrayList) is read again, as DevExpress refreshes the view and focuses a row it still has
+            else if (item != null) { Manager().RemoveAt(rowHandle); Manager().Refresh(); }
         }
 
         public void DeleteSelectedRows() { foreach (int h in GetSelectedRows().Reverse()) DeleteRow(h); }
