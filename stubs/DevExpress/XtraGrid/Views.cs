@@ -327,11 +327,12 @@ namespace DevExpress.XtraGrid.Views.Base
             g.RowsRemoved += (s, e) => counted(s, e);
             g.DataBindingComplete += (s, e) => counted(s, e);
             g.KeyDown += (s, e) => ProcessGridKey?.Invoke(this, e);
-            // as DevExpress: a click on a row's indicator focuses that row (Mono's grid only selects it)
+            // as DevExpress: a click on a row's indicator focuses that row (Mono's grid only selects it); a Ctrl or Shift click
+            // is left to the grid's own selection
             g.MouseDown += (s, e) =>
             {
                 DataGridView.HitTestInfo hit = g.HitTest(e.X, e.Y);
-                if (hit.Type == DataGridViewHitTestType.RowHeader && hit.RowIndex >= 0 && GridControl != null && GridControl.MainView == this) FocusedRowHandle = hit.RowIndex;
+                if (hit.Type == DataGridViewHitTestType.RowHeader && hit.RowIndex >= 0 && Control.ModifierKeys == Keys.None && GridControl != null && GridControl.MainView == this) FocusedRowHandle = hit.RowIndex;
             };
             g.CellFormatting += (s, e) =>
             {
