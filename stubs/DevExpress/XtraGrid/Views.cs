@@ -503,7 +503,7 @@ namespace DevExpress.XtraGrid.Views.Base
             object item = GetRow(rowHandle);
             if (item is DataRowView) ((DataRowView)item).Delete();
             // a list that tells no change (an ArrayList) is read again, as DevExpress refreshes the view and focuses a row it still has
-            else if (item != null) { Manager().RemoveAt(rowHandle); Manager().Refresh(); }
+            else if (item != null) { CurrencyManager m = Manager(); m.RemoveAt(rowHandle); m.Refresh(); }
         }
 
         public void DeleteSelectedRows() { foreach (int h in GetSelectedRows().Reverse()) DeleteRow(h); }
