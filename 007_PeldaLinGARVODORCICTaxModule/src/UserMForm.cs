@@ -980,9 +980,10 @@ namespace PeldaLin.GARVODOR.CICTaxModule
 			if(dsState==JalraDex.WinForm.DataState.dsAdd)
 			{
 				// Rejecting the changes removes the row added by Add. The form then shows the row
-				// that was selected before Add began.
+				// that was selected before Add began, and a later 修改 writes into that row.
 				m_dsUser.Data.RejectChanges();
 				ObjectToForm(m_OldDataRow);
+				m_DataRow=m_OldDataRow;
 			}
 			else if(dsState==JalraDex.WinForm.DataState.dsEdit)
 			{

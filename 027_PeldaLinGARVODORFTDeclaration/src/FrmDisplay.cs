@@ -465,10 +465,9 @@ namespace PeldaLin.GARVODOR.FTDeclaration
                 }
                 
                 m_grid.Delete(drDel);
-                // AcceptChanges runs after the delete so the removed row is not left as a pending
-                // change. Otherwise it would show up in HasChanges and trigger the close prompt.
+                // Delete has removed the row from the database and from the table, so it is no
+                // pending change; the other rows' unsaved changes stay pending for 保存.
                 drDel.Delete();
-                m_grid.GridDataSet.AcceptChanges();
 
                 // When the last row is gone, the expression engine is reset with a row count of 0.
                 if (m_grid.GridDataSet.Tables[0].Rows.Count == 0)

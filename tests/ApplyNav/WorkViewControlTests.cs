@@ -143,6 +143,27 @@ namespace Enterprise.Tests.ApplyNav
             Assert.Equal("12000 6600 450", Workbench.Scalar("select F05001008||' '||F05001019||' '||F05001026 from T05001"));
         }
 
+        // 删除 of a saved row leaves a row added since, not yet saved, to 保存.
+        [Fact]
+        public void RowAddedIsSavedAfterASavedRowIsDeleted()
+        {
+            Workbench.LoggedIn();
+            TaxParameters();
+            Staff();
+            List<string> shown = new List<string>();
+            Open0501(new List<string>(), d =>
+            {
+                AddRow(d, "F05001008", 5000m);
+                GridView view = Workbench.Field<FTBaseGrid>(d, "m_grid").grdvPTBase;
+                Workbench.Field<Button>(d, "btnAdd").PerformClick();
+                view.SetRowCellValue(1, "F05001008", 9000m);
+                view.FocusedRowHandle = 0;
+                Workbench.Field<Button>(d, "btnDelete").PerformClick();
+                Workbench.Field<Button>(d, "btnSave").PerformClick();
+            }, f => { }, shown);
+            Assert.Equal("9000", Workbench.Scalar("select group_concat(F05001008) from T05001"));
+        }
+
         // Every form of the month's list opens its grid for the employees (none stops at a column its grid or filter reads).
         [Fact]
         public void EveryFormOfTheMonthOpens()

@@ -72,7 +72,7 @@ namespace Enterprise.Tests.CICTaxModule
         }
 
         // Job: an operator added and saved is changed at once and stored; another added and saved is deleted, after which
-        // 增加 goes on (a name listed is refused).
+        // 增加 goes on (a name listed is refused); after that 增加 is cancelled, 修改 stores a change of the operator shown.
         [Fact]
         public void OperatorAddedIsChangedAndDeletedInTheSameOpening()
         {
@@ -91,9 +91,10 @@ namespace Enterprise.Tests.CICTaxModule
                 Workbench.Click(f, "mnuOperationDelete_Click");
                 save("mnuOperationAdd_Click", "txtUserName", "op1");
                 Workbench.Click(f, "mnuOperationCancel_Click");
+                save("mnuOperationEdit_Click", "txtUserMemo", "fourth");
             });
             Assert.Equal(new[] { "是否确认删除操作员\"op2\"", "操作员名称不能重复！" }, shown);
-            Assert.Equal("系统管理员 ,op1 second", Workbench.Scalar("select group_concat(cUserName||' '||ifnull(cUserMemo,''), ',') from FT_Menu_User"));
+            Assert.Equal("系统管理员 ,op1 fourth", Workbench.Scalar("select group_concat(cUserName||' '||ifnull(cUserMemo,''), ',') from FT_Menu_User"));
         }
 
         static void Sql(params string[] sql)

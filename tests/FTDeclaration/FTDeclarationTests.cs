@@ -126,6 +126,22 @@ namespace Enterprise.Tests.FTDeclaration
             Assert.Equal("0101", Workbench.Scalar("select group_concat(F02001005) from T02001"));
         }
 
+        // 删除 of a saved row leaves the change made to another saved row to 保存.
+        [Fact]
+        public void ChangeIsSavedAfterASavedRowIsDeleted()
+        {
+            Start();
+            Open<FrmDisplay>("0601", f =>
+            {
+                Enter(f, "02001", new object[] { "0790", 3000m, 0.05m }, new object[] { "0101", 2000m, 0.03m });
+                f.m_grid.grdvPTBase.SetRowCellValue(1, "F02001006", 2500m);
+                f.m_grid.grdvPTBase.FocusedRowHandle = 0;
+                Call(f, "btnItemDelete_ItemClick", null, null);
+                Call(f, "btnItemSave_ItemClick", null, null);
+            });
+            Assert.Equal("0101 2500", Workbench.Scalar("select group_concat(F02001005||' '||F02001006) from T02001"));
+        }
+
         // April's 营业税 (two rows of one item) and May's 土地增值税 entered through 0601 and 0604.
         static void EnterDetail()
         {

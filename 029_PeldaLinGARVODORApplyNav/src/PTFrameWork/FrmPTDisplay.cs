@@ -114,7 +114,6 @@ namespace PeldaLin.GARVODOR.PTFrameWork.MainNavControl.FormNavigation
             else
             {
                 m_grid.Delete(dr);
-                m_grid.GridDataSet.AcceptChanges();
                 biz.ModifyActionComplete();
             }
         }
