@@ -150,7 +150,6 @@ namespace Enterprise.Tests.ApplyNav
             Workbench.LoggedIn();
             TaxParameters();
             Staff();
-            List<string> shown = new List<string>();
             Open0501(new List<string>(), d =>
             {
                 AddRow(d, "F05001008", 5000m);
@@ -160,7 +159,7 @@ namespace Enterprise.Tests.ApplyNav
                 view.FocusedRowHandle = 0;
                 Workbench.Field<Button>(d, "btnDelete").PerformClick();
                 Workbench.Field<Button>(d, "btnSave").PerformClick();
-            }, f => { }, shown);
+            }, f => { }, new List<string>());
             Assert.Equal("9000", Workbench.Scalar("select group_concat(F05001008) from T05001"));
         }
 
