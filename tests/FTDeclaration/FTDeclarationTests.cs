@@ -142,6 +142,32 @@ namespace Enterprise.Tests.FTDeclaration
             Assert.Equal("0101 2500", Workbench.Scalar("select group_concat(F02001005||' '||F02001006) from T02001"));
         }
 
+        // A base of 1,000 or more (shown 1,500.00) is opened and left by a click on 税率 as it is, then changed to 2500: the
+        // cell is left each time, the tax follows and 保存 stores the change.
+        [Fact]
+        public void BaseShownWithGroupSeparatorsIsEditedAndLeft()
+        {
+            Start();
+            List<object> seen = new List<object>();
+            Open<FrmDisplay>("0601", f =>
+            {
+                Enter(f, "02001", new object[] { "0101", 1500m, 0.03m });
+                DataGridView g = f.m_grid.grdPTBase.Controls.OfType<DataGridView>().First();
+                Func<string, DataGridViewCell> cell = name => g[g.Columns.Cast<DataGridViewColumn>().First(c => c.DataPropertyName == name).Index, 0];
+                foreach (string typed in new[] { null, "2500" })
+                {
+                    g.CurrentCell = cell("F02001006");
+                    g.BeginEdit(true);
+                    if (typed != null) g.EditingControl.Text = typed;
+                    g.CurrentCell = cell("F02001007");
+                    seen.Add(g.CurrentCell.OwningColumn.DataPropertyName + " " + g.IsCurrentCellInEditMode + " " + cell("F02001006").FormattedValue + " " + f.m_grid.grdvPTBase.GetRowCellValue(0, "F02001008"));
+                }
+                Call(f, "btnItemSave_ItemClick", null, null);
+            });
+            Assert.Equal(new object[] { "F02001007 False 1,500.00 45", "F02001007 False 2,500.00 75" }, seen);
+            Assert.Equal("2500 75", Workbench.Scalar("select F02001006||' '||F02001008 from T02001"));
+        }
+
         // April's 营业税 (two rows of one item) and May's 土地增值税 entered through 0601 and 0604.
         static void EnterDetail()
         {

@@ -340,7 +340,11 @@ namespace DevExpress.XtraGrid.Views.Base
                 if (c == null || e.RowIndex < 0 || g.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn) return;
                 object v = e.Value;
                 if (g.Columns[e.ColumnIndex].DataPropertyName == "") v = GetRowCellValue(e.RowIndex, c);
-                e.Value = c.GetDisplayText(v);
+                // as DevExpress, the open editor of a number holds its edit value, which the grid reads back (1,500.00 it can't)
+                TypeCode type = v != null ? Type.GetTypeCode(v.GetType()) : TypeCode.Empty;
+                bool editing = g.IsCurrentCellInEditMode && g.CurrentCell.RowIndex == e.RowIndex && g.CurrentCell.ColumnIndex == e.ColumnIndex && g.Columns[e.ColumnIndex] is DataGridViewTextBoxColumn
+                    && type >= TypeCode.SByte && type <= TypeCode.Decimal;
+                e.Value = editing ? Convert.ToString(v) : c.GetDisplayText(v);
                 e.FormattingApplied = true;
             };
             HookPaint(g);
