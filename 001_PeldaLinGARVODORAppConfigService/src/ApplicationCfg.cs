@@ -112,8 +112,19 @@ namespace PeldaLin.GARVODOR.AppConfigService
             {
                 if (item.CanWrite)
                 {
-                    object pvalue = item.GetValue(setsec, null);
-                    item.SetValue(sec, pvalue, null);
+                    // Configuration properties are copied as stored, so getters that rewrite
+                    // the value on reading do not change what is saved.
+                    object[] attrs = item.GetCustomAttributes(typeof(ConfigurationPropertyAttribute), true);
+                    if (attrs.Length > 0)
+                    {
+                        string pname = ((ConfigurationPropertyAttribute)attrs[0]).Name;
+                        sec.ElementInformation.Properties[pname].Value = setsec.ElementInformation.Properties[pname].Value;
+                    }
+                    else
+                    {
+                        object pvalue = item.GetValue(setsec, null);
+                        item.SetValue(sec, pvalue, null);
+                    }
                 }
             }
 
@@ -363,13 +374,15 @@ namespace PeldaLin.GARVODOR.AppConfigService
                 //应用程序路径下相对路径
                 if (DataBaseType == DataBaseType.Access)
                 {
-                    // The Access form assumes at least three ';'-separated parts, with the data
-                    // source in the second. Fewer parts throw IndexOutOfRangeException, and parts
-                    // after the third are dropped. For example "Provider=P;Data Source=x;Pwd=y"
-                    // becomes "Provider=P;Data Source=<startup>\..\Data\GARVODOR.MDB;Pwd=y;".
+                    // The Access form expects the data source in the second ';'-separated part;
+                    // all parts are kept. For example "Provider=P;Data Source=x;Pwd=y"
+                    // becomes "Provider=P;Data Source=<startup>\..\Data\GARVODOR.MDB;Pwd=y".
                     string[] arrConnectionString = strRet.Split(new char[] { ';' });
-                    arrConnectionString[1] = "Data Source=" + Application.StartupPath + "\\..\\Data\\GARVODOR.MDB";                    
-                    strRet = arrConnectionString[0] + ";" + arrConnectionString[1] + ";" + arrConnectionString[2] + ";";
+                    if (arrConnectionString.Length > 1)
+                    {
+                        arrConnectionString[1] = "Data Source=" + Application.StartupPath + "\\..\\Data\\GARVODOR.MDB";
+                    }
+                    strRet = string.Join(";", arrConnectionString);
                 }else if (DataBaseType == DataBaseType.SQLite)  //若为轻型，需改成应用程序路径下相对路径
                 {
                     // For SQLite the data source must be the first part. Every part, including an
