@@ -32,7 +32,7 @@ namespace PeldaLin.GARVODOR.BaseClasses
                 this.Invalidate();
             }
         }
-        private Color _BorderColor = Color.Black;
+        private Color _BorderColor = Color.FromArgb(0xA7, 0xA6, 0xAA);
         [
         System.ComponentModel.Description("获得或设置控件的边框颜色"),
         System.ComponentModel.DefaultValue(typeof(Color), "#A7A6AA"),
@@ -51,7 +51,7 @@ namespace PeldaLin.GARVODOR.BaseClasses
             }
         }
 
-        private Color _HotColor = Color.Red;
+        private Color _HotColor = Color.FromArgb(0x33, 0x5E, 0xA8);
         [
         System.ComponentModel.DefaultValue(typeof(Color), "#335EA8"),
         System.ComponentModel.Category("外观"),
