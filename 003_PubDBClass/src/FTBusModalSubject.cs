@@ -652,6 +652,7 @@ namespace PubDBClass
             catch
             {
                 conn.Close();
+                throw;
             }
         }
 
