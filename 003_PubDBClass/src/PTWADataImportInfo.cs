@@ -164,11 +164,25 @@ namespace PubDBClass
 			if(fsc.SysCheck)
 				SysCheck = "1";
 			IList lst = new ArrayList();
+			// The stored Guangdong path and password are read first and written into the new row.
+			string gd = "null,null";
+			telnozo.Data.QueryParameterCollection p = new telnozo.Data.QueryParameterCollection();
+			p.Add(new telnozo.Data.QueryParameter("@TaxRegCode", TaxRegCode));
+			p.Add(new telnozo.Data.QueryParameter("@SoftWareVersion", fsc.SoftWareVersion));
+			IDataReader dr = Connection.ExecuteReader("select cGDDBFile,cGDPassword from PT_WA_DataImportInfo" +
+				" where cTaxRegCode = @TaxRegCode and cSoftWareVersion = @SoftWareVersion", p);
+			try
+			{
+				if(dr.Read())
+					gd = SqlValue(dr["cGDDBFile"]) + "," + SqlValue(dr["cGDPassword"]);
+			}
+			finally
+			{
+				dr.Close();
+			}
 			lst.Add("delete from PT_WA_DataImportInfo where  cTaxRegCode = '" + SqlText(TaxRegCode)  +
 				"' and cSoftWareVersion = '" + SqlText(fsc.SoftWareVersion) + "'");
-			// CGDDBFile and CGDPassword are not written, so saving drops any previously stored
-			// Guangdong values.
-			lst.Add("insert into PT_WA_DataImportInfo(cDBFile,cSDBFile,cUserID,cPassword,cSysPassword,cServer,cTaxRegCode,cSoftWareVersion,cSysCheck) " +
+			lst.Add("insert into PT_WA_DataImportInfo(cDBFile,cSDBFile,cUserID,cPassword,cSysPassword,cServer,cTaxRegCode,cSoftWareVersion,cSysCheck,cGDDBFile,cGDPassword) " +
 										    " values('" + SqlText(fsc.DbFile) + "','" +
 								SqlText(fsc.SDbFile) + "','" +
 								SqlText(fsc.UserID) + "','" +
@@ -177,7 +191,7 @@ namespace PubDBClass
 								SqlText(fsc.Server) + "','" +
 								SqlText(TaxRegCode) + "','" +
 								SqlText(fsc.SoftWareVersion) + "','" +
-								SysCheck + "')");
+								SysCheck + "'," + gd + ")");
 			return lst;
 		}
 
@@ -190,6 +204,14 @@ namespace PubDBClass
 			if(value == null)
 				return null;
 			return value.Replace("'", "''");
+		}
+
+		/// <summary>
+		/// A stored value as a SQL literal: null for DBNull, otherwise quoted text.
+		/// </summary>
+		private static string SqlValue(object value)
+		{
+			return value == DBNull.Value ? "null" : "'" + SqlText(value.ToString()) + "'";
 		}
 	}
 }
