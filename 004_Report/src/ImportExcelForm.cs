@@ -382,6 +382,11 @@ namespace Report
 		/// </summary>
 		private void AutoChoiceItem()
 		{
+			if (m_ExcelData == null)
+			{
+				return;
+			}
+
 			DataTable temp = m_ExcelData.Tables[cmbSheetName.SelectedIndex];
 
 			// Needs at least one preview row below the mapping row.
@@ -454,6 +459,7 @@ namespace Report
 			{
 				if (m_ExcelData.Tables.Count > 0)
 				{
+					cmbSheetName.DataSource = null;
 					cmbSheetName.DataSource = m_SheetList;
 					cmbSheetName.SelectedIndex = 0;
 					// Called directly so the grid and m_Data always reflect the first sheet after
@@ -727,7 +733,7 @@ namespace Report
 								{
 									int index = int.Parse(ColIndexList1[iRow].ToString());
 
-									if (!util.IsZero(m_Data[iRow, index]))
+									if (!util.IsZero(m_Data[i, index]))
 									{
 										return i;
 									}
@@ -749,7 +755,7 @@ namespace Report
 							{
 								int index = int.Parse(ColIndexList1[iRow].ToString());
 
-								if (!util.IsZero(m_Data[iRow, index]))
+								if (!util.IsZero(m_Data[i, index]))
 								{
 									return i;
 								}
@@ -824,7 +830,7 @@ namespace Report
 
 			double dValue = 0;
 			// Marks are rebuilt on every import so rows taken in an earlier run stay available.
-			m_Match = new string[iRecord];
+			m_Match = new string[m_Data.GetLength(0)];
 
 			if (m_RepCode == "21001370")
 			{
