@@ -153,10 +153,22 @@ namespace Report
             // When Jmxz has been set to null, nothing is written and false is returned.
             if (jmxz != null)
             {
-                // Only an UPDATE is issued, so a report with no existing row gets no new row, yet
-                // true is still returned.
-                strSql = String.Format("update FT_Report_JM set JMXZ_DM='{0}',JMXZ_JE='{1}' where cRepCode='{2}' and cYear='{3}' and cPeriod='{4}'", SqlText(jmxz.JMXZ_DM), SqlText(jmxz.JMXZ_JE), SqlText(cReportCode), SqlText(cYear), SqlText(cPeriod));
-                JalraDex.Data.Connection.ExecuteNonQuery(strSql);
+                // An existing row is updated; a report with no existing row gets a new row.
+                telnozo.Data.QueryParameterCollection p = new telnozo.Data.QueryParameterCollection();
+                p.Add(new telnozo.Data.QueryParameter("@cRepCode", cReportCode ?? ""));
+                p.Add(new telnozo.Data.QueryParameter("@cYear", cYear ?? ""));
+                p.Add(new telnozo.Data.QueryParameter("@cPeriod", cPeriod ?? ""));
+                if (JalraDex.Data.Connection.ExecuteScalar("select count(*) from FT_Report_JM where cRepCode=@cRepCode and cYear=@cYear and cPeriod=@cPeriod", p).ToString() != "0")
+                {
+                    strSql = String.Format("update FT_Report_JM set JMXZ_DM='{0}',JMXZ_JE='{1}' where cRepCode='{2}' and cYear='{3}' and cPeriod='{4}'", SqlText(jmxz.JMXZ_DM), SqlText(jmxz.JMXZ_JE), SqlText(cReportCode), SqlText(cYear), SqlText(cPeriod));
+                    JalraDex.Data.Connection.ExecuteNonQuery(strSql);
+                }
+                else
+                {
+                    p.Add(new telnozo.Data.QueryParameter("@JMXZ_DM", jmxz.JMXZ_DM ?? ""));
+                    p.Add(new telnozo.Data.QueryParameter("@JMXZ_JE", jmxz.JMXZ_JE ?? ""));
+                    JalraDex.Data.Connection.ExecuteNonQuery(CommandType.Text, "insert into FT_Report_JM (cRepCode,cYear,cPeriod,JMXZ_DM,JMXZ_JE) values (@cRepCode,@cYear,@cPeriod,@JMXZ_DM,@JMXZ_JE)", p);
+                }
 
                 bRetValue = true;
             }
