@@ -13,6 +13,7 @@ using JalraDex.Controls;
 using ElriVia;
 using PubDBClass;
 using System.IO;
+using System.Text.RegularExpressions;
 using PeldaLin.GARVODOR.GlobalInfo;
 using System.Windows.Forms;
 using util = JalraDex.util;
@@ -302,10 +303,10 @@ namespace Report
                     string cFormula = Cell1.GetFormula(col, InsertIndex - 1, PageIndex);
                     if (!util.util.StringIsEmpty(cFormula))
                     {
-                        // Replace works on the formula text, so every occurrence of the old row
-                        // digits changes. With InsertIndex 11, C10+D10 becomes C11+D11, and A105
-                        // becomes A115.
-                        cFormula = cFormula.Replace((InsertIndex - 1).ToString(), InsertIndex.ToString());
+                        // Only row numbers directly after a column letter that equal the old row
+                        // change. With InsertIndex 11, C10+D10 becomes C11+D11, and A105 stays
+                        // A105.
+                        cFormula = Regex.Replace(cFormula, @"(?<=[A-Za-z$])" + (InsertIndex - 1).ToString() + @"(?!\d)", InsertIndex.ToString());
                         Cell1.SetFormula(col, InsertIndex, PageIndex, cFormula);
                     }
                 }
@@ -906,9 +907,9 @@ namespace Report
                     string cFla = Cell1.GetFormula(i, iInsertRow + 1, iPageNumber);
                     if (!util.util.StringIsEmpty(cFla))
                     {
-                        // Same text replacement as in AddNewActiveRow: every occurrence of
-                        // iInsertRow's digits in the pasted formula becomes iInsertRow + 1.
-                        cFla = cFla.Replace(iInsertRow.ToString(), (iInsertRow+1).ToString());
+                        // Same replacement as in AddNewActiveRow: row numbers directly after a
+                        // column letter that equal iInsertRow become iInsertRow + 1.
+                        cFla = Regex.Replace(cFla, @"(?<=[A-Za-z$])" + iInsertRow.ToString() + @"(?!\d)", (iInsertRow+1).ToString());
                         Cell1.SetFormula(i, iInsertRow + 1, iPageNumber, cFla);
                     }
                 }
@@ -1635,28 +1636,28 @@ namespace Report
                 cell.SetCellString(1, 3, idxPage, fTaxRegno);
                 cell.SetCellString(3, 3, idxPage, dtBcrq);
             }
-            else if (m_RepCode == "21001360")
+            else if (reportCode == "21001360")
             {
                 Cell1.SetCellString(1, 2, 0, funit);
                 Cell1.SetCellString(1, 3, 0, fTaxRegno);
                 Cell1.SetCellString(4, 3, 0, dtBcrq);
                 Cell1.MoveToCell(3, 6);
             }
-            else if (m_RepCode == "21001361")
+            else if (reportCode == "21001361")
             {
                 Cell1.SetCellString(1, 2, 0, funit);
                 Cell1.SetCellString(1, 3, 0, fTaxRegno);
                 Cell1.SetCellString(2, 3, 0, dtBcrq);
                 Cell1.MoveToCell(3, 5);
             }
-            else if (m_RepCode == "21001362")
+            else if (reportCode == "21001362")
             {
                 Cell1.SetCellString(1, 2, 0, funit);
                 Cell1.SetCellString(1, 3, 0, fTaxRegno);
                 Cell1.SetCellString(2, 3, 0, dtBcrq);
                 Cell1.MoveToCell(3, 6);
             }
-            else if (m_RepCode == "21001363")
+            else if (reportCode == "21001363")
             {
                 Cell1.SetCellString(1, 2, 0, funit);
                 Cell1.SetCellString(1, 3, 0, fTaxRegno);

@@ -1328,7 +1328,7 @@ namespace Report
                     string tempFormaul = Cell1.GetFormula(i, InsertIndex - 1, PageIndex);
                     if (!util.StringIsEmpty(tempFormaul))
                     {
-                        tempFormaul = tempFormaul.Replace((InsertIndex - 1).ToString(), InsertIndex.ToString());
+                        tempFormaul = System.Text.RegularExpressions.Regex.Replace(tempFormaul, @"(?<=[A-Za-z$])" + (InsertIndex - 1).ToString() + @"(?!\d)", InsertIndex.ToString());
                         Cell1.SetFormula(i, InsertIndex, PageIndex, tempFormaul);
                     }
                 }

@@ -1341,9 +1341,9 @@ namespace Report
                 //计算一栏的合计值
                 if (!JalraDex.util.util.StringIsEmpty(clipStr))  //sum(e14:e17)
                 {
-                    // The replacement is textual, so every occurrence of the old row number's
-                    // digits in the formula changes, not only the row references.
-                    clipStr = clipStr.Replace((InsertIndex - 1).ToString(), (InsertIndex).ToString()); //sum(e14:e18)
+                    // Only row numbers directly after a column letter that equal the old row
+                    // change, not other digits in the formula.
+                    clipStr = System.Text.RegularExpressions.Regex.Replace(clipStr, @"(?<=[A-Za-z$])" + (InsertIndex - 1).ToString() + @"(?!\d)", (InsertIndex).ToString()); //sum(e14:e18)
                     Cell1.SetFormula(iColIndex, InsertIndex, PageIndex, clipStr);
                 }
 
