@@ -2060,6 +2060,8 @@ namespace Report
             string queryper = tempper.ToString("00");
             ApplicationConfig.AccYear = queryyear;
             ApplicationConfig.AccPeriod = queryper;
+            try
+            {
 
             // Any cycle other than monthly is treated as quarterly.
             string sbzq = "按季预缴";
@@ -2787,6 +2789,12 @@ namespace Report
             }
 
             return dkkc;
+            }
+            finally
+            {
+                ApplicationConfig.AccYear = oldyear;
+                ApplicationConfig.AccPeriod = oldperiod;
+            }
             
         }
 
