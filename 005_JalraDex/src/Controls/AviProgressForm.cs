@@ -109,17 +109,18 @@ namespace JalraDex.Controls
 
 			// Loops until ExitThread is set or m_pc is cleared, refreshing the title about every
 			// 300 ms while ShowTitle is true.
-			while(m_pc != null && !m_pc.ExitThread)
+			AviProgressForm pc;
+			while((pc = m_pc) != null && !pc.ExitThread)
 			{
-				if (m_pc == null)
+				if (pc == null)
 					return;
 
-				if (m_pc.ShowTitle)
+				if (pc.ShowTitle)
 				{
-					m_pc.labTitle.Text = m_pc.Title ;
+					pc.labTitle.Text = pc.Title ;
 				}
 
-				m_pc.Update();
+				pc.Update();
 				System.Threading.Thread.Sleep(300);
 			}
 
