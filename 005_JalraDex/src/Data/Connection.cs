@@ -26,7 +26,7 @@ public class Connection
     {
         get
         {
-            if(m_Connection == null)
+            if(m_Connection == null || m_Connection.State != ConnectionState.Open)
             {
                 switch (ApplicationConfig.DatabaseType)
                 {
