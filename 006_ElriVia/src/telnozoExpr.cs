@@ -736,12 +736,13 @@ namespace ElriVia
             string BargetID = opnd[0].ToString();
 
             double dRetVal = 0;
-            for (int i = 0; i < BargetList.Count; i++)
+            foreach (DictionaryEntry entry in BargetList)
             {
-                Barget tmpBarget = (Barget)BargetList[i];
-                if (tmpBarget.CBargetId == BargetID)
+                string key = entry.Key.ToString();
+                int iRow;
+                if (key.StartsWith(BargetID, StringComparison.Ordinal) && int.TryParse(key.Substring(BargetID.Length), out iRow))
                 {
-                    dRetVal += JalraDex.util.util.StrToDouble(tmpBarget.CBargetValue);
+                    dRetVal += JalraDex.util.util.StrToDouble(Convert.ToString(entry.Value));
                 }
             }
 
@@ -1072,6 +1073,16 @@ namespace ElriVia
 				iCol = Int32.Parse(opnd[3].ToString());
 				accYear = accYear + Int32.Parse(opnd[4].ToString());
 				accPeriod = accPeriod + Int32.Parse(opnd[5].ToString());
+				while (accPeriod < 1)
+				{
+					accPeriod += 12;
+					accYear--;
+				}
+				while (accPeriod > 12)
+				{
+					accPeriod -= 12;
+					accYear++;
+				}
 				return JalraDex.util.util.StrToDouble(telnozoFormula.GetCellValue(repCode,pageNumber,iRow,iCol,accYear.ToString(),accPeriod.ToString("D2")));
 			}
 			else
@@ -1489,12 +1500,16 @@ namespace ElriVia
 			}
 
 			double dSum = 0;
-			for (int i = 0; i < CellList.Count; i++)
+			string prefix = repCode + pageNumber.ToString() + "_";
+			foreach (DictionaryEntry entry in CellList)
 			{
-				Cell tmpCell = (Cell)CellList[i];
-				if (tmpCell.CRepCode == repCode && tmpCell.IPage == pageNumber && tmpCell.ICol == iCol)
+				string key = entry.Key.ToString();
+				if (!key.StartsWith(prefix, StringComparison.Ordinal))
+					continue;
+				string[] parts = key.Substring(prefix.Length).Split('_');
+				if (parts.Length == 2 && parts[1] == iCol.ToString())
 				{
-					dSum += JalraDex.util.util.StrToDouble(tmpCell.CCellValue);
+					dSum += JalraDex.util.util.StrToDouble(Convert.ToString(entry.Value));
 				}
 			}
 			return dSum;
@@ -1521,12 +1536,16 @@ namespace ElriVia
 			}
 
 			double dSum = 0;
-			for (int i = 0; i < CellList.Count; i++)
+			string prefix = repCode + pageNumber.ToString() + "_";
+			foreach (DictionaryEntry entry in CellList)
 			{
-				Cell tmpCell = (Cell)CellList[i];
-				if (tmpCell.CRepCode == repCode && tmpCell.IPage == pageNumber && tmpCell.IRow == iRow)
+				string key = entry.Key.ToString();
+				if (!key.StartsWith(prefix, StringComparison.Ordinal))
+					continue;
+				string[] parts = key.Substring(prefix.Length).Split('_');
+				if (parts.Length == 2 && parts[0] == iRow.ToString())
 				{
-					dSum += JalraDex.util.util.StrToDouble(tmpCell.CCellValue);
+					dSum += JalraDex.util.util.StrToDouble(Convert.ToString(entry.Value));
 				}
 			}
 			return dSum;
@@ -1864,7 +1883,7 @@ namespace ElriVia
 			if (opnd.Length < 4)
 			{
 				double dValue = (double)opnd[0];
-				int iDigits = (int)opnd[1];
+				int iDigits = Convert.ToInt32(opnd[1]);
 				return Math.Round(dValue, iDigits, MidpointRounding.AwayFromZero);
 			}
 			return 0d;
@@ -2058,7 +2077,7 @@ namespace ElriVia
 			int iDigits = 2;
 			if (opnd.Length == 3)
 			{
-				iDigits = (int)opnd[1];
+				iDigits = Convert.ToInt32(opnd[1]);
 			}
 			string BargetID = opnd[0].ToString();
 			string txt = FindBarget(BargetID);

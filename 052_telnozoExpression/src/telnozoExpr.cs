@@ -768,12 +768,13 @@ namespace telnozoExpression
 		{
 			string bargetId = opnd[0].ToString();
 			double total = 0;
-			for (int i = 0; i < BargetList.Count ; i++) 
+			foreach (DictionaryEntry entry in BargetList)
 			{
-				Barget b = (Barget)BargetList[i];
-				if (b.CBargetId == bargetId)
+				string key = entry.Key.ToString();
+				int iRow;
+				if (key.StartsWith(bargetId, StringComparison.Ordinal) && int.TryParse(key.Substring(bargetId.Length), out iRow))
 				{
-					total += util.StrToDouble(b.CBargetValue);
+					total += util.StrToDouble(Convert.ToString(entry.Value));
 				}
 			}
 			return total;
@@ -1794,7 +1795,7 @@ namespace telnozoExpression
 			else if  (opnd.Length  < 4)
 			{
 				double iValue = (double)opnd[0];
-				int iPos = (int)opnd[1];
+				int iPos = Convert.ToInt32(opnd[1]);
 				return Math.Round(iValue, iPos, MidpointRounding.AwayFromZero);
 			}
 			return 0.0;
