@@ -402,7 +402,7 @@ namespace ElriVia
 				}
 				else
 				{
-					sTable = "FT_GL_ProfitAndLoss as B,FT_GL_ProfitAndLossItem as C where  B.iGLBalaID = C.iGLBalaID";
+					sTable = "FT_GL_ProfitAndLoss as B inner join FT_GL_ProfitAndLossItem as C on B.iGLPlID = C.iGLPlID";
 				}
 			}
 			else
@@ -413,7 +413,7 @@ namespace ElriVia
 				}
 				else
 				{
-					sTable = "FT_GL_Balance as B,FT_GL_BalanceItem as C where  B.iGLPlID = C.iGLPlID";
+					sTable = "FT_GL_Balance as B inner join FT_GL_BalanceItem as C on B.iGLBalaID = C.iGLBalaID";
 				}
 			}
             if (util.StringIsEmpty(AccYear))
@@ -533,7 +533,7 @@ namespace ElriVia
             if (Ret == null)
             {
                 string strSQL = "";
-                strSQL = "select cTaxInfoValue as sData from FT_TaxInfo_TaxInfo where cYear = '" + QuoteSql(AccYear) + "' and cTaxInfoCode = '" + QuoteSql(TaxInfoCode) + "'";
+                strSQL = "select cTaxInfoValue as sData from FT_TaxInfo_TaxInfo where cYear = '" + QuoteSql(AccYear) + "' and cTaxInfoCode = '" + QuoteSql(TaxInfoCode) + "' and iEnpInfoID = " + ApplicationConfig.EnpInfoID.ToString();
                 Ret = DataUtil.GetSFromSQL(strSQL);
                 telnozoExpr.ExpressionEngine.SetTIVValue(TaxInfoCode,AccYear,AccPeriod,Ret);
                 return Ret;

@@ -311,13 +311,13 @@ namespace telnozoExpression
                 if (IsUnso)
                     TableName = "FT_GL_ProfitAndLoss as B";
                 else
-                    TableName = "FT_GL_ProfitAndLoss as B,FT_GL_ProfitAndLossItem as C where  B.iGLBalaID = C.iGLBalaID";
+                    TableName = "FT_GL_ProfitAndLoss as B inner join FT_GL_ProfitAndLossItem as C on B.iGLPlID = C.iGLPlID";
             }
             else
                 if (IsUnso)
                     TableName = "FT_GL_Balance as B";
                 else
-                    TableName = "FT_GL_Balance as B,FT_GL_BalanceItem as C where  B.iGLPlID = C.iGLPlID";
+                    TableName = "FT_GL_Balance as B inner join FT_GL_BalanceItem as C on B.iGLBalaID = C.iGLBalaID";
             if (telnozo.util.util.StringIsEmpty(AccYear))
                 AccYear = ApplicationConfig.AccYear;
             sql += " and (B.cYear = '" + SqlText(AccYear) + "') and (B.iEnpInfoID = " + ApplicationConfig.EnpInfoID.ToString() + ")";
