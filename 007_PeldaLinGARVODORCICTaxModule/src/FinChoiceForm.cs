@@ -2648,6 +2648,8 @@ namespace PeldaLin.GARVODOR.CICTaxModule
 				this.chklSys.Checked=fs.SysCheck;			
 				this.txtSqlUserID.Text=fs.UserID;
 				this.txtSqlPassword.Text=fs.Password;
+				this.radWindows.Checked=fs.SysCheck;
+				this.radSQLServer.Checked=!fs.SysCheck;
 
 				wpCon.Title=fs.Title;
 				wpCon.Description=fs.Explain;
@@ -2963,7 +2965,7 @@ namespace PeldaLin.GARVODOR.CICTaxModule
 						if(strResult!=null)
 						{
 							util.ShowErrorMessage("测试连接失败："+strResult);
-							e.Cancel=false;
+							e.Cancel=true;
 						}
 					}
 					else if(fs.DataType=="SQL Server数据库")
@@ -2972,7 +2974,7 @@ namespace PeldaLin.GARVODOR.CICTaxModule
 						if(strResult!=null)
 						{
 							util.ShowErrorMessage("测试连接失败："+strResult);
-							e.Cancel=false;
+							e.Cancel=true;
 						}
 					}
 					else if(fs.DataType=="2004文本文件")
@@ -3055,7 +3057,7 @@ namespace PeldaLin.GARVODOR.CICTaxModule
 					if(strResult!=null)
 					{
 						util.ShowErrorMessage("测试连接失败："+strResult);
-						e.Cancel=false;
+						e.Cancel=true;
 					}
 				}
 
@@ -3106,6 +3108,8 @@ namespace PeldaLin.GARVODOR.CICTaxModule
 						this.chklSys.Checked=fs.SysCheck;			
 						this.txtSqlUserID.Text=fs.UserID;
 						this.txtSqlPassword.Text=fs.Password;
+						this.radWindows.Checked=fs.SysCheck;
+						this.radSQLServer.Checked=!fs.SysCheck;
 
 						wpCon.Title=fs.Title;
 						wpCon.Description=fs.Explain;
@@ -3297,8 +3301,8 @@ namespace PeldaLin.GARVODOR.CICTaxModule
 
 				// Opens the fixed-asset database read-only as Admin.
 				fs.GDConnectionString += ";Mode=Read;User ID=Admin";
-				if(fs.Password.Length>0)
-					fs.GDConnectionString += ";Jet OLEDB:database Password=" + fs.Password;
+				if(fs.CGDPassword.Length>0)
+					fs.GDConnectionString += ";Jet OLEDB:database Password=" + fs.CGDPassword;
 			}
 
 			IDbConnection connection = new OleDbConnection(fs.GDConnectionString);

@@ -2421,6 +2421,8 @@ namespace PeldaLin.GARVODOR.DataImport
 				chklSys.Checked = fs.SysCheck ;				
 				txtSqlUserID.Text = fs.UserID ;
 				txtSqlPassword.Text = fs.Password ;
+				radWindows.Checked = fs.SysCheck ;
+				radSQLServer.Checked = !fs.SysCheck ;
 				wpCon.Title = fs.Title ;
 				wpCon.Description = fs.Explain ;
 			}					
