@@ -523,8 +523,10 @@ namespace PeldaLin.GARVODOR.CICTaxModule
 				double totReturn = 0;
 				// Sums the return expression over every grid row. Rows that evaluate to 10, 0 and
 				// 2.5 give 12.5.
-				for(int i=0; i<grdvTZ.RowCount; i++)
+				for(int i=0; i<m_dsData.Data.Tables[0].Rows.Count; i++)
 				{
+					if(m_dsData.Data.Tables[0].Rows[i].RowState == System.Data.DataRowState.Deleted)
+						continue;
 					// The current row is set before the expression is assigned and its Result
 					// read, so each pass reads that row.
 					ApplicationConfig.CurrentBargetRow = i;
