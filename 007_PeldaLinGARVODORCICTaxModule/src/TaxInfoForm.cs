@@ -874,8 +874,8 @@ namespace PeldaLin.GARVODOR.CICTaxModule
 					grdcTaxInfoName.OptionsColumn.AllowFocus = true;
 					grdcTaxInfoName.OptionsColumn.AllowEdit = true;
 
-					btnItemAdd.Enabled = true;
-					btnItemDelete.Enabled = true;
+					btnItemAdd.Enabled = btnItemSave.Enabled;
+					btnItemDelete.Enabled = btnItemSave.Enabled;
 				}
 				
 				if((info.cTaxInfoSortCode == "13998010") || (info.cTaxInfoSortCode == "13998038"))
@@ -1049,7 +1049,7 @@ namespace PeldaLin.GARVODOR.CICTaxModule
 										treTaxInfo.SelectedNode = node19;
 										int pos = FindDataRowIndex(cTaxInfoCode);
 										util.ShowInfoMessage("\""+cTaxInfoName+"\"减免性质不能为空！");
-										return pos;
+										return Math.Max(pos, 0);
 									}
 								}
 
@@ -1080,7 +1080,7 @@ namespace PeldaLin.GARVODOR.CICTaxModule
 							treTaxInfo.SelectedNode = node;
 							int pos = FindDataRowIndex(cTaxInfoCode);
 							util.ShowInfoMessage("第"+(pos+1).ToString()+"行涉税项目名称不能为空！");
-							return pos;
+							return Math.Max(pos, 0);
 						}
 					}
 					// cDataValid has the form "expression|message". The expression is evaluated
@@ -1106,7 +1106,7 @@ namespace PeldaLin.GARVODOR.CICTaxModule
 							{
 								treTaxInfo.SelectedNode = node;
 								int pos = FindDataRowIndex(cTaxInfoCode);
-								return pos;
+								return Math.Max(pos, 0);
 							}
 						}
 					}
@@ -1398,6 +1398,10 @@ namespace PeldaLin.GARVODOR.CICTaxModule
 		{
 			// Only the first selected row is considered.
 			int[] iselrow = grdvTaxInfo.GetSelectedRows();
+			if(iselrow.Length == 0)
+			{
+				return;
+			}
 			int dr = iselrow[0];
 			if(dr >= 0 && dr < grdvTaxInfo.RowCount)
 			{
@@ -1449,6 +1453,7 @@ namespace PeldaLin.GARVODOR.CICTaxModule
 				else
 				{
 					util.ShowErrorMessage(JalraDex.util.Constant.SaveTaxInfo);
+					return false;
 				}
 			}
 			else
