@@ -263,6 +263,10 @@ namespace PeldaLin.GARVODOR.CICTaxModule
 							{ 
 								ElriVia.telnozoExpr.ExpressionEngine.Expression = tzBuget.CFormulaSQL;
 								object sResult = ElriVia.telnozoExpr.ExpressionEngine.Result;
+								if (sResult == null)
+								{
+									sResult = DBNull.Value;
+								}
 								ElriVia.telnozoExpr.ExpressionEngine.SetBargetValue(sResult.ToString(),tzBuget.CBargetCode,j);
 								dr["F"+tzBuget.CBargetCode] = sResult;
 							}
@@ -609,7 +613,8 @@ namespace PeldaLin.GARVODOR.CICTaxModule
 		private bool Save()
 		{
 			this.RefreshRowState();
-			if (DataAccess.UpdateDataSet(this.m_dsTZData))
+			bool bSaved = DataAccess.UpdateDataSet(this.m_dsTZData);
+			if (bSaved)
 			{
 				this.m_dsTZData.Data.AcceptChanges();
 				util.ShowInfoMessage(this.Text+"保存成功！");
@@ -621,9 +626,9 @@ namespace PeldaLin.GARVODOR.CICTaxModule
             // The enterprise's generated-report flag is reset after any save attempt, successful
             // or not, because the source data may have changed.
             bizserv.SetEnterPTaxBuilded(0);//修改当前业务表企业主体表的报表数据库为未生成状态
-			// This always returns true, even when the update fails, so the closing handler never
-			// cancels after a Yes answer.
-			return true;
+			// This returns false when the update fails, so the closing handler cancels after a
+			// Yes answer.
+			return bSaved;
 		}
 
 		private void RefreshRowState()
