@@ -241,11 +241,10 @@ namespace PeldaLin.GARVODOR.ComManagement.Message
         kjywrxxcx,  //会计业务认定信息查询
         updatekjywrxx, //更新会计业务认定
         /// <summary>
-        /// Explicit value 1 restarts numbering, so kjywrxxcx is 0, updatekjywrxx is 1 and nsrxxsc
-        /// is also 1; dkdjgrsdssb follows as 2, and members sharing a value compare equal when cast
-        /// or parsed.
+        /// Numbering continues implicitly, so kjywrxxcx is 0, updatekjywrxx is 1 and nsrxxsc
+        /// is 2; dkdjgrsdssb follows as 3, and each member has its own value.
         /// </summary>
-        nsrxxsc = 1,    //纳税人信息上传
+        nsrxxsc,    //纳税人信息上传
         dkdjgrsdssb,  //当月度个人所得税报表
         sbjgcx,     //申报结果查询
         taxall,     //综合征管
