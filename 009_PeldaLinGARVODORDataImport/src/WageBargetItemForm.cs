@@ -852,7 +852,7 @@ namespace PeldaLin.GARVODOR.DataImport
 		{
 			if(this.grdvAllItem.FocusedRowHandle>=0)
 			{
-				PTWAItem item=(PTWAItem)this.m_wais[grdvAllItem.FocusedRowHandle];
+				PTWAItem item=(PTWAItem)grdvAllItem.GetRow(grdvAllItem.FocusedRowHandle);
 				this.txtFormula.SelectedText=item.CName;
 			}
 		}
@@ -865,8 +865,19 @@ namespace PeldaLin.GARVODOR.DataImport
 		private bool IsReplace(string sFormula,string cName)
 		{
 			int index=sFormula.IndexOf(cName);
-			if(index==-1) return false;//不含有
-			int nomatch=index+cName.Length;
+			while(index!=-1)
+			{
+				if(this.IsNameAt(sFormula,index,cName.Length)) return true;
+				index=sFormula.IndexOf(cName,index+1);
+			}
+			return false;//不含有
+		}
+		/// <summary>
+		/// 指定位置的名称是否独立出现
+		/// </summary>
+		private bool IsNameAt(string sFormula,int index,int length)
+		{
+			int nomatch=index+length;
 			string last="";
 			string next="";
 			if(index>0)
@@ -878,14 +889,35 @@ namespace PeldaLin.GARVODOR.DataImport
 			{
 				next=sFormula[nomatch].ToString();
 			}
-			if((last==""||last=="+"||last=="-"||last=="*"||last=="/"|| last=="("||last==","))
+			if((last==""||last=="+"||last=="-"||last=="*"||last=="/"|| last=="("||last==","||last=="="||last=="<"||last==">"||last==" "))
 			{
-				if(next==""||next=="+"||next=="-"||next=="*"||next=="/"||next==")"||next==",")
+				if(next==""||next=="+"||next=="-"||next=="*"||next=="/"||next==")"||next==","||next=="="||next=="<"||next==">"||next==" ")
 				{
 					return true;
 				}
 			}
 			return false;
+		}
+		/// <summary>
+		/// 只替换独立出现的名称
+		/// </summary>
+		private string ReplaceName(string sFormula,string cName,string sValue)
+		{
+			int index=sFormula.IndexOf(cName);
+			while(index!=-1)
+			{
+				if(this.IsNameAt(sFormula,index,cName.Length))
+				{
+					sFormula=sFormula.Substring(0,index)+sValue+sFormula.Substring(index+cName.Length);
+					index+=sValue.Length;
+				}
+				else
+				{
+					index+=1;
+				}
+				index=sFormula.IndexOf(cName,index);
+			}
+			return sFormula;
 		}
 		private string GetCompFormula(string sFormula)
 		{
@@ -896,18 +928,18 @@ namespace PeldaLin.GARVODOR.DataImport
 				{
 					if(item.BValueType=="1")
 					{//数字型
-						sFormula=sFormula.Replace(item.CName,"WA(''"+item.CName+"'')");
+						sFormula=this.ReplaceName(sFormula,item.CName,"WA(''"+item.CName+"'')");
 					}
 					else if(item.BValueType=="2")
 					{
 						//字符串
-						sFormula=sFormula.Replace(item.CName,"WAS(''"+item.CName+"'')");
+						sFormula=this.ReplaceName(sFormula,item.CName,"WAS(''"+item.CName+"'')");
 
 					}
 					else if(item.BValueType=="3")
 					{
 						//日期型
-						sFormula=sFormula.Replace(item.CName,"WAS(''"+item.CName+"'')");
+						sFormula=this.ReplaceName(sFormula,item.CName,"WAS(''"+item.CName+"'')");
 
 					}
 
