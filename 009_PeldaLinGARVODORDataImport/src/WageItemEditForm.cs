@@ -206,7 +206,7 @@ namespace PeldaLin.GARVODOR.DataImport
 			{
 				PTWAItem wai = (PTWAItem)m_wais[i];
 				// The item's own ID is skipped so that keeping its current name is not a
-				// duplicate. New items pass 0, and names must match exactly, including case.
+				// duplicate. New items pass -1, and names must match exactly, including case.
 				if (wai.IWAItemID != WAItemID && wai.CName == WAItemName) 
 					return true;
 			}
@@ -234,7 +234,7 @@ namespace PeldaLin.GARVODOR.DataImport
 			}
 			else 
 			{
-				if (NameIsExist(this.txtWAItem.Text, 0)) 
+				if (NameIsExist(this.txtWAItem.Text, -1)) 
 				{
 					MessageDialog.Show(1070439);
 					this.txtWAItem.Focus();
