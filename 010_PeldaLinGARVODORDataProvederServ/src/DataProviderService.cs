@@ -412,12 +412,13 @@ namespace PeldaLin.GARVODOR.DataProveder.Service
             dbcommand.CommandText = sql;
             dbcommand.CommandType = CommandType.Text;
 
+            IDataReader dr = null;
             try
             {
                 // SequentialAccess requires columns to be read in ascending order. For that reason
                 // each column before the wanted one is read with GetValue, and the loop stops once
                 // the blob column is consumed.
-                IDataReader dr = dbcommand.ExecuteReader(CommandBehavior.SequentialAccess);
+                dr = dbcommand.ExecuteReader(CommandBehavior.SequentialAccess);
                 int index = 0;
                 long FileOffSet = 0;
                 byte[] dabytebuffer = new byte[1000];
@@ -449,6 +450,11 @@ namespace PeldaLin.GARVODOR.DataProveder.Service
             catch
             {
 
+            }
+            finally
+            {
+                if (dr != null && !dr.IsClosed)
+                    dr.Close();
             }
             // An empty blob, a NULL field, no rows, an index past FieldCount or any exception all
             // leave the buffer empty. Each of these cases yields null, so callers cannot tell them
@@ -1230,8 +1236,8 @@ namespace PeldaLin.GARVODOR.DataProveder.Service
         {
             DataSet ds = new DataSet();
             this.InitlizeProcedure(proceduName, inputs);
-            // The command type passed here is Text, so proceduName is sent as the command text.
-            this.DoQuery<DataSet>(new Excute<DataSet>(this.FillData), CommandType.Text, proceduName, ref ds);
+            // The command type passed here is StoredProcedure, so the parameters are bound to proceduName.
+            this.DoQuery<DataSet>(new Excute<DataSet>(this.FillData), CommandType.StoredProcedure, proceduName, ref ds);
             return ds;
         }
 
@@ -1298,11 +1304,10 @@ namespace PeldaLin.GARVODOR.DataProveder.Service
                     foreach (DataRow row in dt.Rows)
                     {
                         // Only sessions whose hostname is non-empty are passed to kill. Each call
-                        // uses the inputs layout of InitlizeProcedure: one name followed by one
-                        // value.
+                        // runs kill as a text statement with the session id.
                         if (!string.IsNullOrEmpty(row["hostname"].ToString()))
                         {
-                            this.ExecuteProcedure("kill", 1, "para1", row["spid"].ToString());
+                            this.ExcuteCommandWithNonData("kill " + row["spid"].ToString().Trim());
                         }
 
                     }
