@@ -24,7 +24,7 @@ namespace DevExpress.XtraRichTextEdit {
 			// duplicate.
 			int index = Items.IndexOf(item);
 			if (index < 0)
-				return Items.Add(item);
+				return AddItemCore(item);
 			return index;
 		}
 	}
