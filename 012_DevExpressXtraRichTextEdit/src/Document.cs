@@ -42,8 +42,8 @@ public CharacterFormattingInfo() {
 		}
 		public string FontName { get { return fontName; } set { fontName = value; }}
 		public int FontSize { get { return fontSize; } set { 
-				// Size must be positive. CopyFrom assigns through this setter, so the source's
-				// FontSize must already be positive.
+				// Size must be positive. CopyFrom assigns the field directly, so an unset
+				// size of 0 is copied as is.
 				if (value <= 0)
 					Exceptions.ThrowArgumentException("FontSize", value);
 				fontSize = value; 
@@ -86,7 +86,7 @@ public CharacterFormattingInfo() {
 		}
 		public void CopyFrom(CharacterFormattingInfo info) {
 			this.FontName = info.FontName;
-			this.FontSize = info.FontSize;
+			this.fontSize = info.FontSize;
 			this.FontBold = info.FontBold;
 			this.FontItalic = info.FontItalic;
 			this.FontStrikeout = info.FontStrikeout;
