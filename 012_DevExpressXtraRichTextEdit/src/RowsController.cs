@@ -175,7 +175,7 @@ namespace DevExpress.XtraRichTextEdit {
 		}
 		/// <summary>
 		/// Tries to shorten the box until it fits. On success, iteration continues one past the
-		/// original end. On failure the iterator goes back to the box start. An empty row then
+		/// shortened end. On failure the iterator goes back to the box start. An empty row then
 		/// accepts the box anyway, overfull, because otherwise it would loop forever.
 		/// </summary>
 		protected SplitBoxResult SplitBox(BoxInfo boxInfo) {
@@ -183,7 +183,7 @@ namespace DevExpress.XtraRichTextEdit {
 			FormatterPosition initialEndPosition = boxInfo.EndPos;
 			AdjustEndPositionResult result = AdjustEndPositionToFit(boxInfo);
 			if (result == AdjustEndPositionResult.Success) {
-				Iterator.SetPosition(initialEndPosition.RangeIndex, initialEndPosition.Offset + 1);
+				Iterator.SetPosition(boxInfo.EndPos.RangeIndex, boxInfo.EndPos.Offset + 1);
 				return SplitBoxResult.Success;
 			} else {
 				ParagraphIterator iterator = Iterator;
@@ -205,6 +205,7 @@ namespace DevExpress.XtraRichTextEdit {
 				if (CanAddBoxWithoutHyphen(boxInfo) == AddBoxResult.Success)
 					return AdjustEndPositionResult.Success;
 				adjustingEndPosition.Offset--;
+				boxInfo.EndPos = adjustingEndPosition;
 			}
 			return AdjustEndPositionResult.Failure;
 		}
