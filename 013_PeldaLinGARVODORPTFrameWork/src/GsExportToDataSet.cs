@@ -255,8 +255,7 @@ namespace PeldaLin.GARVODOR.PTFrameWork
             }
             if (IsHaveData("T05018")) {
                 //稿酬(T05018)
-                string testr = " where YXBZ='Y' and cYear='" + SysInfo.GSSKSSYear +
-                                   "' and cPeriod='" + SysInfo.GSSKSSMonth + "' ";
+                string testr = whereMonth;
                 sql +=
                     "select '01' as SDXM,count(cid) as NSRS,sum(F05018080) as JBGZ,0 as BTJT,0 as JNSRE,0 as JWSRE,0 as MSSRE,0 as JBYLJ,0 as JBYLBXJ,0 as SYBXJ,0 as ZFGJJ,0 as YXKCDFYE,0 as FYKCBZ,0 as ZYKCDJZE,0 as QTKCXMJE,sum(F05018160) as YNSSDE,sum(F05018190) as YNSE, sum(F05018220) as YJKSE,sum(F05018200) as JMSE,sum(F05018230) as YKJSE  from T05018 " +
                     testr + " union all ";
@@ -503,10 +502,10 @@ namespace PeldaLin.GARVODOR.PTFrameWork
                                     ZHJZSJ = "1";
                                 }
                                 DYZHTS = dsMxb[h].Tables[0].Rows[i]["DYZHTS"].ToString();
-                                // Trailing zeros and the dot are trimmed so that a day count such
-                                // as "30.00" is written as "30". A value of "0" or "0.00" trims to
-                                // empty and is then written as "0" below.
-                                DYZHTS = DYZHTS.TrimEnd('0', '.');
+                                // Trailing zeros after a decimal point, and then the dot, are
+                                // trimmed so that a day count such as "30.00" is written as "30".
+                                // A value of "0.00" is written as "0".
+                                DYZHTS = DYZHTS.IndexOf('.') >= 0 ? DYZHTS.TrimEnd('0').TrimEnd('.') : DYZHTS;
                             }
                             break;
                         default:
@@ -543,7 +542,7 @@ namespace PeldaLin.GARVODOR.PTFrameWork
                                         ZHJZSJ = "1";
                                     }
                                     DYZHTS = dsMxb[0].Tables[0].Rows[k]["DYZHTS"].ToString();
-                                    DYZHTS = DYZHTS.TrimEnd('0', '.');
+                                    DYZHTS = DYZHTS.IndexOf('.') >= 0 ? DYZHTS.TrimEnd('0').TrimEnd('.') : DYZHTS;
                                     break;
                                 }
                             }
@@ -949,11 +948,11 @@ namespace PeldaLin.GARVODOR.PTFrameWork
         private bool IsHaveData(string tableNam)
         {
             string sql = string.Empty;
-            // T05018 is counted across all registrations for the period; every other table is
-            // limited to the current cTaxRegCode.
+            // T05018 and every other table are limited to the current cTaxRegCode.
             if (tableNam == "T05018")
             {
                 sql = "select count(*) from " + tableNam + " where  cYear='" + SysInfo.GSSKSSYear +
+                      "' and cTaxRegCode='" + SysInfo.CurrentNSRDZDAH +
                       "'  and cPeriod='" + SysInfo.GSSKSSMonth + "' and YXBZ='Y'";
             }
             else
@@ -1087,7 +1086,7 @@ namespace PeldaLin.GARVODOR.PTFrameWork
                 else
                 {
                     xml = "";
-                    message += "正常工资薪金收入中，姓名为：" + Convert.ToString(ds.Tables[0].Rows[i]["F05001002"]) + "  " + tmpMessage +
+                    message += "正常工资薪金收入中，姓名为：" + Convert.ToString(ds.Tables[0].Rows[i]["nsrxm"]) + "  " + tmpMessage +
                                '\n';
                 }
             }
@@ -1202,7 +1201,7 @@ namespace PeldaLin.GARVODOR.PTFrameWork
                     else
                     {
                         xml = "";
-                        message += "正常工资薪金收入中，姓名为：" + Convert.ToString(ds.Tables[0].Rows[i]["F05001002"]) + "  " + tmpMessage +
+                        message += "正常工资薪金收入中，姓名为：" + Convert.ToString(ds.Tables[0].Rows[i]["nsrxm"]) + "  " + tmpMessage +
                                    '\n';
                     }
                 }
@@ -1317,11 +1316,9 @@ namespace PeldaLin.GARVODOR.PTFrameWork
             //11稿酬(T05018)
             if (IsHaveData("T05018"))
             {
-                // T05018 is filtered without cTaxRegCode, matching IsHaveData, which also leaves
-                // that column out for this table. Rows from every registration in the period are
-                // included.
-                string testr=" where YXBZ='Y' and cYear='"+SysInfo.GSSKSSYear+
-                    "' and cPeriod='"+SysInfo.GSSKSSMonth+"' ";
+                // T05018 is filtered by the current cTaxRegCode, matching IsHaveData. Only rows
+                // of the current registration in the period are included.
+                string testr=whereMonth;
                 // ynssde is the per-item amount times F05018100, or times 1 when that is null, and
                 // is capped at the income F05018080. Example: 800 × 3 = 2400 against an income of
                 // 2000 gives 2000.
@@ -1333,13 +1330,11 @@ namespace PeldaLin.GARVODOR.PTFrameWork
             //12特许权使用费(T05017)
             if (IsHaveZGJDataInTable("T05017", true))
             {
-                // Unlike the other blocks, this one groups by the first characters of sdxm_dm
-                // while selecting ungrouped columns, so it yields one row per group, not one per
-                // person.
+                // Like the other blocks, this one yields one row per person.
                 sql +=
                     "select  scbz,'' as gh,F05017030 as zjlx,F05017040 as zjhm,F05017020 as nsrxm,'Y' as sfgy,F05017050 as sdrq_q,F05017060 as sdrq_z,'01' as sdxm,SDXM_DM as jsrd,'0.00' as ntycxsre,'0' as ftyf,'0.00' as yjbce,'0.00' as jchtycxbce,'0.00' as mze,'0' as sjgznx,'0.00' as gqsre,'0.00' as gdyf,'0' as ftyfs,'0.00' as yfgz,'0' as bfyf,'0.00' as ssyfbfe,'0.00' as yfybfhj,'0.00' as bkjbylbxj,'0.00' as bkjbyllbxj, '0.00' as bksybxj,'0.00' as bkzfgjj,'0.00' as bkqtmssd,'0.00' as msxmhj,'0.00' as bzssd,'0.00' as nyfgz,'0.00' as yynssde,'0.00' as nynse,'0' as jngzts,'0.00' as dyqdsyjje,F05017130 as jbgz,'0.00' as nzj,F05017130 as jnsre,'0.00' as jwsre,'0.00' as mssr,'0.00' as jbylbxj,'0.00' as jbyllbxj,'0.00' as sybxj,'0.00' as zfgjj,'0.00' as yxkcfye,'0.00' as fykcbz,'0.00' as zykcjze,'0.00' as qtkcxmje,F05017170 as ynssde,F05017180 as sl,'0.00' as sskcs,F05017190 as ynse,F05017200+F05017210 as yjse, F05017220 as jmse, F05017908 as ykjse from T05017 "
                     + whereMonth +
-                    " and gj_dm='156' group by  substr(sdxm_dm,0,3)";
+                    " and gj_dm='156'";
             }
 
             // Same trailing "union all" removal as in GetData_ZHB. Here there is no wrapping

@@ -93,10 +93,10 @@ namespace PeldaLin.GARVODOR.PTFrameWork
             }
             if (this.IsHaveData("T05018"))
             {
-                // T05018 is filtered without cTaxRegCode, the same as the special case in
-                // IsHaveData. The existence check and this branch must keep the same WHERE
-                // conditions, or a branch could be added for rows the query then cannot see.
-                string wherestr18 = " where YXBZ='Y' and cYear='" + SysInfo.GSSKSSYear + "' and cPeriod='" + SysInfo.GSSKSSMonth + "' ";
+                // T05018 is filtered by cTaxRegCode, the same as in IsHaveData. The existence
+                // check and this branch must keep the same WHERE conditions, or a branch could be
+                // added for rows the query then cannot see.
+                string wherestr18 = this.whereMonth;
                 strSql = strSql + "select '01' as SDXM,count(cid) as NSRS,sum(F05018080) as JBGZ,0 as BTJT,0 as JNSRE,0 as JWSRE,0 as MSSRE,0 as JBYLJ,0 as JBYLBXJ,0 as SYBXJ,0 as ZFGJJ,0 as YXKCDFYE,0 as FYKCBZ,0 as ZYKCDJZE,0 as QTKCXMJE,sum(F05018160) as YNSSDE,sum(F05018190) as YNSE, sum(F05018220) as YJKSE,sum(F05018200) as JMSE,sum(F05018230) as YKJSE  from T05018 " + wherestr18 + " union all ";
 
             }
@@ -1516,8 +1516,8 @@ namespace PeldaLin.GARVODOR.PTFrameWork
 
         string GetGsmx_05018()
         {
-            // T05018 is filtered without cTaxRegCode, the same as its branch in GetData_ZHB.
-            string wherestr18 = " where YXBZ='Y' and cYear='" + SysInfo.GSSKSSYear + "' and cPeriod='" + SysInfo.GSSKSSMonth + "' ";
+            // T05018 is filtered by cTaxRegCode, the same as its branch in GetData_ZHB.
+            string wherestr18 = this.whereMonth;
             string strSql = "select * from T05018 " + wherestr18;
             DataSet dsall = this.dps.QueryData(strSql);
             StringBuilder sb = new StringBuilder();
@@ -2128,7 +2128,7 @@ namespace PeldaLin.GARVODOR.PTFrameWork
             }
         }
         /// <summary>
-        /// T05018 is counted without cTaxRegCode. This must stay in step with the T05018 WHERE
+        /// T05018 is counted by cTaxRegCode. This must stay in step with the T05018 WHERE
         /// clauses in GetData_ZHB and GetGsmx_05018.
         /// </summary>
         bool IsHaveData(string tableNam)
@@ -2136,8 +2136,8 @@ namespace PeldaLin.GARVODOR.PTFrameWork
             string sql = string.Empty;
             if (tableNam == "T05018")
             {
-                sql = "select count(*) from " + tableNam + " where  cYear='" + SysInfo.GSSKSSYear +
-               "'  and cPeriod='" + SysInfo.GSSKSSMonth + "' and YXBZ='Y'";
+                sql = "select count(*) from " + tableNam + " where  cYear='" + SysInfo.GSSKSSYear + "' and cTaxRegCode='" +
+                SysInfo.CurrentNSRDZDAH + "'  and cPeriod='" + SysInfo.GSSKSSMonth + "' and YXBZ='Y'";
             }
             else
             {

@@ -133,10 +133,9 @@ namespace PeldaLin.GARVODOR.PTFrameWork
             //T05018 领取年金个人所得税申报明细表
             if (IsHaveData("T05018"))
             {
-                // The T05018 filter has no cTaxRegCode condition. This matches the T05018 branch
-                // of IsHaveData and GetGsmx_05018, so the summary and the detail rows select the
-                // same records.
-                string strWhereMonth = " where YXBZ='Y' and cYear='" + SqlValue(SysInfo.GSSKSSYear) + "' and cPeriod='" + SqlValue(SysInfo.GSSKSSMonth) + "' ";
+                // The T05018 filter, like IsHaveData and GetGsmx_05018, is limited to the current
+                // cTaxRegCode, so the summary and the detail rows select the same records.
+                string strWhereMonth = whereMonth;
                 strSql += "select '01' as SDXM,count(cid) as NSRS,sum(F05018080) as JBGZ,0 as BTJT,0 as JNSRE,0 as JWSRE,0 as MSSRE,0 as JBYLJ,0 as JBYLBXJ,0 as SYBXJ,0 as ZFGJJ,0 as YXKCDFYE,0 as FYKCBZ,0 as ZYKCDJZE,0 as QTKCXMJE,sum(F05018160) as YNSSDE,sum(F05018190) as YNSE, sum(F05018220) as YJKSE,sum(F05018200) as JMSE,sum(F05018230) as YKJSE  from T05018 " + strWhereMonth + " union all ";
             }
             // T05017 限售股转让所得个人所得税申报表
@@ -1792,8 +1791,8 @@ namespace PeldaLin.GARVODOR.PTFrameWork
         /// <returns></returns>
         private string GetGsmx_05018()
         {
-            // Like the summary query, this filter has no registration-code condition.
-            string strWhereMonth = " where YXBZ='Y' and cYear='" + SqlValue(SysInfo.GSSKSSYear) + "' and cPeriod='" + SqlValue(SysInfo.GSSKSSMonth) + "' ";
+            // Like the summary query, this filter is limited to the current cTaxRegCode.
+            string strWhereMonth = whereMonth;
             string strSql = "select * from T05018 " + strWhereMonth;
             DataSet ds = dps.QueryData(strSql);
             StringBuilder strxml = new StringBuilder();
@@ -2281,9 +2280,8 @@ namespace PeldaLin.GARVODOR.PTFrameWork
             //领取年金
             if (tableNam == "T05018")
             {
-                // T05018 is counted without a registration-code condition. Every other table is
-                // also limited to cTaxRegCode.
-                sql = "select count(*) from " + tableNam + " where " + " cYear='" + SqlValue(SysInfo.GSSKSSYear) + "' " + " and cPeriod='" + SqlValue(SysInfo.GSSKSSMonth) + "' and YXBZ='Y'";
+                // T05018, like every other table, is limited to cTaxRegCode.
+                sql = "select count(*) from " + tableNam + " where " + " cYear='" + SqlValue(SysInfo.GSSKSSYear) + "' and cTaxRegCode='" + SqlValue(SysInfo.CurrentNSRDZDAH) + "' " + " and cPeriod='" + SqlValue(SysInfo.GSSKSSMonth) + "' and YXBZ='Y'";
             }
             else
             {
