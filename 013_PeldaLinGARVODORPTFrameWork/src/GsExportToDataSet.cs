@@ -271,7 +271,13 @@ namespace PeldaLin.GARVODOR.PTFrameWork
             // Every optional block above ends with " union all" except the T05017 block, so a
             // dangling separator is left whenever T05017 has no domestic rows; dropping the last
             // nine characters of "union all" keeps the outer select valid. If no block was added
-            // at all, the inner select is empty and the query fails.
+            // at all, an empty table is returned.
+            if (sql.Trim().EndsWith("from ("))
+            {
+                DataSet emptyDs = new DataSet();
+                emptyDs.Tables.Add(new DataTable());
+                return emptyDs;
+            }
             if (sql.Trim().EndsWith("all")) sql = sql.Remove(sql.LastIndexOf("union all"), 9);
             sql += ") group by sdxm";
             var dsy = dps.QueryData(sql);
@@ -1256,7 +1262,7 @@ namespace PeldaLin.GARVODOR.PTFrameWork
             {
                 //4劳务报酬所得(T05007)
                 sql +=
-                    "select  scbz,F05007010 as gh,F05007030 as zjlx,F05007040 as zjhm,F05007020 as nsrxm,'Y' as sfgy,F05007060 as sdrq_q,F05007070 as sdrq_z,'01' as sdxm,SDXM_DM as jsrd,'0.00' as ntycxsre,'0' as ftyf,'0.00' as yjbce,'0.00' as jchtycxbce,'0.00' as mze,'0' as sjgznx,'0.00' as gqsre,'0' as gdyf,'0' as ftyfs,'0.00' as yfgz,'0' as bfyf,'0.00' as ssyfbfe,'0.00' as yfybfhj,'0.00' as bkjbylbxj,'0.00' as bkjbyllbxj, '0.00' as bksybxj,'0.00' as bkzfgjj,'0.00' as bkqtmssd,F05007140 as msxmhj,F05007911 as bzssd,F05007923 as nyfgz,F05007180 as yynssde,F05007210 as yynse,'0' as jngzts,'0' as dyqdsyjje,'0.00' as jbgz,'0.00' as nzj,F05007923 as jnsre,'0.00' as jwsre,'0.00' as mssr,F05007090 as jbylbxj,F05007100 as jbyllbxj,F05007110 as sybxj,F05007120 as zfgjj,'0.00' as yxkcfye,F05007160 as fykcbz,F05007925 as zykcjze,'0.00' as qtkcxmje,F05007180 as ynssde,F05007190 as sl,F05007200 as sskcs,'0.00' as ynse,F05007230+F05007913 as yjse, F05007220 as jmse, F05007913 as ykjse from T05007 "
+                    "select  scbz,F05007010 as gh,F05007030 as zjlx,F05007040 as zjhm,F05007020 as nsrxm,'Y' as sfgy,F05007060 as sdrq_q,F05007070 as sdrq_z,'01' as sdxm,SDXM_DM as jsrd,'0.00' as ntycxsre,'0' as ftyf,'0.00' as yjbce,'0.00' as jchtycxbce,'0.00' as mze,'0' as sjgznx,'0.00' as gqsre,'0' as gdyf,'0' as ftyfs,'0.00' as yfgz,'0' as bfyf,'0.00' as ssyfbfe,'0.00' as yfybfhj,'0.00' as bkjbylbxj,'0.00' as bkjbyllbxj, '0.00' as bksybxj,'0.00' as bkzfgjj,'0.00' as bkqtmssd,F05007140 as msxmhj,F05007911 as bzssd,F05007923 as nyfgz,F05007180 as yynssde,F05007210 as yynse,'0' as jngzts,'0' as dyqdsyjje,'0.00' as jbgz,'0.00' as nzj,F05007923 as jnsre,'0.00' as jwsre,'0.00' as mssr,F05007090 as jbylbxj,F05007100 as jbyllbxj,F05007110 as sybxj,F05007120 as zfgjj,'0.00' as yxkcfye,F05007160 as fykcbz,F05007925 as zykcjze,'0.00' as qtkcxmje,F05007180 as ynssde,F05007190 as sl,F05007200 as sskcs,'0.00' as ynse,F05007230+F05007913 as yjse, F05007220 as jmse, F05007240 as ykjse from T05007 "
                     + whereMonth +
                     " union all ";
             }

@@ -104,6 +104,12 @@ namespace PeldaLin.GARVODOR.PTFrameWork
             {
                 strSql = strSql + "select substr(sdxm_dm,0,3) as SDXM,count(cid) as NSRS,sum(F05017130) as JBGZ,0 as BTJT,0 as JNSRE,0 as JWSRE,0 as MSSRE,0 as JBYLJ,0 as JBYLBXJ,0 as SYBXJ,0 as ZFGJJ,0 as YXKCDFYE,0 as FYKCBZ,0 as ZYKCDJZE,0 as QTKCXMJE,sum(F05017170) as YNSSDE,sum(F05017190) as YNSE,sum(F05017200+F05017210) as YJKSE,sum(F05017220) as JMSE,sum(F05017908) as YKJSE  from T05017 " + this.whereMonth + " and gj_dm='156' group by  substr(sdxm_dm,0,3)";
             }
+            if (strSql.Trim().EndsWith("from ("))
+            {
+                DataSet emptyDs = new DataSet();
+                emptyDs.Tables.Add(new DataTable());
+                return emptyDs;
+            }
             // Every branch except the T05017 one ends with "union all". When T05017 has no data,
             // the SQL ends with a dangling "union all", and this removes the last occurrence. 9 is
             // the length of "union all".
@@ -960,7 +966,7 @@ namespace PeldaLin.GARVODOR.PTFrameWork
                     line += "<|>0.00";
                     line = line + "<|>" + Convert.ToString(decimal.Parse(ds.Tables[0].Rows[j]["F05007230"].ToString()) + decimal.Parse(ds.Tables[0].Rows[j]["F05007913"].ToString()));
                     line = line + "<|>" + ds.Tables[0].Rows[j]["F05007220"];
-                    line = line + "<|>" + ds.Tables[0].Rows[j]["F05007913"];
+                    line = line + "<|>" + ds.Tables[0].Rows[j]["F05007240"];
                     line += "<|>";
                     sb.AppendLine(line);
                 }

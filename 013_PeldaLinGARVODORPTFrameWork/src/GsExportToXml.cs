@@ -145,6 +145,12 @@ namespace PeldaLin.GARVODOR.PTFrameWork
             }
             // strSql is kept as built, and only the copy is trimmed and closed.
             var strSql1 = strSql;
+            if (strSql1.Trim().EndsWith("from ("))
+            {
+                DataSet emptyDs = new DataSet();
+                emptyDs.Tables.Add(new DataTable());
+                return emptyDs;
+            }
 
 
             // Every table branch except T05017 ends its SELECT with "union all". When T05017 has
@@ -391,7 +397,7 @@ namespace PeldaLin.GARVODOR.PTFrameWork
             writer.WriteElementString("JMSEZE", dsZhb.Tables[0].Rows[0]["JMSEZE_"].ToString());
             writer.WriteElementString("YKJSZE", dsZhb.Tables[0].Rows[0]["YKJSZE_"].ToString());
             writer.WriteStartElement("SBMX");
-            for (int i = 0; i < 6; i++)
+            for (int i = 0; i < 7; i++)
             {
                 for (int j = 0; j < dsMxb[i].Tables[0].Rows.Count; j++)
                 {
@@ -1112,7 +1118,7 @@ namespace PeldaLin.GARVODOR.PTFrameWork
                     tsHgzj = tsHgzj + "<bzssd>" + ds.Tables[0].Rows[i]["F05007911"] + "</bzssd>";
                     tsHgzj = tsHgzj + "<nyfgz>" + ds.Tables[0].Rows[i]["F05007923"] + "</nyfgz>";
                     tsHgzj = tsHgzj + "<yynssde>" + ds.Tables[0].Rows[i]["F05007180"] + "</yynssde>";
-                    tsHgzj = tsHgzj + "<yynse>" + ds.Tables[0].Rows[i]["F05007210"] + "</yynse>";
+                    tsHgzj = tsHgzj + "<nynse>" + ds.Tables[0].Rows[i]["F05007210"] + "</nynse>";
                     tsHgzj += "<jngzts>0</jngzts>";
                     tsHgzj += "<dyqdsyjje>0</dyqdsyjje>";
                     tsHgzj += "<jbgz>0.00</jbgz>";
@@ -1132,10 +1138,10 @@ namespace PeldaLin.GARVODOR.PTFrameWork
                     tsHgzj = tsHgzj + "<sl>" + Declaration.SLConvertToInt(ds.Tables[0].Rows[i]["F05007190"].ToString()) + "</sl>";
                     tsHgzj = tsHgzj + "<sskcs>" + ds.Tables[0].Rows[i]["F05007200"] + "</sskcs>";
                     tsHgzj += "<ynse>0.00</ynse>";
-                    // yjse adds F05007230 and F05007913, while ykjse on its own is F05007913.
+                    // yjse adds F05007230 and F05007913, while ykjse on its own is F05007240.
                     tsHgzj = tsHgzj + "<yjse>" + Convert.ToString(decimal.Parse(ds.Tables[0].Rows[i]["F05007230"].ToString()) + decimal.Parse(ds.Tables[0].Rows[i]["F05007913"].ToString())) + "</yjse>";
                     tsHgzj = tsHgzj + "<jmse>" + ds.Tables[0].Rows[i]["F05007220"] + "</jmse>";
-                    tsHgzj = tsHgzj + "<ykjse>" + ds.Tables[0].Rows[i]["F05007913"] + "</ykjse>";
+                    tsHgzj = tsHgzj + "<ykjse>" + ds.Tables[0].Rows[i]["F05007240"] + "</ykjse>";
                     tsHgzj += "</ITEM>";
                     gsmxxml.AppendLine(tsHgzj);
                     continue;
@@ -1299,7 +1305,7 @@ namespace PeldaLin.GARVODOR.PTFrameWork
                     jchldht += "<yjbce>0.00</yjbce>";
                     jchldht = jchldht + "<jchtycxbce>" + ds.Tables[0].Rows[i]["F05009080"] + "</jchtycxbce>";
                     jchldht = jchldht + "<mze>" + ds.Tables[0].Rows[i]["F05009090"] + "</mze>";
-                    jchldht = jchldht + "<sjgzns>" + ds.Tables[0].Rows[i]["F05009100"] + "</sjgzns>";
+                    jchldht = jchldht + "<sjgznx>" + ds.Tables[0].Rows[i]["F05009100"] + "</sjgznx>";
                     jchldht += "<gqsre>0.00</gqsre>";
                     jchldht += "<gdyf>0</gdyf>";
                     jchldht += "<yfgz>0.00</yfgz>";
