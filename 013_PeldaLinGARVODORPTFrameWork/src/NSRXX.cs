@@ -280,16 +280,16 @@ namespace PeldaLin.GARVODOR.PTFrameWork
                             // These detail deletes are queued for a matching table even when it is
                             // not a base data table.
                             SQL = @"Delete from GARVODOR_WJRYMSMXB where CID in (select CID from T05002 where cYear='"
-                                          + SqlText(cYear) + "' and cPeriod='" + SqlText(cMonth) + "' and NSRID=" + NSRID + "  )";
+                                          + SqlText(cYear) + "' and cPeriod='" + SqlText(cMonth) + "' and SBID=0 and NSRID=" + NSRID + "  )";
                             sqllist.Add(SQL);
                             SQL = @"Delete from GARVODOR_WJRYXJMXB where CID in (select CID from T05002 where cYear='"
-                                          + SqlText(cYear) + "' and cPeriod='" + SqlText(cMonth) + "' and NSRID=" + NSRID + "  )";
+                                          + SqlText(cYear) + "' and cPeriod='" + SqlText(cMonth) + "' and SBID=0 and NSRID=" + NSRID + "  )";
                             sqllist.Add(SQL);
                         }
                         if (ti.TableName == TableName.T05003)
                         {
                             SQL = @"Delete from GARVODOR_GCSDMXB where CID in (select CID from T05003 where cYear='"
-                                          + SqlText(cYear) + "' and cPeriod='" + SqlText(cMonth) + "' and NSRID=" + NSRID + "  )";
+                                          + SqlText(cYear) + "' and cPeriod='" + SqlText(cMonth) + "' and SBID=0 and NSRID=" + NSRID + "  )";
                             sqllist.Add(SQL);
                         }
                         if (ti.IsBaseDataTable)
