@@ -71,14 +71,14 @@ namespace GARVODOR.EntityModels
         /// <param name="types">类名数组</param>
         public static void InitDataConnection(params Type[] types)
         {
-            // Uses fixed settings that ignore the application configuration, so it always targets
-            // the SQL Server database named in the string below.
+            // Uses fixed SQL Server driver, dialect and provider settings, while the connection
+            // string comes from the DataBaseSection custom section.
             InPlaceConfigurationSource source = new InPlaceConfigurationSource();
             Hashtable properties = new Hashtable();
             properties.Add("hibernate.connection.driver_class", "NHibernate.Driver.SqlClientDriver");
             properties.Add("hibernate.dialect", "NHibernate.Dialect.MsSql2000Dialect");
             properties.Add("hibernate.connection.provider", "NHibernate.Connection.DriverConnectionProvider");
-            properties.Add("hibernate.connection.connection_string", "user id=sa;Password=<password>;Initial Catalog=GARVODOR;server=203.0.113.10");
+            properties.Add("hibernate.connection.connection_string", Singleton<ApplicationCfg>.Instance.GetCustomSection<DataBaseSection>("DataBaseSection").ConnectionString);
             source.Add(typeof(ActiveRecordBase), properties);
             ActiveRecordStarter.Initialize(source, types);
         }
