@@ -1139,13 +1139,13 @@ namespace GARVODOR.XMGL.Models
             ST = ST.AddDays(-1);
             if (SysInfo.DBType == DataBaseType.SqlType)
             {
-                // Uses a strict '<' against the last day, so invoices issued on that final day are
-                // not included, unlike the '<=' used in GetJJZYAddUpProMonthByProjectId.
-                strSQL += " and KPRQ<'" + ST.ToString("yyyy-MM-dd") + "'";
+                // Uses '<=' against the last day, so invoices issued on that final day are
+                // included, like the '<=' used in GetJJZYAddUpProMonthByProjectId.
+                strSQL += " and KPRQ<='" + ST.ToString("yyyy-MM-dd") + "'";
             }
             else
             {
-                strSQL += " and KPRQ<#" + ST.ToString("yyyy-MM-dd") + "#";
+                strSQL += " and KPRQ<=#" + ST.ToString("yyyy-MM-dd") + "#";
             }
             strSQL += @" and  year(kpsj)=year(yfpkpsj) and  month(kpsj)=month(yfpkpsj)  ";
             strSQL += GetStrCondition();
@@ -1289,13 +1289,13 @@ namespace GARVODOR.XMGL.Models
             ST = ST.AddDays(-1);
             if (SysInfo.DBType == DataBaseType.SqlType)
             {
-                // Uses a strict '<' against the month's last day, so invoices issued on that day
-                // are excluded.
-                strSQL += " and KPRQ<'" + ST.ToString("yyyy-MM-dd") + "'";
+                // Uses '<=' against the month's last day, so invoices issued on that day
+                // are included.
+                strSQL += " and KPRQ<='" + ST.ToString("yyyy-MM-dd") + "'";
             }
             else
             {
-                strSQL += " and KPRQ<#" + ST.ToString("yyyy-MM-dd") + "#";
+                strSQL += " and KPRQ<=#" + ST.ToString("yyyy-MM-dd") + "#";
             }
             strSQL += GetStrCondition();
             GARVODOR_FP_KP[] myList = (GARVODOR_FP_KP[])DataUtil.ExecuteSQL(strSQL, typeof(GARVODOR_FP_KP));
@@ -1315,15 +1315,15 @@ namespace GARVODOR.XMGL.Models
             strSQL += @" and projectid = " + ProjectId;
             DateTime ST = DateTime.Parse(strYear + "-" + strMonth + "-1");
             // Without AddMonths, ST is the last day of the previous month, e.g. 2016-03 gives
-            // 2016-02-29. Combined with '<', invoices issued on that day are also left out.
+            // 2016-02-29. Combined with '<=', invoices issued on that day are included.
             ST = ST.AddDays(-1);
             if (SysInfo.DBType == DataBaseType.SqlType)
             {
-                strSQL += " and KPRQ<'" + ST.ToString("yyyy-MM-dd") + "'";
+                strSQL += " and KPRQ<='" + ST.ToString("yyyy-MM-dd") + "'";
             }
             else
             {
-                strSQL += " and KPRQ<#" + ST.ToString("yyyy-MM-dd") + "#";
+                strSQL += " and KPRQ<=#" + ST.ToString("yyyy-MM-dd") + "#";
             }
             strSQL += GetStrCondition();
             GARVODOR_FP_KP[] myList = (GARVODOR_FP_KP[])DataUtil.ExecuteSQL(strSQL, typeof(GARVODOR_FP_KP));
