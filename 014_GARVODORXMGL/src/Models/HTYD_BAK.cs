@@ -12,7 +12,7 @@ namespace GARVODOR.XMGL.Models
     {
         //发生日期
         private NullableDateTime _hTYDFKRQ;
-        [Property("HTYDFKRQ", ColumnType = "Timestamp")]
+        [Property("HTYDFKRQ", ColumnType = "Nullables.NHibernate.NullableDateTimeType, Nullables.NHibernate")]
         public virtual NullableDateTime HTYDFKRQ
         {
             get { return _hTYDFKRQ; }
