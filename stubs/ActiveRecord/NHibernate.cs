@@ -46,6 +46,7 @@ namespace NHibernate
     public interface ISessionFactory
     {
         ISession OpenSession();
+        void Close();
     }
 
     /// <summary>A session: one connection (opened on first use) and the objects loaded through it by key.</summary>
@@ -299,6 +300,8 @@ namespace NHibernate.Cfg
         internal SessionFactoryImpl(ConnectionSettings settings) { this.settings = settings; }
 
         public ISession OpenSession() { return new SessionImpl(settings); }
+        /// <summary>The factory holds no pool or cache of its own; each connection is closed by CloseConnection.</summary>
+        public void Close() { }
         public NHibernate.Connection.IConnectionProvider ConnectionProvider { get { return this; } }
         public NHibernate.Driver.IDriver Driver { get { return this; } }
         public IDbConnection CreateConnection() { return settings.CreateConnection(); }

@@ -143,9 +143,8 @@ return list;
             try
             {
                 result = session.Find(query);
-                Models.ActiveRecordEx._holder.ReleaseSession(session);
             }
-            catch (Exception)
+            finally
             {
                 Models.ActiveRecordEx._holder.ReleaseSession(session);
             }
@@ -234,6 +233,7 @@ return list;
             finally
             {
                 factory.CloseConnection(conn);  //关闭当前连接
+                factory.Close();
             }
 
             return oArray;
@@ -371,7 +371,8 @@ return list;
                         if (!(dataReader.GetValue(i) is System.DBNull))
                         {
 
-                            type.InvokeMember(name, bf, null, obj, new object[] { dataReader.GetValue(i).ToString() });
+                            object objValue = util.DataBaseValueTran(type, name, dataReader.GetValue(i));
+                            type.InvokeMember(name, bf, null, obj, new object[] { objValue });
                             //最好不使用 GetReflectionProperty类  用默认的type.InvokeMenbetr()方法返回Object。                             
                         }
                     }
@@ -499,9 +500,8 @@ return list;
                     list.Add(obj);
                 }
                 dataReader.Close();   //关闭datareader
-                Models.ActiveRecordEx._holder.ReleaseSession(session);
              }
-            catch (Exception)
+            finally
             {
                 Models.ActiveRecordEx._holder.ReleaseSession(session);
             }
