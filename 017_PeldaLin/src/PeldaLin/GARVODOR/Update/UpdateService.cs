@@ -23,8 +23,7 @@ namespace PeldaLin.GARVODOR.Update
 
         static UpdateService()
         {
-            // If the Version value is missing or not a number, float.Parse throws here, and the
-            // whole type fails to initialise on first use.
+            // If the Version value is missing or not a number, the current version stays 0.
             GetVersionInfo();
             GetGGServerInfo();
             GetRequestUriHeader();
@@ -119,9 +118,9 @@ namespace PeldaLin.GARVODOR.Update
             _currentVersion = 0;
             String configfilepath = Application.StartupPath + "\\PeldaLin.System.Config";
             string strVersion = GetConfigValue(configfilepath, "ApplicationSection", "Version", true);
-            // Parsing follows the current culture. In a culture that uses a comma as the decimal
-            // separator, "1.5" is read as 15 or rejected.
-            _currentVersion = float.Parse(strVersion);
+            // Parsing uses the invariant culture, so "1.5" is read the same on every machine.
+            // A missing or non-numeric value leaves the version at 0.
+            float.TryParse(strVersion, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out _currentVersion);
         }
 
         private static void GetGGServerInfo()
