@@ -144,7 +144,7 @@ namespace PeldaLin.GARVODOR.Utilities
                         {
                             if (line.StartsWith("insert into FT_TaxInfo_TaxInfo(", true, null))
                             {
-                                line = line.Replace("insert into FT_TaxInfo_TaxInfo", "insert into FT_TaxInfo_TaxInfo_Personalized");
+                                line = "insert into FT_TaxInfo_TaxInfo_Personalized" + line.Substring("insert into FT_TaxInfo_TaxInfo".Length);
                                 sqlCmds.Add(line);
                             }
                             else if (line.StartsWith("--Version:", true, null))
@@ -157,6 +157,11 @@ namespace PeldaLin.GARVODOR.Utilities
                     }
                 }
                 sr.Close();
+
+                if (sqlCmds.Count == 0)
+                {
+                    return false;
+                }
 
                 DataProviderService dataService = Singleton<DataProviderService>.Instance;
                 foreach (string sql in sqlCmds)
