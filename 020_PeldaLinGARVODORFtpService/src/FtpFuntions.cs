@@ -122,8 +122,9 @@ namespace PeldaLin.GARVODOR.FtpService
                 //从下载响应中获得文件流
                 downstream = downloadResponse.GetResponseStream();
             }
-            catch (WebException)
+            catch (WebException ex)
             {
+                downloadResponse = ex.Response as FtpWebResponse;
                 //是由存在着异常(网络，代理等原因引起的)
                 if (downloadResponse == null)
                 {

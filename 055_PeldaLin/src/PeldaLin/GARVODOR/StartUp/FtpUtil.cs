@@ -163,9 +163,10 @@ namespace PeldaLin.GARVODOR.StartUp
                     }
                 } while (readCount > 0);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                
+                if (ex is WebException)
+                    downloadResponse = ((WebException)ex).Response as FtpWebResponse;
               
                    
                 #region 异常处理
