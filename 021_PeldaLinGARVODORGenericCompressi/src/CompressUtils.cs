@@ -117,7 +117,16 @@ namespace PeldaLin.GARVODOR.Generic.Compression
 			ms.Seek(0, SeekOrigin.Begin);
 			compressedzipStream = new GZipStream(ms, CompressionMode.Decompress, true);
 			btBytes = new byte[intReadLen];
-			compressedzipStream.Read(btBytes, 0, intReadLen);
+			int intOffset = 0;
+			while (intOffset < intReadLen)
+			{
+				int intRead = compressedzipStream.Read(btBytes, intOffset, intReadLen - intOffset);
+				if (intRead == 0)
+				{
+					break;
+				}
+				intOffset += intRead;
+			}
 			compressedzipStream.Close();
 
 			return btBytes;
@@ -144,7 +153,16 @@ namespace PeldaLin.GARVODOR.Generic.Compression
 			ms.Seek(0, SeekOrigin.Begin);
 			compressedzipStream = new GZipStream(ms, CompressionMode.Decompress, true);
 			btBytes = new byte[intReadLen];
-			compressedzipStream.Read(btBytes, 0, intReadLen);
+			int intOffset = 0;
+			while (intOffset < intReadLen)
+			{
+				int intRead = compressedzipStream.Read(btBytes, intOffset, intReadLen - intOffset);
+				if (intRead == 0)
+				{
+					break;
+				}
+				intOffset += intRead;
+			}
 			compressedzipStream.Close();
 
 			return btBytes;

@@ -457,7 +457,14 @@ namespace PeldaLin.GARVODOR.StartUp
            ms.Seek(0, System.IO.SeekOrigin.Begin);
             gs = new System.IO.Compression.GZipStream(ms, System.IO.Compression.CompressionMode.Decompress, true);
             buf = new byte[length];
-            gs.Read(buf, 0, length);
+            int offset = 0;
+            while (offset < length)
+            {
+                int read = gs.Read(buf, offset, length - offset);
+                if (read == 0)
+                    break;
+                offset += read;
+            }
             gs.Close();
             return buf;
         }
