@@ -49,6 +49,8 @@ namespace PeldaLin.GARVODOR.FPManagement
                 lian1 = "零";
             if ((str[7] == '0') || (str[8] == '0'))
                 lian2 = "零";
+            if (upper1 != "" && upper2 == "")
+                lian2 = "";
             string rs = upper1 + lian1 + upper2 + lian2 + upper3;
             int i;
             for (i = 0; i < rs.Length; i++)
