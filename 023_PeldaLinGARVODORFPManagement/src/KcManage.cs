@@ -216,7 +216,7 @@ namespace PeldaLin.GARVODOR.FPManagement
 				bool existzk=KcManage.IsExistKC("garvodor_fp_zkc",fp_dm,fpqh,fpzh);
 				if(!existzk)
 				{
-					sysl=getSYSL(fpzl_dm,fpqh,fpzh);
+					sysl=getSYSL(fpzl_dm,fpqh,fpzh,fp_dm);
 				
 					// The range counts as used up only when FS equals exactly the number of issued
 					// invoices found in it. Deleted rows are only marked here, and are removed
