@@ -444,7 +444,7 @@ namespace PeldaLin.GARVODOR.FPManagement
                     if (drTemp.Length > 0)
                     { 
                         //当前库存发票起号-终号，还包含导入发票终号
-                        strFilter += " and (FPQH<'" + strMaxFPNumber + "' and '" + strMaxFPNumber + "'<FPZH)";
+                        strFilter += " and (FPQH<'" + strMaxFPNumber + "' and '" + strMaxFPNumber + "'<=FPZH)";
                         DataRow[] drsTemp = dtCurrent.Select(strFilter);
                         if (drsTemp.Length == 0)
                         {
