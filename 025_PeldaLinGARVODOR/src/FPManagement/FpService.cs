@@ -23,7 +23,7 @@ namespace PeldaLin.GARVODOR.FPManagement
             DataSet ds = PeldaLin.GARVODOR.ComManagement.Message.invoice.fpClientReceive();
             if (ds != null)
             {
-                if (ds.Tables.Count > 0)
+                if (ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
                 {
                     // Only the first row of the first table is used.
                     DataRow dr = ds.Tables[0].Rows[0];
