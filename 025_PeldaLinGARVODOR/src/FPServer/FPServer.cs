@@ -606,7 +606,7 @@ namespace PeldaLin.GARVODOR.FPServer
                 // sysl counts issued invoices whose numbers fall in this row's range; the code
                 // assumes they were issued from the start of the range, since only FPQH moves
                 // forward.
-                sysl = getSYSL(dr["FPZL_DM"].ToString(), dr["FPQH"].ToString(), dr["FPZH"].ToString());
+                sysl = getSYSL(dr["FPZL_DM"].ToString(), dr["FP_DM"].ToString(), dr["FPQH"].ToString(), dr["FPZH"].ToString());
                 fs = Convert.ToInt32(dr["FS"])-sysl ;
                 // Only an exact zero deletes the row; a negative remainder, when more invoices
                 // were counted than FS holds, is written back as it is.
@@ -641,6 +641,14 @@ namespace PeldaLin.GARVODOR.FPServer
             // with the same kind and number from another code are counted too.
             DataRow[] dr = dt.Select("FPHM>='" + fpqh + "' and FPHM<='" + fpzh + "'");
             return dr.Length;
+        }
+
+        private static int getSYSL(string fpzldm, string fpdm, string fpqh, string fpzh)
+        {
+            string selectString = "select * from GARVODOR_FP_KP where NSRSBH='" + SqlText(SysInfo.CurrentNSRSBH) + "' and FPZL_DM='" + SqlText(fpzldm) + "'";
+            DataTable dt = Query(selectString).Tables[0];
+            // An issued invoice keeps the first 12 characters of its stock code in YSFPDM.
+            return dt.Select("YSFPDM='" + SqlText(fpdm.Length > 12 ? fpdm.Substring(0, 12) : fpdm) + "' and FPHM>='" + fpqh + "' and FPHM<='" + fpzh + "'").Length;
         }
         #endregion
     }
