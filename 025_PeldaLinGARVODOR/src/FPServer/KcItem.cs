@@ -181,11 +181,13 @@ namespace PeldaLin.GARVODOR.FPServer
             if (zh + 1 == nextqh)
             {
                 m_FPZH = item.FPZH;
+                m_FS = m_FS + item.FS;
                 return true;
             }
             else if (nextzh + 1 == qh)
             {
                 m_FPQH = item.FPQH;
+                m_FS = m_FS + item.FS;
                 return true;
             }
             else
