@@ -54,10 +54,9 @@ namespace PeldaLin.GARVODOR.FPServer
             // A negative handle means no data row is focused.
             if (this.gridView1.FocusedRowHandle >= 0)
             {
-                // The focused row handle is used directly as a table row index. This holds only
-                // while the grid keeps table order, which is why sorting and filtering are
-                // switched off on the columns.
-                int clientID = Convert.ToInt32(this.dsClient.Tables[0].Rows[this.gridView1.FocusedRowHandle]["ClientID"]);
+                // The view maps the focused row handle to its data row, so rows marked deleted
+                // that stay in the table are skipped.
+                int clientID = Convert.ToInt32(this.gridView1.GetDataRow(this.gridView1.FocusedRowHandle)["ClientID"]);
                 new frmFPHYManager(clientID).ShowDialog();
             }
         }
@@ -103,14 +102,14 @@ namespace PeldaLin.GARVODOR.FPServer
         private DataSet GetCurrentClientHYMX()
         {
             // Also sets currentClientID, which the export uses as its key.
-            int clientID = Convert.ToInt32(this.dsClient.Tables[0].Rows[this.gridView1.FocusedRowHandle]["ClientID"]);
+            int clientID = Convert.ToInt32(this.gridView1.GetDataRow(this.gridView1.FocusedRowHandle)["ClientID"]);
             this.currentClientID = clientID;
             return FPServer.GetInitHYMXByClientIDForBW(clientID);
         }
 
         private DataSet GetCurrentClient()
         {
-            int clientID = Convert.ToInt32(this.dsClient.Tables[0].Rows[this.gridView1.FocusedRowHandle]["ClientID"]);
+            int clientID = Convert.ToInt32(this.gridView1.GetDataRow(this.gridView1.FocusedRowHandle)["ClientID"]);
             this.currentClientID = clientID;
             return FPServer.GetInitClientByClientID(clientID);
         }
@@ -130,7 +129,7 @@ namespace PeldaLin.GARVODOR.FPServer
                 MessageBox.Show("没有需要导出的数据！", "消息", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return false;
             }
-            int clientID = Convert.ToInt32(this.dsClient.Tables[0].Rows[this.gridView1.FocusedRowHandle]["ClientID"]);
+            int clientID = Convert.ToInt32(this.gridView1.GetDataRow(this.gridView1.FocusedRowHandle)["ClientID"]);
             // A null result means the query failed. An empty table means the client has no trades
             // assigned yet, so there is nothing to export.
             DataSet dataSet = FPServer.GetInitHYMXByClientID(clientID);
@@ -351,6 +350,8 @@ namespace PeldaLin.GARVODOR.FPServer
             this.gridColumn1.Name = "gridColumn1";
             this.gridColumn1.OptionsColumn.AllowMove = false;
             this.gridColumn1.OptionsColumn.AllowSort = DefaultBoolean.False;
+            this.gridColumn1.OptionsFilter.AllowAutoFilter = false;
+            this.gridColumn1.OptionsFilter.AllowFilter = false;
             this.gridColumn1.Visible = true;
             this.gridColumn1.VisibleIndex = 4;
             this.gridColumn1.Width = 0x66;
@@ -434,10 +435,11 @@ namespace PeldaLin.GARVODOR.FPServer
 
         private void frmFPClient_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Answering Yes saves first. The close still goes ahead even if the save fails.
+            // Answering Yes saves first. A failed save keeps the form open.
             if ((this.dsClient != null) && (this.dsClient.HasChanges() && (MessageBox.Show("数据已经修改，是否保存？", "询问", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)))
             {
                 this.btnSave_Click(null, null);
+                e.Cancel = this.dsClient.HasChanges();
             }
         }
 
