@@ -181,7 +181,7 @@ namespace PeldaLin.GARVODOR.FPServer
                     drNew["bzfpdm"] = dataset.Tables[0].Rows[i]["bzfpdm"].ToString().Trim();
                     drNew["fpdmkz"] = dataset.Tables[0].Rows[i]["fpdmkz"].ToString().Trim();
                     drNew["fphm"] = dataset.Tables[0].Rows[i]["fphm"].ToString().Trim(); ;
-                    drNew["zfbz"] = dataset.Tables[0].Rows[i]["zfbz"].ToString().Trim();
+                    drNew["zfbz"] = dataset.Tables[0].Rows[i]["zfbz"].ToString().Trim() == "2" ? "1" : dataset.Tables[0].Rows[i]["zfbz"].ToString().Trim();
                     drNew["zfyy"] = dataset.Tables[0].Rows[i]["zfyy"].ToString().Trim();
                     drNew["kprq"] = dataset.Tables[0].Rows[i]["kprq"].ToString().Trim();
                     drNew["kpje"] = dataset.Tables[0].Rows[i]["kpje"].ToString().Trim();
