@@ -87,11 +87,16 @@ namespace PeldaLin.GARVODOR.FPServer
             }
             else if (e.Column.Name == "colFS" || e.Column.Name == "colFPQH")
             {
-                int fs = Convert.ToInt32(this.gridView1.GetDataRow(this.gridView1.FocusedRowHandle)["FS"]);
+                object fsValue = this.gridView1.GetDataRow(this.gridView1.FocusedRowHandle)["FS"];
+                int fs = fsValue == DBNull.Value ? 0 : Convert.ToInt32(fsValue);
                 if (fs > 0)
                 {
                     string fpqh = this.gridView1.GetDataRow(this.gridView1.FocusedRowHandle)["FPQH"].ToString();
                     int len = fpqh.Trim().Length;
+                    if (len == 0)
+                    {
+                        return;
+                    }
                     // End number = start + quantity - 1, left-padded to the start number's digit
                     // count so leading zeros survive; e.g. start "00012345" with quantity 100
                     // gives end "00012444". The start number must parse as a long, and the padding
@@ -202,11 +207,10 @@ namespace PeldaLin.GARVODOR.FPServer
 
                 ////将dsMatch中的情况反映到dsAvialableKC上来
                 ////1.删除dsAvialableKC中所有的票
-                foreach (DataRow dr in this.dsAvialableKC.Tables[0].Rows)
+                foreach (DataRow dr in this.dsAvialableKC.Tables[0].Select())
                 {
-                    // Delete only marks rows that were added since the last accept; it does not
-                    // remove them during the loop, so it is legal while enumerating. Rows added
-                    // since then are removed.
+                    // Delete marks rows that existed at the last accept and removes rows added
+                    // since then, so the loop runs over a snapshot of the current rows.
                     dr.Delete();
                 }
                 ////2.将dsMatch中的票加到dsAvialableKC中
@@ -431,9 +435,9 @@ namespace PeldaLin.GARVODOR.FPServer
                         this.gridView1.FocusedRowHandle = i;
                         return false;
                     }
-                    // FS must be convertible to Int32; a DBNull quantity throws here rather than
-                    // showing the message.
-                    if (!(Convert.ToInt32(this.gridView1.GetDataRow(i)["FS"])>0))
+                    // FS must be convertible to Int32; a DBNull quantity is treated as not above
+                    // zero and shows the message.
+                    if (this.gridView1.GetDataRow(i)["FS"] == DBNull.Value || !(Convert.ToInt32(this.gridView1.GetDataRow(i)["FS"])>0))
                     {
                         MessageBox.Show("数量必须大于零！", "消息", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         this.gridView1.FocusedRowHandle = i;
@@ -454,13 +458,14 @@ namespace PeldaLin.GARVODOR.FPServer
             //提示保存数据
             if (dsClientKC != null)
             {
-                // Choosing Yes saves, and that save closes the form again. Choosing No discards
-                // the changes, because closing is never cancelled.
+                // Choosing Yes saves; invalid data or a failed save keeps the form open. Choosing
+                // No discards the changes.
                 if (dsClientKC.HasChanges())
                 {
                     if (MessageBox.Show("数据已经修改，是否保存？", "询问", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                     {
                         btnSave_Click(null, null);
+                        e.Cancel = dsClientKC.HasChanges();
                     }
                 }
             }
