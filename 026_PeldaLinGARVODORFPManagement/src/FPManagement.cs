@@ -693,9 +693,9 @@ namespace PeldaLin.GARVODOR.FPManagement
         {
             bool flag = false;
             DataProviderService dps = Singleton<DataProviderService>.Instance;
-            // Sets the offset amount to 0, marks the invoice as offset and stores the reason; the
-            // je argument is not written.
-            string updateSQL = "Update GARVODOR_FP_KP Set YCZJE=" + 0 + " ,CZBZ='1' ,CZYY='" + EscapeSql(czyy) + "' where ID=" + fpid;
+            // Adds the amount of the reversal je (negative, as the reversal invoice carries it) to
+            // the amount already offset, marks the invoice as offset and stores the reason.
+            string updateSQL = "Update GARVODOR_FP_KP Set YCZJE=" + (getYCZJE(fpid) + Math.Abs(je)) + " ,CZBZ='1' ,CZYY='" + EscapeSql(czyy) + "' where ID=" + fpid;
             flag = dps.ExcuteCommandWithNonData(updateSQL);
             return flag;
         }

@@ -1148,7 +1148,7 @@ namespace PeldaLin.GARVODOR.FPManagement
 
             if (blResult && this.type == FPBillType.ChongZhang)
             {
-                FPManagement.SetYCZJE(FPKPID, 0M, "");
+                FPManagement.SetYCZJE(FPKPID, txtCZJE.Value, "");
             }
 
             return blResult;
