@@ -63,8 +63,8 @@ namespace PeldaLin.GARVODOR.FPManagement
         #region UcBase 成员
 
         /// <summary>
-        /// Row 0 must be complete. Rows 1 and 2 are checked only when their item text is filled in.
-        /// A row with an empty item but other fields filled passes unchecked. The first failure
+        /// Row 0 must be complete. Rows 1 and 2 are checked when their item or amount text is filled in.
+        /// A row with an empty item and an empty amount but other fields filled passes unchecked. The first failure
         /// shows one message and stops.
         /// </summary>
         public override bool CheckData()
@@ -75,7 +75,7 @@ namespace PeldaLin.GARVODOR.FPManagement
                 MessageBox.Show("该项不能为空！");
                 return false;
             }
-            if (txt1XM.Text != string.Empty)
+            if (txt1XM.Text != string.Empty || txt1JE.Text != string.Empty)
             {
                 if (InvoiceCheck.TextIsEmpty(txt1XM) || InvoiceCheck.TextIsEmpty(txt1DW) || InvoiceCheck.TextIsEmpty(txt1SL)
                     || InvoiceCheck.TextIsEmpty(txt1DJ) || InvoiceCheck.TextIsEmpty(txt1JE))
@@ -84,7 +84,7 @@ namespace PeldaLin.GARVODOR.FPManagement
                     return false;
                 }
             }
-            if (txt2XM.Text != string.Empty)
+            if (txt2XM.Text != string.Empty || txt2JE.Text != string.Empty)
             {
                 if (InvoiceCheck.TextIsEmpty(txt2XM) || InvoiceCheck.TextIsEmpty(txt2DW) || InvoiceCheck.TextIsEmpty(txt2SL)
                     || InvoiceCheck.TextIsEmpty(txt2DJ) || InvoiceCheck.TextIsEmpty(txt2JE))
