@@ -522,9 +522,8 @@ namespace PeldaLin.GARVODOR.FPManagement
                     decimal dJE = Convert.ToDecimal(this.AreaEdit.Text) * Convert.ToDecimal(this.PriceEdit.Text);
                     this.txtJE.Text = Math.Round(dJE, 2, MidpointRounding.AwayFromZero).ToString();
                     this.InvoiceAmountBox.Text = this.txtJE.Text;
-                    // The words come from the unrounded product. The figure boxes hold the
-                    // two-decimal value.
-                    this.AmountInWordsBox.Text = DecimalToUpper.ToUpper(dJE);
+                    // The words and the figure boxes all hold the two-decimal value.
+                    this.AmountInWordsBox.Text = DecimalToUpper.ToUpper(Convert.ToDecimal(this.InvoiceAmountBox.Text));
                 }
                 catch
                 {
@@ -582,7 +581,7 @@ namespace PeldaLin.GARVODOR.FPManagement
                 // Same rounding rule as the typed path: two decimals, half away from zero.
                 this.txtJE.Text = Math.Round(dJE, 2, MidpointRounding.AwayFromZero).ToString();
                 this.InvoiceAmountBox.Text = this.txtJE.Text;
-                this.AmountInWordsBox.Text = DecimalToUpper.ToUpper(dJE);
+                this.AmountInWordsBox.Text = DecimalToUpper.ToUpper(Convert.ToDecimal(this.InvoiceAmountBox.Text));
                 return;
             }
 
