@@ -471,7 +471,7 @@ namespace PeldaLin.GARVODOR.FPManagement
             this.txt1ZJSSSJ.Properties.Mask.EditMask = "((1|2)\\d{3})-(0?[1-9]|(1[0-2]))-(0?[1-9]|[12][0-9]|[3][01])--((1|2)\\d{3})-(0?[1-9]|" +
                 "1[0-2])-(0?[1-9]|[12][0-9]|[3][01])";
             this.txt1ZJSSSJ.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
-            this.txt1ZJSSSJ.Properties.MaxLength = 20;
+            this.txt1ZJSSSJ.Properties.MaxLength = 22;
             this.txt1ZJSSSJ.RightToLeft = System.Windows.Forms.RightToLeft.No;
             this.txt1ZJSSSJ.Size = new System.Drawing.Size(154, 22);
             this.txt1ZJSSSJ.TabIndex = 19;
@@ -489,7 +489,7 @@ namespace PeldaLin.GARVODOR.FPManagement
             this.txt2ZJSSSJ.Properties.Mask.EditMask = "((1|2)\\d{3})-(0?[1-9]|(1[0-2]))-(0?[1-9]|[12][0-9]|[3][01])--((1|2)\\d{3})-(0?[1-9]|" +
                 "1[0-2])-(0?[1-9]|[12][0-9]|[3][01])";
             this.txt2ZJSSSJ.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
-            this.txt2ZJSSSJ.Properties.MaxLength = 20;
+            this.txt2ZJSSSJ.Properties.MaxLength = 22;
             this.txt2ZJSSSJ.RightToLeft = System.Windows.Forms.RightToLeft.No;
             this.txt2ZJSSSJ.Size = new System.Drawing.Size(154, 22);
             this.txt2ZJSSSJ.TabIndex = 24;
@@ -507,7 +507,7 @@ namespace PeldaLin.GARVODOR.FPManagement
             this.txt3ZJSSSJ.Properties.Mask.EditMask = "((1|2)\\d{3})-(0?[1-9]|(1[0-2]))-(0?[1-9]|[12][0-9]|[3][01])--((1|2)\\d{3})-(0?[1-9]|" +
                 "1[0-2])-(0?[1-9]|[12][0-9]|[3][01])";
             this.txt3ZJSSSJ.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
-            this.txt3ZJSSSJ.Properties.MaxLength = 20;
+            this.txt3ZJSSSJ.Properties.MaxLength = 22;
             this.txt3ZJSSSJ.RightToLeft = System.Windows.Forms.RightToLeft.No;
             this.txt3ZJSSSJ.Size = new System.Drawing.Size(154, 22);
             this.txt3ZJSSSJ.TabIndex = 29;
