@@ -10,6 +10,8 @@ namespace PeldaLin.GARVODOR.FPManagement
     /// </summary>
     public partial class UcFWCZ : UcBase
     {
+        private bool isSyncingRent;
+
         public UcFWCZ()
         {
             InitializeComponent();
@@ -141,9 +143,8 @@ namespace PeldaLin.GARVODOR.FPManagement
         /// <summary>
         /// Shared by the amount box and the yearly-rent box: any edit to either rewrites the
         /// monthly rent as yearly / 12 at two decimals (e.g. 1000.00 gives 83.33) and refreshes the
-        /// amount in words. Setting the monthly text fires the monthly handler, which writes yearly
-        /// back as monthly * 12 (83.33 gives 999.96), so the yearly figure can drift from what was
-        /// typed.
+        /// amount in words. Setting the monthly text here does not write the yearly figure back,
+        /// so the yearly figure stays as typed.
         /// </summary>
         private void txt_EditValueChanged(object sender, EventArgs e)
         {
@@ -152,7 +153,18 @@ namespace PeldaLin.GARVODOR.FPManagement
             try
             {
                 //月租金标准
+                isSyncingRent = true;
                 txtYZJBZ.Text = (Convert.ToDecimal(txtNZJBZ.Text) / 12).ToString("F2");
+            }
+            catch
+            {
+            }
+            finally
+            {
+                isSyncingRent = false;
+            }
+            try
+            {
                 //发票金额大写
                 decimal decSumMoney = Convert.ToDecimal(txtFPJE.Text);
                 txtUPFPJE.Text = DecimalToUpper.ToUpper(decSumMoney);
@@ -188,6 +200,10 @@ namespace PeldaLin.GARVODOR.FPManagement
         /// </summary>
         private void txtYZJBZ_EditValueChanged(object sender, EventArgs e)
         {
+            if (isSyncingRent)
+            {
+                return;
+            }
             try
             { 
                 //年租金标准
