@@ -210,8 +210,8 @@ namespace PeldaLin.GARVODOR.FPManagement
             if (((DevExpress.XtraEditors.TextEdit)sender).Name == "txt0SL" || ((DevExpress.XtraEditors.TextEdit)sender).Name == "txt0DJ")
             {
                 // Convert.ToDecimal throws on text that is not a number, such as an empty field
-                // during editing. The exception is swallowed, so the amount keeps its previous
-                // value until both inputs parse.
+                // during editing. The exception is caught and the amount is cleared, so it stays
+                // empty until both inputs parse.
                 try
                 {
                     // Runs only when this row's quantity or unit price changed. The result is
@@ -224,6 +224,7 @@ namespace PeldaLin.GARVODOR.FPManagement
                 }
                 catch
                 {
+                    txt0JE.Text = string.Empty;
                  
                 }
             }
@@ -237,6 +238,7 @@ namespace PeldaLin.GARVODOR.FPManagement
                 }
                 catch
                 {
+                    txt1JE.Text = string.Empty;
                  
                 }
             }
@@ -250,6 +252,7 @@ namespace PeldaLin.GARVODOR.FPManagement
                 }
                 catch
                 {
+                    txt2JE.Text = string.Empty;
                  
                 }
             }
