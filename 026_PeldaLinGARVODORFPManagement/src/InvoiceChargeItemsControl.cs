@@ -67,7 +67,7 @@ namespace PeldaLin.GARVODOR.FPManagement
                 MessageBox.Show("该项不能为空！");
                 return false;
             }
-            if (txt1SFXM.Text != string.Empty)
+            if (txt1SFXM.Text != string.Empty || txt1JE.Text != string.Empty)
             {
                 if (InvoiceCheck.TextIsEmpty(txt1SFXM) || InvoiceCheck.TextIsEmpty(txt1DW)
                     || InvoiceCheck.TextIsEmpty(txt1SL) || InvoiceCheck.TextIsEmpty(txt1DJ) || InvoiceCheck.TextIsEmpty(txt1JE))
@@ -76,7 +76,7 @@ namespace PeldaLin.GARVODOR.FPManagement
                     return false;
                 }
             }
-            if (txt2SFXM.Text != string.Empty)
+            if (txt2SFXM.Text != string.Empty || txt2JE.Text != string.Empty)
             {
                 if (InvoiceCheck.TextIsEmpty(txt2SFXM) || InvoiceCheck.TextIsEmpty(txt2DW)
                     || InvoiceCheck.TextIsEmpty(txt2SL) || InvoiceCheck.TextIsEmpty(txt2DJ) || InvoiceCheck.TextIsEmpty(txt2JE))

@@ -66,9 +66,9 @@ namespace PeldaLin.GARVODOR.FPManagement
                 MessageBox.Show("该项不能为空！");
                 return false;
             }
-            // The second line is optional. Its fields are checked only when an item has been
-            // entered, which is the same condition that decides whether a second row is saved.
-            if (txt1XM.Text != string.Empty)
+            // The second line is optional. Its fields are checked when an item or an amount has
+            // been entered; a second row is saved when an item has been entered.
+            if (txt1XM.Text != string.Empty || txt1JE.Text != string.Empty)
             {
                 if (InvoiceCheck.TextIsEmpty(txt1XM) || InvoiceCheck.TextIsEmpty(txt1DW) || InvoiceCheck.TextIsEmpty(txt1SL)
                     || InvoiceCheck.TextIsEmpty(txt1DJ) || InvoiceCheck.TextIsEmpty(txt1JE))

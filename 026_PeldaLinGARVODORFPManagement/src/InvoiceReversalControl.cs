@@ -156,10 +156,9 @@ namespace PeldaLin.GARVODOR.FPManagement
                 MessageBox.Show("该项不能为空！"); 
                 return false; 
             }
-            // Rows 1 and 2 are checked only when the name is filled. An amount typed without a
-            // name is not checked here, and it is not saved either, because GetInvoiceContext also
-            // keys on the name.
-            if (this.txt1MC.Text != string.Empty)
+            // Rows 1 and 2 are checked when the name or the amount is filled. GetInvoiceContext
+            // keys on the name, so an amount typed without a name is refused here.
+            if (this.txt1MC.Text != string.Empty || this.txt1JE.Text != string.Empty)
             {
                 if (InvoiceCheck.TextIsEmpty(txt1MC) || InvoiceCheck.TextIsEmpty(txt1JE))
                 { 
@@ -167,7 +166,7 @@ namespace PeldaLin.GARVODOR.FPManagement
                     return false; 
                 }
             }
-            if (this.txt2MC.Text != string.Empty)
+            if (this.txt2MC.Text != string.Empty || this.txt2JE.Text != string.Empty)
             {
                 if (InvoiceCheck.TextIsEmpty(txt2MC) || InvoiceCheck.TextIsEmpty(txt2JE))
                 { 

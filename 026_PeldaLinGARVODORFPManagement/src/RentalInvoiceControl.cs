@@ -78,9 +78,9 @@ namespace PeldaLin.GARVODOR.FPManagement
                 MessageBox.Show("该项不能为空！");
                 return false;
             }
-            // Each of the following blocks re-tests the name field inside, but that test cannot
-            // fail because the outer condition has already passed.
-            if (txt1XM.Text != string.Empty)
+            // Each of the following blocks re-tests the name field inside; that test fails for a
+            // line with an amount but no name.
+            if (txt1XM.Text != string.Empty || txt1JE.Text != string.Empty)
             {
                 if (InvoiceCheck.TextIsEmpty(txt1XM)
                     || InvoiceCheck.TextIsEmpty(txt1ZJBJ)
@@ -92,7 +92,7 @@ namespace PeldaLin.GARVODOR.FPManagement
                     return false;
                 }
             }
-            if (txt2XM.Text != string.Empty)
+            if (txt2XM.Text != string.Empty || txt2JE.Text != string.Empty)
             {
                 if (InvoiceCheck.TextIsEmpty(txt2XM)
                     || InvoiceCheck.TextIsEmpty(txt2ZJBJ)
@@ -104,7 +104,7 @@ namespace PeldaLin.GARVODOR.FPManagement
                     return false;
                 }
             }
-            if (txt3XM.Text != string.Empty)
+            if (txt3XM.Text != string.Empty || txt3JE.Text != string.Empty)
             {
                 if (InvoiceCheck.TextIsEmpty(txt3XM)
                     || InvoiceCheck.TextIsEmpty(txt3ZJBJ)

@@ -29,10 +29,10 @@ namespace PeldaLin.GARVODOR.FPManagement
                 MessageBox.Show("该项不能为空！");
                 return false;
             }
-            // Rows 1 and 2 are validated only when their item name is filled. A row with a blank
-            // name passes here and is also skipped on save, because GetInvoiceContext uses the
-            // same condition.
-            if (this.txt1XM.Text != string.Empty)
+            // Rows 1 and 2 are validated when their item name or amount is filled. A row with a
+            // blank name and amount passes here and is also skipped on save, because
+            // GetInvoiceContext keys on the name.
+            if (this.txt1XM.Text != string.Empty || this.txt1JE.Text != string.Empty)
             {
                 if (InvoiceCheck.TextIsEmpty(this.txt1XM) || InvoiceCheck.TextIsEmpty(this.txt1DW) || InvoiceCheck.TextIsEmpty(this.txt1SL)
                   || InvoiceCheck.TextIsEmpty(this.txt1DJ) || InvoiceCheck.TextIsEmpty(this.txt1JE))
@@ -41,7 +41,7 @@ namespace PeldaLin.GARVODOR.FPManagement
                     return false;
                 }
             }
-            if (this.txt2XM.Text != string.Empty)
+            if (this.txt2XM.Text != string.Empty || this.txt2JE.Text != string.Empty)
             {
                 if (InvoiceCheck.TextIsEmpty(this.txt2XM) || InvoiceCheck.TextIsEmpty(this.txt2DW) || InvoiceCheck.TextIsEmpty(this.txt2SL)
                   || InvoiceCheck.TextIsEmpty(this.txt2DJ) || InvoiceCheck.TextIsEmpty(this.txt2JE))

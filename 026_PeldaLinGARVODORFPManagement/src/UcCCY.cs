@@ -81,8 +81,8 @@ namespace PeldaLin.GARVODOR.FPManagement
         }
         /// <summary>
         /// Line 0 must be completely filled. Each of lines 1-4 is checked only when its goods name
-        /// is filled, and then all six of its fields are required. The first line that fails shows
-        /// a message and stops the check.
+        /// or its amount is filled, and then all six of its fields are required. The first line
+        /// that fails shows a message and stops the check.
         /// </summary>
         public override bool CheckData()
         {
@@ -91,7 +91,7 @@ namespace PeldaLin.GARVODOR.FPManagement
                 MessageBox.Show("该项不能为空！");
                 return false;
             }
-            if (this.txt1HM.Text != string.Empty)//当填入了其中一项，则所有项不能为空
+            if (this.txt1HM.Text != string.Empty || this.txt1JE.Text != string.Empty)//当填入了其中一项，则所有项不能为空
             {
                 if (InvoiceCheck.TextIsEmpty(this.txt1HM) || InvoiceCheck.TextIsEmpty(this.txt1SFXM) || InvoiceCheck.TextIsEmpty(this.txt1JLDW) || InvoiceCheck.TextIsEmpty(this.txt1YJFSLHJE) || InvoiceCheck.TextIsEmpty(this.txt1FL) || InvoiceCheck.TextIsEmpty(this.txt1JE))
                 {
@@ -99,7 +99,7 @@ namespace PeldaLin.GARVODOR.FPManagement
                     return false;
                 }
             }
-            if (this.txt2HM.Text != string.Empty)//当填入了其中一项，则所有项不能为空
+            if (this.txt2HM.Text != string.Empty || this.txt2JE.Text != string.Empty)//当填入了其中一项，则所有项不能为空
             {
                 if (InvoiceCheck.TextIsEmpty(this.txt2HM) || InvoiceCheck.TextIsEmpty(this.txt2SFXM) || InvoiceCheck.TextIsEmpty(this.txt2JLDW) || InvoiceCheck.TextIsEmpty(this.txt2YJFSLHJE) || InvoiceCheck.TextIsEmpty(this.txt2FL) || InvoiceCheck.TextIsEmpty(this.txt2JE))
                 {
@@ -107,7 +107,7 @@ namespace PeldaLin.GARVODOR.FPManagement
                     return false;
                 }
             }
-            if (this.txt3HM.Text != string.Empty)//当填入了其中一项，则所有项不能为空
+            if (this.txt3HM.Text != string.Empty || this.txt3JE.Text != string.Empty)//当填入了其中一项，则所有项不能为空
             {
                 if (InvoiceCheck.TextIsEmpty(this.txt3HM) || InvoiceCheck.TextIsEmpty(this.txt3SFXM) || InvoiceCheck.TextIsEmpty(this.txt3JLDW) || InvoiceCheck.TextIsEmpty(this.txt3YJFSLHJE) || InvoiceCheck.TextIsEmpty(this.txt3FL) || InvoiceCheck.TextIsEmpty(this.txt3JE))
                 {
@@ -115,7 +115,7 @@ namespace PeldaLin.GARVODOR.FPManagement
                     return false;
                 }
             }
-            if (this.txt4HM.Text != string.Empty)//当填入了其中一项，则所有项不能为空
+            if (this.txt4HM.Text != string.Empty || this.txt4JE.Text != string.Empty)//当填入了其中一项，则所有项不能为空
             {
                 if (InvoiceCheck.TextIsEmpty(this.txt4HM) || InvoiceCheck.TextIsEmpty(this.txt4SFXM) || InvoiceCheck.TextIsEmpty(this.txt4JLDW) || InvoiceCheck.TextIsEmpty(this.txt4YJFSLHJE) || InvoiceCheck.TextIsEmpty(this.txt4FL) || InvoiceCheck.TextIsEmpty(this.txt4JE))
                 {
@@ -241,8 +241,8 @@ namespace PeldaLin.GARVODOR.FPManagement
         /// </summary>
         public override System.Data.DataSet GetInvoiceContext(long fpkpID)
         {
-            // Any change to which lines are written here must match CheckData. The same "HM
-            // filled" test decides whether a line is validated and whether it is saved.
+            // Any change to which lines are written here must match CheckData. The "HM filled"
+            // test decides whether a line is saved, and CheckData validates every such line.
             DataSet dsFPContext = FPManagement.QueryTable(tableCode, "1=0");
             if (dsFPContext == null)
             {
@@ -258,8 +258,8 @@ namespace PeldaLin.GARVODOR.FPManagement
             drR1["ID"] = id;
             drR1["FPKPID"] = fpkpID;
             dsFPContext.Tables[0].Rows.Add(drR1);
-            // Lines 1-4 are saved only when their goods name is filled. A line with a rate or
-            // quantity but no goods name is dropped without a message.
+            // Lines 1-4 are saved only when their goods name is filled. CheckData has refused a
+            // line with an amount but no goods name.
             if (this.txt1HM.Text != string.Empty)
             {
                 drR1 = dsFPContext.Tables[0].NewRow();

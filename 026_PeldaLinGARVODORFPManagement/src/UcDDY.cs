@@ -54,8 +54,8 @@ namespace PeldaLin.GARVODOR.FPManagement
                 MessageBox.Show("该项不能为空！");
                 return false;
             }
-            // A blank ticket number means this row is left out of validation and saving.
-            if (txt1DPHM.Text != string.Empty)
+            // A blank ticket number and amount means this row is left out of validation and saving.
+            if (txt1DPHM.Text != string.Empty || txt1JE.Text != string.Empty)
             {
                 if (InvoiceCheck.TextIsEmpty(txt1DPHM) || InvoiceCheck.TextIsEmpty(txt1DQ) || InvoiceCheck.TextIsEmpty(txt1DJ) || InvoiceCheck.TextIsEmpty(txt1SFBZ) || InvoiceCheck.TextIsEmpty(txt1JE))
                 {
@@ -63,7 +63,7 @@ namespace PeldaLin.GARVODOR.FPManagement
                     return false;
                 }
             }
-            if (txt2DPHM.Text != string.Empty)
+            if (txt2DPHM.Text != string.Empty || txt2JE.Text != string.Empty)
             {
                 if (InvoiceCheck.TextIsEmpty(txt2DPHM) || InvoiceCheck.TextIsEmpty(txt2DQ) || InvoiceCheck.TextIsEmpty(txt2DJ) || InvoiceCheck.TextIsEmpty(txt2SFBZ) || InvoiceCheck.TextIsEmpty(txt2JE))
                 {

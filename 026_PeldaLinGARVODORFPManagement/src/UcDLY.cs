@@ -104,8 +104,8 @@ namespace PeldaLin.GARVODOR.FPManagement
 		
 		#region 检查界面输入信息的合法性
 		/// <summary>
-		/// Row 0 must be fully filled in. Row 1 is checked only when its item name is non-empty.
-		/// GetInvoiceContext uses the same name test to decide whether a second record is saved.
+		/// Row 0 must be fully filled in. Row 1 is checked only when its item name or amount is
+		/// non-empty. GetInvoiceContext uses the name test to decide whether a second record is saved.
 		/// </summary>
 		public override bool CheckData()
 		{
@@ -120,7 +120,7 @@ namespace PeldaLin.GARVODOR.FPManagement
 				MessageBox.Show("该项不能为空！");
 				return false;
 			}
-			if(this.txt1WTXM.Text!=string.Empty)
+			if(this.txt1WTXM.Text!=string.Empty||this.txt1KPJE.Text!=string.Empty)
 			{
 				if(InvoiceCheck.TextIsEmpty(this.txt1WTXM)
 					||InvoiceCheck.TextIsEmpty(this.txt1DW)

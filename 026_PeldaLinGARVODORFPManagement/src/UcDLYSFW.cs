@@ -129,9 +129,9 @@ namespace PeldaLin.GARVODOR.FPManagement
                 MessageBox.Show("该项不能为空！");
                 return false;
             }
-            // The second goods line is optional and counts as present only when its goods name is
-            // filled. If so, every field of that line is required, the same as for the first line.
-            if (this.txt1HWMC.Text != string.Empty)
+            // The second goods line is optional and counts as present when its goods name or amount
+            // is filled. If so, every field of that line is required, the same as for the first line.
+            if (this.txt1HWMC.Text != string.Empty || this.txt1JE.Text != string.Empty)
             {
                 if (((InvoiceCheck.TextIsEmpty(this.txt1HWMC) || InvoiceCheck.TextIsEmpty(this.txt1JS)) || (InvoiceCheck.TextIsEmpty(this.txt1ZL) || InvoiceCheck.TextIsEmpty(this.txt1JFZL))) || (InvoiceCheck.TextIsEmpty(this.txt1XM) || InvoiceCheck.TextIsEmpty(this.txt1JE)))
                 {

@@ -137,9 +137,9 @@ namespace PeldaLin.GARVODOR.FPManagement
                 MessageBox.Show("该项不能为空！");
                 return false;
             }
-            // Lines 1–3 are checked only when their service item is filled in. Line 1 starts with
+            // Lines 1–3 are checked only when their service item or amount is filled in. Line 1 starts with
             // a default item, so it is validated unless the user clears that item.
-            if (txt1FWXM.Text != string.Empty)
+            if (txt1FWXM.Text != string.Empty || txt1JE.Text != string.Empty)
             {
                 if (InvoiceCheck.TextIsEmpty(this.txt1FWXM) ||
                     InvoiceCheck.TextIsEmpty(this.txt1DW) ||
@@ -151,7 +151,7 @@ namespace PeldaLin.GARVODOR.FPManagement
                     return false;
                 }
             }
-            if (txt2FWXM.Text != string.Empty)
+            if (txt2FWXM.Text != string.Empty || txt2JE.Text != string.Empty)
             {
                 if (InvoiceCheck.TextIsEmpty(this.txt2FWXM) ||
                     InvoiceCheck.TextIsEmpty(this.txt2DW) ||
@@ -163,7 +163,7 @@ namespace PeldaLin.GARVODOR.FPManagement
                     return false;
                 }
             }
-            if (txt3FWXM.Text != string.Empty)
+            if (txt3FWXM.Text != string.Empty || txt3JE.Text != string.Empty)
             {
                 if (InvoiceCheck.TextIsEmpty(this.txt3FWXM) ||
                     InvoiceCheck.TextIsEmpty(this.txt3DW) ||

@@ -30,9 +30,9 @@ namespace PeldaLin.GARVODOR.FPManagement
                 MessageBox.Show("该项不能为空！");
                 return false;
             }
-            // The second line item is optional. It is checked only when its item name is filled
-            // in, so a unit, quantity or price entered without a name is never checked here.
-            if (txt1XM.Text != string.Empty)
+            // The second line item is optional. It is checked only when its item name or amount is
+            // filled in, so a unit entered without a name or amount is never checked here.
+            if (txt1XM.Text != string.Empty || txt1JE.Text != string.Empty)
             {
                 if (InvoiceCheck.TextIsEmpty(txt1XM) || InvoiceCheck.TextIsEmpty(txt1DW)
                     || InvoiceCheck.TextIsEmpty(txt1SL) || InvoiceCheck.TextIsEmpty(txt1DJ)

@@ -74,10 +74,10 @@ namespace PeldaLin.GARVODOR.FPManagement
                 MessageBox.Show("该项不能为空！");
                 return false;
             }
-            // Lines 1 and 2 count as present only when their product name is filled. The same test
-            // decides which rows GetInvoiceContext saves, so validation and saving agree on the
-            // line count.
-            if (txt1PMJGG.Text != string.Empty)
+            // Lines 1 and 2 count as present when their product name or amount is filled. The name
+            // decides which rows GetInvoiceContext saves, so a line with an amount but no name is
+            // refused here.
+            if (txt1PMJGG.Text != string.Empty || txt1JE.Text != string.Empty)
             {
                 if (InvoiceCheck.TextIsEmpty(txt1PMJGG) || InvoiceCheck.TextIsEmpty(txt1DENGJ) || InvoiceCheck.TextIsEmpty(txt1DW) || InvoiceCheck.TextIsEmpty(txt1SL) || InvoiceCheck.TextIsEmpty(txt1DJ) || InvoiceCheck.TextIsEmpty(txt1JE))
                 {
@@ -85,7 +85,7 @@ namespace PeldaLin.GARVODOR.FPManagement
                     return false;
                 }
             }
-            if (txt2PMJGG.Text != string.Empty)
+            if (txt2PMJGG.Text != string.Empty || txt2JE.Text != string.Empty)
             {
                 if (InvoiceCheck.TextIsEmpty(txt2PMJGG) || InvoiceCheck.TextIsEmpty(txt2DENGJ) || InvoiceCheck.TextIsEmpty(txt2DW) || InvoiceCheck.TextIsEmpty(txt2SL) || InvoiceCheck.TextIsEmpty(txt2DJ) || InvoiceCheck.TextIsEmpty(txt2JE))
                 {

@@ -104,10 +104,10 @@ namespace PeldaLin.GARVODOR.FPManagement
 					MessageBox.Show("该项不能为空！");
 					return false;
 				}
-				// The second line is checked only when its name is filled in. GetInvoiceContext
-				// uses the same test to decide whether to save a second row, so the two must stay
-				// in step.
-				if (this.txt1PM.Text != string.Empty)
+				// The second line is checked when its name or amount is filled in. GetInvoiceContext
+				// saves a second row when its name is filled, so a line with an amount but no name
+				// is refused here.
+				if (this.txt1PM.Text != string.Empty || this.txt1JE.Text != string.Empty)
 				{
 					if (InvoiceCheck.TextIsEmpty(this.txt1PM) || InvoiceCheck.TextIsEmpty(this.txt1GG) || InvoiceCheck.TextIsEmpty(this.txt1DW)
 						|| InvoiceCheck.TextIsEmpty(this.txt1SL) || InvoiceCheck.TextIsEmpty(this.txt1DJ) || InvoiceCheck.TextIsEmpty(this.txt1JE))

@@ -95,15 +95,15 @@ namespace PeldaLin.GARVODOR.FPManagement
         public override bool CheckData()
         {
             // Line 0 must always be complete. Lines 1 and 2 are checked only when their item text
-            // is filled in, so a line with quantity or price but no item passes and is neither
-            // saved nor required.
+            // or amount is filled in, so a line with quantity or price but no amount passes and
+            // is neither saved nor required.
             if (InvoiceCheck.TextIsEmpty(txt0XM) || InvoiceCheck.TextIsEmpty(txt0DW) || InvoiceCheck.TextIsEmpty(txt0SL) || InvoiceCheck.TextIsEmpty(txt0DJ) || InvoiceCheck.TextIsEmpty(txt0JE))
             {
                 System.Windows.Forms.MessageBox.Show("该项不能为空！");
                 return false;
             }
 
-            if (txt1XM.Text != string.Empty)
+            if (txt1XM.Text != string.Empty || txt1JE.Text != string.Empty)
             {
                 if (InvoiceCheck.TextIsEmpty(txt1XM) || InvoiceCheck.TextIsEmpty(txt1DW) || InvoiceCheck.TextIsEmpty(txt1SL) || InvoiceCheck.TextIsEmpty(txt1DJ) || InvoiceCheck.TextIsEmpty(txt1JE))
                 {
@@ -111,7 +111,7 @@ namespace PeldaLin.GARVODOR.FPManagement
                     return false;
                 }
             }
-            if (txt2XM.Text != string.Empty)
+            if (txt2XM.Text != string.Empty || txt2JE.Text != string.Empty)
             {
                 if (InvoiceCheck.TextIsEmpty(txt2XM) || InvoiceCheck.TextIsEmpty(txt2DW) || InvoiceCheck.TextIsEmpty(txt2SL) || InvoiceCheck.TextIsEmpty(txt2DJ) || InvoiceCheck.TextIsEmpty(txt2JE))
                 {

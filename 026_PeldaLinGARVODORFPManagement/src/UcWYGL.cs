@@ -63,8 +63,8 @@ namespace PeldaLin.GARVODOR.FPManagement
         }
 
         /// <summary>
-        /// Line 0 must be fully filled. Lines 1–3 are checked only when their item text is
-        /// non-empty, so a line with a blank item is skipped even if its other fields hold values.
+        /// Line 0 must be fully filled. Lines 1–3 are checked when their item text or amount is
+        /// non-empty, so a line with both blank is skipped even if its other fields hold values.
         /// </summary>
         public override bool CheckData()
         {
@@ -75,7 +75,7 @@ namespace PeldaLin.GARVODOR.FPManagement
                 return false;
             }
 
-            if (txt1XM.Text != string.Empty)
+            if (txt1XM.Text != string.Empty || txt1JE.Text != string.Empty)
             {
                 if (InvoiceCheck.TextIsEmpty(txt1XM) || InvoiceCheck.TextIsEmpty(txt1DW) || InvoiceCheck.TextIsEmpty(txt1SL) ||
                     InvoiceCheck.TextIsEmpty(txt1DJ) || InvoiceCheck.TextIsEmpty(txt1JE))
@@ -85,7 +85,7 @@ namespace PeldaLin.GARVODOR.FPManagement
                 }
             }
 
-            if (txt2XM.Text != string.Empty)
+            if (txt2XM.Text != string.Empty || txt2JE.Text != string.Empty)
             {
                 if (InvoiceCheck.TextIsEmpty(txt2XM) || InvoiceCheck.TextIsEmpty(txt2DW) || InvoiceCheck.TextIsEmpty(txt2SL) ||
                     InvoiceCheck.TextIsEmpty(txt2DJ) || InvoiceCheck.TextIsEmpty(txt2JE))
@@ -95,7 +95,7 @@ namespace PeldaLin.GARVODOR.FPManagement
                 }
             }
 
-            if (txt3XM.Text != string.Empty)
+            if (txt3XM.Text != string.Empty || txt3JE.Text != string.Empty)
             {
                 if (InvoiceCheck.TextIsEmpty(txt3XM) || InvoiceCheck.TextIsEmpty(txt3DW) || InvoiceCheck.TextIsEmpty(txt3SL) ||
                     InvoiceCheck.TextIsEmpty(txt3DJ) || InvoiceCheck.TextIsEmpty(txt3JE))

@@ -86,8 +86,8 @@ namespace PeldaLin.GARVODOR.FPManagement
 
         /// <summary>
         /// The first item row is always required. The second row is checked only when its item name
-        /// is not empty, so a row with only quantity or price filled in passes unchecked. Both
-        /// failures show the same message.
+        /// or amount is not empty, so a row with only quantity or price filled in passes unchecked.
+        /// Both failures show the same message.
         /// </summary>
         public override bool CheckData()
         {
@@ -100,7 +100,7 @@ namespace PeldaLin.GARVODOR.FPManagement
                 MessageBox.Show("该项不能为空！");
                 return false;
             }
-            if (this.txt1XM.Text != string.Empty)
+            if (this.txt1XM.Text != string.Empty || this.txt1JE.Text != string.Empty)
             {
                 if (InvoiceCheck.TextIsEmpty(this.txt1XM) ||
                     InvoiceCheck.TextIsEmpty(this.txt1DW) ||

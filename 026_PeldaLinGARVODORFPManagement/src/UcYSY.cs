@@ -100,7 +100,7 @@ namespace PeldaLin.GARVODOR.FPManagement
                 return false;
             }
 
-            if(txt1XM.Text != "")
+            if(txt1XM.Text != "" || txt1JE.Text != "")
             {
                 if(InvoiceCheck.TextIsEmpty(txt1XM) || 
                     InvoiceCheck.TextIsEmpty(txt1DW) ||

@@ -52,8 +52,8 @@ namespace PeldaLin.GARVODOR.FPManagement
         }
 
         /// <summary>
-        /// Row 0 must have all eight fields filled. Rows 1–3 are checked only when their item name
-        /// (XM) is filled. Any gap shows one general message and returns false; it does not say
+        /// Row 0 must have all eight fields filled. Rows 1–3 are checked when their item name (XM)
+        /// or amount is filled. Any gap shows one general message and returns false; it does not say
         /// which field is empty.
         /// </summary>
         public override bool CheckData()
@@ -65,9 +65,9 @@ namespace PeldaLin.GARVODOR.FPManagement
                 System.Windows.Forms.MessageBox.Show("该项不能为空！");
                 return false;
             }
-            // A row whose XM is empty is not checked at all, even if other fields in it hold text.
-            // Such a row is also not saved.
-            if (txt1XM.Text != string.Empty)
+            // A row whose XM and amount are both empty is not checked at all, even if other fields
+            // in it hold text. Such a row is also not saved.
+            if (txt1XM.Text != string.Empty || txt1JE.Text != string.Empty)
             {
                 if (InvoiceCheck.TextIsEmpty(txt1XM) || InvoiceCheck.TextIsEmpty(txt1HWMC) || InvoiceCheck.TextIsEmpty(txt1CZCH)
                     || InvoiceCheck.TextIsEmpty(txt1QX) || InvoiceCheck.TextIsEmpty(txt1DW) || InvoiceCheck.TextIsEmpty(txt1JFSL)
@@ -77,7 +77,7 @@ namespace PeldaLin.GARVODOR.FPManagement
                     return false;
                 }
             }
-            if (txt2XM.Text != string.Empty)
+            if (txt2XM.Text != string.Empty || txt2JE.Text != string.Empty)
             {
                 if (InvoiceCheck.TextIsEmpty(txt2XM) || InvoiceCheck.TextIsEmpty(txt2HWMC) || InvoiceCheck.TextIsEmpty(txt2CZCH)
                     || InvoiceCheck.TextIsEmpty(txt2QX) || InvoiceCheck.TextIsEmpty(txt2DW) || InvoiceCheck.TextIsEmpty(txt2JFSL)
@@ -87,7 +87,7 @@ namespace PeldaLin.GARVODOR.FPManagement
                     return false;
                 }
             }
-            if (txt3XM.Text != string.Empty)
+            if (txt3XM.Text != string.Empty || txt3JE.Text != string.Empty)
             {
                 if (InvoiceCheck.TextIsEmpty(txt3XM) || InvoiceCheck.TextIsEmpty(txt3HWMC) || InvoiceCheck.TextIsEmpty(txt3CZCH)
                     || InvoiceCheck.TextIsEmpty(txt3QX) || InvoiceCheck.TextIsEmpty(txt3DW) || InvoiceCheck.TextIsEmpty(txt3JFSL)
@@ -234,8 +234,8 @@ namespace PeldaLin.GARVODOR.FPManagement
             row["FPKPID"] = fpkpID;
             ds.Tables[0].Rows.Add(row);
 
-            // Rows 1–3 are saved only when their item name (XM) is filled, the same gate CheckData
-            // uses. Row 0 is always saved.
+            // Rows 1–3 are saved only when their item name (XM) is filled; CheckData has refused a
+            // row with an amount but no XM. Row 0 is always saved.
             if (txt1XM.Text != string.Empty)
             {
                 row = ds.Tables[0].NewRow();

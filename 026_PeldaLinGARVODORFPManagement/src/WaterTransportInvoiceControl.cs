@@ -63,9 +63,9 @@ namespace PeldaLin.GARVODOR.FPManagement
                 MessageBox.Show("该项不能为空！");
                 return false;
             }
-            // A second or third line is validated only when its goods name is entered. A line with
-            // other fields filled but no name passes, and it is not saved.
-            if (txt1HWMC.Text != string.Empty)
+            // A second or third line is validated when its goods name or amount is entered. A line
+            // with other fields filled but neither of these passes, and it is not saved.
+            if (txt1HWMC.Text != string.Empty || txt1JE.Text != string.Empty)
             {
                 if (InvoiceCheck.TextIsEmpty(txt1HWMC) || InvoiceCheck.TextIsEmpty(txt1JS) || InvoiceCheck.TextIsEmpty(txt1BZ) || InvoiceCheck.TextIsEmpty(txt1ZL) ||
                InvoiceCheck.TextIsEmpty(txt1TJ) || InvoiceCheck.TextIsEmpty(txt1DJ) || InvoiceCheck.TextIsEmpty(txt1FL) || InvoiceCheck.TextIsEmpty(txt1JE))
@@ -75,7 +75,7 @@ namespace PeldaLin.GARVODOR.FPManagement
                 }
 
             }
-            if (txt2HWMC.Text != string.Empty)
+            if (txt2HWMC.Text != string.Empty || txt2JE.Text != string.Empty)
             {
                 if (InvoiceCheck.TextIsEmpty(txt2HWMC) || InvoiceCheck.TextIsEmpty(txt2JS) || InvoiceCheck.TextIsEmpty(txt2BZ) || InvoiceCheck.TextIsEmpty(txt2ZL) ||
                InvoiceCheck.TextIsEmpty(txt2TJ) || InvoiceCheck.TextIsEmpty(txt2DJ) || InvoiceCheck.TextIsEmpty(txt2FL) || InvoiceCheck.TextIsEmpty(txt2JE))
