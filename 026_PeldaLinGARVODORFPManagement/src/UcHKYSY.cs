@@ -122,6 +122,12 @@ namespace PeldaLin.GARVODOR.FPManagement
                 MessageBox.Show("该项不能为空！");
                 return false;
             }
+            decimal amount1;
+            if (txt1XM.Text == string.Empty && decimal.TryParse(this.txt1JE.Text, out amount1) && amount1 != 0)
+            {
+                MessageBox.Show("该项不能为空！");
+                return false;
+            }
             // Whether the second line is present depends only on its name. Once a name is typed,
             // all six of its fields become required.
             if (txt1XM.Text != string.Empty)
