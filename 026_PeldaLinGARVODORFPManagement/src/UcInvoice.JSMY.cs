@@ -97,9 +97,9 @@ namespace PeldaLin.GARVODOR.FPManagement
                 MessageBox.Show("该项不能为空！");
                 return false;
             }
-            // Whether line 1 is present is decided by its contract category text alone. When that
-            // text is empty, the other fields of the line are not checked.
-            if (txt1HTLB.Text != string.Empty)
+            // Lines 1 and 2 are present when their contract category or their amount is filled.
+            // When both are empty, the other fields of the line are not checked.
+            if (txt1HTLB.Text != string.Empty || txt1HTCJE.Text != string.Empty)
             {
                 if (
                     InvoiceCheck.TextIsEmpty(txt1HTLB) ||
@@ -113,7 +113,7 @@ namespace PeldaLin.GARVODOR.FPManagement
                     return false;
                 }
             }
-            if (txt2HTLB.Text != string.Empty)
+            if (txt2HTLB.Text != string.Empty || txt2HTCJE.Text != string.Empty)
             {
                 if (
                     InvoiceCheck.TextIsEmpty(txt2HTLB) ||
