@@ -140,9 +140,9 @@ namespace PeldaLin.GARVODOR.FPManagement
 
             ds.Tables[0].Rows.Add(dr);
 
-            // Only the tuition field of the second row decides whether that row is stored. When it
-            // is empty, the row's other fees are not saved.
-            if (txt1XF.Text != string.Empty)
+            // The second row is stored when any of its fee fields is filled in.
+            if (txt1XF.Text != string.Empty || txt1SXF.Text != string.Empty || txt1ZLF.Text != string.Empty
+                || txt1ZF.Text != string.Empty || txt1ZSF.Text != string.Empty)
             {
                 dr = ds.Tables[0].NewRow();
 
