@@ -268,6 +268,7 @@ namespace PeldaLin.GARVODOR.FPManagement
                     }
                     catch
                     {
+                        txt0JE.Text = string.Empty;
                     }
                 }
                 else if (((DevExpress.XtraEditors.TextEdit)sender).Name == "txt1SL" || ((DevExpress.XtraEditors.TextEdit)sender).Name == "txt1DJ")
@@ -280,6 +281,7 @@ namespace PeldaLin.GARVODOR.FPManagement
                     }
                     catch
                     {
+                        txt1JE.Text = string.Empty;
                     }
                 }
                 else if (((DevExpress.XtraEditors.TextEdit)sender).Name == "txt2SL" || ((DevExpress.XtraEditors.TextEdit)sender).Name == "txt2DJ")
@@ -292,6 +294,7 @@ namespace PeldaLin.GARVODOR.FPManagement
                     }
                     catch
                     {
+                        txt2JE.Text = string.Empty;
                     }
                 }
             }

@@ -214,12 +214,12 @@ namespace PeldaLin.GARVODOR.FPManagement
                     {
                         // Only the LG bill type derives a line amount from quantity times unit
                         // price. For example, 2.00 × 1.250 gives 2.5000, which "F2" writes as
-                        // "2.50". An unparsable value leaves the amount as it was.
+                        // "2.50". An unparsable value clears the amount.
                         decimal temp = Convert.ToDecimal(txt0SL.Text) * Convert.ToDecimal(txt0DJ.Text);
                         txt0JE.Text = temp.ToString("F2");
                     }
                     catch
-                    { }
+                    { txt0JE.Text = string.Empty; }
                 }
                 else if (((DevExpress.XtraEditors.TextEdit)sender).Name == "txt1SL" || ((DevExpress.XtraEditors.TextEdit)sender).Name == "txt1DJ")
                 {
@@ -229,7 +229,7 @@ namespace PeldaLin.GARVODOR.FPManagement
                         txt1JE.Text = temp.ToString("F2");
                     }
                     catch
-                    { }
+                    { txt1JE.Text = string.Empty; }
                 }
             }
             // This runs for every edit, including edits to the amount fields. Because the line

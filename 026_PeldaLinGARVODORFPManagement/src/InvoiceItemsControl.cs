@@ -252,8 +252,8 @@ namespace PeldaLin.GARVODOR.FPManagement
         /// <summary>
         /// Shared handler for every quantity, unit-price and amount editor. It recomputes the
         /// edited row's amount, then re-sums the total. Writing an amount raises this handler
-        /// again; that pass only re-sums, so it cannot loop. Any parse failure is swallowed and
-        /// leaves the previous figures on screen.
+        /// again; that pass only re-sums, so it cannot loop. A row whose quantity or price does
+        /// not parse has its amount cleared; a total that does not parse leaves the previous total.
         /// </summary>
         private void textEdit1_EditValueChanged(object sender, EventArgs e)
         {
@@ -264,12 +264,13 @@ namespace PeldaLin.GARVODOR.FPManagement
                 {
                     // Quantity times unit price, rounded to two places by F2. For example, 3 ×
                     // 12.50 gives 37.50. An empty quantity or price throws inside
-                    // Convert.ToDecimal, so the amount keeps its old value.
+                    // Convert.ToDecimal, so the amount is cleared.
                     decimal num = Convert.ToDecimal(txt0SL.Text) * Convert.ToDecimal(txt0DJ.Text);
                     this.txt0JE.Text = num.ToString("F2");
                 }
                 catch
                 {
+                    this.txt0JE.Text = string.Empty;
                 }
 
             }
@@ -283,7 +284,7 @@ namespace PeldaLin.GARVODOR.FPManagement
                 }
                 catch
                 {
-
+                    this.txt1JE.Text = string.Empty;
                 }
             }
             else if (((DevExpress.XtraEditors.TextEdit)sender).Name == "txt2SL"
@@ -296,6 +297,7 @@ namespace PeldaLin.GARVODOR.FPManagement
                 }
                 catch
                 {
+                    this.txt2JE.Text = string.Empty;
                 }
             }
 

@@ -346,15 +346,15 @@ namespace PeldaLin.GARVODOR.FPManagement
                 try
                 {
                     // Amount = quantity × rate, rounded to two places. Example: 12.5 × 3.20 =
-                    // 40.00. If either field is empty or not a number, the exception is swallowed
-                    // and the amount keeps its last value.
+                    // 40.00. If either field is empty or not a number, the exception is caught
+                    // and the amount is cleared.
                     decimal d = Convert.ToDecimal(this.txt0YJFSLHJE.Text) * Convert.ToDecimal(this.txt0FL.Text);
                     // txt0JE is also wired to this handler, so this assignment can run the handler
                     // again with txt0JE as sender. That second run recomputes the total and
                     // derives the rate back from the amount.
                     txt0JE.Text = d.ToString("F2");
                 }
-                catch { }
+                catch { txt0JE.Text = string.Empty; }
             }
             else if (((DevExpress.XtraEditors.TextEdit)sender).Name == "txt1YJFSLHJE" || ((DevExpress.XtraEditors.TextEdit)sender).Name == "txt1FL")
             {
@@ -363,7 +363,7 @@ namespace PeldaLin.GARVODOR.FPManagement
                     decimal d = Convert.ToDecimal(this.txt1YJFSLHJE.Text) * Convert.ToDecimal(this.txt1FL.Text);
                     txt1JE.Text = d.ToString("F2");
                 }
-                catch { }
+                catch { txt1JE.Text = string.Empty; }
             }
             else if (((DevExpress.XtraEditors.TextEdit)sender).Name == "txt2YJFSLHJE" || ((DevExpress.XtraEditors.TextEdit)sender).Name == "txt2FL")
             {
@@ -373,7 +373,7 @@ namespace PeldaLin.GARVODOR.FPManagement
 
                     txt2JE.Text = d.ToString("F2");
                 }
-                catch { }
+                catch { txt2JE.Text = string.Empty; }
             }
             else if (((DevExpress.XtraEditors.TextEdit)sender).Name == "txt3YJFSLHJE" || ((DevExpress.XtraEditors.TextEdit)sender).Name == "txt3FL")
             {
@@ -383,7 +383,7 @@ namespace PeldaLin.GARVODOR.FPManagement
 
                     txt3JE.Text = d.ToString("F2");
                 }
-                catch { }
+                catch { txt3JE.Text = string.Empty; }
             }
             else if (((DevExpress.XtraEditors.TextEdit)sender).Name == "txt4YJFSLHJE" || ((DevExpress.XtraEditors.TextEdit)sender).Name == "txt4FL")
             {
@@ -392,7 +392,7 @@ namespace PeldaLin.GARVODOR.FPManagement
                     decimal d = Convert.ToDecimal(this.txt4YJFSLHJE.Text) * Convert.ToDecimal(this.txt4FL.Text);
                     txt4JE.Text = d.ToString("F2");
                 }
-                catch { }
+                catch { txt4JE.Text = string.Empty; }
             }
             // The total always starts from line 0's amount. If that amount is empty or not a
             // number, the whole block is skipped. The total and its written-out form then keep

@@ -353,13 +353,13 @@ namespace PeldaLin.GARVODOR.FPManagement
 					try
 					{
 						// Example: quantity 2.000 and unit price 15.500 give 31.00. If either box
-						// does not parse, the exception is swallowed and the previous amount
-						// stays.
+						// does not parse, the exception is caught and the amount is cleared.
 						decimal decTemp=Convert.ToDecimal(txt0SL.Text)*Convert.ToDecimal(txt0DJ.Text);
 						txt0JE.Text=decTemp.ToString("F2");
 					}
 					catch
 					{
+						txt0JE.Text = string.Empty;
 					}
 				}
 				else if(((DevExpress.XtraEditors.TextEdit)m_sender).Name=="txt1SL"
@@ -372,6 +372,7 @@ namespace PeldaLin.GARVODOR.FPManagement
 					}
 					catch
 					{
+						txt1JE.Text = string.Empty;
 					}
 				}
 			}

@@ -415,12 +415,13 @@ namespace PeldaLin.GARVODOR.FPManagement
                     {
                         // The amount is quantity times unit price, rounded to two places by "F2".
                         // For example, 3.000 × 12.50 gives 37.50. If either box does not parse,
-                        // the catch leaves the old amount in place.
+                        // the catch clears the amount.
                         Decimal amount = Convert.ToDecimal(txt0SL.Text) * Convert.ToDecimal(txt0DJ.Text);
                         txt0JE.Text = amount.ToString("F2");
                     }
                     catch
                     {
+                        txt0JE.Text = string.Empty;
                     }
                 }
 
@@ -434,6 +435,7 @@ namespace PeldaLin.GARVODOR.FPManagement
                     }
                     catch
                     {
+                        txt1JE.Text = string.Empty;
                     }
                 }
                 else if (((DevExpress.XtraEditors.TextEdit)sender).Name == "txt2SL" ||
@@ -446,6 +448,7 @@ namespace PeldaLin.GARVODOR.FPManagement
                     }
                     catch
                     {
+                        txt2JE.Text = string.Empty;
                     }
                 }
                 else if (((DevExpress.XtraEditors.TextEdit)sender).Name == "txt3SL" ||
@@ -458,6 +461,7 @@ namespace PeldaLin.GARVODOR.FPManagement
                     }
                     catch
                     {
+                        txt3JE.Text = string.Empty;
                     }
                 }
 

@@ -242,7 +242,7 @@ namespace PeldaLin.GARVODOR.FPManagement
                     {
                         // The line amount is quantity times unit price, shown with two decimals,
                         // e.g. 3 × 12.50 = 37.50. Empty or unparsable text throws, and the amount
-                        // box is then left as it was.
+                        // box is then cleared.
                         decimal je = Convert.ToDecimal(txt0SL.Text) * Convert.ToDecimal(txt0DJ.Text);
 
                         // Setting the amount raises EditValueChanged and re-enters this handler
@@ -252,7 +252,7 @@ namespace PeldaLin.GARVODOR.FPManagement
                     }
                     catch
                     {
-
+                        txt0JE.Text = string.Empty;
                     }
                 }
                 else if (((DevExpress.XtraEditors.TextEdit)sender).Name == "txt1SL" || ((DevExpress.XtraEditors.TextEdit)sender).Name == "txt1DJ")
@@ -265,7 +265,7 @@ namespace PeldaLin.GARVODOR.FPManagement
                     }
                     catch
                     {
-
+                        txt1JE.Text = string.Empty;
                     }
                 }
                 else if (((DevExpress.XtraEditors.TextEdit)sender).Name == "txt2SL" || ((DevExpress.XtraEditors.TextEdit)sender).Name == "txt2DJ")
@@ -278,7 +278,7 @@ namespace PeldaLin.GARVODOR.FPManagement
                     }
                     catch
                     {
-
+                        txt2JE.Text = string.Empty;
                     }
                 }
             }

@@ -361,7 +361,7 @@ namespace PeldaLin.GARVODOR.FPManagement
                         decimal pEquanlity = Convert.ToDecimal(this.txt0SL.Text) * Convert.ToDecimal(this.txt0DJ.Text);
                         this.txt0JE.Text = pEquanlity.ToString("F2");
                     }
-                    catch { }
+                    catch { this.txt0JE.Text = string.Empty; }
                 }
                 else if (((DevExpress.XtraEditors.TextEdit)sender).Name == "txt1SL" || ((DevExpress.XtraEditors.TextEdit)sender).Name == "txt1DJ")
                 {
@@ -370,7 +370,7 @@ namespace PeldaLin.GARVODOR.FPManagement
                         decimal pEquanlity = Convert.ToDecimal(this.txt1SL.Text) * Convert.ToDecimal(this.txt1DJ.Text);
                         this.txt1JE.Text = pEquanlity.ToString("F2");
                     }
-                    catch { }
+                    catch { this.txt1JE.Text = string.Empty; }
                 }
             }
             #endregion

@@ -155,15 +155,15 @@ namespace PeldaLin.GARVODOR.FPManagement
             if ((sender as Control).Name == "txt0SL"
                 || (sender as Control).Name == "txt0DJ")
             {
-                // Input that cannot be parsed yet, such as an empty or half-typed number, is
-                // ignored, and the previous amount stays.
+                // Input that cannot be parsed yet, such as an empty or half-typed number, clears
+                // the amount.
                 try
                 {
                     decimal decTemp1 = Convert.ToDecimal(txt0SL.Text)
                         * Convert.ToDecimal(txt0DJ.Text);
                     txt0JE.Text = decTemp1.ToString("F2");
                 }
-                catch { }
+                catch { txt0JE.Text = string.Empty; }
             }
             else if ((sender as Control).Name == "txt1SL" || (sender as Control).Name == "txt1DJ")
             {
@@ -173,7 +173,7 @@ namespace PeldaLin.GARVODOR.FPManagement
                         * Convert.ToDecimal(txt1DJ.Text);
                     txt1JE.Text = decTemp1.ToString("F2");
                 }
-                catch { }
+                catch { txt1JE.Text = string.Empty; }
             }
             //合计金额计算
             try

@@ -291,9 +291,8 @@ namespace PeldaLin.GARVODOR.FPManagement
                     try
                     {
 
-                        // An empty or non-numeric field makes Convert.ToDecimal throw. The empty
-                        // catch then leaves the amount unchanged, so a half-filled line does not
-                        // clear it.
+                        // An empty or non-numeric field makes Convert.ToDecimal throw. The catch
+                        // then clears the amount, so a half-filled line does not keep an old one.
                         decimal sl = Convert.ToDecimal(txt0SL.Text);
                         decimal dj = Convert.ToDecimal(txt0DJ.Text);
                         decimal je = sl * dj;
@@ -304,7 +303,7 @@ namespace PeldaLin.GARVODOR.FPManagement
                         txt0JE.Text = je.ToString("F2");
                         
                     }
-                    catch { }
+                    catch { txt0JE.Text = string.Empty; }
                 }
                 else if (tbName == "txt1SL" || tbName == "txt1DJ")
                 {
@@ -317,7 +316,7 @@ namespace PeldaLin.GARVODOR.FPManagement
                         txt1JE.Text = je.ToString("F2");
                        
                     }
-                    catch { }
+                    catch { txt1JE.Text = string.Empty; }
                 }
                 else if (tbName == "txt2SL" || tbName == "txt2DJ")
                 {
@@ -331,7 +330,7 @@ namespace PeldaLin.GARVODOR.FPManagement
                         txt2JE.Text = je.ToString("F2");
                         
                     }
-                    catch { }
+                    catch { txt2JE.Text = string.Empty; }
 
                 }
             }

@@ -295,13 +295,12 @@ namespace PeldaLin.GARVODOR.FPManagement
 				try
 				{
 					// Quantity times unit price, rounded to two places. For example, 3 × 12.50
-					// gives 37.50. If either field does not parse, the catch leaves the old amount
-					// in place.
+					// gives 37.50. If either field does not parse, the catch clears the amount.
 					decimal JE = Convert.ToDecimal(this.txt0SL.Text) * Convert.ToDecimal(this.txt0DJ.Text);
 					this.txt0JE.Text = JE.ToString("F2");
 				}
 				catch
-				{}
+				{ this.txt0JE.Text = string.Empty; }
 			}
 			else if (((DevExpress.XtraEditors.TextEdit)sender).Name == "txt1SL" || ((DevExpress.XtraEditors.TextEdit)sender).Name == "txt1DJ")
 			{
@@ -311,7 +310,7 @@ namespace PeldaLin.GARVODOR.FPManagement
 					this.txt1JE.Text = JE.ToString("F2");
 				}
 				catch
-				{}
+				{ this.txt1JE.Text = string.Empty; }
 			}
 
 			// Any parse failure, such as an empty first amount, skips the rest of this block. The

@@ -280,13 +280,14 @@ namespace PeldaLin.GARVODOR.FPManagement
                     try
                     {
                         decimal jxsRate;
-                        // The empty catch means a half-typed or empty quantity or price leaves the
-                        // previous amount in place instead of raising an error.
+                        // The catch means a half-typed or empty quantity or price clears the
+                        // amount instead of raising an error.
                         jxsRate = (Convert.ToDecimal(txt0SL.Text) * Convert.ToDecimal(txt0DJ.Text));
                         txt0JE.Text = jxsRate.ToString("F2");
                     }
                     catch
                     {
+                        txt0JE.Text = string.Empty;
                     }
                 }
                 else if ((((DevExpress.XtraEditors.TextEdit)(sender)).Name == "txt1SL") || (((DevExpress.XtraEditors.TextEdit)(sender)).Name == "txt1DJ"))
@@ -299,6 +300,7 @@ namespace PeldaLin.GARVODOR.FPManagement
                     }
                     catch
                     {
+                        txt1JE.Text = string.Empty;
                     }
                 }
                 else if ((((DevExpress.XtraEditors.TextEdit)(sender)).Name == "txt2SL") || (((DevExpress.XtraEditors.TextEdit)(sender)).Name == "txt2DJ"))
@@ -311,6 +313,7 @@ namespace PeldaLin.GARVODOR.FPManagement
                     }
                     catch
                     {
+                        txt2JE.Text = string.Empty;
                     }
                 }
             }

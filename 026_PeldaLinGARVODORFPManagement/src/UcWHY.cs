@@ -232,13 +232,14 @@ namespace PeldaLin.GARVODOR.FPManagement
                 {                   
                      // Quantity times unit price, rounded to two places for the amount box: 3 ×
                      // 12.50 gives "37.50". A blank or non-numeric operand throws and the amount
-                     // keeps its last value, so a half-typed line never clears a computed amount.
+                     // is cleared.
                      decimal   tempJE=Convert.ToDecimal(this.txt0SL.Text)*Convert.ToDecimal(this.txt0DJ.Text);
                      this.txt0JE.Text = tempJE.ToString("F2");
                 
                 }
                 catch
                 {
+                    this.txt0JE.Text = string.Empty;
                 }
             }
             else if (strEdit.Name == "txt1SL"  || strEdit.Name == "txt1DJ")          
@@ -251,6 +252,7 @@ namespace PeldaLin.GARVODOR.FPManagement
                 }
                 catch
                 {
+                    this.txt1JE.Text = string.Empty;
                 }
             }
             else if (strEdit.Name == "txt2SL"|| strEdit.Name == "txt2DJ")          
@@ -262,6 +264,7 @@ namespace PeldaLin.GARVODOR.FPManagement
                 }
                 catch
                 {
+                    this.txt2JE.Text = string.Empty;
                 }
             }
 

@@ -232,13 +232,13 @@ namespace PeldaLin.GARVODOR.FPManagement
             {
                 try
                 {
-                    // A failed conversion (e.g. an empty area or price) is swallowed, so the
-                    // amount keeps its previous text rather than being cleared.
+                    // A failed conversion (e.g. an empty area or price) clears the amount rather
+                    // than keeping its previous text.
                     decimal m=Convert.ToDecimal(txt0SL.Text)*Convert.ToDecimal(txt0DJ.Text);
                     txt0JE.Text = m.ToString("F2");
                 }
                 catch
-                { }
+                { txt0JE.Text = string.Empty; }
             }
             else if (((DevExpress.XtraEditors.TextEdit) sender).Name == "txt1SL" || ((DevExpress.XtraEditors.TextEdit) sender).Name == "txt1DJ")
             {
@@ -248,7 +248,7 @@ namespace PeldaLin.GARVODOR.FPManagement
                     txt1JE.Text = m.ToString("F2");
                 }
                 catch
-                { }
+                { txt1JE.Text = string.Empty; }
             }
             else if (((DevExpress.XtraEditors.TextEdit) sender).Name == "txt2SL" || ((DevExpress.XtraEditors.TextEdit) sender).Name == "txt2DJ")
             {
@@ -258,7 +258,7 @@ namespace PeldaLin.GARVODOR.FPManagement
                     txt2JE.Text = m.ToString("F2");
                 }
                 catch
-                { }
+                { txt2JE.Text = string.Empty; }
             }
             else if (((DevExpress.XtraEditors.TextEdit) sender).Name == "txt3SL" || ((DevExpress.XtraEditors.TextEdit) sender).Name == "txt3DJ")
             {
@@ -268,7 +268,7 @@ namespace PeldaLin.GARVODOR.FPManagement
                     txt3JE.Text = m.ToString("F2");
                 }
                 catch
-                { }
+                { txt3JE.Text = string.Empty; }
             }
 
             // Line 0's amount is converted without an empty check, so if it is empty the

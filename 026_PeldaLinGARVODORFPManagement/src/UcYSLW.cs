@@ -281,8 +281,8 @@ namespace PeldaLin.GARVODOR.FPManagement
                     if (((DevExpress.XtraEditors.TextEdit)sender).Name == "txt0SL" ||
                         ((DevExpress.XtraEditors.TextEdit)sender).Name == "txt0DJ")
                     {
-                        // If a value does not parse, the exception is swallowed and the previous
-                        // amount is left as it was. Setting the amount fires this handler again,
+                        // If a value does not parse, the catch clears the amount.
+                        // Setting the amount fires this handler again,
                         // with the amount editor as sender, and that pass only recalculates the
                         // total.
                         try
@@ -292,7 +292,7 @@ namespace PeldaLin.GARVODOR.FPManagement
                             // Rounds to two decimals. For example, 3 × 12.50 gives "37.50".
                             this.txt0JE.Text = decwk.ToString("F2");
                         }
-                        catch { }
+                        catch { this.txt0JE.Text = string.Empty; }
                     }
                     else if (((DevExpress.XtraEditors.TextEdit)sender).Name == "txt1SL" ||
                         ((DevExpress.XtraEditors.TextEdit)sender).Name == "txt1DJ")
@@ -303,7 +303,7 @@ namespace PeldaLin.GARVODOR.FPManagement
                               * Convert.ToDecimal(this.txt1DJ.Text);
                             this.txt1JE.Text = decwk.ToString("F2");
                         }
-                        catch { }
+                        catch { this.txt1JE.Text = string.Empty; }
                     }
                 }
 

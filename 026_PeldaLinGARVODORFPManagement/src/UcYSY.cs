@@ -268,12 +268,12 @@ namespace PeldaLin.GARVODOR.FPManagement
                 try
                 {
                     // Amount is quantity times price rounded to two places, e.g. 3 × 12.50 gives
-                    // "37.50". Empty or unparsable input throws, the catch leaves the previous
-                    // amount in place.
+                    // "37.50". Empty or unparsable input throws, the catch clears the
+                    // amount.
                     decimal tempx = Convert.ToDecimal(txt0SL.Text) * Convert.ToDecimal(txt0DJ.Text);
                     txt0JE.Text = tempx.ToString("F2");
                 }
-                catch { }
+                catch { txt0JE.Text = string.Empty; }
             }
             else if(((TextEdit)sender).Name == "txt1SL" || ((TextEdit)sender).Name == "txt1DJ")
             {
@@ -282,7 +282,7 @@ namespace PeldaLin.GARVODOR.FPManagement
                     decimal tempx = Convert.ToDecimal(txt1SL.Text) * Convert.ToDecimal(txt1DJ.Text);
                     txt1JE.Text = tempx.ToString("F2");
                 }
-                catch { }
+                catch { txt1JE.Text = string.Empty; }
             }
 
             // The second row's amount is added only when its text is non-empty, so a one-row

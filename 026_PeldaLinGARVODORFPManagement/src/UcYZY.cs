@@ -308,8 +308,8 @@ namespace PeldaLin.GARVODOR.FPManagement
                     try
                     {
                         // Example: postage "12.5" plus other fees "3" gives "15.50". An empty
-                        // field counts as zero. Unparsable text is skipped by the catch, and the
-                        // amount keeps its old value.
+                        // field counts as zero. Unparsable text makes the catch clear the
+                        // amount.
                         decimal sum = 0;
 
                         if (this.txt0YF.Text != string.Empty)
@@ -329,6 +329,7 @@ namespace PeldaLin.GARVODOR.FPManagement
                     }
                     catch
                     {
+                        txt0JE.Text = string.Empty;
                     }
                 }
                 else if (((DevExpress.XtraEditors.TextEdit)sender).Name == "txt1YF" || ((DevExpress.XtraEditors.TextEdit)sender).Name == "txt1QTF")
@@ -351,6 +352,7 @@ namespace PeldaLin.GARVODOR.FPManagement
                     }
                     catch
                     {
+                        txt1JE.Text = string.Empty;
                     }
                 }
                 else if (((DevExpress.XtraEditors.TextEdit)sender).Name == "txt2YF" || ((DevExpress.XtraEditors.TextEdit)sender).Name == "txt2QTF")
@@ -373,6 +375,7 @@ namespace PeldaLin.GARVODOR.FPManagement
                     }
                     catch
                     {
+                        txt2JE.Text = string.Empty;
                     }
                 }
                 else if (((DevExpress.XtraEditors.TextEdit)sender).Name == "txt3YF" || ((DevExpress.XtraEditors.TextEdit)sender).Name == "txt3QTF")
@@ -395,6 +398,7 @@ namespace PeldaLin.GARVODOR.FPManagement
                     }
                     catch
                     {
+                        txt3JE.Text = string.Empty;
                     }
                 }
             }

@@ -338,7 +338,7 @@ namespace PeldaLin.GARVODOR.FPManagement
         /// <summary>
         /// Line amount is quantity times unit price, formatted to two decimals. Example: 2.500 ×
         /// 12.000 = 30.000, shown as "30.00". If either field is empty or not a number, the catch
-        /// leaves the amount unchanged.
+        /// clears the amount.
         /// </summary>
         private void UpdateLineAmount(TextEdit quantity, TextEdit price, TextEdit amount)
         {
@@ -349,6 +349,7 @@ namespace PeldaLin.GARVODOR.FPManagement
             }
             catch
             {
+                amount.Text = string.Empty;
             }
         }
     }

@@ -362,7 +362,7 @@ namespace PeldaLin.GARVODOR.FPManagement
         {
             // The three line amounts are each weight times rate, shown to two places. For example
             // 12.500 × 3.200 = 40.000, which is shown as "40.00". If either field does not parse,
-            // the catch leaves that line's amount unchanged.
+            // the catch clears that line's amount.
             if (((TextEdit)sender).Name == "txt0ZL" || ((TextEdit)sender).Name == "txt0FL")
             {
                 try
@@ -372,6 +372,7 @@ namespace PeldaLin.GARVODOR.FPManagement
                 }
                 catch
                 {
+                    txt0JE.Text = string.Empty;
                 }
 
             }
@@ -384,6 +385,7 @@ namespace PeldaLin.GARVODOR.FPManagement
                 }
                 catch
                 {
+                    txt1JE.Text = string.Empty;
                 }
 
             }
@@ -396,6 +398,7 @@ namespace PeldaLin.GARVODOR.FPManagement
                 }
                 catch
                 {
+                    txt2JE.Text = string.Empty;
                 }
 
             }
