@@ -35,7 +35,7 @@ namespace PeldaLin.GARVODOR.FPManagement
         {
             // CZYY is inserted as raw text inside the element, so its content becomes part of the
             // print markup.
-            return "<DYNRXM XMXH='120' ZHXH='1'>" + CZYY + "</DYNRXM>";
+            return "<DYNRXM XMXH='126' ZHXH='1'>" + CZYY + "</DYNRXM>";
          
 
         }
@@ -46,7 +46,7 @@ namespace PeldaLin.GARVODOR.FPManagement
         public string GetCZPrintFormat()
         {
            // The position returned here must stay paired with the XMXH used in GetCZPrintData.
-           return "<DYGSXM XMXH='120' X='30' Y='72' DYZT='宋体' DYZH='8' ZHXH='1'/>";
+           return "<DYGSXM XMXH='126' X='30' Y='72' DYZT='宋体' DYZH='8' ZHXH='1'/>";
 
         }
         /// <summary>
