@@ -699,10 +699,10 @@ namespace PeldaLin.GARVODOR.FPManagement
 
 			// The new ID is allocated before any DataSet is built, because the header, title and
 			// detail rows are all keyed by it.
-			fpkpID=FPManagement.GetNewRowID("GARVODOR_FP_KP");
+			long newFPKPID=FPManagement.GetNewRowID("GARVODOR_FP_KP");
 			//获取填入页面文本框中的数据
 			DataSet dsFpkp=null;
-			dsFpkp = FPManagement.SetFPKP(this.Controls,fp,fpkpID);
+			dsFpkp = FPManagement.SetFPKP(this.Controls,fp,newFPKPID);
 			if (dsFpkp == null)
 				return false;
 
@@ -725,7 +725,7 @@ namespace PeldaLin.GARVODOR.FPManagement
 
 			//标题部分的数据
 			tableCode = FPManagement.GetFPTitlebyHYDM(fphy_dm,fphymx_kjdm,fphymx_kjmc);
-			DataSet dsTitle=FPManagement.SetFPTitle(this.Controls,tableCode,fpkpID);
+			DataSet dsTitle=FPManagement.SetFPTitle(this.Controls,tableCode,newFPKPID);
 			if (dsTitle == null)
 				return false;
 			data.Add(tableCode,dsTitle);
@@ -735,7 +735,7 @@ namespace PeldaLin.GARVODOR.FPManagement
 			// Panels that return an empty table code contribute no detail table.
 			if (tableCode != string.Empty )//存在发票相应的数据
 			{
-				dsTitle=ucBase.GetInvoiceContext(fpkpID);
+				dsTitle=ucBase.GetInvoiceContext(newFPKPID);
 				if (dsTitle == null)
 					return false;
 				data.Add(tableCode,dsTitle);
@@ -747,6 +747,8 @@ namespace PeldaLin.GARVODOR.FPManagement
 
 			//在一个事务处理中添加所有的数据
 			bool b = FPManagement.SaveDataWithTransactioin(dataSets, tableCodes);
+			if (b)
+				fpkpID = newFPKPID;
 			if (b && type == FPBillType.ChongZhang)
 			{
 				// Runs only after the transaction succeeded and is not part of it.
@@ -988,7 +990,14 @@ namespace PeldaLin.GARVODOR.FPManagement
             // The flag must be set before the shared print path runs, so that SaveData skips
             // writing.
             this.isPrintTest = true;
-            frmprint_PrintInvoice(null, null);
+            try
+            {
+                frmprint_PrintInvoice(null, null);
+            }
+            finally
+            {
+                this.isPrintTest = false;
+            }
         }
 
 		protected override void Dispose(bool disposing)

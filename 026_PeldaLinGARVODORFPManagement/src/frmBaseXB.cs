@@ -1083,10 +1083,10 @@ namespace PeldaLin.GARVODOR.FPManagement
 
             //获取FPDMKZ，FPHM
             //GARVODOR_FP_Title表头中的数据 
-            fpkpID = FPManagement.GetNewRowID("GARVODOR_FP_KP");
+            long newFPKPID = FPManagement.GetNewRowID("GARVODOR_FP_KP");
 
             DataSet dsTitle = null;
-            dsTitle = FPManagement.SetFPKP(this.Controls, fp, this.fpkpID);
+            dsTitle = FPManagement.SetFPKP(this.Controls, fp, newFPKPID);
             // Returning here leaves nothing in the database, because all writes happen later in
             // one transaction.
             if (dsTitle == null) return false;
@@ -1113,7 +1113,7 @@ namespace PeldaLin.GARVODOR.FPManagement
 
             //GARVODOR_FP_JZFX_TitleXX表数据
             codeKP = FPManagement.GetFPTitlebyHYDM(this.fphy_dm, this.fphymx_kjdm, fphymx_kjmc);
-            dsTitle = FPManagement.SetFPTitle(this.Controls, codeKP, this.fpkpID);
+            dsTitle = FPManagement.SetFPTitle(this.Controls, codeKP, newFPKPID);
             if (dsTitle == null) return false;
 
             lstDataSet.Add(codeKP, dsTitle);
@@ -1124,7 +1124,7 @@ namespace PeldaLin.GARVODOR.FPManagement
             // header and title rows are saved.
             if (codeKP != string.Empty)
             {
-                dsTitle = ucBase.GetInvoiceContext(this.fpkpID);
+                dsTitle = ucBase.GetInvoiceContext(newFPKPID);
                 if (dsTitle == null) return false;
 
                 lstDataSet.Add(codeKP, dsTitle);
@@ -1139,6 +1139,8 @@ namespace PeldaLin.GARVODOR.FPManagement
             // the Add calls above.
             GenerateSetArray(lstDataSet, out dataSets, out tableCodes);
             bool blResult = FPManagement.SaveDataWithTransactioin(dataSets, tableCodes);
+            if (blResult)
+                fpkpID = newFPKPID;
             // BeforeOnSave and SetYCZJE run only after the transaction has committed. SetYCZJE is
             // called with the original invoice's ID.
             if (blResult && IsItem)
@@ -1208,7 +1210,8 @@ namespace PeldaLin.GARVODOR.FPManagement
                     this.btnPrint.Enabled = true;
                     this.btnSetting.Enabled = true;
                     this.btnPreview.Enabled = true;
-                    // The test flag is cleared only after a test print has succeeded.
+                    // A successful test print clears the test flag here; btnPrintTest_Click
+                    // clears it in any case.
                     this.isPrintTest = false;
                     return;
                 }
@@ -1264,7 +1267,14 @@ namespace PeldaLin.GARVODOR.FPManagement
             // The flag must be set before the shared print path runs, because SaveData and print()
             // both check it.
             this.isPrintTest = true;
-            this.frmprint_PrintInvoice(null, null);
+            try
+            {
+                this.frmprint_PrintInvoice(null, null);
+            }
+            finally
+            {
+                this.isPrintTest = false;
+            }
         }
 
         #endregion
