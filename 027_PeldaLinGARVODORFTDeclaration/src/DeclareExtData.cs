@@ -689,6 +689,9 @@ namespace PeldaLin.GARVODOR.FTDeclaration
             bool flag = false;
             MsgHelper mshRe = null;
 
+            _taxType = (int)taxType;
+            _serviceID = ServiceIDType.wtdz.ToString() + "media";
+
             byte[] responseMsg = IOSrvice.OpenFilebytes(out filename, extention, fileext);
 
             if (filename == "")
@@ -1235,7 +1238,7 @@ namespace PeldaLin.GARVODOR.FTDeclaration
                 string businessid = _serviceID;
                 ArrayList strArray = new ArrayList();
 
-                strSql = "select count(*) from GARVODOR_DeclaredInfoExt where cYear='" + nian + "' and " + " cPeriod='" + cPeriod + "' and sblsh=" + sblsh + " and pclsh=" + PCLSH+" and type="+type;
+                strSql = "select count(*) from GARVODOR_DeclaredInfoExt where NSRDZDAH=" + nsrsbh + " and cYear='" + nian + "' and " + " cPeriod='" + cPeriod + "' and sblsh=" + sblsh + " and pclsh=" + PCLSH+" and type="+type;
                 bool rows = false;
                 object scalar = dataProvider.GetScalar(strSql);
                 if (scalar == null || scalar == DBNull.Value)
@@ -1418,7 +1421,7 @@ namespace PeldaLin.GARVODOR.FTDeclaration
         {
             DataProviderService dataProvider = Singleton<DataProviderService>.Instance;
             string gid = SysInfo.GetNewBusinessID;
-            string strSql = "update GARVODOR_DeclaredInfoExt set businessid='" + gid + "'" + " where (businessid='' OR BusinessID IS NULL) and cYear='" + SysInfo.DeclarationYear + "'" + "  and cPeriod='" + SysInfo.DeclarationMonth + "'" + "  and PCLSH=" + bizservice.PCLSH + " and sblsh=" + bizservice.SBLSH + " and type=" + _taxType;
+            string strSql = "update GARVODOR_DeclaredInfoExt set businessid='" + gid + "'" + " where (businessid='' OR BusinessID IS NULL) and nsrdzdah=" + SysInfo.CurrentNSRDZDAH.ToString() + " and cYear='" + SysInfo.DeclarationYear + "'" + "  and cPeriod='" + SysInfo.DeclarationMonth + "'" + "  and PCLSH=" + bizservice.PCLSH + " and sblsh=" + bizservice.SBLSH + " and type=" + _taxType;
             if (dataProvider.ExcuteCommandWithNonData(strSql)) return gid;
             else
                 throw new System.Exception("设置全局编号是遇到错误，请联系服务公司");
