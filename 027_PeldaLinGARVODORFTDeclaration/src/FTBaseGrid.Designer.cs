@@ -169,7 +169,7 @@ namespace PeldaLin.GARVODOR.FTDeclaration
             this.grdPTBase.TabIndex = 2;
             this.grdPTBase.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
             this.grdvPTBase});
-            this.grdPTBase.Click += new System.EventHandler(this.grdPTBase_Click);
+            this.grdPTBase.Click += new System.EventHandler(this.grdvPTBase_Click);
             // 
             // grdvPTBase
             // 

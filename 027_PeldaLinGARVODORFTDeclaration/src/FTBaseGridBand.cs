@@ -350,7 +350,7 @@ namespace PeldaLin.GARVODOR.FTDeclaration
 			this.grdPTBase.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
 																									 this.grdvPTBase});
 
-			this.grdPTBase.Click += new System.EventHandler(this.grdPTBase_Click);
+			this.grdPTBase.Click += new System.EventHandler(this.grdvPTBase_Click);
 			this.grdvPTBase.Appearance.ColumnFilterButtonActive.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(254)), ((System.Byte)(255)), ((System.Byte)(244)));
 			this.grdvPTBase.Appearance.ColumnFilterButtonActive.BackColor2 = System.Drawing.Color.FromArgb(((System.Byte)(213)), ((System.Byte)(222)), ((System.Byte)(183)));
 			this.grdvPTBase.Appearance.ColumnFilterButtonActive.BorderColor = System.Drawing.Color.FromArgb(((System.Byte)(254)), ((System.Byte)(255)), ((System.Byte)(244)));
