@@ -1528,7 +1528,10 @@ namespace PeldaLin.GARVODOR.FTDeclaration
         public void Delete(DataRow dr)
         {
             bool bReturn = DataPerdure.DeleteDataRow(dr);
-            dr.Table.Rows.Remove(dr);
+            if (bReturn)
+            {
+                dr.Table.Rows.Remove(dr);
+            }
         }
 
         /// <summary>

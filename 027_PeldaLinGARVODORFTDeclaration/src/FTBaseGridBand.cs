@@ -1444,8 +1444,11 @@ namespace PeldaLin.GARVODOR.FTDeclaration
 			//删除数据库中的这一行
 			long cid=focusCid;
 			bool iResult=DataPerdure.DeleteDataRow(dr);
-			// The row is taken out of the table whatever DeleteDataRow returns.
-			dr.Table.Rows.Remove(dr);
+			// The row is taken out of the table only when DeleteDataRow succeeds.
+			if (iResult)
+			{
+				dr.Table.Rows.Remove(dr);
+			}
 		}
 
 		//数据集保存
