@@ -61,7 +61,7 @@ namespace PeldaLin.GARVODOR.FTDeclaration
                 string sql = "select count(*) from GARVODOR_TDKDS where NSRDZDAH=" + enterpriseid 
                     + " and cYear='" + appyear + "' and cPeriod='" + appmonth + "' and SBLSH=" + sblsh + " and ISPROJECTDATA='Y'";
                 int count = int.Parse(dataProv.GetScalar(sql).ToString());
-                if (count > 0) this.isxmgl = true;
+                this.isxmgl = count > 0;
             }
             else
                 this.isxmgl = isxmgl;
@@ -404,7 +404,8 @@ namespace PeldaLin.GARVODOR.FTDeclaration
             {
                 sprq = (DateTime)obj1;
             }
-            sql = "select min(SPRQ) from GARVODOR_XMGL_JZYDJB where SPRQ is not null and state not in(1,6,2,4,12,14)";
+            sql = "select min(SPRQ) from GARVODOR_XMGL_JZYDJB where SPRQ is not null and state not in(1,6,2,4,12,14)  and NSRDZDAH ="
+                + SysInfo.CurrentNSRDZDAH.ToString();
             object obj2 = this.dataProv.GetScalar(sql);
             DateTime sprq2 = DateTime.MaxValue;
             if (obj2 != null && obj2 != DBNull.Value)
