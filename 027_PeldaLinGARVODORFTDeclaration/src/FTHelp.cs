@@ -44,7 +44,10 @@ namespace PeldaLin.GARVODOR.FTDeclaration
             try
             {
                 // Clears read-only so an existing default page can be overwritten.
-                myFileInfo.IsReadOnly = false;
+                if (myFileInfo.Exists)
+                {
+                    myFileInfo.IsReadOnly = false;
+                }
                 // Written with the system default encoding while the page declares gb2312, so the
                 // two only agree on a system whose code page matches.
                 myStreamWriter = new StreamWriter(file, false, Encoding.Default);
