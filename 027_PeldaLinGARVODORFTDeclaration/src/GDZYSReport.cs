@@ -135,7 +135,7 @@ namespace PeldaLin.GARVODOR.FTDeclaration
                             DevExpress.XtraReports.UI.XRSummary system_XRSummary = new DevExpress.XtraReports.UI.XRSummary();
                             system_XRSummary.FormatString = "{0:f2}";
                             system_XRSummary.IgnoreNullValues = true;
-                            system_XRSummary.Running = DevExpress.XtraReports.UI.SummaryRunning.Page;
+                            system_XRSummary.Running = DevExpress.XtraReports.UI.SummaryRunning.Report;
                             system_XRSummary.Func = DevExpress.XtraReports.UI.SummaryFunc.Sum;
                             ((DevExpress.XtraReports.UI.XRLabel)((DevExpress.XtraReports.UI.XRTableCell)c)).Summary = system_XRSummary;
                         }
