@@ -686,13 +686,26 @@ namespace PeldaLin.GARVODOR.FTDeclaration
                 }
                 else if (taxDM.Equals("060"))//生产经营所得(正常申报非核定)
                 {
-                    // The result of Build_GTGSH is not added to buildSBB. These rows alone never
-                    // make the count positive or trigger the modification notice.
-                    Build_GTGSH(GlobalInfo.SysInfo.DeclarationYear, GlobalInfo.SysInfo.DeclarationMonth, 0);
+                    // A successful Build_GTGSH is added to buildSBB, and a failure is logged.
+                    if (Build_GTGSH(GlobalInfo.SysInfo.DeclarationYear, GlobalInfo.SysInfo.DeclarationMonth, 0))
+                    {
+                        buildSBB++;
+                    }
+                    else
+                    {
+                        WriteLog(GlobalInfo.TaxInfo.GetTaxNameByCode("06") + "生成综合申报表时出错！");
+                    }
                 }
                 else if (taxDM.Equals("061"))//生产经营所得（水电汇算）
                 {
-                    Build_GTGSH(GlobalInfo.SysInfo.DeclarationYear, GlobalInfo.SysInfo.DeclarationMonth, 1);
+                    if (Build_GTGSH(GlobalInfo.SysInfo.DeclarationYear, GlobalInfo.SysInfo.DeclarationMonth, 1))
+                    {
+                        buildSBB++;
+                    }
+                    else
+                    {
+                        WriteLog(GlobalInfo.TaxInfo.GetTaxNameByCode("06") + "生成综合申报表时出错！");
+                    }
                 }
                 else if (taxDM.Equals("041"))//企业所得税(汇总)
                 {
