@@ -30,7 +30,7 @@ namespace PeldaLin.GARVODOR.FTDeclaration
             // Copies are taken so that clearing columns below never changes the caller's DataSet.
             _dt0=ds.Tables[0].Copy();
             _dt1=ds.Tables[1].Copy();
-            if (_dt0.Rows.Count!=1||_dt0.Rows.Count!=1)
+            if (_dt0.Rows.Count!=1||_dt1.Rows.Count!=1)
             {
                 // Leaving here means the report gets no data source or bindings and prints empty.
                 return;
