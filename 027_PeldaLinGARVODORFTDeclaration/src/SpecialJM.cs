@@ -49,7 +49,7 @@ namespace PeldaLin.GARVODOR.FTDeclaration
              {
                  string startDate = DateTime.Parse(ods.Tables[0].Rows[i]["SSSQ_Q"].ToString()).ToString("yyyy-MM-dd");
                  string endDate = DateTime.Parse(ods.Tables[0].Rows[i]["SSSQ_Z"].ToString()).ToString("yyyy-MM-dd");
-                 sql = "select Sum(SE) AS JME from GARVODOR_WS_JMS_SPJG WHERE NSRDZDAH =" + SysInfo.CurrentNSRDZDAH;
+                 sql = "select Sum(SE) AS JME from GARVODOR_WS_JMS_SPJG WHERE NSRDZDAH =" + SysInfo.CurrentNSRDZDAH + " and JMYY_DM='" + SqlText(jmdm) + "'";
                  if (SysInfo.DBType == DataBaseType.Access)
                  {
                      sql += " AND YXBZ='Y' AND QXBZ='N' AND SSSQ_Q=#" + startDate + "# AND SSSQ_Z=#" + endDate + "# ";
