@@ -448,10 +448,10 @@ namespace PeldaLin.GARVODOR.FTDeclaration
                 DataRow dr = ds.Tables[0].Rows[i];
                 jmsebu = dr["jmje"].ToString();
                 jmxzdmbu = dr["jmxzdm"].ToString();
-                // Rows with an empty amount or code are passed over here. An empty code is still
+                // Rows with an empty code are passed over here. An empty code is still
                 // rejected further down.
-                if (jmsebu.Equals("") || jmxzdmbu.Equals("")) continue;
-                if (double.Parse(dr["jmje"].ToString()) <= 0)
+                if (jmxzdmbu.Equals("")) continue;
+                if (jmsebu.Equals("") || double.Parse(jmsebu) <= 0)
                 {
                     this.gridView2.FocusedRowHandle = i;
                     MessageDialog.Show(1180010);
@@ -491,11 +491,11 @@ namespace PeldaLin.GARVODOR.FTDeclaration
                     return false;
                 }
                 // When data changes are not allowed, the entered lines must add up to exactly the
-                // stored total. The comparison is a plain double comparison with no tolerance.
+                // stored total. Both sides are rounded to two decimals before comparing.
                 if (!this.AllowDataChange)
                 {
                     double total = SumData();
-                    if (total != this.TotalMoney)
+                    if (Math.Round(total, 2) != Math.Round(this.TotalMoney, 2))
                     {
                         MessageBox.Show(this, string.Concat(new object[] { "录入减免金额合计：", total, " 与明细表总减免金额合计：", this.TotalMoney, "不相符，请确认！" }), "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         return false;
