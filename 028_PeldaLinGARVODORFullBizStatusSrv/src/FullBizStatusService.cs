@@ -1906,11 +1906,12 @@ namespace PeldaLin.GARVODOR.FullBizStatusSrv
                     continue;
                 sql = "select SPRQ from " + tbName + " where NSRDZDAH=" + enterpriseid + " and id=" + row["PROJECT_ID"].ToString();
                 obj = dataProv.GetScalar(sql);
-                // Keeps the date of the last project row read, not the earliest. With none, it
+                // Keeps the earliest date among the project rows read. With none, it
                 // returns DateTime.MaxValue.
                 if (obj != null && obj!=DBNull.Value)
                 {
                     tDT = (DateTime)obj;
+                    if (tDT < dt)
                         dt = tDT;
                 }
             }
