@@ -464,8 +464,9 @@ namespace PeldaLin.GARVODOR.ApplyNav
 				}
 
 			}
-			catch (Exception)
+			catch (Exception ex)
 			{
+				System.Windows.Forms.MessageBox.Show("上传失败：" + ex.Message);
 			}
 			finally
 			{
