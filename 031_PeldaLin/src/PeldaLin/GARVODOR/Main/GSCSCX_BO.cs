@@ -157,6 +157,15 @@ namespace PeldaLin.GARVODOR.Main
             return str == null ? null : str.Replace("'", "''");
         }
         /// <summary>
+        /// 加引号，值为null时返回SQL的null
+        /// </summary>
+        /// <param name="str"></param>
+        /// <returns></returns>
+        private static string quoteSql(string str)
+        {
+            return str == "null" ? "null" : "'" + str + "'";
+        }
+        /// <summary>
         /// 1.4.4免税查询中心服务向会计软件返回校验结果
         /// </summary>
         /// <param name="returnMsg"></param>
@@ -233,11 +242,9 @@ namespace PeldaLin.GARVODOR.Main
                         // Text is quoted and escaped, numbers are unquoted, and XYBZ/YXBZ are
                         // fixed to 'Y'. Any quoted value that is exactly null, not only dates,
                         // becomes SQL NULL.
-                        strSql = "insert into GARVODOR_DM_SL(Code,LXDM,HSBZ,JS,SLXX,SLSX,SL,KCS,XYBZ,YXBZ,XGRQ,YYQSRQ,YYJZRQ) values('" + fomartSql(ZSXM_DM) + "','"
-                            + fomartSql(ZSPM_DM) + "','" + fomartSql(HSBZ) + "'," + JSXH + "," + LOW + "," + HIGH + ", " + SL + "," + SSKCS + ",'Y','Y','"
-                            + XGRQ + "','" + YYQSRQ + "','" + YYJZRQ + "')";
-                        //替换null
-                        strSql = strSql.Replace("'null'", "null");
+                        strSql = "insert into GARVODOR_DM_SL(Code,LXDM,HSBZ,JS,SLXX,SLSX,SL,KCS,XYBZ,YXBZ,XGRQ,YYQSRQ,YYJZRQ) values(" + quoteSql(fomartSql(ZSXM_DM)) + ","
+                            + quoteSql(fomartSql(ZSPM_DM)) + "," + quoteSql(fomartSql(HSBZ)) + "," + JSXH + "," + LOW + "," + HIGH + ", " + SL + "," + SSKCS + ",'Y','Y',"
+                            + quoteSql(XGRQ) + "," + quoteSql(YYQSRQ) + "," + quoteSql(YYJZRQ) + ")";
                         Singleton<DataProviderService>.Instance.ExcuteCommandWithNonData(strSql);
                     }
                 }
