@@ -143,9 +143,11 @@ namespace PeldaLin.GARVODOR.Main
                         catch { }
 
                         bool isStartUp = (Path.GetFileName(sFile).ToLower() == "startup.exe");
+                        bool copied = false;
                         try
                         {
                             File.Copy(sFile, desFile, true);
+                            copied = true;
                             if (isStartUp)
                             {
                                 needUpdateStartUp = true;
@@ -162,9 +164,12 @@ namespace PeldaLin.GARVODOR.Main
 
                         try
                         {
-                            // Each source file is deleted whether or not its copy succeeded, so
-                            // Update1 is emptied in one pass.
-                            File.Delete(sFile);
+                            // Each source file is deleted only after its copy succeeded, so a
+                            // file that failed to copy stays in Update1 for a later start.
+                            if (copied)
+                            {
+                                File.Delete(sFile);
+                            }
                         }
                         catch { }
                     }
