@@ -50,10 +50,11 @@ namespace PeldaLin.GARVODOR.IOService
             int ret = 0;
             try
             {
-                // FileMode.Open requires the file to exist, and bytes overwrite from the start
-                // without truncating, so a longer old file keeps its tail.
+                // FileMode.Open requires the file to exist; bytes overwrite from the start and the
+                // file is then cut to the new length.
                 FileStream fs = new FileStream(filename, FileMode.Open, FileAccess.Write);
                 fs.Write(fileBytes, 0, fileBytes.Length);
+                fs.SetLength(fileBytes.Length);
                 fs.Flush();
                 fs.Close();
             }
@@ -76,6 +77,7 @@ namespace PeldaLin.GARVODOR.IOService
             {
                 FileStream fs = new FileStream(filename, FileMode.Open, FileAccess.Write);
                 fs.Write(fileBytes, 0, fileBytes.Length);
+                fs.SetLength(fileBytes.Length);
                 fs.Flush();
                 fs.Close();
                 bolRet = true;
@@ -94,9 +96,9 @@ namespace PeldaLin.GARVODOR.IOService
         public static byte[] ReadBytesFromFile(string filename)
         {           
                 byte[] fileBytes;
-                // Opens with write access as well, so a read-only file or one held by another
-                // writer throws here; nothing is caught.
-                FileStream fs = new FileStream(filename, FileMode.Open, FileAccess.ReadWrite);
+                // Opens for reading only and lets other handles keep the file open; nothing is
+                // caught.
+                FileStream fs = new FileStream(filename, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
                 fileBytes = new byte[fs.Length];
                 // A single Read call is trusted to fill the whole buffer; the count it returns is
                 // not checked.
