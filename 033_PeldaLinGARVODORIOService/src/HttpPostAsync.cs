@@ -36,6 +36,8 @@ namespace PeldaLin.GARVODOR.IOService
             /// 1024-byte reads still decodes correctly. Each request needs its own instance.
             /// </summary>
             public Decoder StreamDecode = Encoding.GetEncoding("gb2312").GetDecoder();
+            public ManualResetEvent Done = new ManualResetEvent(false);
+            public Exception Error;
             public RequestState()
             {
                 BufferRead = new byte[BufferSize];
@@ -60,6 +62,9 @@ namespace PeldaLin.GARVODOR.IOService
             /// returned.
             /// </summary>
             public Decoder StreamDecode = Encoding.GetEncoding("gb2312").GetDecoder();
+            public ManualResetEvent Done = new ManualResetEvent(false);
+            public MemoryStream ResponseBytes = new MemoryStream();
+            public Exception Error;
             public RequestStateStream()
             {
                 BufferRead = new byte[BufferSize];
@@ -241,9 +246,9 @@ namespace PeldaLin.GARVODOR.IOService
                 oHttpWebRequest.ContentType = CONTENT_TYPE;
                 oHttpWebRequest.Timeout = 100000;
                 oHttpWebRequest.KeepAlive = false;
-                // The request uses the instance Cookies property, not the cookies argument. The
-                // argument has no effect.
-                oHttpWebRequest.CookieContainer = Cookies;
+                // The request uses the cookies argument, or the instance Cookies property when the
+                // argument is null.
+                oHttpWebRequest.CookieContainer = cookies ?? Cookies;
 
                 if (bData != null)
                 {
@@ -272,15 +277,17 @@ namespace PeldaLin.GARVODOR.IOService
                 {
                     // The event must be reset before BeginGetResponse, so that a reply finishing
                     // quickly cannot be missed.
-                    allDone.Reset();
+                    myRequestState.Done.Reset();
                     // The call blocks on the wait below, so the caller gets the full text just as
                     // it would from a synchronous call. DataArrival fires while it waits.
                     oHttpWebRequest.BeginGetResponse(new AsyncCallback(ResponseCallback), myRequestState);
-                    // There is no timeout on this wait. If EndGetResponse, EndRead or a
+                    // There is no timeout on this wait. If EndRead or a later
                     // DataArrival handler throws on a callback thread, Set is never called and the
                     // caller waits forever. The request's Timeout does not apply to
                     // BeginGetResponse.
-                    allDone.WaitOne();
+                    myRequestState.Done.WaitOne();
+                    if (myRequestState.Error != null)
+                        throw myRequestState.Error;
                     strResult = myRequestState.RequestData.ToString();
                 }
                 catch (WebException e)
@@ -312,14 +319,22 @@ namespace PeldaLin.GARVODOR.IOService
         {
             RequestState myRequestState = (RequestState)ar.AsyncState;
             HttpWebRequest myHttpWebRequest = myRequestState.Request;
-            // A failed request throws here, on the callback thread. The WebException handler in
-            // DoPost_string is never reached for it.
-            HttpWebResponse myHttpWebResponse = (HttpWebResponse)myHttpWebRequest.EndGetResponse(ar);
-            Stream myStreamResponse = myHttpWebResponse.GetResponseStream();
-            myRequestState.ResponseStream = myStreamResponse;
-            // Each read asks for at most BUFFER_SIZE bytes. ReadCallBack starts the next read
-            // itself, so only one read is pending at a time.
-            myStreamResponse.BeginRead(myRequestState.BufferRead, 0, BUFFER_SIZE, new AsyncCallback(ReadCallBack), myRequestState);
+            try
+            {
+                // A failed request throws here, on the callback thread. The exception is stored
+                // and rethrown in DoPost_string.
+                HttpWebResponse myHttpWebResponse = (HttpWebResponse)myHttpWebRequest.EndGetResponse(ar);
+                Stream myStreamResponse = myHttpWebResponse.GetResponseStream();
+                myRequestState.ResponseStream = myStreamResponse;
+                // Each read asks for at most BUFFER_SIZE bytes. ReadCallBack starts the next read
+                // itself, so only one read is pending at a time.
+                myStreamResponse.BeginRead(myRequestState.BufferRead, 0, BUFFER_SIZE, new AsyncCallback(ReadCallBack), myRequestState);
+            }
+            catch (Exception e)
+            {
+                myRequestState.Error = e;
+                myRequestState.Done.Set();
+            }
         }
 
         /// <summary>
@@ -357,7 +372,7 @@ namespace PeldaLin.GARVODOR.IOService
                 // RequestData.
                 myStreamResponse.Close();
                 OnDataArrival(new DataArrivalEventArgs("\n", true));
-                allDone.Set();
+                myRequestState.Done.Set();
             }
         }
 
@@ -366,9 +381,9 @@ namespace PeldaLin.GARVODOR.IOService
         /// </summary>
         public Stream DoPost_stream(string p_strCer, byte[] bData, string strUser, string strPwd, string strUri, string strHost)
         {
-            // The reply text goes into RequestData and is never copied out. This method always
-            // returns Stream.Null, and it blocks until the reply has been read or forever if a
-            // callback fails.
+            // The reply bytes are returned in a memory stream, or Stream.Null if the request
+            // fails. It blocks until the reply has been read or forever if a
+            // read callback fails.
             Stream myStream = Stream.Null;
             string strResult = string.Empty;
             string strMethod = METHOD;
@@ -428,9 +443,13 @@ namespace PeldaLin.GARVODOR.IOService
                 myRequestState.Request = oHttpWebRequest;
                 try
                 {
-                    allDone.Reset();
+                    myRequestState.Done.Reset();
                     oHttpWebRequest.BeginGetResponse(new AsyncCallback(ResponseCallbackStream), myRequestState);
-                    allDone.WaitOne();
+                    myRequestState.Done.WaitOne();
+                    if (myRequestState.Error != null)
+                        throw myRequestState.Error;
+                    myRequestState.ResponseBytes.Position = 0;
+                    myStream = myRequestState.ResponseBytes;
                 }
                 catch (WebException e)
                 {
@@ -460,12 +479,20 @@ namespace PeldaLin.GARVODOR.IOService
         {
             RequestStateStream myRequestState = (RequestStateStream)ar.AsyncState;
             HttpWebRequest myHttpWebRequest = (HttpWebRequest)myRequestState.Request;
-            HttpWebResponse myHttpWebResponse = (HttpWebResponse)myHttpWebRequest.EndGetResponse(ar);
-            Stream myStreamResponse = myHttpWebResponse.GetResponseStream();
-            myRequestState.ResponseStream = myStreamResponse;
-            // This chains into ReadCallBackStream, which decodes the same way as ReadCallBack but
-            // raises no DataArrival events.
-            myStreamResponse.BeginRead(myRequestState.BufferRead, 0, BUFFER_SIZE, new AsyncCallback(ReadCallBackStream), myRequestState);
+            try
+            {
+                HttpWebResponse myHttpWebResponse = (HttpWebResponse)myHttpWebRequest.EndGetResponse(ar);
+                Stream myStreamResponse = myHttpWebResponse.GetResponseStream();
+                myRequestState.ResponseStream = myStreamResponse;
+                // This chains into ReadCallBackStream, which decodes the same way as ReadCallBack but
+                // raises no DataArrival events.
+                myStreamResponse.BeginRead(myRequestState.BufferRead, 0, BUFFER_SIZE, new AsyncCallback(ReadCallBackStream), myRequestState);
+            }
+            catch (Exception e)
+            {
+                myRequestState.Error = e;
+                myRequestState.Done.Set();
+            }
         }
 
         /// <summary>
@@ -484,6 +511,7 @@ namespace PeldaLin.GARVODOR.IOService
                 string str = new string(charBuffer, 0, len);
 
                 myRequestState.RequestData.Append(str);
+                myRequestState.ResponseBytes.Write(myRequestState.BufferRead, 0, read);
 
                 myStreamResponse.BeginRead(myRequestState.BufferRead, 0, BUFFER_SIZE, new AsyncCallback(ReadCallBackStream), myRequestState);
             }
@@ -494,9 +522,8 @@ namespace PeldaLin.GARVODOR.IOService
                     myRequestState.RequestData.ToString();
                 }
                 myStreamResponse.Close();
-                // Setting the shared event wakes DoPost_stream, and also any DoPost_string call
-                // waiting at the same time.
-                allDone.Set();
+                // Setting this request's event wakes DoPost_stream.
+                myRequestState.Done.Set();
             }
         }
 
