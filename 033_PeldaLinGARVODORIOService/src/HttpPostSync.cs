@@ -127,6 +127,7 @@ namespace PeldaLin.GARVODOR.IOService
             {
                 NetworkCredential myNetworkCredential;
                 HttpWebRequest oHttpWebRequest = (HttpWebRequest)HttpWebRequest.Create(new Uri(strUri));
+                oHttpWebRequest.CookieContainer = Cookies;
                 if (p_strCer != null)
                     oHttpWebRequest.ClientCertificates.Add(X509Certificate.CreateFromCertFile(p_strCer));
 
@@ -249,6 +250,7 @@ namespace PeldaLin.GARVODOR.IOService
             {
                 NetworkCredential myNetworkCredential;
                 HttpWebRequest oHttpWebRequest = (HttpWebRequest)HttpWebRequest.Create(new Uri(strUri));
+                oHttpWebRequest.CookieContainer = Cookies;
                 if (p_strCer != null)
                     oHttpWebRequest.ClientCertificates.Add(X509Certificate.CreateFromCertFile(p_strCer));
 
@@ -373,6 +375,7 @@ namespace PeldaLin.GARVODOR.IOService
                 NetworkCredential myNetworkCredential;
 
                 HttpWebRequest oHttpWebRequest = (HttpWebRequest)HttpWebRequest.Create(new Uri(p_strURI));
+                oHttpWebRequest.CookieContainer = Cookies;
                 if (p_strCer != null)
                     oHttpWebRequest.ClientCertificates.Add(X509Certificate.CreateFromCertFile(p_strCer));
 
@@ -476,6 +479,7 @@ namespace PeldaLin.GARVODOR.IOService
                 NetworkCredential myNetworkCredential;
 
                 HttpWebRequest oHttpWebRequest = (HttpWebRequest)HttpWebRequest.Create(new Uri(p_strURI));
+                oHttpWebRequest.CookieContainer = Cookies;
                 if (p_strCer != null)
                     oHttpWebRequest.ClientCertificates.Add(X509Certificate.CreateFromCertFile(p_strCer));
 
@@ -564,6 +568,7 @@ namespace PeldaLin.GARVODOR.IOService
             try
             {
                 HttpWebRequest oHttpWebRequest = (HttpWebRequest)HttpWebRequest.Create(new Uri(p_strURI));
+                oHttpWebRequest.CookieContainer = Cookies;
                 if (p_strCer != null)
                     oHttpWebRequest.ClientCertificates.Add(X509Certificate.CreateFromCertFile(p_strCer));
 
