@@ -215,9 +215,9 @@ namespace PeldaLin.GARVODOR.IOService
         /// <param name="filepath">文件全路径。</param>
         public static void CreateFile(string filepath)
         {
-            // The StreamWriter returned by CreateText is not closed here, so the file stays open
-            // after the call.
-            File.CreateText(filepath);
+            // The StreamWriter returned by CreateText is closed at once, so the file is not held
+            // open after the call.
+            File.CreateText(filepath).Close();
         }
         /// <summary>
         /// 获取文件名获取临时文件路径
@@ -249,9 +249,8 @@ namespace PeldaLin.GARVODOR.IOService
         {
             try
             {
-                // OpenOrCreate does not truncate. Writing fewer bytes than the existing file holds
-                // leaves the old tail in place.
-                var stream = new FileStream(filename, FileMode.OpenOrCreate, FileAccess.Write);
+                // Create truncates an existing file, so no old tail is left after the new bytes.
+                var stream = new FileStream(filename, FileMode.Create, FileAccess.Write);
                 stream.Write(fileBytes, 0, fileBytes.Length);
                 //清空文件流的缓冲区
                 stream.Flush();
@@ -310,8 +309,8 @@ namespace PeldaLin.GARVODOR.IOService
             openFileDialog.DefaultExt = "rec";
             if (openFileDialog.ShowDialog() == DialogResult.OK)
             {
-                // The stream is closed before it is returned, so callers get a disposed stream or
-                // null.
+                // A non-empty file's stream is returned open for the caller to close. An empty
+                // file's stream is closed and null is returned.
                 var stream = openFileDialog.OpenFile();
                 fileStream = stream;
                 if (stream != null)
@@ -319,6 +318,9 @@ namespace PeldaLin.GARVODOR.IOService
                         if (fileStream.Length > 0)
                         {
                             myStream = fileStream;
+                        }
+                        else
+                        {
                             fileStream.Close();
                         }
             }
@@ -471,8 +473,7 @@ namespace PeldaLin.GARVODOR.IOService
             if (saveFileDialog.ShowDialog() == DialogResult.OK && saveFileDialog.FileName != "")
             {
                 var fileStream = (FileStream) saveFileDialog.OpenFile();
-                // Only the first filter (*.syc) writes data. Picking another filter creates or
-                // truncates the file and leaves it empty.
+                // Every filter writes the data through case 1.
                 switch (saveFileDialog.FilterIndex)
                 {
                     case 1:
@@ -483,9 +484,9 @@ namespace PeldaLin.GARVODOR.IOService
                         fileStream.Close();
                         break;
                     case 2:
-                        break;
+                        goto case 1;
                     case 3:
-                        break;
+                        goto case 1;
                 }
                 // Closing an already closed FileStream does nothing, so the early close in case 1
                 // is harmless.
@@ -1253,9 +1254,17 @@ namespace PeldaLin.GARVODOR.IOService
                 {
                     var web_response = (global::System.Net.HttpWebResponse)web_request.GetResponse();
                     var stream_response = web_response.GetResponseStream();
-                    // The response stream is closed before it is returned. Callers only receive
-                    // Stream.Null when the request fails before this point.
-                    result = stream_response;
+                    // The response body is copied into memory before the response is closed, so
+                    // the returned stream stays readable. Callers receive Stream.Null on failure.
+                    var buffer = new global::System.IO.MemoryStream();
+                    var chunk = new byte[8192];
+                    int count;
+                    while ((count = stream_response.Read(chunk, 0, chunk.Length)) > 0)
+                    {
+                        buffer.Write(chunk, 0, count);
+                    }
+                    buffer.Position = 0;
+                    result = buffer;
                     web_response.Close();
                     stream_response.Close();
                 }
