@@ -69,7 +69,7 @@ namespace PeldaLin.GARVODOR.KJYWRXX
         public KJYWRJCXX_BO()
         {
             string query = @"select ID, NSRSBH, MC, DZ, YZBM, LXDH, DZYJ, CWFZRXM, FDDBRXM, ZGSWJGMC, " +
-                 " SWDJZHM, HY_DM, JJLX_DM, Operator, CreatedTime, ModifiedTime, ZGSWJG_DM, KJYWRLX_DM, YPJGZ, ZGRS, GSGB, XZQH_DM, nsrdzdah,GDGGBZ,GSKYRQ,HZDJRQ,KSSYRQ" +
+                 " SWDJZHM, HY_DM, JJLX_DM, Operator, CreatedTime, ModifiedTime, ZGSWJG_DM, KJYWRLX_DM, YPJGZ, ZGRS, GSGB, XZQH_DM, nsrdzdah,GDGGBZ,GSKYRQ,HZDJRQ,KSSYRQ,KHYH,YHZH,YHZL_DM,KKYHZH,KKKHYH" +
                  " FROM GARVODOR_KJYWRJCXX ";
             IDataReader reader = Singleton<DataProviderService>.Instance.GetDataReader(query);
             if (reader.Read())
@@ -651,7 +651,7 @@ namespace PeldaLin.GARVODOR.KJYWRXX
             string _hy_flag = "";
             string NSRDZDAH = "";
 
-            if (ds.Tables[0] == null)
+            if (ds.Tables.Count == 0 || ds.Tables[0].Rows.Count == 0)
             {
                 error = "未查询到该识别号对应的企业信息!";
                 return error;
@@ -809,7 +809,7 @@ namespace PeldaLin.GARVODOR.KJYWRXX
                         }
                     }
 
-                    updateTZXX(msgStr, _hy_flag);
+                    updateTZXX(msgStr, dr.Table.Columns.Contains("ZCZB") ? dr["ZCZB"].ToString() : "");
 
                 }
             }
@@ -848,7 +848,7 @@ namespace PeldaLin.GARVODOR.KJYWRXX
             string _hy_flag = "";
             string NSRDZDAH = "";
 
-            if (ds.Tables[0] == null)
+            if (ds.Tables.Count == 0 || ds.Tables[0].Rows.Count == 0)
             {
                 error = "未查询到该识别号对应的企业信息!";
                 return error;
@@ -880,7 +880,7 @@ namespace PeldaLin.GARVODOR.KJYWRXX
                     SysInfo.CurrentNSRSBH = dr["NSRSBH"].ToString();
 
                 }
-                updateTZXX(msgStr, _hy_flag);
+                updateTZXX(msgStr, dr.Table.Columns.Contains("ZCZB") ? dr["ZCZB"].ToString() : "");
             }
             catch (Exception ex)
             {
