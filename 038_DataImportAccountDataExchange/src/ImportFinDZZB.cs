@@ -43,24 +43,18 @@ namespace DataImport.AccountDataExchange
         }
 
     /// <summary>
-    /// Looks for commas in the account structure text, searching backward from the positions
-    /// iGrade-1 and iGrade. It returns 0 when there is no comma at or before iGrade-1.
+    /// Splits the account structure text at its commas and returns the length given for
+    /// grade iGrade (1-based). It returns 0 when there is no such grade.
     /// </summary>
     public int GradeLenth(int iGrade)
     {
-        int iSubjectStart = _subjectStructure.LastIndexOf(",", iGrade - 1);
-        if (iSubjectStart == -1)
+        string[] grades = _subjectStructure.Split(',');
+        if (iGrade < 1 || iGrade > grades.Length)
         {
             return 0;
         }
-        int iSubjectEnd = _subjectStructure.LastIndexOf(",", iGrade);
-        if (iSubjectEnd == -1)
-        {
-            iSubjectEnd = _subjectStructure.Length - 1;
-        }
-        // The slice starts at the found comma itself, so the text handed to StrToInt begins with
-        // ",".
-        return util.StrToInt(_subjectStructure.Substring(iSubjectStart, iSubjectEnd - iSubjectStart));
+        // The text handed to StrToInt is the single entry for this grade.
+        return util.StrToInt(grades[iGrade - 1].Trim());
     }
 
     /// <summary>
