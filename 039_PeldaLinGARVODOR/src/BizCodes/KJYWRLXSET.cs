@@ -11,7 +11,7 @@ namespace PeldaLin.GARVODOR.BizCodes
 
         private KJYWRLXSETKJYWRLX[] itemsField;
 
-        [System.Xml.Serialization.XmlElementAttribute("KJYURLX", Form = System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        [System.Xml.Serialization.XmlElementAttribute("KJYWRLX", Form = System.Xml.Schema.XmlSchemaForm.Unqualified)]
         public KJYWRLXSETKJYWRLX[] Items
         {
             get
