@@ -13,11 +13,17 @@ namespace PeldaLin.GARVODOR.CodeRelationService
 
         public int Compare(T x, T y)
         {
-            // A null or empty ToString() comes back from GetFirstLetter unchanged, and
-            // Convert.ToChar then throws. GetLetter also returns "" for codes outside its ranges,
-            // and that throws in the same place.
-            string first = GetFirstLetter(x.ToString());
-            string sec = GetFirstLetter(y.ToString());
+            // A null or empty ToString() is compared as "\0", so it sorts before other text.
+            // GetLetter returns "" for codes outside its ranges; such text is keyed by its first
+            // character instead.
+            string xs = x.ToString();
+            string ys = y.ToString();
+            if (string.IsNullOrEmpty(xs)) { xs = "\0"; }
+            if (string.IsNullOrEmpty(ys)) { ys = "\0"; }
+            string first = GetFirstLetter(xs);
+            string sec = GetFirstLetter(ys);
+            if (first.Length == 0) { first = xs.Substring(0, 1); }
+            if (sec.Length == 0) { sec = ys.Substring(0, 1); }
             if (Convert.ToChar(first) > Convert.ToChar(sec))
             {
                 return 1;
@@ -28,8 +34,8 @@ namespace PeldaLin.GARVODOR.CodeRelationService
             }
             // Ties fall back to the raw first character, so two GB2312 characters with the same
             // initial are ordered by their Unicode value.
-            string firstContent = x.ToString().Substring(0, 1);
-            string secContent = y.ToString().Substring(0, 1);
+            string firstContent = xs.Substring(0, 1);
+            string secContent = ys.Substring(0, 1);
             // The cast to short turns characters above U+7FFF negative. Most CJK ideographs, from
             // U+4E00 up to U+7FFF, stay positive, but those above U+7FFF sort before them.
             int firstcontentcode = (short)Convert.ToChar(firstContent);
@@ -177,8 +183,12 @@ namespace PeldaLin.GARVODOR.CodeRelationService
             // gives "16" + "01" = 1601.
             byte[] unicodeBytes = Encoding.Unicode.GetBytes(tmp);//转换为字节数组
             byte[] gbBytes = Encoding.Convert(Encoding.Unicode, gb, unicodeBytes);
-            // A character that GB2312 cannot encode becomes a single replacement byte, so
-            // gbBytes[1] throws IndexOutOfRangeException.
+            // A character that GB2312 cannot encode becomes a single replacement byte, and gets
+            // no letter.
+            if (gbBytes.Length < 2)
+            {
+                return "";
+            }
             return GetLetter(Convert.ToInt32(string.Format("{0:D2}", Convert.ToInt16(gbBytes[0]) - 160) + string.Format("{0:D2}", Convert.ToInt16(gbBytes[1]) - 160)));
         }
 
