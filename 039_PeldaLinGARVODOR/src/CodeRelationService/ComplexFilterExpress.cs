@@ -22,9 +22,9 @@ namespace PeldaLin.GARVODOR.CodeRelationService
             {
                 sexpr = new SimpleFilterExpress(s);
                 simpexprses.Add(sexpr);
-                // Hashtable.Add throws on a duplicate key, so two clauses with the same left
-                // operand make this constructor fail. A null LExpr also throws here.
-                hash.Add(sexpr.LExpr, sexpr);
+                // The indexer keeps the last clause for a repeated left operand, and every clause
+                // stays in the list. A null LExpr also throws here.
+                hash[sexpr.LExpr] = sexpr;
             }
         }
 
