@@ -147,15 +147,14 @@ namespace PeldaLin.GARVODOR.CodeRelationService
         {
             Trace.Assert(!string.IsNullOrEmpty(path));
             List<T> list = null;
-            // The cache key is the configured path alone, not the type or the sort flag, so a
-            // second call with another T throws a cast error and a call with issort=true gets an
-            // unsorted list if the first call did not sort.
-            if (this.codevalues.ContainsKey(path))
+            // The cache key joins the configured path, the target type and the sort flag.
+            string key = path + "|" + typeof(T).FullName + "|" + issort;
+            if (this.codevalues.ContainsKey(key))
             {
 
                 // The cached list is returned itself, not a copy, so a caller that changes it
                 // changes what every later caller gets.
-                return (List<T>)this.codevalues[path];
+                return (List<T>)this.codevalues[key];
             }
             else
             {
@@ -186,7 +185,7 @@ namespace PeldaLin.GARVODOR.CodeRelationService
 
                 // Sorting happens before caching, so the cached list keeps the order of the first
                 // call.
-                this.codevalues.Add(path, list);
+                this.codevalues.Add(key, list);
             }
             return list;
         }
@@ -205,6 +204,10 @@ namespace PeldaLin.GARVODOR.CodeRelationService
 
             // Filtering builds a new list, so the cached list is never narrowed by a filter.
             List<T> list = GetCodeParses<T>(path, issort);
+            if (list == null)
+            {
+                return null;
+            }
 
             list = FilteResult<T>(list, express);
 
@@ -228,6 +231,10 @@ namespace PeldaLin.GARVODOR.CodeRelationService
 
 
             List<T> list = GetCodeParses<T>(path, issort);
+            if (list == null)
+            {
+                return null;
+            }
             // Each simple expression is applied to the result of the previous one, so the terms
             // combine as AND; an empty expression list returns the whole cached list.
             foreach (SimpleFilterExpress each in coplexpress.ComplexExpresses)
@@ -507,9 +514,8 @@ namespace PeldaLin.GARVODOR.CodeRelationService
             foreach (T entity in source)
             {
 
-                // A property value of null leaves compareProperty null, and the CompareTo calls
-                // below then throw.
-                compareProperty = info.GetValue(entity, null) as IComparable;
+                // A string property that reads null compares as an empty string.
+                compareProperty = (info.GetValue(entity, null) ?? (info.PropertyType == typeof(string) ? string.Empty : null)) as IComparable;
                 switch (express.CompareOper)
                 {
 
@@ -745,8 +751,8 @@ namespace PeldaLin.GARVODOR.CodeRelationService
 
             XmlDocument doc = new XmlDocument();
             doc.XmlResolver = null;
-            // The file is read again from disk, not from the cache, and the cache is not updated
-            // after the save, so reads in this session still see the old content.
+            // The file is read again from disk, not from the cache, and the caches are cleared
+            // after the save, so later reads in this session see the new content.
             doc.Load(testfile);
             foreach (XmlNode node in tableNode.SelectNodes(testpath))
             {
@@ -780,6 +786,8 @@ namespace PeldaLin.GARVODOR.CodeRelationService
 
             }
             doc.Save(testfile);
+            this.codefiles.Remove(tests[0]);
+            this.codevalues.Clear();
         }
 
         #endregion
