@@ -26,14 +26,14 @@ namespace PeldaLin.GARVODOR.CodeRelationService
         {
             string[] strs = null;
             // Longer operators are tested before their own prefixes, so "!in" is not read as "in",
-            // and "!=", "<=", ">=" are not read as "=", "<" or ">". "in" is matched anywhere, so a
-            // name that contains "in" (such as "index=1") is split at that "in" instead of at "=".
+            // and "!=", "<=", ">=" are not read as "=", "<" or ">". "in" is matched only when the
+            // expression has no '=', '<' or '>', so a name such as "index=1" is split at "=".
             if (expr.IndexOf("!in") != -1)
             {
                 strs = expr.Split(new string[] { "!in" }, StringSplitOptions.None);
                 this.coper = CompareOper.NotIn;
             }
-            else if (expr.IndexOf("in") != -1)
+            else if (expr.IndexOf("in") != -1 && expr.IndexOfAny(new char[] { '=', '<', '>' }) == -1)
             {
                 strs = expr.Split(new string[] { "in" }, StringSplitOptions.None);
                 this.coper = CompareOper.In;
