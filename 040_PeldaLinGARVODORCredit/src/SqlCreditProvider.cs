@@ -149,8 +149,10 @@ namespace PeldaLin.GARVODOR.Credit
 
             DataSet ds = new DataSet();
             ds = db.QueryData(SqlComm);
-            // Throws IndexOutOfRangeException when no row matches; with duplicates only the first
+            // Returns null when no row matches; with duplicates only the first
             // is used.
+            if (ds == null || ds.Tables.Count == 0 || ds.Tables[0].Rows.Count == 0)
+                return null;
             DataRow row = ds.Tables[0].Rows[0];
 
             CredHelper ch = new CredHelper();
