@@ -625,8 +625,8 @@ public class TableInfo
       this.m_RelateKJBFields.Add("SSKCS","F05004921");
       this.m_RelateKJBFields.Add("YNSE","F05004922");
       this.m_RelateKJBFields.Add("JMSE","F05004043");
-      // Both YNSE and SJYNSE take column F05004922, so the declaration gets the same figure twice.
-      this.m_RelateKJBFields.Add("SJYNSE","F05004922");
+      // SJYNSE takes F05004044, the same column as m_ColNameSJYNSE.
+      this.m_RelateKJBFields.Add("SJYNSE","F05004044");
       this.m_RelateKJBFields.Add("SL","F05004920");
       this.m_RelateKJBFields.Add("NSRID","NSRID");
       this.m_RelateKJBFields.Add("NSRDZDAH","cTaxRegCode");

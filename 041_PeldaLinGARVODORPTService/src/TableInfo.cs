@@ -62,9 +62,9 @@ namespace PeldaLin.GARVODOR.PTService
 					this.m_ColNameNationality ="";
 					this.m_ColNameIDCode = "F05001004";
 					this.m_ColNameStartDate = "F05001005";
-					// For this table the start and end date columns are the same column. The KJB
-					// map, however, takes SDJZRQ from F05001006.
-					this.m_ColNameEndDate = "F05001005";
+					// The end date column is F05001006, the same column the KJB map takes SDJZRQ
+					// from.
+					this.m_ColNameEndDate = "F05001006";
 					this.m_ColYNSE = "F05001022";
 					this.m_ColNameAotu = "F05001008";
 					this.m_ColNameGZXM = "F05001007";
@@ -326,10 +326,8 @@ namespace PeldaLin.GARVODOR.PTService
 						this.m_RelateKJBFields.Add("SSKCS","F05004921");
 						this.m_RelateKJBFields.Add("YNSE","F05004922");
                         this.m_RelateKJBFields.Add("JMSE","F05004043");
-						// Both YNSE and SJYNSE take F05004922, while m_ColNameSJYNSE is F05004044.
-						// The KJB mapping and the ColNameSJYNSE property therefore point at
-						// different columns for this table.
-						this.m_RelateKJBFields.Add("SJYNSE","F05004922");
+						// SJYNSE takes F05004044, the same column as m_ColNameSJYNSE.
+						this.m_RelateKJBFields.Add("SJYNSE","F05004044");
 						this.m_RelateKJBFields.Add("SL","F05004920");//添加税率;
 						this.m_RelateKJBFields.Add("YSBSE","YSBSE");
 						this.m_RelateKJBFields.Add("YBTSE","YBTSE");
