@@ -446,12 +446,15 @@ namespace PeldaLin.GARVODOR.FPMonthReport
                 if (MessageBox.Show("数据已修改，是否保存？", "提示信息", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
                     // Invalid data cancels the close so the user can correct it. CheckValid runs
-                    // again inside btnSave_Click.
+                    // again inside Save.
+                    btn_FillInData_Click(null, null);
                     if (CheckValid())
                     {
-                        // A failed save still lets the window close, because this method returns
-                        // true below.
-                        btnSave_Click(null, null);
+                        // A failed save keeps the window open.
+                        if (!Save())
+                        {
+                            return false;
+                        }
                     }
                     else
                     {
@@ -498,7 +501,7 @@ namespace PeldaLin.GARVODOR.FPMonthReport
                     fpdminfo info = (fpdminfo)fpdetab[fpdm];
                     gridView1.GetDataRow(gridView1.FocusedRowHandle)["FPMC"] = info.FPMC;
                 }
-                else
+                else if (fpdm.Length >= 7)
                 {
                     // Remove(5, 2) needs at least 7 characters. The 12-digit mask on this column
                     // normally supplies them.
@@ -571,7 +574,7 @@ namespace PeldaLin.GARVODOR.FPMonthReport
                     fpdminfo info = (fpdminfo)fpdetab[fpdm];
                     gridView2.GetDataRow(gridView2.FocusedRowHandle)["FPMC"] = info.FPMC;
                 }
-                else
+                else if (fpdm.Length >= 7)
                 {
                     string fp = fpdm.Remove(5, 2);
                     if (fpDmMc.Contains(fp))
