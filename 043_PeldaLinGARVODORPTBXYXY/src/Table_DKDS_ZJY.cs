@@ -90,11 +90,11 @@ namespace PeldaLin.GARVODOR.PTBXYXY
             switch (sCJSL)
             {
                 case "0.07":
-                    return 0.035;
+                    return 0.0035;
                 case "0.05":
-                    return 0.025;
+                    return 0.0025;
                 case "0.01":
-                    return 0.005;
+                    return 0.0005;
                 
                     
             }
@@ -115,12 +115,12 @@ namespace PeldaLin.GARVODOR.PTBXYXY
 
         public override double GetJYFJSE()
         {
-            double dValue = Math.Round(this.m_HJ / this.GetHJSL() * 0.015, 2, MidpointRounding.AwayFromZero);
+            double dValue = Math.Round(this.m_HJ / this.GetHJSL() * 0.0015, 2, MidpointRounding.AwayFromZero);
             return dValue;
         }
         public override double GetDFJYFFJSE()
         {
-            double dValue = Math.Round(this.m_HJ / this.GetHJSL() * 0.005, 2, MidpointRounding.AwayFromZero);
+            double dValue = Math.Round(this.m_HJ / this.GetHJSL() * 0.0005, 2, MidpointRounding.AwayFromZero);
             return dValue;
         }
     }
