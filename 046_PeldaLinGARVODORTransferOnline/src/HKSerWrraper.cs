@@ -166,7 +166,7 @@ namespace PeldaLin.GARVODOR.TransferOnline
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return gjz == null ? 0 : gjz.GetHashCode();
         }
         #endregion
     }
