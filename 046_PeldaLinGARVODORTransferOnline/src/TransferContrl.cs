@@ -1078,8 +1078,8 @@ namespace PeldaLin.GARVODOR.TransferOnline
 						cgcount++;
 						OPERSTRUC ops = GetOperOPERSTRUC(matchwrap.Errmsg);
 						// The first failed item sets both flags from its error pattern. Later
-						// failures can only force KZSJJG to "N" (when their ZJPC is "N") or to
-						// "Y", so the last matching rule wins.
+						// failures can only force ZJPC to "N" (when their ZJPC is "N") or KZSJJG
+						// to "Y", so the last matching rule wins.
 						if (cgcount == 1)
 						{
 							state.AllowAddPC = ops.ZJPC;
@@ -1088,7 +1088,7 @@ namespace PeldaLin.GARVODOR.TransferOnline
 						else
 						{
 							if (ops.ZJPC == "N")
-								state.AllowKZJG = "N";
+								state.AllowAddPC = "N";
 							if (ops.KZSJJG == "Y")
 								state.AllowKZJG = "Y";
 						}
@@ -1137,7 +1137,7 @@ namespace PeldaLin.GARVODOR.TransferOnline
 			// The error text is matched against the rule keys with tabs and spaces removed, so
 			// differences in whitespace do not stop a rule from matching. If no rule matches, both
 			// flags default to "Y".
-			string qczf = TrimString(errmsg);
+			string qczf = TrimString(errmsg ?? "");
 			OPERSTRUC rtn = new OPERSTRUC(qczf);
 			rtn.ZJPC = "Y";
 			rtn.KZSJJG = "Y";
@@ -1278,11 +1278,20 @@ namespace PeldaLin.GARVODOR.TransferOnline
 				//直接修改数据库中的信息
 				if (rtncode.Trim().Substring(3) == "Y")//查询划款成功,并且查询完毕
 				{
+					string cursel = ((HKSerWrraper)comboSer.SelectedItem).HKSerNo.ToString();
 					UpdateHKData(result);
 					InitlizCanTrans();
 					if (comboSer.Items.Count > 0)
 					{
 						comboSer.SelectedIndex = 0;
+						foreach (object item in comboSer.Items)
+						{
+							if (((HKSerWrraper)item).HKSerNo.ToString() == cursel)
+							{
+								comboSer.SelectedItem = item;
+								break;
+							}
+						}
 						btnTransfer.Enabled = true;
 					}
 					else
