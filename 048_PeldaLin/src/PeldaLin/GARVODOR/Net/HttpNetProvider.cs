@@ -380,9 +380,9 @@ namespace PeldaLin.GARVODOR.Net
                         objReq.Proxy.Credentials = objNetworkCredential;
                     }
                 }
-                // The configured TIME_OUT value is assigned to Timeout directly here, without
-                // converting it.
-                objReq.Timeout = TIME_OUT;
+                // The configured TIME_OUT value is in seconds and is converted to milliseconds
+                // here.
+                objReq.Timeout = 1000*TIME_OUT;
                 var objResp = (HttpWebResponse) objReq.GetResponse();
                 if (HttpStatusCode.OK == objResp.StatusCode)
                 {
@@ -1036,7 +1036,8 @@ namespace PeldaLin.GARVODOR.Net
                 catch (WebException ex)
                 {
                     // This catch handles only exceptions thrown synchronously by BeginGetResponse.
-                    // Failures inside the callbacks occur on pool threads and are not caught here.
+                    // Failures inside the callbacks occur on pool threads; the callbacks catch them and
+                    // return "ERROR:" text.
                     returnResponseData += "\r\n异常信息 : " + ex.Message + "\r\n";
 
                     returnResponseData += "资源地址 : " + ex.Response.ResponseUri + "\r\n";
@@ -1049,8 +1050,8 @@ namespace PeldaLin.GARVODOR.Net
                         }
                     }
 
-                    // Unlike the sync methods, the async path reports failure by throwing, not by
-                    // returning "ERROR:" text.
+                    // Unlike the sync methods and the callbacks, this failure is reported by throwing,
+                    // not by returning "ERROR:" text.
                     throw new Exception(returnResponseData);
                 }
             }
@@ -1068,22 +1069,47 @@ namespace PeldaLin.GARVODOR.Net
             // 从客户端数据中取得异步状态对象.
 
             var myRequestState = (HttpNetProvider.RequestState) ar.AsyncState;
-            HttpWebRequest myHttpWebRequest = myRequestState.Request;
+            try
+            {
+                HttpWebRequest myHttpWebRequest = myRequestState.Request;
 
-            // 结束由BeginGetResponse() 发出的异步请求.
-            var myHttpWebResponse = (HttpWebResponse) myHttpWebRequest.EndGetResponse(ar);
+                // 结束由BeginGetResponse() 发出的异步请求.
+                var myHttpWebResponse = (HttpWebResponse) myHttpWebRequest.EndGetResponse(ar);
 
-            // 开始读取响应流
-            Stream responseStream = myHttpWebResponse.GetResponseStream();
+                // 开始读取响应流
+                Stream responseStream = myHttpWebResponse.GetResponseStream();
 
-            // 指定数据流保存到异步状态对象.    
-            myRequestState.ResponseStream = responseStream;
+                // 指定数据流保存到异步状态对象.    
+                myRequestState.ResponseStream = responseStream;
 
-            // 开始异步读取,在BufferRead 缓存对象中保存读取数据.
-            IAsyncResult remoteAsyncResult = responseStream.BeginRead(myRequestState.BufferRead, 0,
-                                                                      HttpNetProvider.BUFFER_SIZE,
-                                                                      new AsyncCallback(ReadCallBack), myRequestState);
+                // 开始异步读取,在BufferRead 缓存对象中保存读取数据.
+                IAsyncResult remoteAsyncResult = responseStream.BeginRead(myRequestState.BufferRead, 0,
+                                                                          HttpNetProvider.BUFFER_SIZE,
+                                                                          new AsyncCallback(ReadCallBack), myRequestState);
+            }
+            catch (Exception ex)
+            {
+                FailRequest(myRequestState, ex);
+            }
             return;
+        }
+
+        private void FailRequest(HttpNetProvider.RequestState state, Exception ex)
+        {
+            try
+            {
+                if (state.ResponseStream != null)
+                {
+                    state.ResponseStream.Close();
+                }
+            }
+            catch (Exception)
+            {
+            }
+            state.RequestData.Length = 0;
+            var wex = ex as WebException;
+            state.RequestData.Append("ERROR:" + (wex != null ? DoWebExceptionStatus(wex) : ex.Message));
+            allDone.Set();
         }
 
         /// <summary>
@@ -1094,6 +1120,8 @@ namespace PeldaLin.GARVODOR.Net
         {
             // 从异步状态对象中取得客户数据.
             var myRequestState = (HttpNetProvider.RequestState) asyncResult.AsyncState;
+            try
+            {
             Stream responseStream = myRequestState.ResponseStream;
 
             // 读取数据并将其存储到 BufferRead 对象中.不能一次读取的话,要循环往复读取.
@@ -1128,6 +1156,11 @@ namespace PeldaLin.GARVODOR.Net
             responseStream.Close();
             // 异步通讯结束.
             allDone.Set(); //信号结束同步
+            }
+            catch (Exception ex)
+            {
+                FailRequest(myRequestState, ex);
+            }
         }
 
         public override string NetPost(string serverUrl, byte[] sendData)
