@@ -167,17 +167,22 @@ namespace PeldaLin.GARVODOR.NSRJCXX
                     wb.Close(false, missing, missing);
                 if (wbs != null)
                     wbs.Close();
-                Marshal.ReleaseComObject(wSheet);
-                Marshal.ReleaseComObject(wSheets);
-                Marshal.ReleaseComObject(wb);
-                Marshal.ReleaseComObject(wbs);
+                if (wSheet != null)
+                    Marshal.ReleaseComObject(wSheet);
+                if (wSheets != null)
+                    Marshal.ReleaseComObject(wSheets);
+                if (wb != null)
+                    Marshal.ReleaseComObject(wb);
+                if (wbs != null)
+                    Marshal.ReleaseComObject(wbs);
                 wSheet = null;
                 wSheets = null;
                 wb = null;
                 wbs = null;
                 if (appExcel != null)
                     appExcel.Quit();
-                Marshal.ReleaseComObject(appExcel);
+                if (appExcel != null)
+                    Marshal.ReleaseComObject(appExcel);
                 appExcel = null;
                 GC.Collect();
             }
@@ -270,7 +275,8 @@ namespace PeldaLin.GARVODOR.NSRJCXX
             }
             finally
             {
-                appExcel.DisplayAlerts = _DisplayAlerts;
+                if (appExcel != null)
+                    appExcel.DisplayAlerts = _DisplayAlerts;
                 if (wb != null)
                     wb.Close(false, missing, missing);
                 if (wbs != null)
@@ -426,7 +432,8 @@ namespace PeldaLin.GARVODOR.NSRJCXX
             }
             finally
             {
-                appExcel.DisplayAlerts = _DisplayAlerts;
+                if (appExcel != null)
+                    appExcel.DisplayAlerts = _DisplayAlerts;
                 if (wb != null)
                     wb.Close(false, missing, missing);
                 if (wbs != null)
@@ -1044,6 +1051,7 @@ namespace PeldaLin.GARVODOR.NSRJCXX
             try
             {
                 appExcel = new Excel.ApplicationClass();
+                appExcel.DisplayAlerts = false;
                 wbs = appExcel.Workbooks;
                 wb = wbs._Open(templeteName, missing, missing,
                     missing, missing, missing, missing, missing, missing, false, missing, missing, missing);
