@@ -302,6 +302,8 @@ namespace PeldaLin.GARVODOR.NSRJCXX
             excelData = new ExcelData(path);
             if (excelData.DataSetForGrid == null)
             {
+                UpdateProgress.End();
+                this.Cursor = Cursors.Default;
                 return;
             }
             // Setting SelectedIndex below raises SelectedIndexChanged, which binds the grid to the
@@ -463,7 +465,9 @@ namespace PeldaLin.GARVODOR.NSRJCXX
             if (excelData.DataSetForGrid.Tables.Count > 0 && excelData.DataSetForGrid.Tables[cmbSheetName.SelectedIndex].Rows.Count > 35000)
             {
                 msg = "您选择的EXCEL文件超过最大限制" + 35000 + "条记录，请将EXCEL文件分割后依次导入！";
+                UpdateProgress.End();
                 MessageBox.Show(msg, "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                Activate();
                 return;
             }
             // flag is true when any required cell was empty. The finally block closes the progress
@@ -946,7 +950,7 @@ namespace PeldaLin.GARVODOR.NSRJCXX
                 for (int i = 0; i < dtNSRXX.Rows.Count; i++)
                 {
                     DataRow dr = dtNSRXX.Rows[i];
-                    htIndex.Add(dr["SFZZLX"] + dr["SFZZHM"].ToString() + dr["GJ"], i);
+                    htIndex[dr["SFZZLX"] + dr["SFZZHM"].ToString() + dr["GJ"]] = i;
                 }
             }
             if (htIndex[zzlx + zzhm + gj] != null)
