@@ -91,7 +91,7 @@ namespace PeldaLin.GARVODOR.NSRJCXX
             {
                 ds_NSRXX.Tables[0].Rows[0]["SFZZLX"] = ((JLZLXSETJLZLX)cmbSFZZLX.Properties.Items[cmbSFZZLX.SelectedIndex]).CODE;
             }
-            else
+            else if (cmbSFZZLX.SelectedIndex != -1)
             {
                 ds_NSRXX.Tables[0].Rows[0]["SFZZLX"] = ((SFZZSETSFZZ)cmbSFZZLX.Properties.Items[cmbSFZZLX.SelectedIndex]).CODE;
             }
