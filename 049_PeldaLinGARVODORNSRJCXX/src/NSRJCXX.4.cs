@@ -117,10 +117,13 @@ namespace PeldaLin.GARVODOR.NSRJCXX
                             SetValue();
                         if (IsReport())
                         {
-                            // Returning here leaves e.Cancel as it was, so the form closes without
-                            // saving.
+                            // Returning here cancels the close, so the form stays open with its
+                            // edits.
                             if (!IsGYBZChanged())
+                            {
+                                e.Cancel = true;
                                 return;
+                            }
                             if (UpdateDataSet())
                             {
                                 SetOldDataSet();
@@ -169,6 +172,7 @@ namespace PeldaLin.GARVODOR.NSRJCXX
                 // comparing. New records are filled by the caller instead.
                 if (_ID != -1)
                     SetValue();
+                bool isChanged = false;
                 #region 纳税人基础信息
                 if (ds_NSRXX != null)
                 {
@@ -187,13 +191,13 @@ namespace PeldaLin.GARVODOR.NSRJCXX
                             }
                             if (i == 9)
                                 IsWJNSRGSChange = true;
-                            return true;
+                            isChanged = true;
                         }
                     }
                 }
                 #endregion
                 #region 跟单信息
-                if (ds_NSRXXGD != null)
+                if (!isChanged && ds_NSRXXGD != null)
                 {
                     // The first column is skipped for the follow-up, foreign and other-unit
                     // tables. The main table compares every column, including column 0.
@@ -230,10 +234,12 @@ namespace PeldaLin.GARVODOR.NSRJCXX
                             {
                                 IsWJNSRGSChange = true;
                             }
-                            return true;
+                            isChanged = true;
                         }
                     }
                 }
+                if (isChanged)
+                    return true;
                 #endregion
                 #region 其他任职单位
                 if (ds_QTRZDW != null && ds_QTRZDW.Tables[0].Rows.Count > 0)
