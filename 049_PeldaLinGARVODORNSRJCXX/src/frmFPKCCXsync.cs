@@ -85,8 +85,8 @@ namespace PeldaLin.GARVODOR.NSRJCXX
                 dataSet.Tables[0].Rows[i]["DZYXDZ"] = dr["TP_EMAIL"].ToString();
                 dataSet.Tables[0].Rows[i]["HJSZD"] = dr["TP_REG_ADDR"].ToString();
                 dataSet.Tables[0].Rows[i]["GZDWMC"] = dr["TP_GZDW"].ToString();
-                dataSet.Tables[0].Rows[i]["SFCJYLBX"] = dr["TP_MI"].ToString();
-                dataSet.Tables[0].Rows[i]["SFCJJBYLBX"] = dr["TP_OI"].ToString();
+                dataSet.Tables[0].Rows[i]["SFCJYLBX"] = dr["TP_OI"].ToString();
+                dataSet.Tables[0].Rows[i]["SFCJJBYLBX"] = dr["TP_MI"].ToString();
                 dataSet.Tables[0].Rows[i]["SFCJJBSSYBX"] = dr["TP_UI"].ToString();
                 dataSet.Tables[0].Rows[i]["SFCJZFGJJ"] = dr["TP_HF"].ToString();
                 dataSet.Tables[0].Rows[i]["XZQH_DM"] = "";
