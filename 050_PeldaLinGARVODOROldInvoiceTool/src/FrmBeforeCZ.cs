@@ -249,8 +249,8 @@ namespace PeldaLin.GARVODOR.OldInvoiceTool
 				"<DYGSXM XMXH='1' X='37' Y='28' DYZT='宋体' DYZH='10' ZHXH='1'/>"+
 				"<DYGSXM XMXH='4' X='50' Y='39' DYZT='宋体' DYZH='10' ZHXH='1'/>"+
 				"<DYGSXM XMXH='5' X='50' Y='46' DYZT='宋体' DYZH='10' ZHXH='1'/>"+
-				"<DYGSXM XMXH='31' X='40' Y='168' DYZT='宋体' DYZH='10' ZHXH='1'/>"+
-				"<DYGSXM XMXH='32' X='122' Y='168' DYZT='宋体' DYZH='10' ZHXH='1'/>"+
+				"<DYGSXM XMXH='35' X='40' Y='168' DYZT='宋体' DYZH='10' ZHXH='1'/>"+
+				"<DYGSXM XMXH='36' X='122' Y='168' DYZT='宋体' DYZH='10' ZHXH='1'/>"+
 				"<DYGSXM XMXH='120' X='33' Y='146' DYZT='宋体' DYZH='9' ZHXH='1'/>"+
 				"<DYGSXM XMXH='7' X='142' Y='68' DYZT='宋体' DYZH='10' ZHXH='1'/>"+		
 				"<DYGSXM XMXH='10' X='142' Y='79' DYZT='宋体' DYZH='10' ZHXH='1'/>"+		
@@ -288,8 +288,8 @@ namespace PeldaLin.GARVODOR.OldInvoiceTool
 				"<DYGSXM XMXH='1' X='37' Y='28' DYZT='宋体' DYZH='10' ZHXH='1'/>"+
 				"<DYGSXM XMXH='4' X='50' Y='39' DYZT='宋体' DYZH='10' ZHXH='1'/>"+
 				"<DYGSXM XMXH='5' X='50' Y='46' DYZT='宋体' DYZH='10' ZHXH='1'/>"+
-				"<DYGSXM XMXH='31' X='40' Y='168' DYZT='宋体' DYZH='10' ZHXH='1'/>"+
-				"<DYGSXM XMXH='32' X='122' Y='168' DYZT='宋体' DYZH='10' ZHXH='1'/>"+
+				"<DYGSXM XMXH='35' X='40' Y='168' DYZT='宋体' DYZH='10' ZHXH='1'/>"+
+				"<DYGSXM XMXH='36' X='122' Y='168' DYZT='宋体' DYZH='10' ZHXH='1'/>"+
 				"<DYGSXM XMXH='120' X='33' Y='149' DYZT='宋体' DYZH='9' ZHXH='1'/>"+
 				"<DYGSXM XMXH='7' X='142' Y='68' DYZT='宋体' DYZH='10' ZHXH='1'/>"+		
 				"<DYGSXM XMXH='10' X='144' Y='79' DYZT='宋体' DYZH='10' ZHXH='1'/>"+		
@@ -331,8 +331,8 @@ namespace PeldaLin.GARVODOR.OldInvoiceTool
 				"<DYNRXM XMXH='1' ZHXH='1'>"+DateTime.Now.ToShortDateString()+"</DYNRXM>"+//开票日期				
 				"<DYNRXM XMXH='4' ZHXH='1'>"+this.fp.BZFPDM+"</DYNRXM>"+//发票代码
 				"<DYNRXM XMXH='5' ZHXH='1'>"+this.fp.FPHM+"</DYNRXM>"+//发票号码
-				"<DYNRXM XMXH='31' ZHXH='1'>"+SysInfo.CurrentOperatorName+"</DYNRXM>"+//开票人
-                "<DYNRXM XMXH='32' ZHXH='1'>" + SysInfo.CurrentKJYWRMC + "</DYNRXM>" +//开票单位
+				"<DYNRXM XMXH='35' ZHXH='1'>"+SysInfo.CurrentOperatorName+"</DYNRXM>"+//开票人
+                "<DYNRXM XMXH='36' ZHXH='1'>" + SysInfo.CurrentKJYWRMC + "</DYNRXM>" +//开票单位
                 "<DYNRXM XMXH='120' ZHXH='1'>" + GetCZYY()+ "</DYNRXM>" +
 				"<DYNRXM XMXH='7' ZHXH='1'></DYNRXM>" +
                 "<DYNRXM XMXH='10' ZHXH='1'>" + SysInfo.CurrentNSRSBH + "</DYNRXM>" +
@@ -371,8 +371,8 @@ namespace PeldaLin.GARVODOR.OldInvoiceTool
 				"<DYNRXM XMXH='1' ZHXH='1'>"+DateTime.Now.ToShortDateString()+"</DYNRXM>"+//开票日期				
 				"<DYNRXM XMXH='4' ZHXH='1'>"+this.fp.BZFPDM+"</DYNRXM>"+//发票代码
 				"<DYNRXM XMXH='5' ZHXH='1'>"+this.fp.FPHM+"</DYNRXM>"+//发票号码
-				"<DYNRXM XMXH='31' ZHXH='1'>"+SysInfo.CurrentOperatorName+"</DYNRXM>"+//开票人
-                "<DYNRXM XMXH='32' ZHXH='1'>" + SysInfo.CurrentKJYWRMC + "</DYNRXM>" +//开票单位
+				"<DYNRXM XMXH='35' ZHXH='1'>"+SysInfo.CurrentOperatorName+"</DYNRXM>"+//开票人
+                "<DYNRXM XMXH='36' ZHXH='1'>" + SysInfo.CurrentKJYWRMC + "</DYNRXM>" +//开票单位
                 "<DYNRXM XMXH='120' ZHXH='1'>" + GetCZYY() + "</DYNRXM>" +
 				"<DYNRXM XMXH='7' ZHXH='1'></DYNRXM>" +
                 "<DYNRXM XMXH='10' ZHXH='1'>" + SysInfo.CurrentNSRSBH + "</DYNRXM>" +
