@@ -350,7 +350,7 @@ namespace PeldaLin.GARVODOR.OldInvoiceTool
                     string fphydm = dr["fphy_dm"].ToString();
                     string fphymxdm = dr["fphymx_dm"].ToString();
                     string fphymc = GetFPHYMC(fphydm, fphymxdm);
-                    sql = "update garvodor_fp_kp set fphymx_mc='" + SqlLiteral(GetFPHYMXMC(fphymc)) + "',fphymx_kjmc='" + SqlLiteral(fphymc) + "' where ((bzfpdm=fpdmkz) or (fpdmkz=ysfpdm)) and NSRSBH='" + SysInfo.CurrentNSRSBH + "'";
+                    sql = "update garvodor_fp_kp set fphymx_mc='" + SqlLiteral(GetFPHYMXMC(fphymc)) + "',fphymx_kjmc='" + SqlLiteral(fphymc) + "' where ((bzfpdm=fpdmkz) or (fpdmkz=ysfpdm)) and NSRSBH='" + SysInfo.CurrentNSRSBH + "' and fphy_dm='" + SqlLiteral(fphydm) + "' and fphymx_dm='" + SqlLiteral(fphymxdm) + "'";
                     Boolean flg = dps.ExcuteCommandWithNonData(sql);
                     // A failure is reported, and the remaining pairs are still processed.
                     if (!flg)
