@@ -599,6 +599,7 @@ namespace telnozo.Controls
 			m_CursorTimer = new System.Timers.Timer();
 			m_CursorTimer.Enabled = false;
 			m_CursorTimer.Interval = 500;
+			m_CursorTimer.SynchronizingObject = this;
 			m_CursorTimer.Elapsed += new System.Timers.ElapsedEventHandler(this.m_CursorTimer_Elapsed);
 			m_CursorTimer.Enabled = true;
 			m_CursorVisible = false;
@@ -913,7 +914,7 @@ namespace telnozo.Controls
 
 					// After inserting into the decimal part, the extra last character is removed
 					// so the number of decimals stays the same.
-					if (m_DecimalNumber > 0 && intTargetDigitalNumber + 1 - strTargetText.IndexOf(".") + 1 > m_DecimalNumber)
+					if (m_DecimalNumber > 0 && intTargetDigitalNumber + 1 - (strTargetText.IndexOf(".") + 1) > m_DecimalNumber)
 						strTargetText = sncStuff(strTargetText, "", intTargetDigitalNumber + 1, 1);
 			
 					// Within decimals the cursor moves right after typing; in the integer part it
@@ -940,8 +941,8 @@ namespace telnozo.Controls
 			
 			if (keyData == Keys.Left)
 			{
-				// Left stops at the cell just before the first digit; returning m_MoveOutAllowed
-				// lets the key move focus out instead.
+				// Left stops at the cell just before the first digit; with m_MoveOutAllowed set
+				// the key is passed on to move focus out instead.
 				if (m_CursorXPos > m_DigitalNumber - (intTargetDigitalNumber - m_DotLength) - 1)
 				{
 					SetCursorState(false);
@@ -977,6 +978,8 @@ namespace telnozo.Controls
 			else 
 				return base.ProcessDialogKey (keyData);
 
+			if (result)
+				return base.ProcessDialogKey (keyData);
 			return true;
 		}
 
