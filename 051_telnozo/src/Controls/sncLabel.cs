@@ -672,33 +672,35 @@ namespace telnozo.Controls
 			// captions are used.
 			GWQJBG="万千百十亿千百十万千百十元元角分";
             int iCount = GWQJBG.Length;
+            // Slot of the decimal point: captions before it are integer units, after it decimal units.
+            int iYuan = GWQJBG.LastIndexOf('元');
             // Shift that centres a digit-wide glyph in a cell, less two pixels of margin; with
             // cell 11 and glyph 7 it is 1.
             int CartacterOffset = (this.m_WorkCellWidth - telnozo.util.util.TextWidth(e, DispFont, "0") - 2)/2;
 			this.m_WorkCellOffset=0;
-			// Integer caption i goes in cell DigitalNumber - (iCount - DotLength) - 1 + i. If
+			// Integer caption i goes in cell DigitalNumber - DecimalNumber - 1 - iYuan + i. If
 			// DigitalNumber is shorter than the caption list, the leading captions fall at
 			// negative cells and are clipped off the left, so the units next to the decimal line
 			// stay aligned.
-			for(i=1;i<=iCount-this.m_DecimalNumber-this.m_DotLength;i++) //画整数部分字符
+			for(i=1;i<=iYuan;i++) //画整数部分字符
 			{
-				System.Drawing.Rectangle r=new System.Drawing.Rectangle((this.m_WorkCellWidth+this.m_GridLineWidth)*(this.m_DigitalNumber-(iCount-this.m_DotLength)-1+i)+this.m_WorkCellOffset,0,this.m_WorkCellWidth,this.ClientRectangle.Height);
+				System.Drawing.Rectangle r=new System.Drawing.Rectangle((this.m_WorkCellWidth+this.m_GridLineWidth)*(this.m_DigitalNumber-this.m_DecimalNumber-1-iYuan+i)+this.m_WorkCellOffset,0,this.m_WorkCellWidth,this.ClientRectangle.Height);
 				sf=new System.Drawing.StringFormat();
 				sf.Alignment=System.Drawing.StringAlignment.Center;
 				sf.LineAlignment=System.Drawing.StringAlignment.Center;
-				r=new System.Drawing.Rectangle((this.m_WorkCellWidth+this.m_GridLineWidth)*(this.m_DigitalNumber-(iCount-this.m_DotLength)-1+i)+CartacterOffset+this.m_WorkCellOffset,0,r.Width,r.Height);
+				r=new System.Drawing.Rectangle((this.m_WorkCellWidth+this.m_GridLineWidth)*(this.m_DigitalNumber-this.m_DecimalNumber-1-iYuan+i)+CartacterOffset+this.m_WorkCellOffset,0,r.Width,r.Height);
 				e.DrawString(GWQJBG[i-1].ToString(),DispFont,ForeBr,r,sf);
 			}
-			for(int j=1;j<=this.m_DecimalNumber;j++)//画小数部分字符
+			for(int j=1;j<=this.m_DecimalNumber&&iYuan+j<iCount;j++)//画小数部分字符
 			{
 				System.Drawing.Rectangle r=new System.Drawing.Rectangle((this.m_WorkCellWidth+this.m_GridLineWidth)*(this.m_DigitalNumber-this.m_DecimalNumber-1+j)+this.m_WorkCellOffset,0,this.m_WorkCellWidth,this.ClientRectangle.Height);
 				r=new System.Drawing.Rectangle((this.m_WorkCellWidth+this.m_GridLineWidth)*(this.m_DigitalNumber-this.m_DecimalNumber-1+j)+CartacterOffset+this.m_WorkCellOffset,0,r.Width,r.Height);
 				sf=new System.Drawing.StringFormat();
 				sf.Alignment=System.Drawing.StringAlignment.Center;
 				sf.LineAlignment=System.Drawing.StringAlignment.Center;
-                // Decimal captions are the last DecimalNumber characters of the string, so the
-                // cells after the decimal line always read from the end.
-                e.DrawString(GWQJBG[iCount - m_DecimalNumber + j - 1].ToString(), DispFont, ForeBr, r, sf);
+                // Decimal captions are the characters after the decimal slot, so the cells after
+                // the decimal line always read from that slot.
+                e.DrawString(GWQJBG[iYuan + j].ToString(), DispFont, ForeBr, r, sf);
 			}
 		}
 
