@@ -129,8 +129,8 @@ namespace telnozo.Data
 			return cmd.ExecuteNonQuery();
 		}
 		/// <summary>
-		/// Any fill error is swallowed here, and the returned DataSet may then be empty or partly
-		/// filled.
+		/// Any fill error is passed on to the caller rather than returning an empty or partly
+		/// filled DataSet.
 		/// </summary>
 		public static DataSet ExecuteDataSet(string commandText)
 		{
@@ -145,7 +145,7 @@ namespace telnozo.Data
 			    Adatper.Fill(TempDS);
 			    return TempDS;
 		    }
-            catch{ return TempDS;
+            catch{ throw;
             }
 		}
 		
@@ -230,8 +230,8 @@ namespace telnozo.Data
 					// The provider-specific parameter must be built for the configured database
 					// type before it can be added to the command.
 					parameters[i].InitRealParameter(ApplicationConfig.DatabaseType) ;
-					// The "as SqlParameter" cast yields null for non-SQL Server parameters.
-					cmd.Parameters.Add( parameters[i].RealParameter as SqlParameter) ;					
+					// The provider parameter is added as built, whatever the database type.
+					cmd.Parameters.Add( parameters[i].RealParameter) ;					
 				}
 			}
 			// SyncParameter and Clear run while the reader is still open, so output values that
@@ -373,8 +373,8 @@ namespace telnozo.Data
 				for (int i = 0; i < parameters.Count; i ++) 
 				{
 					parameters[i].InitRealParameter(ApplicationConfig.DatabaseType) ;
-					// The "as SqlParameter" cast yields null for other providers.
-					cmd.Parameters.Add( parameters[i].RealParameter as SqlParameter) ;					
+					// The provider parameter is added as built, for every provider.
+					cmd.Parameters.Add( parameters[i].RealParameter) ;					
 				}
 			}
 			IDataReader reader = cmd.ExecuteReader() ;
