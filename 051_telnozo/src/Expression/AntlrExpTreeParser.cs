@@ -666,7 +666,7 @@ namespace telnozo.Expression
 						doubleNode = _t;
 						match(_t,DOUBLE);
 						_t = _t.getNextSibling();
-						retObj=System.Convert.ToDouble(doubleNode.getText());
+						retObj=System.Convert.ToDouble(doubleNode.getText(), System.Globalization.CultureInfo.InvariantCulture);
 						break;
 					}
 					
