@@ -46,8 +46,8 @@ namespace telnozo.Expression
                 }
             }
             // Mixed numeric kinds (e.g. int 3 vs decimal 2.5) are compared as doubles, giving 1;
-            // same kinds skip conversion and keep full precision.
-            if (xIsNumber && xType != yType)
+            // values of the same runtime type skip conversion and keep full precision.
+            if (xIsNumber && (xType != yType || x.GetType() != y.GetType()))
             {
                 double xValue = Convert.ToDouble(x);
                 double yValue = Convert.ToDouble(y);
