@@ -198,7 +198,7 @@ namespace telnozo.Expression
 			}
 
 			AST ns=t.getNextSibling(); 
-			while(ns!=null)
+			if(ns!=null)
 			{
 				_tokenText.Add(ns.getText()+"|"+ns.Type.ToString());
 				GetTokenTextA(ns);
