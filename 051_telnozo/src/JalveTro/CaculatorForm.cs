@@ -1016,8 +1016,8 @@ namespace JalveTro
 								txtexpress.Text = tmp.ToString();
 								dotnum--;	
 						
-								// Once dotnum falls back to 1, the decimal mode flag is cleared.
-								if (dotnum==1)
+								// Once dotnum falls back to 0, the decimal mode flag is cleared.
+								if (dotnum==0)
 								{									
 									dot = 0;
 								}
@@ -1085,9 +1085,9 @@ namespace JalveTro
 				txtexpress.SelectionStart = txtexpress.Text.ToString().Length;
 				return;
 			}
-			// With an empty accumulator the entry is shown as it is and calc is not run. The entry
-			// is cleared only once an operator has been pressed.
-			if ((res == 0)&&(tmp != 0))
+			// With an empty accumulator and no pending operator the entry is shown as it is and
+			// calc is not run. The entry is cleared only once an operator has been pressed.
+			if ((res == 0)&&(tmp != 0)&&(opt == NULL))
 			{				
 				txtexpress.Text = tmp.ToString();
 				if (num != 0)
@@ -1275,7 +1275,7 @@ namespace JalveTro
 					calc();
 					break;
 				case 110:
-					btn_Oper(btCE,e);
+					btn_Oper(btDot,e);
 					break;
 				case 46:	
 					btn_Oper(btCE,e);
