@@ -218,6 +218,10 @@ namespace JalveTro{
 
         public static void ShowProgress(string Title, bool bShowTitle)
         {
+            if ((m_pc != null) && (m_pc.Tag is bool) && (bool)m_pc.Tag)
+            {
+                CloseProgress();
+            }
             m_pc = new JalveTro.ProgressForm();
             // While Tag is true, every close request is refused, including one from the user. Only
             // CloseProgress can release it.
