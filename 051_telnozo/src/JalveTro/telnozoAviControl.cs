@@ -92,8 +92,8 @@ namespace JalveTro
 		/// </summary>
 		~telnozoAviControl()
 		{
-			// The finalizer disposes the helper only here; the Dispose override does not release
-			// it.
+			// The finalizer disposes the helper when Dispose was never called; otherwise the
+			// Dispose override has already released it.
 			if( m_cAV != null )     
 			{
 				m_cAV.Dispose();
@@ -189,6 +189,12 @@ namespace JalveTro
 				if (components != null)
 				{
 					components.Dispose();
+				}
+				if( m_cAV != null )
+				{
+					Init_cAv = false;
+					m_cAV.Dispose();
+					m_cAV = null;
 				}
 			}
 			base.Dispose(disposing);
