@@ -17,6 +17,10 @@ namespace telnozo.util
 
 		[System.Runtime.InteropServices.DllImport("gdi32.Dll", CharSet=System.Runtime.InteropServices.CharSet.Auto, SetLastError=true)]
 		public static extern   bool   GetTextExtentPoint32(IntPtr   hdc,string   Text,int   cb,Size   size);
+		[System.Runtime.InteropServices.DllImport("gdi32.Dll", EntryPoint="GetTextExtentPoint32", CharSet=System.Runtime.InteropServices.CharSet.Auto, SetLastError=true)]
+		private static extern   bool   GetTextExtentPoint32Ref(IntPtr   hdc,string   Text,int   cb,ref Size   size);
+		[System.Runtime.InteropServices.DllImport( "gdi32.Dll", EntryPoint="SelectObject", SetLastError=true )]
+		private static extern   IntPtr SelectFont( IntPtr hdc,  IntPtr hFont);
 		[System.Runtime.InteropServices.DllImport( "gdi32.Dll", CharSet=System.Runtime.InteropServices.CharSet.Auto, SetLastError=true )]
 		public static extern   bool SelectObject( IntPtr hdc,  IntPtr hFont);
 		[System.Runtime.InteropServices.DllImport("gdi32.dll")]
@@ -192,7 +196,7 @@ namespace telnozo.util
 				return -1;
 			for (int i=0;i<array.Length;i++)
 			{
-				if (array.GetValue(i)==o)
+				if (object.Equals(array.GetValue(i),o))
 					return i;
 			}
 			return -1;
@@ -215,8 +219,12 @@ namespace telnozo.util
 		public static Array ArrayDelete(Array array,object o)
 		{
 			Type t=array.GetType().GetElementType();
+			int index=ArrayIndexOf(array,o);
+			if (index<0)
+				return array;
 			Array newarray = Array.CreateInstance(t,array.Length-1);
-			Array.Copy(array,0,newarray,0,array.Length-1);
+			Array.Copy(array,0,newarray,0,index);
+			Array.Copy(array,index+1,newarray,index,array.Length-index-1);
 			return newarray;
 		}
 
@@ -246,7 +254,7 @@ namespace telnozo.util
 		public static Size TextExtent(IntPtr hdc,string Text)
 		{
 			Size size=new Size( 0, 0 );
-			GetTextExtentPoint32(hdc, Text, Text.Length+1 , size  );
+			GetTextExtentPoint32Ref(hdc, Text, Text.Length , ref size  );
 			return size;
 		}
 
@@ -255,15 +263,16 @@ namespace telnozo.util
 			int width=0;
 			IntPtr hdc = e.GetHdc();
 			IntPtr reg = f.ToHfont();
+			IntPtr old = IntPtr.Zero;
 			try
 			{
-				int[] widths = new int[1];
-				SelectObject (hdc, reg);
-				GetCharWidth(hdc, Text[0], Text[0], widths);
-				width=widths[0];
+				old = SelectFont (hdc, reg);
+				width=TextExtent(hdc, Text).Width;
 			}
 			finally
 			{
+				if (old!=IntPtr.Zero)
+					SelectFont (hdc, old);
 				DeleteObject(reg);
 				e.ReleaseHdc(hdc);
 			}
