@@ -203,6 +203,27 @@ namespace Enterprise.Tests.ApplyNav
             Assert.Equal("04|0400|3000|2200|440|04 劳务报酬所得|440", string.Join("|", new[] { "//gsmxxx/ITEM/sdxm", "//gsmxxx/ITEM/jsrd", "//gsmxxx/ITEM/jbgz", "//gsmxxx/ITEM/ynssde", "//gsmxxx/ITEM/ykjse", "//HZSBB//SDXM", "//HZSBB//YKJSE" }.Select(x => doc.SelectSingleNode(x).InnerText)));
         }
 
+        // A special-industry wage row (T05007): the XML export's detail carries the tax withheld (F05007240) that its summary
+        // sums, under the same element names as the other forms' details.
+        [Fact]
+        public void SpecialIndustryRowIsExportedWithTheTaxItsSummarySums()
+        {
+            Workbench.LoggedIn();
+            TaxParameters();
+            Staff();
+            List<string> rows = new List<string>(), shown = new List<string>();
+            string file = null;
+            Open0501(rows, d => AddRow(d, "F05007901", 120000m, "F05007090", 4800m, "F05007160", 60000m, "F05007190", 0.1m, "F05007200", 2520m), f =>
+            {
+                Workbench.Click(f, "btnExportXml_Click");
+                file = shown.Last().Substring("申报数据已导出到：".Length);
+            }, shown, null, "T05007");
+            XmlDocument doc = new XmlDocument();
+            doc.Load(file);
+            Assert.Equal("3000|3000|1", string.Join("|", new[] { "//gsmxxx/ITEM/ykjse", "//HZSBB//YKJSE" }.Select(x => decimal.Parse(doc.SelectSingleNode(x).InnerText).ToString("0"))
+                .Concat(new[] { doc.SelectNodes("//gsmxxx/ITEM/nynse").Count.ToString() })));
+        }
+
         // Job 4: the foreign staff's form (T05002) lists the foreign employee only (entered through 0401); his row, with its
         // 适用公式 chosen, is saved with the tax by the monthly brackets the start fetched.
         [Fact]

@@ -76,6 +76,7 @@ namespace Enterprise.Tests.WageImport
         [Theory]
         [InlineData("基本工资*2", "消息代码：[1070436]\n公式保存成功！", "基本工资*2|WA('基本工资')*2")]
         [InlineData("基本工资*", null, "|")]
+        [InlineData("基本工资 * 2", "消息代码：[1070436]\n公式保存成功！", "基本工资 * 2|WA('基本工资') * 2")]
         public void TaxItemFormulaIsCheckedAndSaved(string formula, string message, string saved)
         {
             LoggedIn();
