@@ -190,6 +190,27 @@ namespace Enterprise.Tests.FPManagement
             File.Delete(spool);
         }
 
+        // A test print refused for a missing payer leaves the form issuing for real: once the payer is entered,
+        // the print saves the invoice.
+        [Fact]
+        public void PrintAfterARefusedTestPrintSavesTheInvoice()
+        {
+            Seed();
+            string spool = Spool();
+            List<string> shown = Open(l => Workbench.Click(l, "btnKJ_Click"), f =>
+            {
+                Fill(f, "2", "5");
+                C(f, "txtFKFMC").Text = "";
+                Workbench.Click(f, "btnPrintTest_Click");
+                C(f, "txtFKFMC").Text = "沈阳某物流有限公司";
+                Workbench.Click(f, "btnPrint_Click");
+            });
+            Assert.Single(shown);
+            Assert.Contains("付款单位", shown[0]);
+            Assert.Equal("00001001 10 沈阳某物流有限公司", Workbench.Scalar("select FPHM||' '||KPJE||' '||FKFMC from GARVODOR_FP_KP"));
+            File.Delete(spool);
+        }
+
         // The capitals printed on every invoice: zeros inside, jiao without fen, fen without jiao, negatives.
         [Theory]
         [InlineData("1005.30", "壹仟零伍元叁角整")]
