@@ -236,6 +236,63 @@ namespace Enterprise.Tests.FTDeclaration
             Assert.Equal("0201001 30", Workbench.Scalar("select JMXZ_DM||' '||JMSE from GARVODOR_TIntegration where SM_DM='0101'"));
         }
 
+        // The relief dialog of the first built row (营业税, a normal return) with one line added and 0201001 picked
+        // from its drop-down; then work(dialog, its view) and the dialog is closed.
+        static List<string> Relief(Action<Form, GridView> work)
+        {
+            return Open<frmDisPlayZHSBB>("0606", f =>
+            {
+                Call(f, "Build");
+                Call(f, "PickJMXZ", 0);
+            }, d =>
+            {
+                if (!(d is frmJMXZ)) { d.Close(); return; }
+                GridView v = Workbench.Field<GridView>(d, "gridView2");
+                Workbench.Click(d, "btnAdd_Click");
+                DataGridView g = Workbench.Field<GridControl>(d, "gridControl2").Controls.OfType<DataGridView>().First();
+                g.CurrentCell = g.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.OwningColumn.DataPropertyName == "jmxzdm");
+                g.BeginEdit(false);
+                ComboBox list = (ComboBox)g.EditingControl;
+                list.SelectedIndex = list.Items.Cast<object>().Select(list.GetItemText).ToList().FindIndex(t => t.StartsWith("0201001"));
+                g.EndEdit();
+                work(d, v);
+                if (d.Visible) d.Close();
+            });
+        }
+
+        // A relief line whose amount is left empty is refused on 保存 (1180010), the dialog stays and nothing is written.
+        [Fact]
+        public void ReliefLineWithoutAnAmountIsRefused()
+        {
+            Start();
+            EnterDetail();
+            bool open = false;
+            List<string> shown = Relief((d, v) =>
+            {
+                Workbench.Click(d, "btnSave_Click");
+                open = d.Visible;
+            });
+            Assert.True(open);
+            Assert.Equal(new[] { "1180010" }, shown.Select(s => s.Substring(s.IndexOf('[') + 1, 7)).ToArray());
+            Assert.Equal("", Workbench.Scalar("select ifnull(JMXZ_DM,'') from GARVODOR_TIntegration where SM_DM='0101'"));
+        }
+
+        // The yearly quota of 0201001 comes from its own approval only: another relief approved over the same years
+        // (高新技术企业 with an amount of 6000) leaves it at 1200.
+        [Fact]
+        public void ReliefQuotaCountsOnlyItsOwnApproval()
+        {
+            Start();
+            EnterDetail();
+            Workbench.Scalar("update GARVODOR_WS_JMS_SPJG set SE=6000 where JMYY_DM='0203030'");
+            List<string> shown = Relief((d, v) =>
+            {
+                v.SetRowCellValue(0, "jmje", 2000m);
+                Workbench.Click(d, "btnSave_Click");
+            });
+            Assert.Equal(new[] { "当前可用减免不能大于1200" }, shown);
+        }
+
         // 申报数据浏览 lists May with the filed returns; the 营业税 return opens in it read-only with April's rows.
         [Fact]
         public void HistoryOpensAFiledReturnReadOnly()
