@@ -22,7 +22,7 @@ namespace Enterprise.Tests.Credit
             Assert.Equal(new object[] { "3701020001", CredType.CERT, "MIIB'x", "a.jca" }, new object[] { r.KJYWRBM, r.CredType, r.Key, r.Notes });
 
             Assert.True(CreditManager.CreditDeleteByBM("3701020001"));
-            Assert.Throws<IndexOutOfRangeException>(() => CreditManager.GetCreditByBM("3701020001"));
+            Assert.Null(CreditManager.GetCreditByBM("3701020001"));
         }
     }
 }

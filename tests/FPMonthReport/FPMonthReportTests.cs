@@ -94,5 +94,29 @@ namespace Enterprise.Tests.FPMonthReport
             Assert.Equal("发票开具份数必须大于零！", shown[0]);
             Assert.Equal("0", S.Rows("select count(*) from GARVODOR_FP_SGFPYB_KJ"));
         }
+
+        // Closing while another month is shown and saving the pending edits checks this month's rows: a row without its
+        // numbers is refused, the form stays open and nothing is written.
+        [Fact]
+        public void ClosingFromAnotherMonthChecksThisMonthsRows()
+        {
+            Workbench.LoggedIn();
+            bool open = false;
+            List<string> shown = S.Open("1031", f =>
+            {
+                Workbench.Click(f, "btnAddKj_Click");
+                GridView kj = Workbench.Field<GridView>(f, "gridView1");
+                kj.FocusedRowHandle = 0;
+                kj.SetRowCellValue(0, "FPDM", "221010970901");
+                Workbench.Field<System.Windows.Forms.TextBox>(f, "tb_YearMonth").Text = "2000-01";
+                Workbench.Click(f, "btn_Query_Click");
+                f.Close();
+                open = f.Visible;
+                Workbench.Field<System.Data.DataSet>(f, "dsSGFPYB_KJ").RejectChanges();
+            }, answer: System.Windows.Forms.DialogResult.Yes);
+            Assert.Equal(new[] { "没有查询到符合条件的信息！", "数据已修改，是否保存？", "发票起号码不能为空！" }, shown);
+            Assert.True(open);
+            Assert.Equal("0", S.Rows("select count(*) from GARVODOR_FP_SGFPYB_KJ"));
+        }
     }
 }
