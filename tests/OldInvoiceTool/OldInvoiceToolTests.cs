@@ -74,6 +74,24 @@ namespace Enterprise.Tests.OldInvoiceTool
                 S.Rows("select FPHM,FPZL_DM,BZFPDM,KPJE,ZFBZ,FKFMC,FPHY_DM,FPHYMX_DM,FPHYMX_MC,FPHYMX_KJMC from GARVODOR_FP_KP order by FPHM"));
         }
 
+        // Job 5a with old invoices of two industries (仓储业 7/09, 旅店业 7/05): each keeps its own industry's names.
+        [Fact]
+        public void OldInvoicesOfTwoIndustriesKeepTheirOwnNames()
+        {
+            Seed();
+            OldDatabase(Issued("00001003", "2026-05-06 10:00:00", "120.5", "沈阳某物流有限公司"),
+                Issued("00001004", "2026-05-07 10:00:00", "80", "沈阳某宾馆").Replace(Fpdm, "221010970501"));
+            List<string> shown = S.Open("1021", f =>
+            {
+                Workbench.Field<ComboBoxEdit>(f, "comboBoxEdit1").SelectedIndex = 0;
+                Workbench.Field<ImageComboBoxEdit>(f, "imageComboBoxEdit1").SelectedIndex = 0;
+                Workbench.Click(f, "btnOK_Click");
+            });
+            Assert.Equal(new[] { "衔接历史数据成功！" }, shown);
+            Assert.Equal("00001003 7 09 仓储业 辽宁省仓储业统一发票;00001004 7 05 旅店业 辽宁省旅店业统一发票",
+                S.Rows("select FPHM,FPHY_DM,FPHYMX_DM,FPHYMX_MC,FPHYMX_KJMC from GARVODOR_FP_KP order by FPHM"));
+        }
+
         // Job 5b: an old invoice is reversed: the next number of the stock is issued negative with the reason naming the
         // old invoice, and printed; a second reversal of it is refused.
         [Fact]
