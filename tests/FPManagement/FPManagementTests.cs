@@ -211,11 +211,12 @@ namespace Enterprise.Tests.FPManagement
             File.Delete(spool);
         }
 
-        // The capitals printed on every invoice: zeros inside, jiao without fen, fen without jiao, negatives.
+        // The capitals printed on every invoice: zeros inside, jiao without fen, fen without jiao, negatives, an empty 万 group.
         [Theory]
         [InlineData("1005.30", "壹仟零伍元叁角整")]
         [InlineData("100000.07", "壹拾万元零柒分")]
         [InlineData("-40", "负肆拾元整")]
+        [InlineData("100000001", "壹亿零壹元整")]
         public void AmountInCapitals(string amount, string capitals)
         {
             Assert.Equal(capitals, DecimalToUpper.ToUpper(decimal.Parse(amount)));

@@ -108,5 +108,22 @@ namespace Enterprise.Tests.FPManagement
             Assert.Contains("介质导入发票库存信息成功", shown[0]);
             Assert.Equal("221010900001 00003001-00003020 20 20 2026-04-01 0", Stock());
         }
+
+        // A range handed out again that ends where a recorded range ends lies inside it: nothing new is offered, and the
+        // import keeps the range as handed out, not an empty one past its end.
+        [Fact]
+        public void ImportedRangeEndingWithARecordedRangeIsNotOfferedAsNew()
+        {
+            Workbench.LoggedIn();
+            SyncStock();
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "fpkc-" + Guid.NewGuid().ToString("N") + ".xml");
+            System.IO.File.WriteAllText(file, "<taxML><fpkc><fpzl_dm>21001</fpzl_dm><fp_dm>221010900001</fp_dm><fpqh>00001051</fpqh><fpzh>00001100</fpzh><fs>50</fs><fp_kczt_dm>10</fp_kczt_dm><rkrq>2026-01-05</rkrq><swjg_dm>12101000000</swjg_dm><swjg_mc>示例市税务局</swjg_mc></fpkc></taxML>", System.Text.Encoding.GetEncoding("gb2312"));
+            List<int> offered = new List<int>();
+            List<string> shown = Open(f => Workbench.Field<Button>(f, "btnDR").PerformClick(), DialogResult.Yes, offered, file);
+            System.IO.File.Delete(file);
+            Assert.Empty(offered);
+            Assert.Contains("介质导入发票库存信息成功", Assert.Single(shown));
+            Assert.Equal("221010900001 00001051-00001100 50 50 2026-01-05 0", Stock());
+        }
     }
 }

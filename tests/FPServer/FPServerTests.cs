@@ -131,6 +131,24 @@ namespace Enterprise.Tests.FPServer
             Directory.Delete(media, true);
         }
 
+        // Job 1011: with more clients stored than the bureau now allows, the list is rebuilt (the stored ones go on saving);
+        // 业务管理 on a listed client before saving opens that client's trades.
+        [Fact]
+        public void TradesOfARebuiltClientOpenBeforeTheListIsSaved()
+        {
+            Workbench.LoggedIn(); // the bureau allows 2 clients
+            Exec("insert into GARVODOR_FP_Client (ClientID,ClientName,ComunicationType,IsValid,IsUse,Note) values (1,'旧一','1',1,0,''),(2,'旧二','1',1,0,''),(3,'旧三','1',1,0,'')");
+            List<int> opened = new List<int>();
+            List<string> shown = Open("1011", f =>
+            {
+                if (f is frmFPHYManager) { opened.Add(Workbench.Field<int>(f, "clientID")); return; }
+                Workbench.Field<GridView>(f, "gridView1").FocusedRowHandle = 1;
+                Workbench.Click(f, "btnBusinessManager_Click");
+            }, answer: DialogResult.No);
+            Assert.Equal(new[] { 2 }, opened);
+            Assert.Equal(new[] { "数据已经修改，是否保存？" }, shown);
+        }
+
         // Job 4b (Standard edition): the synced stock is free stock; the code is picked from the grid's drop-down (the free
         // stock's codes), which gives the range's first free number; 30 numbers from 00001021 go to client 1, the free
         // stock keeps the rest.
