@@ -125,6 +125,8 @@ namespace Enterprise.Tests.FPManagement
             Assert.Equal("00001002 -100 1 原发票代码:221010900001,号码:00001001,原因:开票有误", Workbench.Scalar("select FPHM||' '||KPJE||' '||CZBZ||' '||CZYY from GARVODOR_FP_KP where FPHM='00001002'"));
             Assert.Equal("-100.00", Workbench.Scalar("select JE from GARVODOR_FP_CCY_CONTEXT where FPKPID=(select ID from GARVODOR_FP_KP where FPHM='00001002')"));
             Assert.Equal("1", Workbench.Scalar("select CZBZ from GARVODOR_FP_KP where FPHM='00001001'"));
+            // The original records the amount reversed, so none of it is open to reversal again.
+            Assert.Equal("100", Workbench.Scalar("select YCZJE from GARVODOR_FP_KP where FPHM='00001001'"));
             File.Delete(spool);
         }
 
@@ -161,6 +163,26 @@ namespace Enterprise.Tests.FPManagement
             Assert.True(pages > 0);
             Assert.Contains("<DYNRXM XMXH='014' ZHXH='1'>00001001</DYNRXM>", content);
             Assert.Contains("沈阳某物流有限公司", content);
+        }
+
+        // A second line with quantity and rate but no goods name counts in the total, so it is refused like an
+        // incomplete line instead of being left out of the saved lines.
+        [Fact]
+        public void LineWithAnAmountButNoGoodsNameIsRefused()
+        {
+            Seed();
+            Spool();
+            List<string> shown = Open(l => Workbench.Click(l, "btnKJ_Click"), f =>
+            {
+                Fill(f, "10", "10");
+                C(f, "txt1YJFSLHJE").Text = "5";
+                C(f, "txt1FL").Text = "2";
+                Assert.Equal("110.00", C(f, "txtFPJE").Text);
+                Workbench.Click(f, "btnPrint_Click");
+            });
+            Assert.Single(shown);
+            Assert.Contains("该项不能为空", shown[0]);
+            Assert.Equal("0", Workbench.Scalar("select count(*) from GARVODOR_FP_KP"));
         }
 
         // The amount check: over the type's limit or not above zero is refused with its message and nothing
