@@ -60,5 +60,18 @@ namespace Enterprise.Tests.ElriVia
             Assert.Equal("250", DataUtil.GetSFromSQL("select cTaxInfoValue from FT_TaxInfo_TaxInfo where cYear = '2026'"));
             Assert.Equal("100", DataUtil.GetSFromSQL("select cTaxInfoValue from FT_TaxInfo_TaxInfo where cYear = '2025'"));
         }
+
+        // A ledger indicator summed over its rows (BFVDS).
+        [Fact]
+        public void LedgerIndicatorIsSummedOverItsRows()
+        {
+            TestDatabase.Reset();
+            telnozoExpr engine = telnozoExpr.ExpressionEngine;
+            engine.ClearList();
+            engine.SetBargetValue("100.5", "1300101", 0);
+            engine.SetBargetValue("200.25", "1300101", 1);
+            engine.Expression = "BFVDS('1300101')";
+            Assert.Equal(300.75, engine.Result);
+        }
     }
 }

@@ -261,5 +261,52 @@ namespace Enterprise.Tests.Report
                 Assert.Equal(80, cell.GetCellDouble(8, 6, 0));
             }
         }
+
+        // Job: a balance sheet with more rows than the report, an item repeated further down with zeros: the item's
+        // first row with values is read in. (A matched row past the report's last row used to abort the import, and
+        // the repeated row's zeros were taken.)
+        [Fact]
+        public void LongerBalanceSheetImportsTheRowsWithValues()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "zcfzb-long.xls");
+            HSSFWorkbook wb = new HSSFWorkbook();
+            ISheet sh = wb.CreateSheet("资产负债表");
+            var rows = new System.Collections.Generic.List<object[]> { new object[] { "项目", "年初数", "期末数" } };
+            foreach (string item in new[] { "应收票据", "应收账款", "预付账款", "其他应收款", "存货", "待摊费用", "长期投资", "固定资产" })
+                rows.Add(new object[] { item, 10d, 20d });
+            rows.Add(new object[] { "货币资金", 100d, 200d });
+            rows.Add(new object[] { "短期借款", 50d, 80d });
+            rows.Add(new object[] { "货币资金", 0d, 0d });
+            for (int r = 0; r < rows.Count; r++)
+            {
+                IRow row = sh.CreateRow(r);
+                for (int c = 0; c < 3; c++)
+                    if (rows[r][c] is double d) row.CreateCell(c).SetCellValue(d); else row.CreateCell(c).SetCellValue((string)rows[r][c]);
+            }
+            using (FileStream fs = File.Create(path)) wb.Write(fs);
+
+            using (Form host = new Form())
+            {
+                AxCell cell = new AxCell();
+                host.Controls.Add(cell);
+                cell.SetCellString(1, 6, 0, "货币资金"); cell.SetCellInput(3, 6, 0, 2); cell.SetCellInput(4, 6, 0, 2);
+                cell.SetCellString(5, 6, 0, "短期借款"); cell.SetCellInput(7, 6, 0, 2); cell.SetCellInput(8, 6, 0, 2);
+                ImportExcelForm form = new ImportExcelForm("21001370", cell);
+                form.Show();
+                DataSet data = (DataSet)Call(form, "GetDataSetFromExcel", path);
+                form.GetType().GetField("m_ExcelData", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, data);
+                ComboBox sheets = Workbench.Field<ComboBox>(form, "cmbSheetName");
+                sheets.DataSource = Workbench.Field<IList>(form, "m_SheetList");
+                sheets.SelectedIndex = 0;
+                Call(form, "cmbSheetName_SelectedIndexChanged", null, null);
+                Workbench.Click(form, "btnAutoChoice_Click");
+                var shown = ModalDialogs.Run(() => Workbench.Click(form, "btnImport_Click"));
+                Assert.Contains(shown, s => s.Contains("导入数据成功"));
+                form.Close();
+                Assert.Equal(100, cell.GetCellDouble(3, 6, 0));
+                Assert.Equal(200, cell.GetCellDouble(4, 6, 0));
+                Assert.Equal(80, cell.GetCellDouble(8, 6, 0));
+            }
+        }
     }
 }

@@ -48,5 +48,15 @@ namespace Enterprise.Tests.TelnozoExpression
             Assert.Equal("不正确的类型!", e.FormulaIsValid("'A'"));
             Assert.NotNull(e.FormulaIsValid("1 +"));
         }
+
+        // A wage item summed over every employee's row (BFVDS).
+        [Fact]
+        public void ItemIsSummedOverEveryRow()
+        {
+            telnozoExpr e = Engine();
+            e.SetBargetValue("T05002", "2500.5", "0500201", 1);
+            e.Expression = "BFVDS('0500201')";
+            Assert.Equal(7500.5, System.Convert.ToDouble(e.Result), 6);
+        }
     }
 }
