@@ -1499,6 +1499,14 @@ namespace ElriVia
 				return 0d;
 			}
 
+			return SumPageCells(repCode, pageNumber, 1, iCol);
+		}
+
+		/// <summary>
+		/// 汇总当前表当前页中行号(part=0)或列号(part=1)为index的单元格；缓存的键为 表号+页号_行_列
+		/// </summary>
+		private double SumPageCells(string repCode, int pageNumber, int part, int index)
+		{
 			double dSum = 0;
 			string prefix = repCode + pageNumber.ToString() + "_";
 			foreach (DictionaryEntry entry in CellList)
@@ -1507,7 +1515,7 @@ namespace ElriVia
 				if (!key.StartsWith(prefix, StringComparison.Ordinal))
 					continue;
 				string[] parts = key.Substring(prefix.Length).Split('_');
-				if (parts.Length == 2 && parts[1] == iCol.ToString())
+				if (parts.Length == 2 && parts[part] == index.ToString())
 				{
 					dSum += JalraDex.util.util.StrToDouble(Convert.ToString(entry.Value));
 				}
@@ -1535,20 +1543,7 @@ namespace ElriVia
 				return 0d;
 			}
 
-			double dSum = 0;
-			string prefix = repCode + pageNumber.ToString() + "_";
-			foreach (DictionaryEntry entry in CellList)
-			{
-				string key = entry.Key.ToString();
-				if (!key.StartsWith(prefix, StringComparison.Ordinal))
-					continue;
-				string[] parts = key.Substring(prefix.Length).Split('_');
-				if (parts.Length == 2 && parts[0] == iRow.ToString())
-				{
-					dSum += JalraDex.util.util.StrToDouble(Convert.ToString(entry.Value));
-				}
-			}
-			return dSum;
+			return SumPageCells(repCode, pageNumber, 0, iRow);
 		}
 
 		public object RecordVS(params object[] opnd)

@@ -100,36 +100,7 @@ namespace PeldaLin.GARVODOR.Generic.Compression
 				return null;
 			}
 
-			MemoryStream ms = new MemoryStream();
-			ms.Write(btBytes, 0, btBytes.Length);
-			ms.Seek(0, SeekOrigin.Begin);
-
-			GZipStream compressedzipStream = new GZipStream(ms, CompressionMode.Decompress, true);
-
-			// First pass only counts the decompressed length. The 100-byte scratch buffer is
-			// overwritten on every read. For example, 250 bytes of output are read as 100, 100 and
-			// 50, giving 250.
-			btBytes = new byte[100];
-			int intReadLen = ReadAllBytesFromStream(compressedzipStream, btBytes);
-			compressedzipStream.Close();
-			// Rewind so a fresh GZipStream can decompress the same data again into an array of
-			// exactly that length.
-			ms.Seek(0, SeekOrigin.Begin);
-			compressedzipStream = new GZipStream(ms, CompressionMode.Decompress, true);
-			btBytes = new byte[intReadLen];
-			int intOffset = 0;
-			while (intOffset < intReadLen)
-			{
-				int intRead = compressedzipStream.Read(btBytes, intOffset, intReadLen - intOffset);
-				if (intRead == 0)
-				{
-					break;
-				}
-				intOffset += intRead;
-			}
-			compressedzipStream.Close();
-
-			return btBytes;
+			return GZipUnCompress(btBytes);
 		}
 
 		/// <summary>
@@ -147,9 +118,14 @@ namespace PeldaLin.GARVODOR.Generic.Compression
 
 			GZipStream compressedzipStream = new GZipStream(ms, CompressionMode.Decompress, true);
 
+			// First pass only counts the decompressed length. The 100-byte scratch buffer is
+			// overwritten on every read. For example, 250 bytes of output are read as 100, 100 and
+			// 50, giving 250.
 			btBytes = new byte[100];
 			int intReadLen = ReadAllBytesFromStream(compressedzipStream, btBytes);
 			compressedzipStream.Close();
+			// Rewind so a fresh GZipStream can decompress the same data again into an array of
+			// exactly that length.
 			ms.Seek(0, SeekOrigin.Begin);
 			compressedzipStream = new GZipStream(ms, CompressionMode.Decompress, true);
 			btBytes = new byte[intReadLen];
