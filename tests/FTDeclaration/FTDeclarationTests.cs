@@ -210,27 +210,12 @@ namespace Enterprise.Tests.FTDeclaration
         {
             Start();
             EnterDetail();
-            List<string> shown = Open<frmDisPlayZHSBB>("0606", f =>
+            List<string> shown = Relief((d, v) =>
             {
-                Call(f, "Build");
-                Call(f, "PickJMXZ", 0);
-            }, d =>
-            {
-                if (!(d is frmJMXZ)) { d.Close(); return; }
-                GridView v = Workbench.Field<GridView>(d, "gridView2");
-                Workbench.Click(d, "btnAdd_Click");
-                // 减免性质 is chosen from its drop-down, which lists the approval filled in after the grid was bound
-                DataGridView g = Workbench.Field<GridControl>(d, "gridControl2").Controls.OfType<DataGridView>().First();
-                g.CurrentCell = g.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.OwningColumn.DataPropertyName == "jmxzdm");
-                g.BeginEdit(false);
-                ComboBox list = (ComboBox)g.EditingControl;
-                list.SelectedIndex = list.Items.Cast<object>().Select(list.GetItemText).ToList().FindIndex(t => t.StartsWith("0201001"));
-                g.EndEdit();
                 v.SetRowCellValue(0, "jmje", 2000m);
                 Workbench.Click(d, "btnSave_Click");
                 v.SetRowCellValue(0, "jmje", 30m);
                 Workbench.Click(d, "btnSave_Click");
-                if (d.Visible) d.Close();
             });
             Assert.Equal(new[] { "当前可用减免不能大于1200" }, shown);
             Assert.Equal("0201001 30", Workbench.Scalar("select JMXZ_DM||' '||JMSE from GARVODOR_TIntegration where SM_DM='0101'"));
@@ -249,6 +234,7 @@ namespace Enterprise.Tests.FTDeclaration
                 if (!(d is frmJMXZ)) { d.Close(); return; }
                 GridView v = Workbench.Field<GridView>(d, "gridView2");
                 Workbench.Click(d, "btnAdd_Click");
+                // 减免性质 is chosen from its drop-down, which lists the approval filled in after the grid was bound
                 DataGridView g = Workbench.Field<GridControl>(d, "gridControl2").Controls.OfType<DataGridView>().First();
                 g.CurrentCell = g.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.OwningColumn.DataPropertyName == "jmxzdm");
                 g.BeginEdit(false);

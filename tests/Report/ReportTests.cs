@@ -217,38 +217,58 @@ namespace Enterprise.Tests.Report
             }
         }
 
-        // Job: a balance sheet is read from an .xls file into the report's sheet, the columns matched
-        // by their headings and the rows by item name.
-        [Fact]
-        public void BalanceSheetImportedFromExcel()
+        // The rows (text or double cells) written to an .xls file as its sheet 资产负债表.
+        static void WriteSheet(string path, System.Collections.Generic.IList<object[]> rows)
         {
-            string path = Path.Combine(Path.GetTempPath(), "zcfzb.xls");
             HSSFWorkbook wb = new HSSFWorkbook();
             ISheet sh = wb.CreateSheet("资产负债表");
-            object[][] rows = { new object[] { "项目", "年初数", "期末数" }, new object[] { "货币资金", 100d, 200d }, new object[] { "短期借款", 50d, 80d } };
-            for (int r = 0; r < rows.Length; r++)
+            for (int r = 0; r < rows.Count; r++)
             {
                 IRow row = sh.CreateRow(r);
                 for (int c = 0; c < 3; c++)
                     if (rows[r][c] is double d) row.CreateCell(c).SetCellValue(d); else row.CreateCell(c).SetCellValue((string)rows[r][c]);
             }
             using (FileStream fs = File.Create(path)) wb.Write(fs);
+        }
+
+        // A report sheet with the items 货币资金 (row 1) and 短期借款 (row 5), each with two input columns.
+        static AxCell BalanceSheetCells(Form host)
+        {
+            AxCell cell = new AxCell();
+            host.Controls.Add(cell);
+            cell.SetCellString(1, 6, 0, "货币资金"); cell.SetCellInput(3, 6, 0, 2); cell.SetCellInput(4, 6, 0, 2);
+            cell.SetCellString(5, 6, 0, "短期借款"); cell.SetCellInput(7, 6, 0, 2); cell.SetCellInput(8, 6, 0, 2);
+            return cell;
+        }
+
+        // The import form shown over the cell, as 打开 leaves it once the file is chosen: the workbook loaded, its
+        // first sheet shown.
+        static ImportExcelForm OpenImport(AxCell cell, string path)
+        {
+            ImportExcelForm form = new ImportExcelForm("21001370", cell);
+            form.Show();
+            DataSet data = (DataSet)Call(form, "GetDataSetFromExcel", path);
+            form.GetType().GetField("m_ExcelData", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, data);
+            ComboBox sheets = Workbench.Field<ComboBox>(form, "cmbSheetName");
+            sheets.DataSource = Workbench.Field<IList>(form, "m_SheetList");
+            sheets.SelectedIndex = 0;
+            Call(form, "cmbSheetName_SelectedIndexChanged", null, null);
+            return form;
+        }
+
+        // Job: a balance sheet is read from an .xls file into the report's sheet, the columns matched
+        // by their headings and the rows by item name.
+        [Fact]
+        public void BalanceSheetImportedFromExcel()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "zcfzb.xls");
+            object[][] rows = { new object[] { "项目", "年初数", "期末数" }, new object[] { "货币资金", 100d, 200d }, new object[] { "短期借款", 50d, 80d } };
+            WriteSheet(path, rows);
 
             using (Form host = new Form())
             {
-                AxCell cell = new AxCell();
-                host.Controls.Add(cell);
-                cell.SetCellString(1, 6, 0, "货币资金"); cell.SetCellInput(3, 6, 0, 2); cell.SetCellInput(4, 6, 0, 2);
-                cell.SetCellString(5, 6, 0, "短期借款"); cell.SetCellInput(7, 6, 0, 2); cell.SetCellInput(8, 6, 0, 2);
-                ImportExcelForm form = new ImportExcelForm("21001370", cell);
-                form.Show();
-                // As 打开 does once the file is chosen: load the workbook, show its first sheet.
-                DataSet data = (DataSet)Call(form, "GetDataSetFromExcel", path);
-                form.GetType().GetField("m_ExcelData", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, data);
-                ComboBox sheets = Workbench.Field<ComboBox>(form, "cmbSheetName");
-                sheets.DataSource = Workbench.Field<IList>(form, "m_SheetList");
-                sheets.SelectedIndex = 0;
-                Call(form, "cmbSheetName_SelectedIndexChanged", null, null);
+                AxCell cell = BalanceSheetCells(host);
+                ImportExcelForm form = OpenImport(cell, path);
                 // Without the item column chosen nothing can be matched: the import is refused.
                 Assert.Contains(ModalDialogs.Run(() => Workbench.Click(form, "btnImport_Click")), s => s.Contains("缺少导入时必须具备的选项"));
                 Assert.Equal(0, cell.GetCellDouble(3, 6, 0));
@@ -269,36 +289,18 @@ namespace Enterprise.Tests.Report
         public void LongerBalanceSheetImportsTheRowsWithValues()
         {
             string path = Path.Combine(Path.GetTempPath(), "zcfzb-long.xls");
-            HSSFWorkbook wb = new HSSFWorkbook();
-            ISheet sh = wb.CreateSheet("资产负债表");
             var rows = new System.Collections.Generic.List<object[]> { new object[] { "项目", "年初数", "期末数" } };
             foreach (string item in new[] { "应收票据", "应收账款", "预付账款", "其他应收款", "存货", "待摊费用", "长期投资", "固定资产" })
                 rows.Add(new object[] { item, 10d, 20d });
             rows.Add(new object[] { "货币资金", 100d, 200d });
             rows.Add(new object[] { "短期借款", 50d, 80d });
             rows.Add(new object[] { "货币资金", 0d, 0d });
-            for (int r = 0; r < rows.Count; r++)
-            {
-                IRow row = sh.CreateRow(r);
-                for (int c = 0; c < 3; c++)
-                    if (rows[r][c] is double d) row.CreateCell(c).SetCellValue(d); else row.CreateCell(c).SetCellValue((string)rows[r][c]);
-            }
-            using (FileStream fs = File.Create(path)) wb.Write(fs);
+            WriteSheet(path, rows);
 
             using (Form host = new Form())
             {
-                AxCell cell = new AxCell();
-                host.Controls.Add(cell);
-                cell.SetCellString(1, 6, 0, "货币资金"); cell.SetCellInput(3, 6, 0, 2); cell.SetCellInput(4, 6, 0, 2);
-                cell.SetCellString(5, 6, 0, "短期借款"); cell.SetCellInput(7, 6, 0, 2); cell.SetCellInput(8, 6, 0, 2);
-                ImportExcelForm form = new ImportExcelForm("21001370", cell);
-                form.Show();
-                DataSet data = (DataSet)Call(form, "GetDataSetFromExcel", path);
-                form.GetType().GetField("m_ExcelData", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, data);
-                ComboBox sheets = Workbench.Field<ComboBox>(form, "cmbSheetName");
-                sheets.DataSource = Workbench.Field<IList>(form, "m_SheetList");
-                sheets.SelectedIndex = 0;
-                Call(form, "cmbSheetName_SelectedIndexChanged", null, null);
+                AxCell cell = BalanceSheetCells(host);
+                ImportExcelForm form = OpenImport(cell, path);
                 Workbench.Click(form, "btnAutoChoice_Click");
                 var shown = ModalDialogs.Run(() => Workbench.Click(form, "btnImport_Click"));
                 Assert.Contains(shown, s => s.Contains("导入数据成功"));
