@@ -1648,8 +1648,8 @@ namespace PeldaLin.GARVODOR.SBFMX
         /// </summary>
         private bool firstLoad = true;
         /// <summary>
-        /// This is the period the data in memory belongs to. The header's cYear and cPeriod are
-        /// written from it, not from the date picker.
+        /// This is the period the data in memory belongs to. The header's cYear and cPeriod, and
+        /// its start and end dates, are written from it, not from the date picker.
         /// </summary>
         private DateTime oldSSSQ = DateTime.Today;
         /// <summary>
@@ -1759,7 +1759,7 @@ namespace PeldaLin.GARVODOR.SBFMX
         private void FrmSBFMX_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
         {
             // A failed check or a failed save cancels the close and keeps the edits. If saving
-            // throws, the message is shown and the form still closes.
+            // throws, the message is shown and the close is cancelled as well.
             if (IsNeedSave())
             {
                 if (System.Windows.Forms.MessageBox.Show("数据已经修改，是否保存？", "消息提示", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Information)
@@ -1787,6 +1787,7 @@ namespace PeldaLin.GARVODOR.SBFMX
                     catch (Exception)
                     {
                         MessageDialog.Show(1070110);
+                        e.Cancel = true;
                         return;
                     }
                     finally
@@ -2336,7 +2337,7 @@ namespace PeldaLin.GARVODOR.SBFMX
             }
             dsSBFMXs[0].Tables[0].Rows[0]["NSRDZDAH"] = SysInfo.CurrentNSRDZDAH; // 纳税人税号	
             TaxationPeriod tax = new TaxationPeriod();
-            tax = TaxInfo.GetCurrentMonth(Convert.ToInt32(this.lblSSSQ.DateTime.Year), Convert.ToInt32(this.lblSSSQ.DateTime.Month));
+            tax = TaxInfo.GetCurrentMonth(Convert.ToInt32(this.oldSSSQ.Year), Convert.ToInt32(this.oldSSSQ.Month));
             dsSBFMXs[0].Tables[0].Rows[0]["SSSQ_Q"] = tax.StartDate;	 // 申报所属月份起始日期	
             dsSBFMXs[0].Tables[0].Rows[0]["SSSQ_Z"] = tax.EndDate;		 // 申报所属月份终止日期	
             dsSBFMXs[0].Tables[0].Rows[0]["NSRSBH"] = SysInfo.CurrentNSRSBH;	     // 纳税人识别号	
@@ -2579,7 +2580,12 @@ namespace PeldaLin.GARVODOR.SBFMX
         private void btnItemExport_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             // Both declare buttons only show totals and point the user to the combined return. The
-            // ID and period come from the header, which must already exist.
+            // ID and period come from the header; without one the user is asked to save first.
+            if (dsSBFMXs[0].Tables[0].Rows.Count <= 0)
+            {
+                MessageBox.Show(this, "请先保存本月数据！", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
             int id = int.Parse(dsSBFMXs[0].Tables[0].Rows[0]["ID"].ToString());
             string cYear = dsSBFMXs[0].Tables[0].Rows[0]["cYear"].ToString();
             string cPeriod = dsSBFMXs[0].Tables[0].Rows[0]["cPeriod"].ToString();
@@ -2845,6 +2851,11 @@ namespace PeldaLin.GARVODOR.SBFMX
 
         private void btnItemNetApply_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
+            if (dsSBFMXs[0].Tables[0].Rows.Count <= 0)
+            {
+                MessageBox.Show(this, "请先保存本月数据！", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
             int id = int.Parse(dsSBFMXs[0].Tables[0].Rows[0]["ID"].ToString());
             string cYear = dsSBFMXs[0].Tables[0].Rows[0]["cYear"].ToString();
             string cPeriod = dsSBFMXs[0].Tables[0].Rows[0]["cPeriod"].ToString();
@@ -2870,9 +2881,11 @@ namespace PeldaLin.GARVODOR.SBFMX
                     {
                         if (this.CheckValid() == false)
                         {
-                            // If validation fails, the method returns before oldSSSQ is updated.
-                            // The picker then shows the new month while the rows still belong to
-                            // the old one.
+                            // If validation fails, the picker is set back to the period the rows
+                            // belong to, and nothing is reloaded.
+                            firstLoad = true;
+                            lblSSSQ.DateTime = oldSSSQ;
+                            firstLoad = false;
                             return;
                         }
                         try
@@ -2886,14 +2899,21 @@ namespace PeldaLin.GARVODOR.SBFMX
                             else
                             {
                                 MessageDialog.Show(1070110);
+                                firstLoad = true;
+                                lblSSSQ.DateTime = oldSSSQ;
+                                firstLoad = false;
                                 return;
                             }
                         }
                         catch (Exception)
                         {
-                            // When the save throws, the message is shown and the new period is
-                            // loaded anyway.
+                            // When the save throws, the message is shown and the picker is set
+                            // back to the period the rows belong to, keeping the edits.
                             MessageDialog.Show(1070110);
+                            firstLoad = true;
+                            lblSSSQ.DateTime = oldSSSQ;
+                            firstLoad = false;
+                            return;
                         }
                     }
                 }
