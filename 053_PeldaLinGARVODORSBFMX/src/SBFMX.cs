@@ -134,7 +134,7 @@ namespace PeldaLin.GARVODOR.SBFMX{
                         // Values are taken by position: source column j feeds template column j.
                         // Template names the destination table lacks are skipped, so a file may
                         // hold more columns than the template; the extra ones are ignored.
-                        if (dest.Columns[strColumns[j]] != null && source.Columns[j]!=null) {
+                        if (dest.Columns[strColumns[j]] != null && j < source.Columns.Count) {
                             dest_dr[strColumns[j]] = dr[j];
                         }
                     }
@@ -160,12 +160,11 @@ namespace PeldaLin.GARVODOR.SBFMX{
             using (StreamReader sr = new StreamReader(path, System.Text.Encoding.Default)) {
                 string temp;
                 while ((temp = sr.ReadLine())!=null) {
-                    // RemoveEmptyEntries drops empty fields, so two tabs in a row shift every
-                    // later value one column left. For "a\t\tb" the result is ["a","b"], not
-                    // ["a","","b"].
+                    // Empty fields are kept, so two tabs in a row keep every later value in its
+                    // column. For "a\t\tb" the result is ["a","","b"].
                     string[] strs = temp.Split(
                         new string[]{spliter},
-                        StringSplitOptions.RemoveEmptyEntries);
+                        StringSplitOptions.None);
 
                     // The first line fixes the column count for the whole table. Later lines with
                     // fewer fields are padded with empty strings by InitData. A later line with
