@@ -101,13 +101,13 @@ namespace SetupRgn
                     {
                         DataProviderService dbService = Singleton<DataProviderService>.Instance;
                         string strConnection = db.ConnectionString;
-                        // The connection string must contain ";Integrated Security=SSPI"; if it
-                        // does not, IndexOf returns -1 and Remove throws, ending the process
-                        // through the unhandled exception rather than an exit code.
+                        // When the connection string contains ";Integrated Security=SSPI" it is
+                        // cut there; a string without that clause is kept whole.
                         int lastIndex = strConnection.IndexOf(";Integrated Security=SSPI");
                         // Everything from the integrated-security clause onward is dropped, so any
                         // keys written after it are lost too.
-                        strConnection = strConnection.Remove(lastIndex);
+                        if (lastIndex >= 0)
+                            strConnection = strConnection.Remove(lastIndex);
                         // Replace swaps every occurrence of "master", not just the database name,
                         // so a server or user name containing that text is changed as well.
                         strConnection = strConnection.Replace("master", "GARVODOR");
