@@ -318,7 +318,7 @@ namespace SetupRgn
                         strSqlModify = strSqlModify + ",'" + SqlText(xrow["khyh_dm"]) + "'";
                         strSqlModify = strSqlModify + ",'" + (hascols.Contains("kjywrlx_mc") ? SqlText(xrow["kjywrlx_mc"]) : "") + "'";
                         strSqlModify = strSqlModify + ",'" + (hascols.Contains("xzqh_mc") ? SqlText(xrow["xzqh_mc"]) : "") + "'";
-                        strSqlModify = strSqlModify + "," + (hascols.Contains("FYKCBZYXXZYF") ? SqlNumber(xrow["FYKCBZYXXZYF"]) : "null") + "";
+                        strSqlModify = strSqlModify + "," + (hascols.Contains("grsdsfykcbz_yf") ? (xrow["grsdsfykcbz_yf"].ToString() == "" ? "1" : SqlNumber(xrow["grsdsfykcbz_yf"])) : "null") + "";
                         strSqlModify = strSqlModify + ",'" + SqlText(sbdwbm) + "')";
                     }
                     _nsrdzdah = xrow["nsrdzdah"].ToString();
