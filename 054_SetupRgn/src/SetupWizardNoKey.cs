@@ -135,6 +135,11 @@ namespace SetupRgn
                 {
                     kjzd = -1;
                 }
+                else if (kjzd == 6)
+                {
+                    kjzd = 5;
+                    radioFin.Checked = true;
+                }
                 if (zt < 0)
                 {
                     zt = -1;
