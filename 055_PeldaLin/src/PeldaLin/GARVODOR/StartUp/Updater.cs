@@ -274,8 +274,8 @@ namespace PeldaLin.GARVODOR.StartUp
             //如果支持所有在線升級服務器的地址為空，則調用HTTP方式在線升級
             if (string.IsNullOrEmpty(updateServerList)) 
             {
-                DownloadUpdatePackFromHttpServer(filename, saveToLocalPath);       
-                UpdateProgress.SetMessage("GETPATCH_OK");
+                if (DownloadUpdatePackFromHttpServer(filename, saveToLocalPath))
+                    UpdateProgress.SetMessage("GETPATCH_OK");
                 return;
             }
             bool bFlag = false;
@@ -299,9 +299,10 @@ namespace PeldaLin.GARVODOR.StartUp
             //如果主服务器下载升级包失败
             if (bFlag == false)
             {
-                DownloadUpdatePackFromHttpServer(filename, saveToLocalPath);           
+                bFlag = DownloadUpdatePackFromHttpServer(filename, saveToLocalPath);           
             }
-            UpdateProgress.SetMessage("GETPATCH_OK");
+            if (bFlag)
+                UpdateProgress.SetMessage("GETPATCH_OK");
         }
         /// <summary>
         /// 通过FTP方式从升级服务器上下载升级包
@@ -344,7 +345,7 @@ namespace PeldaLin.GARVODOR.StartUp
         /// </summary>
         /// <param name="remoteFilename"></param>
         /// <param name="saveToLocalPath"></param>
-        public void DownloadUpdatePackFromHttpServer(string remoteFilename, string saveToLocalPath)
+        public bool DownloadUpdatePackFromHttpServer(string remoteFilename, string saveToLocalPath)
         {
             this.getfile = remoteFilename;
             serviceid = "http_update";
@@ -366,12 +367,20 @@ namespace PeldaLin.GARVODOR.StartUp
             catch
             {
                 Program.WriteLoginLog(String.Format("从http下载升级包{0}失败", remoteFilename));
+                if (outputStream != null)
+                {
+                    outputStream.Close();
+                    outputStream = null;
+                    File.Delete(saveToLocalPath + "\\" + remoteFilename);
+                }
+                return false;
             }
             finally
             {
                 if (outputStream != null)
                     outputStream.Close();
             }
+            return true;
         }
         /// <summary>
         /// 检查版本
