@@ -265,7 +265,9 @@ hWndInsertAfter, int x, int y, int cx, int cy, uint nFlags);
                     {
                         // "#...#" is an Access date literal. The filter applies to every table
                         // whose name contains "T05" anywhere.
-                        dbcommand.CommandText += " where CreatedTime>=#2015-04-01#";
+                        string sourcetype = ReadConfigSrv.GetDataBaseTypeStr().ToLower();
+                        dbcommand.CommandText += sourcetype == "access" ? " where CreatedTime>=#2015-04-01#"
+                            : (sourcetype == "oracle" ? " where CreatedTime>=DATE '2015-04-01'" : " where CreatedTime>='20150401'");
                     }
                     dbcommand.ExecuteNonQuery();
                     dbadapter.Fill(ds);
@@ -611,6 +613,7 @@ hWndInsertAfter, int x, int y, int cx, int cy, uint nFlags);
             dbcommand.CommandType = CommandType.Text;
             try
             {
+                dbcommand.Parameters.Clear();
                 foreach (IDataParameter param in sqlparams)
                 {
                     dbcommand.Parameters.Add(param);
@@ -653,24 +656,21 @@ hWndInsertAfter, int x, int y, int cx, int cy, uint nFlags);
                 // The blob is copied in 1000-byte chunks until GetBytes returns 0.
                 long bufferSize = 1000;
                 byte[] imageBytes = new byte[bufferSize];
-                while (idr.Read())
+                if (idr.Read())
                 {
-                    if (n == bolbfieldorder)
+                    while (n < bolbfieldorder)
                     {
-                        length = idr.GetBytes(n, startIndex, imageBytes, 0, (int)bufferSize);
-
-                        while (length > 0)
-                        {
-                            ms.Write(imageBytes, 0, (int)length);
-                            startIndex += length;
-                            length = idr.GetBytes(n, startIndex, imageBytes, 0, (int)bufferSize);
-                        }
-
-                        break;
+                        idr.GetValue(n);
+                        n++;
                     }
-                    idr.GetValue(n);
-                    n++;
+                    length = idr.GetBytes(n, startIndex, imageBytes, 0, (int)bufferSize);
 
+                    while (length > 0)
+                    {
+                        ms.Write(imageBytes, 0, (int)length);
+                        startIndex += length;
+                        length = idr.GetBytes(n, startIndex, imageBytes, 0, (int)bufferSize);
+                    }
                 }
                 idr.Close();
             }
@@ -762,7 +762,8 @@ hWndInsertAfter, int x, int y, int cx, int cy, uint nFlags);
                         
                         foreach (DataColumn dc in dt.Columns)
                         {
-                            node = doc.SelectSingleNode(dc.ColumnName);
+                            XmlNode row = rows[dt.Rows.IndexOf(drow)];
+                            node = row == null ? null : row.SelectSingleNode(dc.ColumnName);
                             if (node == null)
                             {
                                 return;
