@@ -173,6 +173,7 @@ namespace PeldaLin.GARVODOR.TAXDeclaration
 			hs.Rowcount = rowcount;
 			hs.Clswjg = clswjg;
 			hsArray[0]=hs;
+			hs = new BizMsgHelper();
 			hs.Nsrsbh = kjywrbm;
 			hs.Nsrmc = kjywrmc;
 			hs.Sbrq = getDate;
@@ -207,7 +208,7 @@ namespace PeldaLin.GARVODOR.TAXDeclaration
 			}
 			else if(result==-1)
 			{
-				MessageDialog.Show(1090104);//成功完成介质申报数据导出
+				MessageDialog.Show(1090105);//介质申报数据导出不成功
 			}
 			return result;
 		}
@@ -240,6 +241,7 @@ namespace PeldaLin.GARVODOR.TAXDeclaration
             hs.Rowcount = rowcount;
             hs.Clswjg = clswjg;
             hsArray[0] = hs;
+            hs = new BizMsgHelper();
             hs.Nsrsbh = kjywrbm;
             hs.Nsrmc = kjywrmc;
             hs.Sbrq = getDate;
@@ -294,6 +296,7 @@ namespace PeldaLin.GARVODOR.TAXDeclaration
             hs.Rowcount = rowcount;
             hs.Clswjg = clswjg;
             hsArray[0] = hs;
+            hs = new BizMsgHelper();
             hs.Nsrdzdah = kjywrbm;
             hs.Nsrsbh = SysInfo.CurrentNSRSBH;
             hs.Nsrmc = kjywrmc;
@@ -757,8 +760,6 @@ namespace PeldaLin.GARVODOR.TAXDeclaration
             BizMsgUtils bmu = new BizMsgUtils();
             string bizgssb = bmu.BizMsgKjgrsdssb(bmh[0]);
             string bizNsrxx = bmu.BizMsgNsrxxscNew(bmh[1]);
-            IOSrvice.WriteTextFile(@"c:\\textGssb.xml", bizgssb);
-            IOSrvice.WriteTextFile(@"c:\\textNsrxx.xml", bizNsrxx);
 
             MsgUtils msgUtils = new MsgUtils();
             MsgHelper msh2 = new MsgHelper();
@@ -1385,7 +1386,7 @@ namespace PeldaLin.GARVODOR.TAXDeclaration
                 ArrayList sqlList = new ArrayList();
 
                 #region//更新申报流水表
-                strSql = "select count(*) from GARVODOR_DeclaredInfo where cYear='" + cyear + "' and cPeriod='" + cPeriod + "' and sblsh=" + sbLsh + " and pclsh=" + PClsh;
+                strSql = "select count(*) from GARVODOR_DeclaredInfo where nsrdzdah=" + nsrdzdah + " and cYear='" + cyear + "' and cPeriod='" + cPeriod + "' and sblsh=" + sbLsh + " and pclsh=" + PClsh;
                 bResult = false;
                 object cnt = dpService.GetScalar(strSql);
                 if (cnt == System.DBNull.Value)
@@ -2319,7 +2320,7 @@ namespace PeldaLin.GARVODOR.TAXDeclaration
             DataProviderService dataProviderService = Singleton<DataProviderService>.Instance;
             string gid = SysInfo.GetNewBusinessID;
             string strSql =
-                "update GARVODOR_DeclaredInfo set businessid='" + gid + "' where (businessid='' OR BusinessID IS NULL) and cYear='" +
+                "update GARVODOR_DeclaredInfo set businessid='" + gid + "' where nsrdzdah=" + SysInfo.CurrentNSRDZDAH.ToString() + " and (businessid='' OR BusinessID IS NULL) and cYear='" +
                  SysInfo.DeclarationYear + "'  and cPeriod='" +
                  SysInfo.DeclarationMonth +
                  "'  and PCLSH=" + bizservice.PCLSH + " and sblsh=" + bizservice.ApplySerNo;
