@@ -630,8 +630,8 @@ namespace PeldaLin.GARVODOR.TAXDeclaration
             if (TransferSetting.SSL)
             {
                 // This second certificate check returns without a message. lbtnQuery_ItemClick has
-                // already warned about a missing key, except on a first declaration.
-                if (!CredManager.IsValidKeyConnected())
+                // already warned about a missing key. A first declaration proceeds without a key.
+                if (!SysInfo.IsFirstDeclare(SysInfo.CurrentNSRDZDAH) && !CredManager.IsValidKeyConnected())
                     return;
             }
 
