@@ -339,7 +339,8 @@ namespace PeldaLin.GARVODOR.Entrusted
 
         private void button2_Click(object sender, EventArgs e)
         {
-            dataWindow.clearData();
+            if (dataWindow != null)
+                dataWindow.clearData();
         }
 
 
