@@ -62,7 +62,7 @@ namespace PeldaLin.GARVODOR.Entrusted
             str = str + ")";
             if (DBHandle.Execute("delete from GARVODOR_WTDZ_DZXXMXLR where ID in " + str))
             {
-                return false;
+                return true;
             }
             MessageBox.Show("信息删除失败！");
             LogService.WriteLog(LogType.Error, "代征明细信息变删除出错！删除ID为" + str);
