@@ -572,6 +572,11 @@ namespace PeldaLin.GARVODOR.Entrusted
         private void yssdeTEXT_TextChanged(object sender, EventArgs e)
         {
             string input=yssdeTEXT.Text.ToString();
+            if (input.Trim().Equals(""))
+            {
+                ynseTEXT.Text = "";
+                return;
+            }
 
             try
             {
