@@ -580,7 +580,7 @@ namespace PeldaLin.GARVODOR.Entrusted
             {
                 this.gridControl1.DataSource = returnTable;
                 Hashtable cols = getDisplayCols();
-                if (cols != null)
+                if (cols != null && returnTable != null)
                 {
                     // The keys of cols are column names and the values are captions. Every column
                     // is made read-only and unfocusable. Only columns listed in cols are shown,
