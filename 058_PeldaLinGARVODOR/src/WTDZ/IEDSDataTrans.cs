@@ -72,9 +72,9 @@ namespace PeldaLin.GARVODOR.WTDZ
                    dsRet = GetResponseDS(data, setting.responseNodeName);
 
                }
-               // Only "-2", an ERROR reply from the server, counts as failure; other non-success
-               // codes still return true.
-               if (returnmsg.returnCode == "-2")
+               // "-2", an ERROR reply from the server, and "-1", an unreadable reply, count as
+               // failure; other non-success codes still return true.
+               if (returnmsg.returnCode == "-2" || returnmsg.returnCode == "-1")
                {
                    Isreturn = false;
                }
