@@ -225,7 +225,10 @@ namespace GARVODOR.XMGL.FTReport
         private void ProjectSituationReport_BeforePrint(object sender, PrintEventArgs e)
         {
             ContractPaymentReport xtr = subreport1.ReportSource as ContractPaymentReport;
-            xtr.PassParameters(jzyd);
+            if (xtr != null)
+            {
+                xtr.PassParameters(jzyd);
+            }
         }
 
         protected override void Dispose(bool disposing)
