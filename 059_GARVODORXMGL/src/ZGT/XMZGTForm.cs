@@ -94,9 +94,9 @@ namespace GARVODOR.XMGL.ZGT
                 }
                 else if (SysInfo.DBType == DataBaseType.Oracle)
                 {
-                    m_TreeSql = "select id1,lfh from (select format(id,'0000') as id1, XMMC as LFH from GARVODOR_XMGL_BDCYDJB "
-                    + " where  NSRDZDAH =" + SysInfo.CurrentNSRDZDAH + " union select format(BDCYDJB_ID,'0000')"
-                    + "+format(id,'000000') as id1, LFH from GARVODOR_XMGL_LFDJ ) order by id1";
+                    m_TreeSql = "select id1,lfh from (select lpad(id,4,'0') as id1, XMMC as LFH from GARVODOR_XMGL_BDCYDJB "
+                    + " where  NSRDZDAH =" + SysInfo.CurrentNSRDZDAH + " union select lpad(BDCYDJB_ID,4,'0')"
+                    + "||lpad(id,6,'0') as id1, LFH from GARVODOR_XMGL_LFDJ ) order by id1";
                 }
                 else if (SysInfo.DBType == DataBaseType.SQLite)
                 {
@@ -120,9 +120,9 @@ namespace GARVODOR.XMGL.ZGT
                 }
                 else if (SysInfo.DBType == DataBaseType.Oracle)
                 {
-                    m_TreeSql = "select id1,lfh from (select format(id,'0000') as id1, XMMC as LFH from GARVODOR_XMGL_BDCYDJB where XMYT='房地产开发'"
-                     + "  and   NSRDZDAH =" + SysInfo.CurrentNSRDZDAH + " and state in(3,5,6,7,8,9) union select format(a.BDCYDJB_ID,'0000')"
-                    + "+format(a.id,'000000') as id1, a.LFH from GARVODOR_XMGL_LFDJ a,GARVODOR_XMGL_BDCYDJB b where a.BDCYDJB_ID=b.id  and   b.NSRDZDAH =" + SysInfo.CurrentNSRDZDAH + " and b.XMYT='房地产开发' and b.state in(3,5,6,7,8,9)) order by id1";
+                    m_TreeSql = "select id1,lfh from (select lpad(id,4,'0') as id1, XMMC as LFH from GARVODOR_XMGL_BDCYDJB where XMYT='房地产开发'"
+                     + "  and   NSRDZDAH =" + SysInfo.CurrentNSRDZDAH + " and state in(3,5,6,7,8,9) union select lpad(a.BDCYDJB_ID,4,'0')"
+                    + "||lpad(a.id,6,'0') as id1, a.LFH from GARVODOR_XMGL_LFDJ a,GARVODOR_XMGL_BDCYDJB b where a.BDCYDJB_ID=b.id  and   b.NSRDZDAH =" + SysInfo.CurrentNSRDZDAH + " and b.XMYT='房地产开发' and b.state in(3,5,6,7,8,9)) order by id1";
                 }
                 else if (SysInfo.DBType == DataBaseType.SQLite)
                 {
