@@ -185,7 +185,8 @@ namespace GARVODOR.XMGL.WinForm
 			GridListForm frm = (GridListForm)Activator.CreateInstance(type);
 			frm.Tag = "1";
 			frm.WindowState = FormWindowState.Normal;
-			frm.ShowDialog(form);
+			if(frm.ShowDialog(form) != DialogResult.OK)
+				return null;
 			// Returns null when the dialog is closed without a double-click on a row, or when
 			// m_Caption was null and no grid was built.
 			return frm.m_Child;
@@ -519,6 +520,7 @@ namespace GARVODOR.XMGL.WinForm
 				else if(this.Tag.ToString()=="1")
 				{
 					m_Child = m_ChildList[gridView1.FocusedRowHandle];
+                    this.DialogResult = DialogResult.OK;
                     this.Close();
 				}
 			}
@@ -609,7 +611,7 @@ namespace GARVODOR.XMGL.WinForm
         /// </summary>
 		private void btnOpen_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
 		{
-			if(this.m_ChildList.Count>0 && gridView1.FocusedRowHandle>=0)
+			if(this.m_ChildList!=null && this.m_ChildList.Count>0 && gridView1.FocusedRowHandle>=0)
 			{				
 				string xx = this.PreEdit(m_Child);
 				if(!util.StringIsEmpty(xx))
@@ -627,7 +629,7 @@ namespace GARVODOR.XMGL.WinForm
 				frm.m_ParentForm = this;
 				// A record still marked NewRecord here means m_FSM is the one made by btnNew, so
 				// the row's stored FSM is used instead.
-				if(m_FSM.GetCurrentState() is NewRecord)
+				if(m_FSM!=null && m_FSMs!=null && m_FSM.GetCurrentState() is NewRecord)
 				{
 					m_FSM = (ProjectFSM)m_FSMs[gridView1.FocusedRowHandle];
 				}
@@ -644,7 +646,7 @@ namespace GARVODOR.XMGL.WinForm
         /// </summary>
 		private void btnDelete_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
 		{
-			if(this.m_ChildList.Count>0 && gridView1.FocusedRowHandle>=0)
+			if(this.m_ChildList!=null && this.m_ChildList.Count>0 && gridView1.FocusedRowHandle>=0)
 			{
 				m_Child = m_ChildList[ gridView1.FocusedRowHandle];
 				string xx = PreDelete(m_Child);
@@ -661,7 +663,8 @@ namespace GARVODOR.XMGL.WinForm
                                 (m_Child as ActiveRecordBase).Delete();
                                 // The FSM is removed before the row is deleted so that the FSM
                                 // list stays index-aligned with the record list.
-                                m_FSMs.Remove(m_FSM);
+                                if (m_FSMs != null)
+                                    m_FSMs.Remove(m_FSM);
                                 ((GridView)gridView1).DeleteRow(gridView1.FocusedRowHandle);
                                 if (gridView1.RowCount == 0 || m_ChildList.Count == 0)
                                 {
@@ -702,7 +705,7 @@ namespace GARVODOR.XMGL.WinForm
         /// </summary>
 		private void btnModify_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
 		{
-			if(this.m_ChildList.Count>0 && gridView1.FocusedRowHandle>=0)
+			if(this.m_ChildList!=null && this.m_ChildList.Count>0 && gridView1.FocusedRowHandle>=0)
 			{				
 				string xx = this.PreEdit(m_Child);
 				if(!util.StringIsEmpty(xx))
@@ -732,7 +735,7 @@ namespace GARVODOR.XMGL.WinForm
         /// </summary>
 		private void btnDisModify_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
 		{
-			if(this.m_ChildList.Count>0 && gridView1.FocusedRowHandle>=0)
+			if(this.m_ChildList!=null && this.m_ChildList.Count>0 && gridView1.FocusedRowHandle>=0)
 			{
 				bool bb = this.ProcessCancelModified(m_FSM,m_Child);
 				if(bb)
@@ -747,7 +750,7 @@ namespace GARVODOR.XMGL.WinForm
         /// </summary>
 		private void btnCancel_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
 		{
-			if(this.m_ChildList.Count>0 && gridView1.FocusedRowHandle>=0)
+			if(this.m_ChildList!=null && this.m_ChildList.Count>0 && gridView1.FocusedRowHandle>=0)
 			{				
 				string xx = PreEdit(m_Child);
 				if(!util.StringIsEmpty(xx))
@@ -777,7 +780,7 @@ namespace GARVODOR.XMGL.WinForm
         /// </summary>
 		private void btnDisCancel_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
 		{
-			if(this.m_ChildList.Count>0 && gridView1.FocusedRowHandle>=0)
+			if(this.m_ChildList!=null && this.m_ChildList.Count>0 && gridView1.FocusedRowHandle>=0)
 			{
 				bool bb = this.ProcessCancelCancelled(m_FSM,m_Child);
 				if(bb)
@@ -792,7 +795,7 @@ namespace GARVODOR.XMGL.WinForm
         /// </summary>
 		private void btnAudit_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
 		{
-			if(this.m_ChildList.Count>0 && gridView1.FocusedRowHandle>=0)
+			if(this.m_ChildList!=null && this.m_ChildList.Count>0 && gridView1.FocusedRowHandle>=0)
 			{
 				bool bb = this.ProcessAudit(m_FSM,m_Child);
 				if(bb)
@@ -807,7 +810,7 @@ namespace GARVODOR.XMGL.WinForm
         /// </summary>
 		private void btnFeedBack_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
 		{
-			if(this.m_ChildList.Count>0 && gridView1.FocusedRowHandle>=0)
+			if(this.m_ChildList!=null && this.m_ChildList.Count>0 && gridView1.FocusedRowHandle>=0)
 			{
 				bool bb = this.ProcessFeedback(m_FSM,m_Child);
 				if(bb)
