@@ -145,7 +145,7 @@ namespace GARVODOR.XMGL.TaxAuto.BusinessRule
             // matching SZ_DM/SM_DM rows of the declaration (SB) period. Because it adds rather
             // than sets, running it twice for one period counts the amounts twice. If no target
             // row exists, the update changes nothing.
-            string strSQ = " select * from  GARVODOR_TIntegrationDK    where cyear='" + TaxAutoFramework.ProjectSSYear + "' and cperiod ='" + TaxAutoFramework.ProjectSSMonth + "'";
+            string strSQ = " select * from  GARVODOR_TIntegrationDK    where cyear='" + TaxAutoFramework.ProjectSSYear + "' and cperiod ='" + TaxAutoFramework.ProjectSSMonth + "' and nsrdzdah=" + PeldaLin.GARVODOR.GlobalInfo.SysInfo.CurrentNSRDZDAH;
             DataProviderService oDataProvider = Singleton<DataProviderService>.Instance;
             DataSet oDataSet = oDataProvider.QueryData(strSQ);
             int i;
@@ -316,9 +316,18 @@ namespace GARVODOR.XMGL.TaxAuto.BusinessRule
         public void AutoReBuildTax()
         {
             // All project rows for the declaration period are removed before the build. Otherwise
-            // the adding updates above would count the same amounts again.
+            // the adding updates above would count the same amounts again. A build that fails is
+            // reported to the user, and the start goes on.
             this.DeleteProjectData(TaxAutoFramework.ProjectSBYear, TaxAutoFramework.ProjectSBMonth);
-            AutoBuildTax();
+            try
+            {
+                AutoBuildTax();
+            }
+            catch (Exception e)
+            {
+                ProgressForm.CloseProgress();
+                System.Windows.Forms.MessageBox.Show("项目管理应征税款生成出错!" + e.Message);
+            }
         }
 
         //重新生成综合申报表  修改为只删表
@@ -501,13 +510,13 @@ namespace GARVODOR.XMGL.TaxAuto.BusinessRule
             decimal dYJSE = 0;
             try
             {
-                // If the calculation throws, the output values stay at 0, and those zeros are what
-                // get stored in TaxAutoFramework.
+                // If the calculation throws, the exception is passed on and nothing is stored in
+                // TaxAutoFramework.
                 Report.ReportForm.CreateProjectCICTaxData(htSysl, htMll, GetYJBQYNSE(), out dLRZE, out dSYSL, out dYJSE, out dYBTSE);
             }
-            catch (Exception e)
+            catch (Exception)
             {
-                string r = e.InnerException.InnerException.Message;
+                throw;
             }
 
             TaxAutoFramework.SYSL = dSYSL;
