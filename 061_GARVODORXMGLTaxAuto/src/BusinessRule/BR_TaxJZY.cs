@@ -381,6 +381,7 @@ namespace GARVODOR.XMGL.TaxAuto.BusinessRule
             catch (Exception ex)
             {
                 string strm = ex.Message;
+                throw;
             }
         }
 
@@ -418,8 +419,8 @@ namespace GARVODOR.XMGL.TaxAuto.BusinessRule
 
             jssr = TaxAutoFramework.ConvertZS(jssr);
 
-            // Holds only the last project's value, not the total over all projects.
-            TaxAutoFramework.JZYYYSSRE = jssr;
+            // Accumulates the total over all projects.
+            TaxAutoFramework.JZYYYSSRE += jssr;
             return jssr;
 
         }
