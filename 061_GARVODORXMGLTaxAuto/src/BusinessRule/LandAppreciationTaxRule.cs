@@ -360,8 +360,7 @@ namespace GARVODOR.XMGL.TaxAuto.BusinessRule
                     if (ISZF)
                     {
                         // Rows that have no void time, or are voided in the same month they were
-                        // issued, are skipped. Only the month number is compared, so the same
-                        // month in a different year also counts as a match.
+                        // issued, are skipped. Both the year and the month are compared.
                         if (drCur["zfsj"] == null || Convert.IsDBNull(drCur["zfsj"]))
                         {
                             continue;
@@ -370,7 +369,7 @@ namespace GARVODOR.XMGL.TaxAuto.BusinessRule
                         DateTime dtZFRQ = DateTime.Parse(drCur["zfsj"].ToString ());
                         DateTime dtKPRQ = DateTime.Parse(drCur["kpsj"].ToString());
 
-                        if (dtZFRQ.Month == dtKPRQ.Month )
+                        if (dtZFRQ.Year == dtKPRQ.Year && dtZFRQ.Month == dtKPRQ.Month )
                         {
                             continue;
                         }
