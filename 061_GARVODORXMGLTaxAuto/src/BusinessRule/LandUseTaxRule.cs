@@ -39,7 +39,13 @@ namespace GARVODOR.XMGL.TaxAuto.BusinessRule
                 // Taxable area is developed land times the unsold share of building area. For
                 // example 1000 m² developed, 3000 m² built and 1200 m² sold gives 1000 × (1 −
                 // 1200/3000) = 600 m².
-                sre += GetCurretDevelopArea(listBDC[i].id) *(1- (GetAddUpZCSaledArea(listBDC[i].id) + GetAddUpFZCSaleArea(listBDC[i].id)) / GetBuildingArea(listBDC[i].id));
+                decimal buildingArea = GetBuildingArea(listBDC[i].id);
+                if (buildingArea == 0)
+                {
+                    sre += GetCurretDevelopArea(listBDC[i].id);
+                    continue;
+                }
+                sre += GetCurretDevelopArea(listBDC[i].id) *(1- (GetAddUpZCSaledArea(listBDC[i].id) + GetAddUpFZCSaleArea(listBDC[i].id)) / buildingArea);
 
             }
 
@@ -268,9 +274,15 @@ namespace GARVODOR.XMGL.TaxAuto.BusinessRule
                 // This is the same unsold-share area as in GetSRE times the annual rate, divided
                 // by 12 to give a monthly amount. For example 600 m² at a rate of 6 gives 600 × 6
                 // / 12 = 300.00.
+                decimal buildingArea = GetBuildingArea(listBDC[i].id);
+                if (buildingArea == 0)
+                {
+                    tax += GetCurretDevelopArea(listBDC[i].id) * this.m_NSHD.SL / 12;
+                    continue;
+                }
                 tax += GetCurretDevelopArea (listBDC[i].id)
                   * (1 - (GetAddUpZCSaledArea(listBDC[i].id) + GetAddUpFZCSaleArea(listBDC[i].id)) 
-                  / GetBuildingArea(listBDC[i].id)) * this.m_NSHD.SL / 12;
+                  / buildingArea) * this.m_NSHD.SL / 12;
             
             }
 
