@@ -270,11 +270,11 @@ namespace GARVODOR.XMGL.TaxAuto
                     continue;
                 }
                 string sql = "";
-                if (dr["KXXZ"].ToString().IndexOf("预") > 0)
+                if (dr["KXXZ"].ToString().IndexOf("预") >= 0)
                 {
                     sql = "Update GARVODOR_XMGL_LFMX set FPKJLX =  '1' where  id =" + ds.Tables[0].Rows[0]["lfmxid"].ToString();
                 }
-                else if (dr["KXXZ"].ToString().IndexOf("购") > 0)
+                else if (dr["KXXZ"].ToString().IndexOf("购") >= 0)
                 {
                     sql = "Update GARVODOR_XMGL_LFMX set FPKJLX =  '1' where  id =" + ds.Tables[0].Rows[0]["lfmxid"].ToString();
                 }
