@@ -803,7 +803,7 @@ namespace ElriVia
 		public object WHENIF(params object[] opnd)
 		{
 			object result = opnd[0].ToString();
-			for (int i = 1; i < opnd.Length - 1; i=i+2)
+			for (int i = 1; i < opnd.Length - 2; i=i+2)
 			{
 				object exper= opnd[i];
 				object retval= opnd[i+1];
@@ -812,6 +812,8 @@ namespace ElriVia
 					return retval;
 			}
         
+			if (opnd.Length % 2 == 1)
+				return opnd[opnd.Length - 2];
 			return 0d;
 
 		}
@@ -819,7 +821,7 @@ namespace ElriVia
 		public object WHENIFS(params object[] opnd)
 		{
 			string result = opnd[0].ToString();
-			for (int i = 1; i < opnd.Length - 1; i=i+2)
+			for (int i = 1; i < opnd.Length - 2; i=i+2)
 			{
 				object exper= opnd[i];
 				object retval= opnd[i+1];
@@ -828,6 +830,8 @@ namespace ElriVia
 					return Encode(retval.ToString());
 			}
         
+			if (opnd.Length % 2 == 1)
+				return Encode(opnd[opnd.Length - 2].ToString());
 			return "";
 
 		}

@@ -840,7 +840,7 @@ namespace telnozoExpression
 		public object WHENIF(params object[] opnd)
 		{
 			object e = opnd[0].ToString();
-			for (int i = 1; i < opnd.Length - 1 ; i+=2)
+			for (int i = 1; i < opnd.Length - 2 ; i+=2)
 			{
 				object bt1 = opnd[i];
 				object tx =  opnd[i + 1];
@@ -849,6 +849,10 @@ namespace telnozoExpression
 					return tx;
 				}
 			}
+			if (opnd.Length % 2 == 1)
+			{
+				return opnd[opnd.Length - 2];
+			}
 			return 0.0;
 		}
 
@@ -856,7 +860,7 @@ namespace telnozoExpression
 		public object WHENIFS(params object[] opnd)
 		{
 			string e = opnd[0].ToString();
-			for (int i = 1; i < opnd.Length - 1 ; i+=2)
+			for (int i = 1; i < opnd.Length - 2 ; i+=2)
 			{
 				object bt1 = opnd[i];
 				object tx =  opnd[i + 1];
@@ -864,6 +868,10 @@ namespace telnozoExpression
 				{
 					return Encode(tx.ToString());
 				}
+			}
+			if (opnd.Length % 2 == 1)
+			{
+				return Encode(opnd[opnd.Length - 2].ToString());
 			}
 			return "";
 		}
@@ -1173,7 +1181,7 @@ namespace telnozoExpression
 			if (s == "EQ")
 			{
 				
-				int DayOfM = System.DateTime.DaysInMonth(intYear,(intQ - 1) * 3 + 1);
+				int DayOfM = System.DateTime.DaysInMonth(intYear,(intQ - 1) * 3 + 3);
 				return Encode(new System.DateTime(intYear,(intQ - 1) * 3 + 3 , DayOfM).ToString("yyyy-MM-dd"));
 			}
 			if (s == "EM")
@@ -2057,7 +2065,7 @@ namespace telnozoExpression
             OrginalDayPreLast = OrginalDayPreLast.AddMonths(1);//判断入参和月末最后一天
             OrginalDayPreLast = OrginalDayPreLast.AddDays(-1);//判断入参和月份最后一天
 
-            return (double)(OrginalDayPreLast.Day - 1);
+            return (double)(OrginalDayPreLast.Day);
         }
 
         public object CalcZYKCE(params object[] opnd)
@@ -2105,7 +2113,7 @@ namespace telnozoExpression
             //获取DS数据集合
             DataSet MyDataList = srv.QueryData(sqlString);
 
-            string CID = MyDataList.Tables[0].Rows[0]["cid"].ToString();
+            string CID = MyDataList.Tables[0].Rows.Count > 0 ? MyDataList.Tables[0].Rows[0]["cid"].ToString() : "";
 
             if (CID == "")
             {
