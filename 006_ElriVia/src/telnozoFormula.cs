@@ -459,7 +459,7 @@ namespace ElriVia
 			{
 				return 0D;
 			}
-			string sWhe = GetFormulaSQL("cBargetCode",Barget);
+			string sWhe = "(" + GetFormulaSQL("cBargetCode",Barget) + ")";
 			AccYear = GetYearValue(AccYear);
             if (util.StringIsEmpty(AccYear))
             {

@@ -216,7 +216,7 @@ namespace telnozoExpression
                 {
                     string ItemName = Items[i];
                     string ItemFormula = Items[i + 1];
-                    sql += "and (C.cItemType = '" + SqlText(ItemName) + "' and (" + GetFormulaSQL("C.cItemCode", ItemFormula) + ")";
+                    sql += "and (C.cItemType = '" + SqlText(ItemName) + "' and (" + GetFormulaSQL("C.cItemCode", ItemFormula) + "))";
                 }
             }
             string FT;
@@ -359,7 +359,7 @@ namespace telnozoExpression
         {
             if (telnozo.util.util.StringIsEmpty(Barget))
                 return 0;
-            string sql = GetFormulaSQL("cBargetCode", Barget);
+            string sql = "(" + GetFormulaSQL("cBargetCode", Barget) + ")";
 
             AccYear = GetYearValue(AccYear);
             if (telnozo.util.util.StringIsEmpty(AccYear))
@@ -436,7 +436,8 @@ namespace telnozoExpression
         private static FTTaxInfoEnpInfo m_ei;
         private static void Initmei()
         {
-            string sql = "select A.*,B.cEcoTypeName from FT_TaxInfo_EnpInfo as A,FT_BusPubDic_EcoType as B  where A.cEcoTypeCode = B.cEcoTypeCode";
+            string sql = "select A.*,B.cEcoTypeName from FT_TaxInfo_EnpInfo as A,FT_BusPubDic_EcoType as B  where A.cEcoTypeCode = B.cEcoTypeCode"
+                + " and A.iEnpInfoID = " + ApplicationConfig.EnpInfoID.ToString();
             IDataReader ir = Connection.ExecuteReader(sql);
             ir.Read();
             m_ei = new FTTaxInfoEnpInfo();
