@@ -58,5 +58,16 @@ namespace Enterprise.Tests.TelnozoExpression
             e.Expression = "BFVDS('0500201')";
             Assert.Equal(7500.5, System.Convert.ToDouble(e.Result), 6);
         }
+
+        // WHENIF's last argument is its default: taken when no case matches.
+        [Fact]
+        public void WhenIfFallsBackToItsDefault()
+        {
+            telnozoExpr e = Engine();
+            e.Expression = "WHENIF(BFVD('0500201'), 1000, 1, 5000, 2, 3)";
+            Assert.Equal(2, System.Convert.ToInt32(e.Result));
+            e.Expression = "WHENIF(BFVD('0500201'), 1000, 1, 2000, 2, 3)";
+            Assert.Equal(3, System.Convert.ToInt32(e.Result));
+        }
     }
 }
