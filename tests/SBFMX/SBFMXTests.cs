@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Reflection;
 using System.Windows.Forms;
+using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.BandedGrid;
 using PeldaLin.GARVODOR.BaseClasses;
 using PeldaLin.GARVODOR.DataProveder.Service;
@@ -16,15 +17,15 @@ namespace Enterprise.Tests.SBFMX
     public class SBFMXTests
     {
         // Opens 社保费明细 from the workbench; work(form) runs on it, every message box is answered Yes/OK and
-        // its text kept (是否保存 answered No), each other dialog goes to dialog(form).
-        static List<string> OpenSBFMX(Action<FrmSBFMX> work, Action<Form> dialog = null)
+        // its text kept (是否保存 answered No unless save), each other dialog goes to dialog(form).
+        static List<string> OpenSBFMX(Action<FrmSBFMX> work, Action<Form> dialog = null, bool save = false)
         {
             List<string> shown = new List<string>();
             Workbench.Open("0503", f =>
             {
                 FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
                 if (f is FrmSBFMX) { work((FrmSBFMX)f); f.Close(); }
-                else if (text != null) { string t = text.GetValue(f).ToString(); shown.Add(t.Substring(t.IndexOf(']') + 1).Trim()); f.DialogResult = shown[shown.Count - 1].Contains("是否保存") ? DialogResult.No : DialogResult.Yes; }
+                else if (text != null) { string t = text.GetValue(f).ToString(); shown.Add(t.Substring(t.IndexOf(']') + 1).Trim()); f.DialogResult = shown[shown.Count - 1].Contains("是否保存") && !save ? DialogResult.No : DialogResult.Yes; }
                 else if (dialog != null) dialog(f);
             });
             return shown;
@@ -85,6 +86,12 @@ namespace Enterprise.Tests.SBFMX
         // Persons (name, ID, staff number, wage) added through 添加 and typed into table one, then 保存.
         static List<string> EnterAndSave(params string[][] persons)
         {
+            return Enter(f => Item(f, "btnItemSave_ItemClick"), false, persons);
+        }
+
+        // Persons added through 添加 and typed into table one, then then(form); 是否保存 answered Yes when save.
+        static List<string> Enter(Action<FrmSBFMX> then, bool save, params string[][] persons)
+        {
             return OpenSBFMX(f =>
             {
                 Item(f, "btnItemAdd_ItemClick");
@@ -96,7 +103,7 @@ namespace Enterprise.Tests.SBFMX
                     view.SetRowCellValue(i, view.Columns["SYSJGZ"], decimal.Parse(persons[i][3]));
                 }
                 Workbench.Field<TextBox>(f, "lblDWSBBM").Text = "210100123";
-                Item(f, "btnItemSave_ItemClick");
+                then(f);
             }, d =>
             {
                 foreach (string[] p in persons)
@@ -106,7 +113,36 @@ namespace Enterprise.Tests.SBFMX
                     Workbench.Click(d, "btnAdd_Click");
                 }
                 Workbench.Click(d, "btnOK_Click");
-            });
+            }, save);
+        }
+
+        // Moving to another month with unsaved edits, answered 保存: a refused check keeps the month shown, a save stores
+        // the header with the month its rows belong to.
+        [Fact]
+        public void MonthChangeSavesTheEditsUnderTheirOwnMonth()
+        {
+            Workbench.LoggedIn();
+            DateTime month = DateTime.Parse(PeldaLin.GARVODOR.GlobalInfo.SysInfo.GetDeclarationYear() + "-" + PeldaLin.GARVODOR.GlobalInfo.SysInfo.GetDeclarationMonth() + "-01");
+            List<string> shown = Enter(f =>
+            {
+                DateEdit sssq = Workbench.Field<DateEdit>(f, "lblSSSQ");
+                sssq.DateTime = month.AddMonths(-1);
+                Assert.Equal(month.ToString("yyyy-MM"), sssq.DateTime.ToString("yyyy-MM"));
+                Workbench.Field<BandedGridView>(f, "bandedGridView1").SetRowCellValue(0, "ZGBH", "00000001");
+                sssq.DateTime = month.AddMonths(-1);
+            }, true, new[] { "张三", "210102198001011234", "1234567", "3000" });
+            Assert.Equal(new[] { "数据已经修改，是否保存？", "职工编号应为8位数字", "数据已经修改，是否保存？", "保存成功！" }, shown);
+            string m = month.ToString("yyyy-MM");
+            Assert.Equal(m + " " + m + " " + m, Workbench.Scalar("select cYear||'-'||cPeriod||' '||substr(SSSQ_Q,1,7)||' '||substr(SSSQ_Z,1,7) from GARVODOR_SBFMX_ZB"));
+        }
+
+        // The declare buttons on a month with nothing saved yet ask for a save first.
+        [Fact]
+        public void DeclareBeforeSavingAsksToSaveFirst()
+        {
+            Workbench.LoggedIn();
+            Assert.Equal(new[] { "请先保存本月数据！", "请先保存本月数据！" },
+                OpenSBFMX(f => { Item(f, "btnItemNetApply_ItemClick"); Item(f, "btnItemExport_ItemClick"); }));
         }
 
         // Deleting a saved person and saving again leaves the header's total (JEHJ) at the rest's contributions.
