@@ -102,6 +102,41 @@ namespace Enterprise.Tests.SetupRgn
             Assert.True(File.Exists(bulletin));
         }
 
+        // 新企业会计准则 with 金融保险企业 is kept as code 6, one past the list; a business-data file carrying it shows that choice.
+        [Fact]
+        public void FinancialAccountingSystemIsShown()
+        {
+            TestDatabase.Reset();
+            string dir = Export("91210100MA0000001X");
+            string data = dir + Djxh + ".xml";
+            System.Text.Encoding bytes = System.Text.Encoding.GetEncoding(28591); // the file is gb2312; only ASCII changes
+            File.WriteAllText(data, File.ReadAllText(data, bytes).Replace("<ParaIndex>7</ParaIndex><ParaValue>0</ParaValue>", "<ParaIndex>7</ParaIndex><ParaValue>6</ParaValue>"), bytes);
+            FieldInfo edition = typeof(SysInfo).GetField("editionType", BindingFlags.Static | BindingFlags.NonPublic);
+            object before = edition.GetValue(null);
+            edition.SetValue(null, EditionType.T2_LOCAL_CLIENT);
+            try
+            {
+                List<string> shown = Run(new[] { dir + "91210100MA0000001X_qyxx.xml", data }, (f, w) =>
+                {
+                    w.Next();
+                    Workbench.Click(f, "btnOpen_Click");
+                    w.Next();
+                    Workbench.Click(f, "btnReOpen_Click");
+                    w.Next();
+                    Assert.Equal("新企业会计准则 True", Workbench.Field<ComboBox>(f, "cmbKJZD").Text + " " + Workbench.Field<RadioButton>(f, "radioFin").Checked);
+                    w.Next();
+                    Assert.Equal("pageFinish", w.SelectedPage.Name);
+                    f.Close();
+                }, out DialogResult result);
+                Assert.Empty(shown);
+                Assert.Equal("6", Workbench.Scalar("select ParaValue from GARVODOR_EntParam where NSRDZDAH = '" + Djxh + "' and ParaIndex = 7"));
+            }
+            finally
+            {
+                edition.SetValue(null, before);
+            }
+        }
+
         // The business-data file must belong to the taxpayer of the company file.
         [Fact]
         public void BusinessFileOfAnotherTaxpayerIsRefused()
