@@ -46,6 +46,9 @@ namespace Enterprise.Tests.Startup
                 // Without an FTP server the package comes over HTTP (service http_update).
                 up.DownloadUpdatePackFromHttpServer("bbh1.5.zip", srv.Dir);
                 Assert.Equal(new FileInfo(Path.Combine(app, "updateZipPath", "bbh1.5.zip")).Length, new FileInfo(Path.Combine(srv.Dir, "bbh1.5.zip")).Length);
+                // A package the server does not have leaves no empty file behind for the update to unpack.
+                up.DownloadUpdatePackFromHttpServer("bbh9.9.zip", srv.Dir);
+                Assert.False(File.Exists(Path.Combine(srv.Dir, "bbh9.9.zip")));
 
                 File.WriteAllText(Path.Combine(srv.Data, "version.xml"), "<version><bbh>1.0</bbh></version>");
                 RunStartUp(app);
