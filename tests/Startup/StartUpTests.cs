@@ -67,6 +67,12 @@ namespace Enterprise.Tests.Startup
                 Assert.Equal("0", Scalar(app, "select count(*) from UpdateCheck"));
                 Assert.Equal(rows, Scalar(app, shippedRows));
 
+                // An updatefromxml entry of the script writes the XML file's rows into the rows its query selects.
+                File.WriteAllText(Path.Combine(app, "roles.xml"), "<rows><row><ID>1</ID><Memo>升级后</Memo></row></rows>");
+                File.AppendAllText(Path.Combine(app, "updateSql.sql"), "<updatefromxml SQL=\"select ID,Memo from GARVODOR_Roles where ID=1\" FILE=\"roles.xml\" BLOBFIELDS=\"\"/>\n");
+                RunStartUp(app);
+                Assert.Equal("升级后", Scalar(app, "select Memo from GARVODOR_Roles where ID=1"));
+
                 // A server that does not answer stops nothing: the main program still starts.
                 File.WriteAllText(cfg, File.ReadAllText(cfg).Replace("127.0.0.1:" + srv.HttpPort, "127.0.0.1:" + TaxServerProcess.FreePort()));
                 RunStartUp(app);
