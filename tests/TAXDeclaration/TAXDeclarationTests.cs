@@ -169,6 +169,20 @@ namespace Enterprise.Tests.TAXDeclaration
             Assert.Equal("1 1 88 4455 321000000123", Workbench.Scalar("select ZGReturnCode||' '||GSReturnCode||' '||gsglid||' '||SBID||' '||pzxh from GARVODOR_DeclaredInfo where SBLSH = 1"));
         }
 
+        // The database also holds another taxpayer's filing of the same period and serial numbers: the feedback is
+        // recorded for this taxpayer, the other's filing stays as it was.
+        [Fact]
+        public void MediaFeedbackBesideAnotherTaxpayersFilingOfThePeriod()
+        {
+            Start(3, PTType.Media);
+            Workbench.Scalar("insert into GARVODOR_DeclaredInfo(NSRDZDAH,cYear,cPeriod,PCLSH,SBLSH,SBID) values('10012101000000002','2024','04',1,1,'7788')");
+            string file = FeedbackFile(Workbench.Djxh + "#2024040101#20240510093000");
+            List<string> shown = Run("1204", "lbtnQuery_ItemClick", file);
+            Assert.Contains("申报结果：申报成功，已入库", shown[0]);
+            Assert.Equal("1 1 88 4455 321000000123", Workbench.Scalar("select ZGReturnCode||' '||GSReturnCode||' '||gsglid||' '||SBID||' '||pzxh from GARVODOR_DeclaredInfo where NSRDZDAH = '" + Workbench.Djxh + "'"));
+            Assert.Equal("7788 ", Workbench.Scalar("select SBID||' '||ifnull(ZGReturnCode,'') from GARVODOR_DeclaredInfo where NSRDZDAH <> '" + Workbench.Djxh + "'"));
+        }
+
         // A feedback file of another period is refused: nothing changes.
         [Fact]
         public void FeedbackOfAnotherPeriodIsRefused()
