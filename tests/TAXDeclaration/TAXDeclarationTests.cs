@@ -99,6 +99,31 @@ namespace Enterprise.Tests.TAXDeclaration
         [Fact]
         public void NetworkFilingWithTheStatementsStopsWithoutTheKeysPassword()
         {
+            ReturnAndStatements();
+            List<string> shown = Run("1201", "lbtnQuery_ItemClick");
+            Assert.Equal(new[] { "错误代码：[1090103]\n申报失败：不能提取申报密码，请设置申报密码后再试！" }, shown.ToArray());
+            Assert.Equal("2", State());
+            Assert.Equal("-1 未申报", Workbench.Scalar("select group_concat(ZGReturnCode||' '||ZGReturnMessage) from GARVODOR_DeclaredInfo where businessid <> ''"));
+        }
+
+        // Over a secure (https) address the taxpayer's first filing goes on without a certificate key, with the notice that
+        // the next one needs it; it stops at the key's password as above.
+        [Fact]
+        public void FirstNetworkFilingOverHttpsGoesOnWithoutAKey()
+        {
+            ReturnAndStatements();
+            string url = TransferSetting.url, urls = TransferSetting.urls;
+            TransferSetting.url = TransferSetting.urls = "https://127.0.0.1:8790/"; // the address the bureau named
+            List<string> shown;
+            try { shown = Run("1201", "lbtnQuery_ItemClick"); }
+            finally { TransferSetting.url = url; TransferSetting.urls = urls; }
+            Assert.Equal(new[] { "下次申报时必须使用CA证书，否则不能进行申报!", "错误代码：[1090103]\n申报失败：不能提取申报密码，请设置申报密码后再试！" }, shown.ToArray());
+            Assert.Equal("-1 未申报", Workbench.Scalar("select group_concat(ZGReturnCode||' '||ZGReturnMessage) from GARVODOR_DeclaredInfo where businessid <> ''"));
+        }
+
+        // A 营业税 return entered (0601) and built (0606), the statements entered and audited (0703), as a new user does.
+        static void ReturnAndStatements()
+        {
             CICTaxSettingsTests.LoggedIn();
             FTDeclarationTests.Open<FrmDisplay>("0601", f => FTDeclarationTests.Enter(f, "02001", new object[] { "0101", 2000m, 0.03m }));
             FTDeclarationTests.Open<frmDisPlayZHSBB>("0606", f => FTDeclarationTests.Call(f, "Build"));
@@ -128,10 +153,6 @@ namespace Enterprise.Tests.TAXDeclaration
                 else f.Close();
             });
             Assert.Equal(new[] { "财务报表审核通过！" }, shown);
-            shown = Run("1201", "lbtnQuery_ItemClick");
-            Assert.Equal(new[] { "错误代码：[1090103]\n申报失败：不能提取申报密码，请设置申报密码后再试！" }, shown.ToArray());
-            Assert.Equal("2", State());
-            Assert.Equal("-1 未申报", Workbench.Scalar("select group_concat(ZGReturnCode||' '||ZGReturnMessage) from GARVODOR_DeclaredInfo where businessid <> ''"));
         }
 
         // The bureau's feedback file (accepted) for the filing sbm names, encrypted with the taxpayer's credential: a plain
