@@ -289,6 +289,37 @@ namespace Enterprise.Tests.Entrusted
             }
         }
 
+        // Deleting the taxable amount or pressing 清空 reports no wrong input, and the tax due goes with the amount.
+        [Fact]
+        public void ClearedTaxableAmountClearsTaxDueWithoutComplaint()
+        {
+            Workbench.LoggedIn();
+            using (TaxServerProcess srv = new TaxServerProcess())
+            {
+                string due = null;
+                List<string> shown = Open(srv, "1102", f =>
+                {
+                    if (f is AURecordWindow)
+                    {
+                        EntrustedCollectorForm c = F<EntrustedCollectorForm>(f, "dataWindow");
+                        c.GetType().GetMethod("linkLabel1_LinkClicked", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { null, null });
+                        ComboBoxEdit zspm = F<ComboBoxEdit>(c, "zspmCombo");
+                        zspm.SelectedIndex = Enumerable.Range(0, zspm.Properties.Items.Count).First(i => zspm.Properties.Items[i].ToString() == "个人所得税");
+                        F<TextBox>(c, "yssdeTEXT").Text = "100";
+                        F<TextBox>(c, "yssdeTEXT").Text = "";
+                        due = F<TextBox>(c, "ynseTEXT").Text;
+                        F<TextBox>(c, "yssdeTEXT").Text = "100";
+                        Workbench.Click(f, "button2_Click");
+                        return true;
+                    }
+                    if (f is DJXXMXLR) { Press(f, "添加"); return true; }
+                    return false;
+                });
+                Assert.Equal(new[] { "成功更新征收品目代码！", "成功更新税目代码！" }, shown);
+                Assert.Equal("", due);
+            }
+        }
+
         // A detail needs a collector picked from the register: without one nothing is saved.
         [Fact]
         public void DetailWithoutCollectorIsNotSaved()
