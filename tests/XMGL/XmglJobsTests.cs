@@ -75,8 +75,9 @@ namespace Enterprise.Tests.XMGL
         }
 
         /// <summary>A real-estate project registered in 不动产项目登记 (1303): one building (one unit, two floors, two rooms a
-        /// floor), saved as 登记中; submitted (网络送审) when submit.</summary>
-        internal static void RegisterRealEstateProject(string name, string number, bool submit = false)
+        /// floor) of the building area given, saved as 登记中; submitted (网络送审) when submit; with a land certificate when
+        /// its developed area is given.</summary>
+        internal static void RegisterRealEstateProject(string name, string number, bool submit = false, string area = "200", string developed = null)
         {
             Open("1303", f =>
             {
@@ -90,8 +91,9 @@ namespace Enterprise.Tests.XMGL
                 {
                     Fill(f, "XMMC", name);
                     Fill(f, "XMBH", number);
-                    Fill(f, "JZMJ", "200");
+                    Fill(f, "JZMJ", area);
                     TypeRow(f, "LFDJ", "1号楼", "1", "2", "0", "2");
+                    if (developed != null) TypeRow(f, "TDSYZQK", "土证001", "示例市国土局", "800", "0", developed, "0");
                     Workbench.Field<Button>(f, "btnSave").PerformClick();
                 }
                 else f.Close();
@@ -648,6 +650,20 @@ namespace Enterprise.Tests.XMGL
             Assert.Equal("100000", Workbench.Scalar("select group_concat(JSSR+0) from GARVODOR_XMGL_YYSJSSR"));
             Assert.Equal("02 100000 5000 5000,14 0 0 0,15 100000 1000 1000,16 5000 350 350,61 5000 150 150,67 5000 100 100",
                 Workbench.Scalar("select group_concat(SZ_DM||' '||(SRE+0)||' '||(SBYNSE+0)||' '||(BQSJSBSE+0), ',') from (select * from GARVODOR_TIntegration where IsProjectData='Y' and " + period + " order by SZ_DM)"));
+        }
+
+        // Job 5: a project whose buildings are not up yet (no building area given) is taxed at start-up on the whole land
+        // developed for it: land use tax on 600 m² at 6 a year, 300 for the month, and the start goes on without a message.
+        [Fact]
+        public void AutoTax_ForAProjectWithNoBuildingArea_TaxesItsWholeDevelopedLand()
+        {
+            Workbench.LoggedIn();
+            SysInfo.DBType = DataBaseType.SQLite;
+            RegisterRealEstateProject("示例花园", "", true, "", "600");
+            Feedback("1303");
+            object startUp = Activator.CreateInstance(typeof(PeldaLin.GARVODOR.Main.EdpWorkbench).Assembly.GetType("PeldaLin.GARVODOR.Main.StartUpService"), true);
+            Assert.Empty(ModalDialogs.Run(() => startUp.GetType().GetMethod("InitDataImport", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(startUp, null)));
+            Assert.Equal("0|600|300", Workbench.Scalar("select (b.JZMJ+0)||'|'||(SRE+0)||'|'||(SBYNSE+0) from GARVODOR_TIntegration, GARVODOR_XMGL_BDCYDJB b where SZ_DM='14' and IsProjectData='Y'"));
         }
 
         static void Invoice(BDCYDJB p, LFMX room, int id, decimal amount, string date)
