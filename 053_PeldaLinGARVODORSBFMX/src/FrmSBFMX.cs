@@ -2513,8 +2513,8 @@ namespace PeldaLin.GARVODOR.SBFMX
 
         private bool CheckImportFileName(string fileName, int year, int month, int tableNum)
         {
-            // Only the part after the last backslash is compared, so the folder does not matter.
-            string tempFileName = fileName.Substring(fileName.LastIndexOf('\\') + 1);
+            // Only the file name is compared, so the folder does not matter.
+            string tempFileName = Path.GetFileName(fileName);
             string tableName = SysInfo.CurrentNSRSBH + "_" + year.ToString("D4") + month.ToString("D2") + "_" + tableNum.ToString("D2") + ".txt";
 
             return tempFileName.ToLower().Equals(tableName.ToLower());
