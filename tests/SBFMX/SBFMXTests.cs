@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
@@ -114,6 +115,36 @@ namespace Enterprise.Tests.SBFMX
                 }
                 Workbench.Click(d, "btnOK_Click");
             }, save);
+        }
+
+        // A file in the export's layout (a tab after each field) whose row has no staff number, imported through 导入 >
+        // 从文本文件导入: the wage stays in its column and is saved once the staff number is typed.
+        [Fact]
+        public void TextImportKeepsAnEmptyFieldInItsColumn()
+        {
+            Workbench.LoggedIn();
+            string month = PeldaLin.GARVODOR.GlobalInfo.SysInfo.GetDeclarationYear() + "-" + PeldaLin.GARVODOR.GlobalInfo.SysInfo.GetDeclarationMonth();
+            string file = Path.Combine(Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "sbfmx-import")).FullName,
+                PeldaLin.GARVODOR.GlobalInfo.SysInfo.CurrentNSRSBH + "_" + month.Replace("-", "") + "_01.txt");
+            File.WriteAllText(file, "1\t张三\t210102198001011234\t\t3000\t" + month + "\t240\t30\t\n", System.Text.Encoding.Default);
+            List<string> shown = OpenSBFMX(f =>
+            {
+                Item(f, "btnItemImport_ItemClick");
+                Workbench.Field<BandedGridView>(f, "bandedGridView1").SetRowCellValue(0, "ZGBH", "00000001");
+                Workbench.Field<TextBox>(f, "lblDWSBBM").Text = "210100123";
+                Item(f, "btnItemSave_ItemClick");
+            }, d =>
+            {
+                if (d is frmImportFace) Workbench.Click(d, "btnOK_Click");
+                else
+                {
+                    object owner = Workbench.Field<object>(d, "owner");
+                    ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner)).Text = file;
+                    ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner)).PerformClick();
+                }
+            });
+            Assert.Equal(new[] { "保存成功！" }, shown);
+            Assert.Equal("张三 00000001 3000 240 30 " + month, FB1());
         }
 
         // Moving to another month with unsaved edits, answered 保存: a refused check keeps the month shown, a save stores
