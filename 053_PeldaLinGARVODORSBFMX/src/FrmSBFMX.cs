@@ -2868,6 +2868,16 @@ namespace PeldaLin.GARVODOR.SBFMX
             MessageBox.Show(this, message, "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 
+        /// <summary>
+        /// Sets the picker back to the period the rows belong to, without reloading.
+        /// </summary>
+        private void ShowPeriodOfTheRows()
+        {
+            firstLoad = true;
+            lblSSSQ.DateTime = oldSSSQ;
+            firstLoad = false;
+        }
+
         private void lblSSSQ_EditValueChanged(object sender, EventArgs e)
         {
             // This only acts after the initial load and only when the year or month actually
@@ -2883,9 +2893,7 @@ namespace PeldaLin.GARVODOR.SBFMX
                         {
                             // If validation fails, the picker is set back to the period the rows
                             // belong to, and nothing is reloaded.
-                            firstLoad = true;
-                            lblSSSQ.DateTime = oldSSSQ;
-                            firstLoad = false;
+                            ShowPeriodOfTheRows();
                             return;
                         }
                         try
@@ -2899,9 +2907,7 @@ namespace PeldaLin.GARVODOR.SBFMX
                             else
                             {
                                 MessageDialog.Show(1070110);
-                                firstLoad = true;
-                                lblSSSQ.DateTime = oldSSSQ;
-                                firstLoad = false;
+                                ShowPeriodOfTheRows();
                                 return;
                             }
                         }
@@ -2910,9 +2916,7 @@ namespace PeldaLin.GARVODOR.SBFMX
                             // When the save throws, the message is shown and the picker is set
                             // back to the period the rows belong to, keeping the edits.
                             MessageDialog.Show(1070110);
-                            firstLoad = true;
-                            lblSSSQ.DateTime = oldSSSQ;
-                            firstLoad = false;
+                            ShowPeriodOfTheRows();
                             return;
                         }
                     }
