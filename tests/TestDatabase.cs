@@ -31,7 +31,7 @@ namespace Enterprise.Tests
             // the config files as shipped: a test that saves one (setup's network section, an export path) leaves it changed
             foreach (string cfg in new[] { "PeldaLin.GARVODOR.Config", "PeldaLin.System.Config" })
             {
-                string shipped = Path.Combine(Bin, "..", "001_PeldaLinGARVODORAppConfigService", "files", cfg);
+                string shipped = Path.Combine(Bin, "..", "PeldaLin.GARVODOR.AppConfigService", "files", cfg);
                 if (File.Exists(shipped)) File.Copy(shipped, Path.Combine(Bin, cfg), true);
             }
             MessageDialog.ReadMsgList();
