@@ -5,7 +5,7 @@ namespace PeldaLin.GARVODOR.DataProveder.Service
 {
     [SQLiteFunctionAttribute(Name = "Format", Arguments = 2, 
         FuncType = FunctionType.Scalar)]
-    public class SQledpFunction1 : SQLiteFunction
+    public class FormatFunction : SQLiteFunction
     {
         public override object Invoke(object[] args)
         {

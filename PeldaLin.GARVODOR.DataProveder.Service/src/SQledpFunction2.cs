@@ -6,7 +6,7 @@ namespace PeldaLin.GARVODOR.DataProveder.Service
     // SQL Server's Len (044 PubDBClass SQL): length without trailing blanks, NULL stays NULL.
     [SQLiteFunctionAttribute(Name = "Len", Arguments = 1,
         FuncType = FunctionType.Scalar)]
-    public class SQledpFunction2 : SQLiteFunction
+    public class LenFunction : SQLiteFunction
     {
         public override object Invoke(object[] args)
         {

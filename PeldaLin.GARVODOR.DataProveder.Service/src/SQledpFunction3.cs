@@ -4,7 +4,7 @@ namespace PeldaLin.GARVODOR.DataProveder.Service
 {
     [SQLiteFunctionAttribute(Name = "iif", Arguments = 3, 
         FuncType = FunctionType.Scalar)]
-    public class SQledpFunction3 : SQLiteFunction
+    public class IifFunction : SQLiteFunction
     {
         public override object Invoke(object[] args)
         {

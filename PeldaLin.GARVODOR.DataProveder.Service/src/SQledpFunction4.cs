@@ -5,7 +5,7 @@ namespace PeldaLin.GARVODOR.DataProveder.Service
 {
     [SQLiteFunctionAttribute(Name = "year", Arguments = 1,
         FuncType = FunctionType.Scalar)]
-    public class SQledpFunction4 : SQLiteFunction
+    public class YearFunction : SQLiteFunction
     {
         public override object Invoke(object[] args)
         {

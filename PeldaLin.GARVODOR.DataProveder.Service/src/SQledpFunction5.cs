@@ -5,7 +5,7 @@ namespace PeldaLin.GARVODOR.DataProveder.Service
 {
     [SQLiteFunctionAttribute(Name = "month", Arguments = 1,
         FuncType = FunctionType.Scalar)]
-    public class SQledpFunction5 : SQLiteFunction
+    public class MonthFunction : SQLiteFunction
     {
         public override object Invoke(object[] args)
         {

@@ -6,7 +6,7 @@ namespace PeldaLin.GARVODOR.DataProveder.Service
     // Access's Mid (023/026 invoice SQL): length characters from the 1-based start, NULL stays NULL.
     [SQLiteFunctionAttribute(Name = "mid", Arguments = 3,
         FuncType = FunctionType.Scalar)]
-    public class SQledpFunction6 : SQLiteFunction
+    public class MidFunction : SQLiteFunction
     {
         public override object Invoke(object[] args)
         {
