@@ -9,10 +9,10 @@ namespace PeldaLin.GARVODOR.DataProveder.Service
     {
         public override object Invoke(object[] args)
         {
-            DateTime num;
-            // When parsing fails, num stays DateTime.MinValue, so the result is year 1.
-            DateTime.TryParse(args[0].ToString(), out num);
-            return num.Year;
+            DateTime date;
+            // When parsing fails, date stays DateTime.MinValue, so the result is year 1.
+            DateTime.TryParse(args[0].ToString(), out date);
+            return date.Year;
         }
     }
 }

@@ -9,11 +9,11 @@ namespace PeldaLin.GARVODOR.DataProveder.Service
     {
         public override object Invoke(object[] args)
         {
-            DateTime num;
-            // When parsing fails, num stays DateTime.MinValue, so the result is month 1.
-            DateTime.TryParse(args[0].ToString(), out num);
+            DateTime date;
+            // When parsing fails, date stays DateTime.MinValue, so the result is month 1.
+            DateTime.TryParse(args[0].ToString(), out date);
             
-            return num.Month;
+            return date.Month;
         }
     }
 }
