@@ -9,24 +9,24 @@ namespace JalraDex.CICTaxService
     /// Lazily created singleton that holds a data provider and an empty status cache. None of these
     /// members are read in this class.
     /// </summary>
-    class ReportData1
+    class ReportStatusCache
     {
-        protected static ReportData1 instance;
+        protected static ReportStatusCache instance;
         private DataProviderService dataProv = PeldaLin.GARVODOR.BaseClasses.Singleton<DataProviderService>.Instance;
         private Dictionary<string, ReportStatus> dictReportStatus = new Dictionary<string, ReportStatus>();
 
-        private ReportData1()
+        private ReportStatusCache()
         {
 
         }
         /// <summary>
         /// Returns the shared instance despite its name. The first call creates it.
         /// </summary>
-        public static ReportData1 GetReportStatus()
+        public static ReportStatusCache GetReportStatus()
         {
             if (instance == null)
             {
-                instance = new ReportData1();
+                instance = new ReportStatusCache();
             }
             return instance;
         }
