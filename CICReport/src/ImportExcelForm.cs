@@ -568,16 +568,16 @@ namespace Report
 				if (AString[i] == '(' || AString[i] == '（')
 				{
 					//查找后面最匹配的括号
-					int i1 = AString.IndexOf(")", i + 1);
-					int i2 = AString.IndexOf("）", i + 1);
+					int asciiClose = AString.IndexOf(")", i + 1);
+					int fullWidthClose = AString.IndexOf("）", i + 1);
 
-					if (i1 > i)
+					if (asciiClose > i)
 					{
-						i = i1 + 1;
+						i = asciiClose + 1;
 					}
-					else if (i2 > i)
+					else if (fullWidthClose > i)
 					{
-						i = i2 + 1;
+						i = fullWidthClose + 1;
 					}
 					else
 					{
