@@ -734,16 +734,16 @@ namespace PeldaLin.GARVODOR.CICTaxModule
                 // with row 0 = 300 and row 1 = -100 the sum is 200, so any entry up to 200 passes
                 // and 250 is rejected.
                 DataRow tzRow = this.m_dsTZData.Data.Tables[0].Rows[0];
-                double num1 = DataPerdure.FieldDouble(tzRow, this.grdvMenu.FocusedColumn.FieldName);
+                double profitOrLoss = DataPerdure.FieldDouble(tzRow, this.grdvMenu.FocusedColumn.FieldName);
                 tzRow = this.m_dsTZData.Data.Tables[0].Rows[1];
-                double num2 = DataPerdure.FieldDouble(tzRow, this.grdvMenu.FocusedColumn.FieldName);
+                double transferredLoss = DataPerdure.FieldDouble(tzRow, this.grdvMenu.FocusedColumn.FieldName);
 
 				double curNum = util.StrToDouble(e.Value);
                 // When the sum is zero or negative there is no profit to offset, so only zero is
                 // accepted in row 2.
-                if (num1 + num2 > 0)
+                if (profitOrLoss + transferredLoss > 0)
 				{
-                    if ((num1 + num2) < curNum)
+                    if ((profitOrLoss + transferredLoss) < curNum)
 					{
 						e.Valid = false;
 						e.ErrorText = "\"亏损或盈利额\"加上\"合并分立企业转入可弥补的亏损额\"不能小于\"本年盈利弥补"+telnozoFormula.GetYearValue("-5")+"年前亏损额\"";
