@@ -1097,8 +1097,8 @@ namespace PeldaLin.GARVODOR.CICTaxModule
 							// failed.
 							for(int j=0;j<m_dsTaxInfo.Data.Tables[0].Rows.Count;j++)
 							{
-								DataRow row1 = m_dsTaxInfo.Data.Tables[0].Rows[j];
-								string cCode = DataPerdure.FieldString(row1,"cTaxInfoCode");
+								DataRow loggedRow = m_dsTaxInfo.Data.Tables[0].Rows[j];
+								string cCode = DataPerdure.FieldString(loggedRow,"cTaxInfoCode");
 								JalraDex.util.Logger.WriteLog(cCode+":"+ElriVia.telnozoExpr.ExpressionEngine.BargetList[cCode+"0"].ToString());
 							}
 							TreeNode node = FindTreeNode(cTaxInfoCode);
