@@ -589,13 +589,13 @@ namespace JalraDex.ClientData {
         /// <summary>
         /// 连接两个数据记录集
         /// </summary>
-        public static void Combine(telnozoDataSet entity1, telnozoDataSet entity2)
+        public static void Combine(telnozoDataSet target, telnozoDataSet source)
         {
-            for (int j = 0; j < entity2.Data.Tables.Count; j++)
+            for (int j = 0; j < source.Data.Tables.Count; j++)
             {
-                // Each table is copied, so entity2 keeps its own tables. A table name already
-                // present in entity1 makes Add throw.
-                entity1.Data.Tables.Add(entity2.Data.Tables[j].Copy());
+                // Each table is copied, so source keeps its own tables. A table name already
+                // present in target makes Add throw.
+                target.Data.Tables.Add(source.Data.Tables[j].Copy());
             }
         }
         #endregion

@@ -198,25 +198,25 @@ namespace JalraDex.Controls
         {
             public delegate void Start(Object obj);
 
-            public static Thread CreateThread(Start s, Object arg1)
+            public static Thread CreateThread(Start s, Object threadArg)
             {
                 Argument arg = new Argument();
-                arg.obj1 = arg1;
-                arg.s1 = s;
+                arg.threadArg = threadArg;
+                arg.start = s;
                 // The thread is only created; the caller must start it, and it then calls s with
-                // arg1.
+                // threadArg.
                 Thread t = new Thread(new ThreadStart(arg.parse));
                 return t;
             }
 
             private class Argument
             {
-                public Object obj1;
-                public Start s1;
+                public Object threadArg;
+                public Start start;
 
                 public void parse()
                 {
-                    s1(obj1);
+                    start(threadArg);
 
                 }
             }
