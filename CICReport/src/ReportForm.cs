@@ -1117,19 +1117,19 @@ namespace Report
                 dp.Value = m_report.CRepName;
                 cmd.Parameters.Add(dp);
 
-                System.Data.OleDb.OleDbParameter dp1 =
+                System.Data.OleDb.OleDbParameter yearParam =
                     new System.Data.OleDb.OleDbParameter();
-                dp1.ParameterName = "cYear";
-                dp1.OleDbType = System.Data.OleDb.OleDbType.VarChar;
-                dp1.Value = ApplicationConfig.AccYear;
-                cmd.Parameters.Add(dp1);
+                yearParam.ParameterName = "cYear";
+                yearParam.OleDbType = System.Data.OleDb.OleDbType.VarChar;
+                yearParam.Value = ApplicationConfig.AccYear;
+                cmd.Parameters.Add(yearParam);
 
-                System.Data.OleDb.OleDbParameter dp2 =
+                System.Data.OleDb.OleDbParameter periodParam =
                     new System.Data.OleDb.OleDbParameter();
-                dp2.ParameterName = "cPeriod";
-                dp2.OleDbType = System.Data.OleDb.OleDbType.VarChar;
-                dp2.Value = ApplicationConfig.AccPeriod;
-                cmd.Parameters.Add(dp2);
+                periodParam.ParameterName = "cPeriod";
+                periodParam.OleDbType = System.Data.OleDb.OleDbType.VarChar;
+                periodParam.Value = ApplicationConfig.AccPeriod;
+                cmd.Parameters.Add(periodParam);
 
 
                 System.Data.OleDb.OleDbParameter cReportBlob =
@@ -1165,19 +1165,19 @@ namespace Report
                 dp.Value = m_report.CRepName;
                 cmd.Parameters.Add(dp);
 
-                System.Data.SqlClient.SqlParameter dp1 =
+                System.Data.SqlClient.SqlParameter yearParam =
                     new System.Data.SqlClient.SqlParameter();
-                dp1.ParameterName = "cYear";
-                dp1.SqlDbType = System.Data.SqlDbType.VarChar;
-                dp1.Value = ApplicationConfig.AccYear;
-                cmd.Parameters.Add(dp1);
+                yearParam.ParameterName = "cYear";
+                yearParam.SqlDbType = System.Data.SqlDbType.VarChar;
+                yearParam.Value = ApplicationConfig.AccYear;
+                cmd.Parameters.Add(yearParam);
 
-                System.Data.SqlClient.SqlParameter dp2 =
+                System.Data.SqlClient.SqlParameter periodParam =
                     new System.Data.SqlClient.SqlParameter();
-                dp2.ParameterName = "cPeriod";
-                dp2.SqlDbType = System.Data.SqlDbType.VarChar;
-                dp2.Value = ApplicationConfig.AccPeriod;
-                cmd.Parameters.Add(dp2);
+                periodParam.ParameterName = "cPeriod";
+                periodParam.SqlDbType = System.Data.SqlDbType.VarChar;
+                periodParam.Value = ApplicationConfig.AccPeriod;
+                cmd.Parameters.Add(periodParam);
 
 
                 System.Data.SqlClient.SqlParameter cReportBlob =

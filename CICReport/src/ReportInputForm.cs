@@ -244,14 +244,14 @@ namespace Report
                 }
                 else if (PeldaLin.GARVODOR.GlobalInfo.EnterpriseInfo.ZFZJGLX == 2)
                 {//分支机构情况
-                    DataTable dt1 = PeldaLin.GARVODOR.GlobalInfo.EnterpriseInfo.AllFZJG;
+                    DataTable fzjgTable = PeldaLin.GARVODOR.GlobalInfo.EnterpriseInfo.AllFZJG;
                     // The template holds 15 branch rows ending at row 24, and any further branches
                     // are inserted from row 25 down. For example, 18 branches give t = 3, rows 25
                     // to 27 are inserted, u = 27, and the row-10 totals in columns 10 to 13 have
                     // "24" replaced by "27".
-                    if (dt1.Rows.Count > 15)
+                    if (fzjgTable.Rows.Count > 15)
                     {
-                        int t = dt1.Rows.Count - 15;
+                        int t = fzjgTable.Rows.Count - 15;
                         Cell1.InsertRow(25, t, 0);
                         int u = 24 + t;//新增加的末行
                         Cell1.SetFormula(10, 10, 0, Cell1.GetFormula(10, 10, 0).Replace("24", u.ToString()));

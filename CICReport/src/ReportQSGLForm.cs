@@ -587,9 +587,9 @@ namespace Report
                 int r = Cell1.GetCurrentRow();
                 int c = Cell1.GetCurrentCol();
                 int curSheet = Cell1.GetCurSheet();
-                int cellType2 = Cell1.GetCellNumType(c, r, 0);
+                int numType = Cell1.GetCellNumType(c, r, 0);
 
-                if (m_RepCode == "21001347" && cellType2 == 1)
+                if (m_RepCode == "21001347" && numType == 1)
                 {
                     int maxRows = 0;
                     int minRows = 0;
@@ -2141,7 +2141,7 @@ namespace Report
                         }
                     }
 
-                    int cellType2 = Cell1.GetCellInput(10, i, chartboxindex);
+                    int dateCellType = Cell1.GetCellInput(10, i, chartboxindex);
                     string tempStr = Cell1.GetCellString2(10, i, 0);
                     String tempStr2 = Cell1.GetCellString2(11, i, 0);
                     // A date cell passes when it is empty, "——", or anything DateTime.TryParse
@@ -2150,16 +2150,16 @@ namespace Report
                     DateTime dt;
 
                     //日期校验
-                    if (cellType2 == 0 && !(DateTime.TryParse(tempStr, out dt)) && !tempStr.Trim().Equals("") && !tempStr.Trim().Equals("——"))
+                    if (dateCellType == 0 && !(DateTime.TryParse(tempStr, out dt)) && !tempStr.Trim().Equals("") && !tempStr.Trim().Equals("——"))
                     {
                         JalraDex.util.util.ShowInfoMessage("第" + (i - 4) + "行录入的融资时间起必须为日期格式：年-月-日");
                         Cell1.MoveToCell(10, i);
                         return false;
                     }
 
-                    cellType2 = Cell1.GetCellInput(11, i, chartboxindex);
+                    dateCellType = Cell1.GetCellInput(11, i, chartboxindex);
                     //日期校验
-                    if (cellType2 == 0 && !(DateTime.TryParse(tempStr2, out dt)) && !tempStr2.Trim().Equals("") && !tempStr2.Trim().Equals("——"))
+                    if (dateCellType == 0 && !(DateTime.TryParse(tempStr2, out dt)) && !tempStr2.Trim().Equals("") && !tempStr2.Trim().Equals("——"))
                     {
                         JalraDex.util.util.ShowInfoMessage("第" + (i - 4) + "行录入的融资时间止必须为日期格式：年-月-日");
                         Cell1.MoveToCell(11, i);
@@ -2301,7 +2301,7 @@ namespace Report
                     }
                     Cell1.SetCellString(10, 12, chartboxindex, dt.ToShortDateString());
                 }
-                bool bool1 = true;
+                bool noRowFilled = true;
                 // Rows 16 up to the label row: any row with text in columns 3–6 or 8 must have
                 // more than one character in each of them, and at least one such row is required.
                 // Dates in columns 4, 5, 7 and 8 are checked and rewritten.
@@ -2311,7 +2311,7 @@ namespace Report
                     {
                         if (Cell1.GetCellString2(4, i, chartboxindex).Trim().Length > 1 && Cell1.GetCellString2(3, i, chartboxindex).Trim().Length > 1 && Cell1.GetCellString2(6, i, chartboxindex).Trim().Length > 1 && Cell1.GetCellString2(5, i, chartboxindex).Trim().Length > 1 && Cell1.GetCellString2(8, i, chartboxindex).Trim().Length > 1)
                         {
-                            bool1 = false;
+                            noRowFilled = false;
                         }
                         else
                         {
@@ -2365,14 +2365,14 @@ namespace Report
                         }
                     }
                 }
-                if (bool1)
+                if (noRowFilled)
                 {
                     JalraDex.util.util.ShowInfoMessage("被投资外国企业总股份信息及企业持有被投资外国企业股份信息至少应有一条数据！");
                     Cell1.MoveToCell(3, 16);
                     return false;
                 }
 
-                bool1 = true;
+                noRowFilled = true;
                 // Shareholder rows run from label row + 8 up to rows-27, with the same rule on
                 // columns 3 and 5–8. Dates in columns 8 and 9 are checked and rewritten. Message
                 // numbers count from 1 at label row + 8.
@@ -2380,7 +2380,7 @@ namespace Report
                 {
                     if (i == chartRows - 27)
                     {
-                        if (bool1)
+                        if (noRowFilled)
                         {
                             JalraDex.util.util.ShowInfoMessage("被投资外国企业全部股东信息至少应有一条数据！");
                             Cell1.MoveToCell(3, gljmcRows + 8);
@@ -2391,7 +2391,7 @@ namespace Report
                     {
                         if (Cell1.GetCellString2(3, i, chartboxindex).Trim().Length > 1 && Cell1.GetCellString2(3, i, chartboxindex).Trim().Length > 1 && Cell1.GetCellString2(6, i, chartboxindex).Trim().Length > 1 && Cell1.GetCellString2(5, i, chartboxindex).Trim().Length > 1 && Cell1.GetCellString2(8, i, chartboxindex).Trim().Length > 1 && Cell1.GetCellString2(7, i, chartboxindex).Trim().Length > 1)
                         {
-                            bool1 = false;
+                            noRowFilled = false;
                         }
                         else
                         {
