@@ -2114,61 +2114,61 @@ namespace ElriVia
             }
             else if (value == "VALUE")
             {
-                int iYear1 = PeldaLin.GARVODOR.GlobalInfo.EnterpriseInfo.GSKYRQ.Year;
-                int iMonth1 = PeldaLin.GARVODOR.GlobalInfo.EnterpriseInfo.GSKYRQ.Month;
+                int iOpenYear = PeldaLin.GARVODOR.GlobalInfo.EnterpriseInfo.GSKYRQ.Year;
+                int iOpenMonth = PeldaLin.GARVODOR.GlobalInfo.EnterpriseInfo.GSKYRQ.Month;
 
                 int iYear = int.Parse(JalraDex.Data.ApplicationConfig.AccYear);
                 int iPeriod = int.Parse(JalraDex.Data.ApplicationConfig.AccPeriod);
                 if (TaxInfoIEnpInfo.CYJZQ.Equals("按月预缴"))
                 {
-                    if (iYear > iYear1)
+                    if (iYear > iOpenYear)
                     {
                         objReval = int.Parse((string)Date(new object[2] { "M", "" }));
                     }
                     else
                     {
-                        objReval = iPeriod - iMonth1 + 1;
+                        objReval = iPeriod - iOpenMonth + 1;
                     }
                 }
                 if (TaxInfoIEnpInfo.CYJZQ.Equals("按季预缴"))
                 {
-                    if (iYear > iYear1)
+                    if (iYear > iOpenYear)
                     {
                         objReval = int.Parse((string)Date(new object[2] { "Q", "" }));
                     }
                     else
                     {
-                        objReval = ((iPeriod - 1) / 3 + 1) - ((iMonth1 - 1) / 3 + 1) + 1;
+                        objReval = ((iPeriod - 1) / 3 + 1) - ((iOpenMonth - 1) / 3 + 1) + 1;
                     }
                 }
             }
             else if (value == "YEAR")
             {
-                int iYear1 = PeldaLin.GARVODOR.GlobalInfo.EnterpriseInfo.GSKYRQ.Year;
-                int iMonth1 = PeldaLin.GARVODOR.GlobalInfo.EnterpriseInfo.GSKYRQ.Month;
+                int iOpenYear = PeldaLin.GARVODOR.GlobalInfo.EnterpriseInfo.GSKYRQ.Year;
+                int iOpenMonth = PeldaLin.GARVODOR.GlobalInfo.EnterpriseInfo.GSKYRQ.Month;
 
                 int iYear = int.Parse(JalraDex.Data.ApplicationConfig.AccYear);
                 int iPeriod = int.Parse(JalraDex.Data.ApplicationConfig.AccPeriod);
                 if (TaxInfoIEnpInfo.CYJZQ.Equals("按月预缴"))
                 {
-                    if (iYear > iYear1)
+                    if (iYear > iOpenYear)
                     {
                         objReval = 12;
                     }
                     else
                     {
-                        objReval = iPeriod - iMonth1 + 1;
+                        objReval = iPeriod - iOpenMonth + 1;
                     }
                 }
                 if (TaxInfoIEnpInfo.CYJZQ.Equals("按季预缴"))
                 {
-                    if (iYear > iYear1)
+                    if (iYear > iOpenYear)
                     {
                         objReval = 4;
                     }
                     else
                     {
-                        objReval = ((iPeriod - 1) / 3 + 1) - ((iMonth1 - 1) / 3 + 1) + 1;
+                        objReval = ((iPeriod - 1) / 3 + 1) - ((iOpenMonth - 1) / 3 + 1) + 1;
                     }
                 }
             }

@@ -81,20 +81,20 @@ namespace ElriVia
 		
 		public static string GetPeriodValue(ref string Year,string Period)
 		{
-            DateTime date1 = new DateTime(int.Parse(Year), int.Parse(ApplicationConfig.AccPeriod), 1, 0, 0, 0, 0);
+            DateTime date = new DateTime(int.Parse(Year), int.Parse(ApplicationConfig.AccPeriod), 1, 0, 0, 0, 0);
             if (Period.StartsWith("+"))
 			{
                 int t = util.StrToInt(Period.Substring(1, Period.Length - 1));
-                date1 = date1.AddMonths(t);
-                Year = date1.Year.ToString();
-                return date1.Month.ToString();
+                date = date.AddMonths(t);
+                Year = date.Year.ToString();
+                return date.Month.ToString();
 			}
 			else if (Period.StartsWith("-"))
 			{
                 int t = util.StrToInt(Period.Substring(1, Period.Length - 1));
-                date1 = date1.AddMonths(-t);
-                Year = date1.Year.ToString();
-                return date1.Month.ToString();
+                date = date.AddMonths(-t);
+                Year = date.Year.ToString();
+                return date.Month.ToString();
 			}
             if (util.StringIsEmpty(Period))
 			{
@@ -967,30 +967,30 @@ namespace ElriVia
                 return FieldNameList;
             }
 
-            IList t1 = new ArrayList();
-            IList t2 = new ArrayList();
+            IList queryFields = new ArrayList();
+            IList exprFields = new ArrayList();
 		    for (int i =0;i < field_names.Length;i++)
 		    {
                 char first = field_names[i][0];
                 if (util.IsChineseChar(first))
                 {
-				    t2.Add(field_names[i]);
+				    exprFields.Add(field_names[i]);
 			    }
 			    else
 			    {
-				    t1.Add(field_names[i]);
+				    queryFields.Add(field_names[i]);
 			    }
 		    }
 
-		    if (t1.Count == 0)
+		    if (queryFields.Count == 0)
 		    {
 			    return FieldNameList;
             }
-            strSQL = "select " + GetSQLFunc(TableName, t1[0].ToString());
+            strSQL = "select " + GetSQLFunc(TableName, queryFields[0].ToString());
             
-		    for (int i = 1;i < t1.Count;i++)
+		    for (int i = 1;i < queryFields.Count;i++)
 		    {
-                strSQL = strSQL + "," + GetSQLFunc(TableName,t1[i].ToString());
+                strSQL = strSQL + "," + GetSQLFunc(TableName,queryFields[i].ToString());
 		    }			
             strSQL = strSQL + "  from " + TableName;
             if (util.StringIsEmpty(AccYear))
@@ -1019,19 +1019,19 @@ namespace ElriVia
             IDataReader dr = Connection.ExecuteReader(strSQL);
 
             
-            IList t3 = new ArrayList();
+            IList rowTexts = new ArrayList();
             string sType = "";
             while (dr.Read())
             {
-                sType = t1[0].ToString();
+                sType = queryFields[0].ToString();
                 string tSQL = DataUtil.FieldString(dr[0]);
                 if (sType.ToLower() == "cbargetname")
                 {
                     tSQL = util.A3(tSQL);
                 }
-                for (int i = 1; i < t1.Count; i++)
+                for (int i = 1; i < queryFields.Count; i++)
                 {
-                    sType = t1[i].ToString();
+                    sType = queryFields[i].ToString();
                     string ts = DataUtil.FieldString(dr[i]);
                     if (sType.ToLower() == "cbargetname")
                     {
@@ -1039,23 +1039,23 @@ namespace ElriVia
                     }
                     tSQL = tSQL + "|" + ts;
                 }
-                t3.Add(tSQL);
+                rowTexts.Add(tSQL);
             }
             dr.Close();
            
             string [] arrList;
-            for (int i = 0; i < t3.Count; i++)
+            for (int i = 0; i < rowTexts.Count; i++)
             {
-                arrList = (t3[i] as string).Split('|');
+                arrList = (rowTexts[i] as string).Split('|');
                 int index;
                 string sField;
                 string sValue;
                 string[] f_Rets = new string[field_names.Length];
                 FieldList.Clear();
                 FieldValueList.Clear();
-                for (int j = 0; j < t1.Count; j++)
+                for (int j = 0; j < queryFields.Count; j++)
                 {
-                    sField = t1[j].ToString(); //字段名
+                    sField = queryFields[j].ToString(); //字段名
                     index = util.StringArrayIndexOf(field_names, sField); //字段序号
                     sType = field_chin_names[index];
                     sValue = arrList[j];
@@ -1068,9 +1068,9 @@ namespace ElriVia
                 {
                     string[] expression_list = Expressions.Split('|');
                     //需要计算的字段
-                    for (int k = 0; k < t2.Count; k++)
+                    for (int k = 0; k < exprFields.Count; k++)
                     {
-                        sField = t2[k].ToString();
+                        sField = exprFields[k].ToString();
                         
                         if (sField == "行次")
                         {
