@@ -43,9 +43,9 @@ namespace PeldaLin.GARVODOR.BaseClasses
         /// <summary>
         /// create  a thread work for  display  ui
         /// </summary>
-        private static Thread workThread2;
+        private static Thread workThread;
 
-        private static ThreadStart workStart2;
+        private static ThreadStart workStart;
 
         /// <summary>
         /// display mesage set
@@ -174,9 +174,9 @@ namespace PeldaLin.GARVODOR.BaseClasses
             }
             else
             {
-            workStart2 = new ThreadStart(ShowP);
-            workThread2 = new Thread(workStart2);
-            workThread2.Start();
+            workStart = new ThreadStart(ShowP);
+            workThread = new Thread(workStart);
+            workThread.Start();
             }
             isruning = true;
         }

@@ -156,13 +156,13 @@ namespace PubDBClass
 			{
 				tempFormula=new FTBusModalReportFormula();
 				//转换汉字编码
-				String ttdkfield1=JalraDex.util.DataUtil.FieldString(rd["cFormula"]);
-				String dkkfield1=ttdkfield1;
-				if(!JalraDex.util.util.StringIsEmpty(dkkfield1))
+				String storedFormula=JalraDex.util.DataUtil.FieldString(rd["cFormula"]);
+				String formula=storedFormula;
+				if(!JalraDex.util.util.StringIsEmpty(formula))
 				{
-					JalraDex.util.util.A2(ttdkfield1,ref dkkfield1);
+					JalraDex.util.util.A2(storedFormula,ref formula);
 				}
-				tempFormula.CFormula=dkkfield1;
+				tempFormula.CFormula=formula;
                 tempFormula.ICol = JalraDex.util.DataUtil.FieldInt(rd["iCol"].ToString());
                 tempFormula.IPageNumber = JalraDex.util.DataUtil.FieldInt(rd["iPageNumber"]);
                 tempFormula.IRow = JalraDex.util.DataUtil.FieldInt(rd["iRow"]);
