@@ -707,12 +707,12 @@ namespace Report
 
                                 for (int col = 1; col <= cols; col++)
                                 {
-                                    Cell1.SetCellTip(col, rf.IRow, rf.IPageNumber, (string)rf.CHint);
+                                    Cell1.SetCellTip(col, rf.IRow, rf.IPageNumber, rf.CHint);
                                 }
                             }
                             else
                             {
-                                Cell1.SetCellTip(rf.ICol, rf.IRow, rf.IPageNumber, (string)rf.CHint);
+                                Cell1.SetCellTip(rf.ICol, rf.IRow, rf.IPageNumber, rf.CHint);
                             }
                         }
 
@@ -1423,7 +1423,7 @@ namespace Report
 
 					if (canSave)
 					{
-						val = (string)cell.GetCellString(j, i, 0);
+						val = cell.GetCellString(j, i, 0);
 
 						// An empty checked cell counts as "0.00" and passes.
 						if (util.StringIsEmpty(val))

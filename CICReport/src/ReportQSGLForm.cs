@@ -1017,7 +1017,7 @@ namespace Report
             // Navigation stays within sheets 0 to GetTotalSheets()-1.
             if (curSheet > 0)
             {
-                Cell1.SetCurSheet((int)(curSheet - 1));
+                Cell1.SetCurSheet(curSheet - 1);
             }
         }
 
@@ -1027,7 +1027,7 @@ namespace Report
             int curSheet = Cell1.GetCurSheet();
             if (curSheet < sheets - 1)
             {
-                Cell1.SetCurSheet((int)(curSheet + 1));
+                Cell1.SetCurSheet(curSheet + 1);
             }
         }
 

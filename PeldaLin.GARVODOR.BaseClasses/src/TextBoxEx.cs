@@ -104,7 +104,7 @@ namespace PeldaLin.GARVODOR.BaseClasses
                 switch (m.Msg)
                 {
                     case WM_CHAR:		//按键的响应
-                        int val = (int)(IntPtr)m.WParam;
+                        int val = (int)m.WParam;
                         // Backspace only shrinks the text, so it is never checked against the
                         // limit.
                         bool bIsBackspace = (val == (int)Keys.Back);		//退格键是否按下

@@ -3637,7 +3637,7 @@ namespace PeldaLin.GARVODOR.CICTaxModule
 			if(viewSub.FocusedRowHandle>=0)
 			{
 				IList lstSubject=(IList)viewSub.DataSource;
-				PubDBClass.FTBusModalSubject fmbs=(PubDBClass.FTBusModalSubject)lstSubject[(int)viewSub.FocusedRowHandle];
+				PubDBClass.FTBusModalSubject fmbs=(PubDBClass.FTBusModalSubject)lstSubject[viewSub.FocusedRowHandle];
 
 				SubjectMapping(fmbs.CSubjectCode,m_SubjectImport,m_SubjectMapping);
 			}
