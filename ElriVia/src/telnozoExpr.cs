@@ -2064,8 +2064,7 @@ namespace ElriVia
 				+ "' and cYear = '" + JalraDex.Data.ApplicationConfig.AccYear
 				+ "' and cPeriod = '" + JalraDex.Data.ApplicationConfig.AccPeriod
 				+ "' and iEnpInfoID=" + JalraDex.Data.ApplicationConfig.EnpInfoID.ToString();
-			int iCount = JalraDex.util.DataUtil.GetIFromSQL(strSql);
-			return iCount;
+			return JalraDex.util.DataUtil.GetIFromSQL(strSql);
 		}
 
 		public object BNV(params object[] opnd)

@@ -3305,8 +3305,7 @@ namespace PeldaLin.GARVODOR.CICTaxModule
 					fs.GDConnectionString += ";Jet OLEDB:database Password=" + fs.CGDPassword;
 			}
 
-			IDbConnection connection = new OleDbConnection(fs.GDConnectionString);
-			return connection;
+			return new OleDbConnection(fs.GDConnectionString);
 		}
 		/// <summary>
 		/// Rebuilds fs.ConnectionString on every call and stores it on fs. InitSubjectMapping and
@@ -3362,8 +3361,7 @@ namespace PeldaLin.GARVODOR.CICTaxModule
 				}								
 			}
 			
-			IDbConnection connection = new OleDbConnection(fs.ConnectionString);
-			return connection;
+			return new OleDbConnection(fs.ConnectionString);
 		}
 
 		private string TestGDDataBase()

@@ -982,9 +982,7 @@ namespace PeldaLin.GARVODOR.CICTaxModule
 		}
 		private object GetTZCellValue(int RecordIndex,BaseRow row)
 		{
-			object o = grdEditTZ.GetCellValue(row,RecordIndex);
-
-			return o;
+			return grdEditTZ.GetCellValue(row,RecordIndex);
 		}
 
 		private String TZRowValid(int RecordIndex)

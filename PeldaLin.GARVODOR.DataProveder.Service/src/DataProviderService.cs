@@ -337,8 +337,7 @@ namespace PeldaLin.GARVODOR.DataProveder.Service
         /// <returns></returns>
         private DataBaseSection ReadDataBaseConfig()
         {
-            DataBaseSection section = Singleton<ApplicationCfg>.Instance.GetCustomSection<DataBaseSection>("DataBaseSection");
-            return section;
+            return Singleton<ApplicationCfg>.Instance.GetCustomSection<DataBaseSection>("DataBaseSection");
         }
         #region 获取数据访问
 

@@ -205,8 +205,7 @@ namespace JalraDex.Controls
                 arg.start = s;
                 // The thread is only created; the caller must start it, and it then calls s with
                 // threadArg.
-                Thread t = new Thread(new ThreadStart(arg.parse));
-                return t;
+                return new Thread(new ThreadStart(arg.parse));
             }
 
             private class Argument

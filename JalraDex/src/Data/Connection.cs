@@ -179,8 +179,7 @@ public class Connection
         cmd.CommandText = commandText;
         cmd.Transaction = m_Trans;
 
-        XmlReader xreader = null;
-        return xreader;
+        return null;
         
     }
 
@@ -195,8 +194,7 @@ public class Connection
         cmd.CommandType = CommandType.Text;
         cmd.CommandText = commandText;
         cmd.Transaction = m_Trans;
-        object valor =  cmd.ExecuteScalar();
-        return valor;
+        return cmd.ExecuteScalar();
     }
 
     public static int ExecuteNonQuery(CommandType commandType, string commandText)
