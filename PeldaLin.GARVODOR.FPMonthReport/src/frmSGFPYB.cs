@@ -619,9 +619,9 @@ namespace PeldaLin.GARVODOR.FPMonthReport
 
             // The XML is written to a temporary folder first. Only the zip file goes to the folder
             // the user picks.
-            FolderBrowserDialog dialog1 = new FolderBrowserDialog();
-            DialogResult result1 = dialog1.ShowDialog();
-            if (result1 == DialogResult.OK)
+            FolderBrowserDialog folderDialog = new FolderBrowserDialog();
+            DialogResult folderResult = folderDialog.ShowDialog();
+            if (folderResult == DialogResult.OK)
             {
                 // The name uses the taxpayer number and a timestamp, so it contains no spaces.
                 // That matters because zip.exe receives it as a bare argument.
@@ -636,7 +636,7 @@ namespace PeldaLin.GARVODOR.FPMonthReport
                 bool backValue = SaveToXML(tempzippath + fileName + ".xml");
                 if (backValue)
                 {
-                    string strFfilepath = dialog1.SelectedPath + "\\" + fileName;
+                    string strFfilepath = folderDialog.SelectedPath + "\\" + fileName;
                     ZipToXML(tempzippath, strFfilepath + ".zip");
                 }                
             }
@@ -730,18 +730,18 @@ namespace PeldaLin.GARVODOR.FPMonthReport
 
         private static void Zip232ExeFile(string path, string destFileName, string password)
         {
-            string[] str1 = System.IO.Directory.GetFiles(path, "*.xml", SearchOption.TopDirectoryOnly);
+            string[] xmlFiles = System.IO.Directory.GetFiles(path, "*.xml", SearchOption.TopDirectoryOnly);
             // The target path is quoted because the chosen folder may contain spaces. Source names
             // are added unquoted, relative to the working directory.
-            string str2 = " \"" + destFileName + "\" ";
-            foreach (string sname in str1)
+            string arguments = " \"" + destFileName + "\" ";
+            foreach (string sname in xmlFiles)
             {
-                str2 = str2 + " " + System.IO.Path.GetFileName(sname);
+                arguments = arguments + " " + System.IO.Path.GetFileName(sname);
             }
             System.Diagnostics.ProcessStartInfo info = new System.Diagnostics.ProcessStartInfo();
             info.FileName = "zip.exe";
             info.WorkingDirectory = path.TrimEnd('\\'); // Mono starts no process in a directory named with a trailing backslash
-            info.Arguments = str2;
+            info.Arguments = arguments;
             info.CreateNoWindow = true;
             info.UseShellExecute = false;
             System.Diagnostics.Process process = new System.Diagnostics.Process();
