@@ -738,11 +738,11 @@ namespace PeldaLin.GARVODOR.TransferOnline
 			// A declaration qualifies only when every one of its rows is in state 4. If one row is
 			// still in another state, the counts differ and the declaration is left out of the
 			// list.
-			string strcmd1 = "select count(*) from " + tabname + " where NSRDZDAH=" + SysInfo.CurrentNSRDZDAH.ToString() + " and cYear='" + year + "' and cPeriod='" + month + "' and SBLSH=" + sblsh;
-			string strcmd2 = "select count(*) from " + tabname + " where NSRDZDAH=" + SysInfo.CurrentNSRDZDAH.ToString() + " and cYear='" + year + "' and cPeriod='" + month + "' and SBLSH=" + sblsh + " and PTState=4";
-			int count1 = int.Parse(dataProv.GetScalar(strcmd1).ToString());
-			int count2 = int.Parse(dataProv.GetScalar(strcmd2).ToString());
-			if (count1 == count2) 
+			string strcmdAll = "select count(*) from " + tabname + " where NSRDZDAH=" + SysInfo.CurrentNSRDZDAH.ToString() + " and cYear='" + year + "' and cPeriod='" + month + "' and SBLSH=" + sblsh;
+			string strcmdApplied = "select count(*) from " + tabname + " where NSRDZDAH=" + SysInfo.CurrentNSRDZDAH.ToString() + " and cYear='" + year + "' and cPeriod='" + month + "' and SBLSH=" + sblsh + " and PTState=4";
+			int allCount = int.Parse(dataProv.GetScalar(strcmdAll).ToString());
+			int appliedCount = int.Parse(dataProv.GetScalar(strcmdApplied).ToString());
+			if (allCount == appliedCount) 
 				return true;
 			else
 				return false;
@@ -815,8 +815,8 @@ namespace PeldaLin.GARVODOR.TransferOnline
 			if (SysInfo.CurrentKTGHJFWSKK == 1)
 				return true;
 			string strcmd = "select count(*) from GARVODOR_TIntegration where NSRDZDAH=" + SysInfo.CurrentNSRDZDAH.ToString() + " and cYear='" + year + "' and cPeriod='" + month + "' and SBLSH=" + sblsh + " and SZ_DM='92'";
-			int count1 = int.Parse(dataProv.GetScalar(strcmd).ToString());
-			return count1 == 0;
+			int count = int.Parse(dataProv.GetScalar(strcmd).ToString());
+			return count == 0;
 		}
 
 		private void btnTransfer_Click(object sender, EventArgs e)
@@ -1301,7 +1301,7 @@ namespace PeldaLin.GARVODOR.TransferOnline
 					}
 					//判断全部划扣税款是否都成功了，如果都已经成功了则不允许查询
 					bool flag = true;
-					bool flag1 = false;
+					bool mustWait = false;
 					List<HKRecordSet> hkrecs = GetHKRecs(result);
 					foreach (HKRecordSet var in hkrecs)
 					{
@@ -1312,7 +1312,7 @@ namespace PeldaLin.GARVODOR.TransferOnline
 							// the two-day wait. Failures with only those codes allow an immediate
 							// retry.
 							if (var.SPJYZT != "21" && var.SPJYZT != "98")
-								flag1 = true;
+								mustWait = true;
 						}
 					}
 					//全部成功
@@ -1323,7 +1323,7 @@ namespace PeldaLin.GARVODOR.TransferOnline
 						dataProv.ExcuteCommandWithNonData(strcmd);
 						return false;
 					}
-					if (!flag1)
+					if (!mustWait)
 						return true;
 					return CheckHKJG(dhk);
 				}
