@@ -181,15 +181,15 @@ namespace DataImport.AccountDataExchange
             AccountSection section;//电子账簿
             //s100 电子账簿
             section = new AccountSection("s100", "电子账簿");
-            section.Nodes = GetChildNodes1();
+            section.Nodes = GetLedgerNodes();
             sectionCollection.Add(section);
             //s200 科目
             section = new AccountSection("s200", "会计科目");
-            section.Nodes = GetChildNodes2();
+            section.Nodes = GetAccountNodes();
             sectionCollection.Add(section);
             //s300 	科目余额及发生额
             section = new AccountSection("s300", "科目余额及发生额");
-            section.Nodes = GetChildNodes3();
+            section.Nodes = GetBalanceNodes();
             sectionCollection.Add(section);
             return sectionCollection;
         }
@@ -198,7 +198,7 @@ namespace DataImport.AccountDataExchange
         /// 部分初始化sections的Nodes
         /// </summary>
         /// <returns></returns>
-        private AccountNodeCollection GetChildNodes1()
+        private AccountNodeCollection GetLedgerNodes()
         {
             // Node 109 is the year, 110 the base currency and 111 the account structure;
             // ImportFinDZZB reads these three columns by ID.
@@ -222,7 +222,7 @@ namespace DataImport.AccountDataExchange
         /// 部分初始化sections的Nodes
         /// </summary>
         /// <returns></returns>
-        private AccountNodeCollection GetChildNodes2()
+        private AccountNodeCollection GetAccountNodes()
         {
             // IDs 201 to 208 form the chart-of-accounts table columns.
             AccountNodeCollection nodes = new AccountNodeCollection();
@@ -241,7 +241,7 @@ namespace DataImport.AccountDataExchange
         /// 部分初始化sections的Nodes
         /// </summary>
         /// <returns></returns>
-        private AccountNodeCollection GetChildNodes3()
+        private AccountNodeCollection GetBalanceNodes()
         {
             // ImportFinKMYE reads 301, 302, 304, 307, 310, 313 and 316 by ID, so renumbering
             // breaks it.
