@@ -51,9 +51,9 @@ namespace PeldaLin.GARVODOR.Main
     public static class SplashWindow
     {
         //	Thread to show the form
-        static Thread workThread2 = null;
+        static Thread workThread = null;
 
-        static ThreadStart workStart2 = null;
+        static ThreadStart workStart = null;
         static string dispMessage = "";
 
         private static bool isruning = false;
@@ -157,10 +157,10 @@ namespace PeldaLin.GARVODOR.Main
                 else
                 {
                 // start the form in its own thread
-                workStart2 = new ThreadStart(ShowP);
+                workStart = new ThreadStart(ShowP);
 
-                workThread2 = new Thread(workStart2);
-                workThread2.Start();
+                workThread = new Thread(workStart);
+                workThread.Start();
                 }
                 isruning = true;
                 /*
