@@ -554,9 +554,9 @@ namespace PeldaLin.GARVODOR.KJYWRXX
             msgHelper.BizVal.Add("GARVODOR_ID", kjywrbm);
             msgHelper.BizVal.Add("GARVODOR_VERSION", Update.UpdateService.CurrentVersion.ToString("F2"));
 
-            string strMsg1 = BizMsgUtils.BoxMsgForNet(msgHelper, biz, ServiceIDType.EntInfoNetTaxAll);
-            byte[] postData1 = System.Text.Encoding.GetEncoding(CHARSET).GetBytes(strMsg1);
-            strMsg = Net.NetManager.NetPost(postData1, false, Net.TransType.TransType_310);
+            string requestMsg = BizMsgUtils.BoxMsgForNet(msgHelper, biz, ServiceIDType.EntInfoNetTaxAll);
+            byte[] postData = System.Text.Encoding.GetEncoding(CHARSET).GetBytes(requestMsg);
+            strMsg = Net.NetManager.NetPost(postData, false, Net.TransType.TransType_310);
 
             if (strMsg.Substring(0, 5).Equals("ERROR"))
             {
@@ -566,11 +566,11 @@ namespace PeldaLin.GARVODOR.KJYWRXX
             }
 
             MsgUtils msgUtils = new MsgUtils();
-            MsgHelper msgHelper1 = new MsgHelper();
-            msgHelper1 = msgUtils.unboxMsg(strMsg);
+            MsgHelper reply = new MsgHelper();
+            reply = msgUtils.unboxMsg(strMsg);
 
 
-            return msgHelper1;
+            return reply;
         }
 
         public static MsgHelper EntInfoNetTaxAllUpdate(string key, string kjywrbm)
@@ -592,9 +592,9 @@ namespace PeldaLin.GARVODOR.KJYWRXX
             msgHelper.BizVal.Add("GARVODOR_VERSION", Update.UpdateService.CurrentVersion.ToString("F2"));
 
 
-            string strMsg1 = BizMsgUtils.BoxMsgForNet(msgHelper, biz, ServiceIDType.EntInfoNetTaxAllUpdate);
-            byte[] postData1 = System.Text.Encoding.GetEncoding(CHARSET).GetBytes(strMsg1);
-            strMsg = Net.NetManager.NetPost(postData1, false, Net.TransType.TransType_310);
+            string requestMsg = BizMsgUtils.BoxMsgForNet(msgHelper, biz, ServiceIDType.EntInfoNetTaxAllUpdate);
+            byte[] postData = System.Text.Encoding.GetEncoding(CHARSET).GetBytes(requestMsg);
+            strMsg = Net.NetManager.NetPost(postData, false, Net.TransType.TransType_310);
 
             if (strMsg.Substring(0, 5).Equals("ERROR"))
             {
@@ -604,11 +604,11 @@ namespace PeldaLin.GARVODOR.KJYWRXX
             }
 
             MsgUtils msgUtils = new MsgUtils();
-            MsgHelper msgHelper1 = new MsgHelper();
-            msgHelper1 = msgUtils.unboxMsg(strMsg);
+            MsgHelper reply = new MsgHelper();
+            reply = msgUtils.unboxMsg(strMsg);
 
 
-            return msgHelper1;
+            return reply;
         }
 
         #region 新版基本信息读写库
@@ -938,15 +938,15 @@ namespace PeldaLin.GARVODOR.KJYWRXX
                 }
 
                 //国税开业日期
-                string hzdjrq1 = string.Empty;
+                string gskyrq = string.Empty;
 
                 //开始使用日期
-                string ksyyrq2 = string.Empty;
+                string kssyrq = string.Empty;
 
                 string dzyxqsrq = "";
                 string dzyxjzrq = "";
 
-                hzdjrq1 = dr["GSKYRQ"].ToString();
+                gskyrq = dr["GSKYRQ"].ToString();
                 hzdjrq = dr["HZDJRQ"].ToString();
 
                 DataColumnCollection Nsrxx_columns = ds.Tables[0].Columns;
@@ -954,7 +954,7 @@ namespace PeldaLin.GARVODOR.KJYWRXX
                 {
                     if (col.ColumnName == "KSSYRQ")
                     {
-                        ksyyrq2 = dr["qyrq"].ToString();
+                        kssyrq = dr["qyrq"].ToString();
 
                     }
                 }
@@ -1006,9 +1006,9 @@ namespace PeldaLin.GARVODOR.KJYWRXX
 
                         "GSGB =" + _gsgp + ", " +
                         "GDGGBZ ='" + EscapeSql(dr["gdggbz"]) + "'";
-                    if (hzdjrq1 != "")
+                    if (gskyrq != "")
                     {
-                        m_InsertSql += ", GSKYRQ ='" + EscapeSql(hzdjrq1.IndexOf(".") > 0 ? hzdjrq1.Remove(hzdjrq1.IndexOf(".")) : hzdjrq1) + "'";
+                        m_InsertSql += ", GSKYRQ ='" + EscapeSql(gskyrq.IndexOf(".") > 0 ? gskyrq.Remove(gskyrq.IndexOf(".")) : gskyrq) + "'";
                     }
                     else
                     {
@@ -1022,9 +1022,9 @@ namespace PeldaLin.GARVODOR.KJYWRXX
                     {
                         m_InsertSql += ", HZDJRQ =null";
                     }
-                    if (ksyyrq2 != "")
+                    if (kssyrq != "")
                     {
-                        m_InsertSql += ", KSSYRQ ='" + EscapeSql(ksyyrq2.IndexOf(".") > 0 ? ksyyrq2.Remove(ksyyrq2.IndexOf(".")) : ksyyrq2) + "'";
+                        m_InsertSql += ", KSSYRQ ='" + EscapeSql(kssyrq.IndexOf(".") > 0 ? kssyrq.Remove(kssyrq.IndexOf(".")) : kssyrq) + "'";
                     }
                     else
                     {
@@ -1097,9 +1097,9 @@ namespace PeldaLin.GARVODOR.KJYWRXX
 
                     m_InsertSql += ",'" + EscapeSql(dr["khyh_mc"]) + "' ,'" + EscapeSql(dr["yhzh"]) + "' ,'" + EscapeSql(dr["yhzl_dm"]) + "' ,'" + EscapeSql(dr["wtdzyxbz"]) + "' ";
 
-                    if (hzdjrq1 != "")
+                    if (gskyrq != "")
                     {
-                        m_InsertSql += ",'" + EscapeSql(hzdjrq1.IndexOf(".") > 0 ? hzdjrq1.Remove(hzdjrq1.IndexOf(".")) : hzdjrq1) + "'";
+                        m_InsertSql += ",'" + EscapeSql(gskyrq.IndexOf(".") > 0 ? gskyrq.Remove(gskyrq.IndexOf(".")) : gskyrq) + "'";
                     }
                     else
                     {
@@ -1113,9 +1113,9 @@ namespace PeldaLin.GARVODOR.KJYWRXX
                     {
                         m_InsertSql += ",null";
                     }
-                    if (ksyyrq2 != "")
+                    if (kssyrq != "")
                     {
-                        m_InsertSql += ", '" + EscapeSql(ksyyrq2.IndexOf(".") > 0 ? ksyyrq2.Remove(ksyyrq2.IndexOf(".")) : ksyyrq2) + "'";
+                        m_InsertSql += ", '" + EscapeSql(kssyrq.IndexOf(".") > 0 ? kssyrq.Remove(kssyrq.IndexOf(".")) : kssyrq) + "'";
                     }
                     else
                     {
