@@ -612,11 +612,11 @@ namespace PeldaLin.GARVODOR.IOService
                     // Content-Encoding header. Only a server that already expects gzip will
                     // understand it.
                     myStream.Position = 0;
-                    byte[] postData1 = new byte[myStream.Length];
-                    myStream.Read(postData1, 0, postData1.Length);
+                    byte[] zippedData = new byte[myStream.Length];
+                    myStream.Read(zippedData, 0, zippedData.Length);
 
                     Stream RequestStream = oHttpWebRequest.GetRequestStream();
-                    RequestStream.Write(postData1, 0, postData1.Length);
+                    RequestStream.Write(zippedData, 0, zippedData.Length);
 
                     RequestStream.Close();
 
