@@ -969,17 +969,17 @@ namespace PeldaLin.GARVODOR.NSRJCXX
             alRepeatNSR.Clear();
             alEmptyNSR.Clear();
             this.ds_all = new DataSet[2];
-            DataSet ds1 = ImportData.GetNullTable("GARVODOR_NSRXX");
-            DataSet ds2 = ImportData.GetNullTable("GARVODOR_NSRXX_WJ");
+            DataSet dsNSRXX = ImportData.GetNullTable("GARVODOR_NSRXX");
+            DataSet dsNSRXXWJ = ImportData.GetNullTable("GARVODOR_NSRXX_WJ");
             //得到申报表中可以用的ID
             long[] id = SysInfo.GetAvailableID(ds.Tables[1].Rows.Count);
             for (int i = 0; i < ds.Tables[1].Rows.Count; i++)
             {
                 DataCount(i);
-                DataRow newRow = ds1.Tables[0].NewRow();
-                DataRow newRow2 = ds2.Tables[0].NewRow();
+                DataRow newRow = dsNSRXX.Tables[0].NewRow();
+                DataRow newRowWJ = dsNSRXXWJ.Tables[0].NewRow();
                 newRow["ID"] = id[i];
-                newRow2["NSR_ID"] = newRow["ID"];
+                newRowWJ["NSR_ID"] = newRow["ID"];
                 foreach (DataColumn c in ds.Tables[1].Columns)
                 {
                     if (c.ColumnName == "GYBZ" || c.ColumnName == "GDBZ")
@@ -1005,7 +1005,7 @@ namespace PeldaLin.GARVODOR.NSRJCXX
                             // the detail row.
                             newRow["SFZZLX"] = Singleton<RelationService>.Instance.GetCodeByName("居留证类型",
                                                     ds.Tables[1].Rows[i][c.ColumnName].ToString());
-                            newRow2[c.ColumnName] = Singleton<RelationService>.Instance.GetCodeByName("居留证类型",
+                            newRowWJ[c.ColumnName] = Singleton<RelationService>.Instance.GetCodeByName("居留证类型",
                                                     ds.Tables[1].Rows[i][c.ColumnName].ToString());
                         }
                         else
@@ -1055,7 +1055,7 @@ namespace PeldaLin.GARVODOR.NSRJCXX
                         {
                             newRow[c.ColumnName] = Singleton<RelationService>.Instance.GetCodeByName("国家地区",
                                                     ds.Tables[1].Rows[i][c.ColumnName].ToString());
-                            newRow2[c.ColumnName] = Singleton<RelationService>.Instance.GetCodeByName("国家地区",
+                            newRowWJ[c.ColumnName] = Singleton<RelationService>.Instance.GetCodeByName("国家地区",
                                                     ds.Tables[1].Rows[i][c.ColumnName].ToString());
                             // SSXDGJM is "Y" only when the country name matches an entry in the
                             // 税务缔约国 table.
@@ -1063,30 +1063,30 @@ namespace PeldaLin.GARVODOR.NSRJCXX
                                 string.Concat("NAME=", ds.Tables[1].Rows[i][c.ColumnName]), false);
                             if (temp.Count > 0)
                             {
-                                newRow2["SSXDGJM"] = "Y";
+                                newRowWJ["SSXDGJM"] = "Y";
                             }
                             else
                             {
-                                newRow2["SSXDGJM"] = "N";
+                                newRowWJ["SSXDGJM"] = "N";
                             }
                         }
                         else
                         {
                             newRow[c.ColumnName] = "";
-                            newRow2[c.ColumnName] = "";
-                            newRow2["SSXDGJM"] = "N";
+                            newRowWJ[c.ColumnName] = "";
+                            newRowWJ["SSXDGJM"] = "N";
                         }
                     }
                     else if (c.ColumnName == "JWZFD")
                     {
                         if (ds.Tables[1].Rows[i][c.ColumnName].ToString() != string.Empty)
                         {
-                            newRow2[c.ColumnName] = Singleton<RelationService>.Instance.GetCodeByName("国家地区",
+                            newRowWJ[c.ColumnName] = Singleton<RelationService>.Instance.GetCodeByName("国家地区",
                                                     ds.Tables[1].Rows[i][c.ColumnName].ToString());
                         }
                         else
                         {
-                            newRow2[c.ColumnName] = "";
+                            newRowWJ[c.ColumnName] = "";
                         }
                     }
                     else if (c.ColumnName == "CSRQ" || c.ColumnName == "RJSJ" || c.ColumnName == "YJLJSJ")
@@ -1097,7 +1097,7 @@ namespace PeldaLin.GARVODOR.NSRJCXX
                             // treats it as missing.
                             try
                             {
-                                newRow2[c.ColumnName] = DateTime.Parse(ds.Tables[1].Rows[i][c.ColumnName].ToString());
+                                newRowWJ[c.ColumnName] = DateTime.Parse(ds.Tables[1].Rows[i][c.ColumnName].ToString());
                                 if (c.ColumnName == "CSRQ")
                                 {
                                     newRow["csrq"] = DateTime.Parse(ds.Tables[1].Rows[i][c.ColumnName].ToString());
@@ -1132,33 +1132,33 @@ namespace PeldaLin.GARVODOR.NSRJCXX
                     {
                         if (ds.Tables[1].Rows[i][c.ColumnName].ToString() != string.Empty)
                         {
-                            newRow2[c.ColumnName] = GetInt(ds.Tables[1].Rows[i][c.ColumnName].ToString());
+                            newRowWJ[c.ColumnName] = GetInt(ds.Tables[1].Rows[i][c.ColumnName].ToString());
                         }
                         else
                         {
-                            newRow2[c.ColumnName] = "N";
+                            newRowWJ[c.ColumnName] = "N";
                         }
                     }
                     else if (c.ColumnName == "YJLJSJSFKYQ" || c.ColumnName == "SFYRJ")
                     {
                         if (ds.Tables[1].Rows[i][c.ColumnName].ToString() != string.Empty)
                         {
-                            newRow2[c.ColumnName] = GetInt(ds.Tables[1].Rows[i][c.ColumnName].ToString());
+                            newRowWJ[c.ColumnName] = GetInt(ds.Tables[1].Rows[i][c.ColumnName].ToString());
                         }
                         else
                         {
-                            newRow2[c.ColumnName] = "N";
+                            newRowWJ[c.ColumnName] = "N";
                         }
                     }
                     else if (c.ColumnName == "FDF")
                     {
                         if (ds.Tables[1].Rows[i][c.ColumnName].ToString() != string.Empty)
                         {
-                            newRow2[c.ColumnName] = this.GetFDF(ds.Tables[1].Rows[i][c.ColumnName].ToString());
+                            newRowWJ[c.ColumnName] = this.GetFDF(ds.Tables[1].Rows[i][c.ColumnName].ToString());
                         }
                         else
                         {
-                            newRow2[c.ColumnName] = "2";
+                            newRowWJ[c.ColumnName] = "2";
                         }
                     }
                     else if (c.ColumnName == "行号" || c.ColumnName.Equals( "SearchID"))
@@ -1178,11 +1178,11 @@ namespace PeldaLin.GARVODOR.NSRJCXX
                             // The permit number also serves as SFZZHM, so the duplicate check and
                             // GARVODOR_CRJJL_WJ use it.
                             newRow["SFZZHM"]=ds.Tables[1].Rows[i][c.ColumnName];
-                            newRow2[c.ColumnName] = ds.Tables[1].Rows[i][c.ColumnName];
+                            newRowWJ[c.ColumnName] = ds.Tables[1].Rows[i][c.ColumnName];
                         }
                         else
                         {
-                            newRow2[c.ColumnName] = ds.Tables[1].Rows[i][c.ColumnName];
+                            newRowWJ[c.ColumnName] = ds.Tables[1].Rows[i][c.ColumnName];
                         }
                     }
                 }
@@ -1209,42 +1209,42 @@ namespace PeldaLin.GARVODOR.NSRJCXX
                 newRow["HY_DM"] = HYDM;
                 newRow["NSRLX_DM"] = NSRDM;
                 //设置默认值
-                if (newRow2["SFYRJ"].ToString().Trim() == "N")
+                if (newRowWJ["SFYRJ"].ToString().Trim() == "N")
                 {
-                    newRow2["RJSJ"] = "1900-01-01";
+                    newRowWJ["RJSJ"] = "1900-01-01";
                 }
-                newRow2["ZFD"] = 1;
-                if (newRow2["YJLJSJSFKYQ"].ToString().Trim() == "N")
+                newRowWJ["ZFD"] = 1;
+                if (newRowWJ["YJLJSJSFKYQ"].ToString().Trim() == "N")
                 {
-                    newRow2["YJLJSJ"] = "1900-01-01";
+                    newRowWJ["YJLJSJ"] = "1900-01-01";
                 }
-                if ((newRow2["RJSJ"].ToString().Trim() != string.Empty) && (newRow2["RJSJ"].ToString().Trim() != "1900-01-01"))
+                if ((newRowWJ["RJSJ"].ToString().Trim() != string.Empty) && (newRowWJ["RJSJ"].ToString().Trim() != "1900-01-01"))
                 {
-                    if (newRow2["SFYRJ"].ToString().Trim() == string.Empty)
+                    if (newRowWJ["SFYRJ"].ToString().Trim() == string.Empty)
                     {
-                        newRow2["SFYRJ"] = "Y";
+                        newRowWJ["SFYRJ"] = "Y";
                     }
                 }
                 else
                 {
-                    if (newRow2["SFYRJ"].ToString().Trim() == string.Empty)
+                    if (newRowWJ["SFYRJ"].ToString().Trim() == string.Empty)
                     {
-                        newRow2["SFYRJ"] = "N";
+                        newRowWJ["SFYRJ"] = "N";
                     }
                 }
 
-                if ((newRow2["YJLJSJ"].ToString().Trim() != string.Empty) && (newRow2["YJLJSJ"].ToString().Trim() != "1900-01-01"))
+                if ((newRowWJ["YJLJSJ"].ToString().Trim() != string.Empty) && (newRowWJ["YJLJSJ"].ToString().Trim() != "1900-01-01"))
                 {
-                    if (newRow2["YJLJSJSFKYQ"].ToString().Trim() == string.Empty)
+                    if (newRowWJ["YJLJSJSFKYQ"].ToString().Trim() == string.Empty)
                     {
-                        newRow2["YJLJSJSFKYQ"] = "Y";
+                        newRowWJ["YJLJSJSFKYQ"] = "Y";
                     }
                 }
                 else
                 {
-                    if (newRow2["YJLJSJSFKYQ"].ToString().Trim() == string.Empty)
+                    if (newRowWJ["YJLJSJSFKYQ"].ToString().Trim() == string.Empty)
                     {
-                        newRow2["YJLJSJSFKYQ"] = "N";
+                        newRowWJ["YJLJSJSFKYQ"] = "N";
                     }
                 }
 
@@ -1252,8 +1252,8 @@ namespace PeldaLin.GARVODOR.NSRJCXX
                 if (this.IsRepeatWJNSR(newRow["SFZZLX"].ToString(), newRow["SFZZHM"].ToString().Trim(), newRow["GJ"].ToString()) == 0)
                 {
                     newRow["ZT"] = 0;
-                    ds1.Tables[0].Rows.Add(newRow);
-                    ds2.Tables[0].Rows.Add(newRow2);
+                    dsNSRXX.Tables[0].Rows.Add(newRow);
+                    dsNSRXXWJ.Tables[0].Rows.Add(newRowWJ);
                 }
                 else
                 {
@@ -1270,8 +1270,8 @@ namespace PeldaLin.GARVODOR.NSRJCXX
             }
             // ds_all must stay in this order. GetValidityWJ, GenerateCRJJLTable and the table
             // names in UpdateDataSet all index it as 0 = main, 1 = detail.
-            this.ds_all[0] = ds1;
-            this.ds_all[1] = ds2;
+            this.ds_all[0] = dsNSRXX;
+            this.ds_all[1] = dsNSRXXWJ;
             GetValidityWJ();
         }
 
