@@ -348,8 +348,7 @@ namespace PeldaLin.GARVODOR.KJYWRXX
         public static DataTable GetKJYWRJCXX(string nsrdzdah)
         {
             string query = "select * from GARVODOR_KJYWRJCXX where  NSRDZDAH='" + EscapeSql(nsrdzdah) + "'";
-            DataTable dt = Singleton<DataProviderService>.Instance.GetTable(query);
-            return dt;
+            return Singleton<DataProviderService>.Instance.GetTable(query);
         }
 
         protected void LoadFromReader(IDataReader reader)
@@ -566,11 +565,7 @@ namespace PeldaLin.GARVODOR.KJYWRXX
             }
 
             MsgUtils msgUtils = new MsgUtils();
-            MsgHelper reply = new MsgHelper();
-            reply = msgUtils.unboxMsg(strMsg);
-
-
-            return reply;
+            return msgUtils.unboxMsg(strMsg);
         }
 
         public static MsgHelper EntInfoNetTaxAllUpdate(string key, string kjywrbm)
@@ -604,11 +599,7 @@ namespace PeldaLin.GARVODOR.KJYWRXX
             }
 
             MsgUtils msgUtils = new MsgUtils();
-            MsgHelper reply = new MsgHelper();
-            reply = msgUtils.unboxMsg(strMsg);
-
-
-            return reply;
+            return msgUtils.unboxMsg(strMsg);
         }
 
         #region 新版基本信息读写库
@@ -1233,8 +1224,7 @@ namespace PeldaLin.GARVODOR.KJYWRXX
         public static bool delDataFromDB(String tablename)
         {
             string sql = "delete from " + tablename;
-            bool retVal = Singleton<DataProviderService>.Instance.ExcuteCommandWithNonData(sql);
-            return retVal;
+            return Singleton<DataProviderService>.Instance.ExcuteCommandWithNonData(sql);
         }
 
         /// <summary>
@@ -1259,8 +1249,7 @@ namespace PeldaLin.GARVODOR.KJYWRXX
         {
             string strSql = "select * from GARVODOR_Nsrxx_gd";
             DataProviderService singleDataProvider = Singleton<DataProviderService>.Instance;
-            DataSet ds = singleDataProvider.QueryData(strSql);
-            return ds;
+            return singleDataProvider.QueryData(strSql);
         }
 
 

@@ -64,8 +64,7 @@ namespace PeldaLin.GARVODOR.LogServices
         /// <returns>满足条件日志</returns>
         public static DataTable ReadLog(string sql)
         {
-            DataTable ret = Singleton<DataProviderService>.Instance.GetTable(sql);
-            return ret;
+            return Singleton<DataProviderService>.Instance.GetTable(sql);
         }
 
         /// <summary>

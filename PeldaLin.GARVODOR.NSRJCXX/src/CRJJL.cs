@@ -23,8 +23,7 @@ namespace PeldaLin.GARVODOR.NSRJCXX
             DataProviderService objDataService = Singleton<DataProviderService>.Instance;
             // The ID is an int, so it is appended as a bare number with no quotes.
             string sSQL = "select * from GARVODOR_CRJJL where NSR_ID= " + iNSRID;
-            DataSet DevGridDataSet = objDataService.QueryData(sSQL);
-            return DevGridDataSet;
+            return objDataService.QueryData(sSQL);
         }
         /// <summary>
         /// 根据证件类型和证件号码获取纳税人常用基本信息数据集
@@ -38,8 +37,7 @@ namespace PeldaLin.GARVODOR.NSRJCXX
             DataProviderService objDataService = Singleton<DataProviderService>.Instance;
             // Both values sit inside single quotes, so each goes through EscapeSqlLiteral first.
             string sSQL = "select * from GARVODOR_CRJJL where ZJLX_DM = '" + EscapeSqlLiteral(SSZLX) + "' and NSRZJHM = '" + EscapeSqlLiteral(SSZHM) + "'";
-            DataSet DevGridDataSet = objDataService.QueryData(sSQL);
-            return DevGridDataSet;
+            return objDataService.QueryData(sSQL);
         }
         /// <summary>
         /// 更新常用基本信息数据接口
@@ -51,8 +49,7 @@ namespace PeldaLin.GARVODOR.NSRJCXX
             //获取当前许可的数据库的连接
             DataProviderService objDataService = Singleton<DataProviderService>.Instance;
             // Only rows in the added or modified state are expected in the DataSet.
-            bool flg = objDataService.Update(DevGridDataSet, "");
-            return flg;
+            return objDataService.Update(DevGridDataSet, "");
         }
 
         private static string EscapeSqlLiteral(string value)

@@ -637,8 +637,7 @@ namespace PeldaLin.GARVODOR.NSRJCXX
                 return newTable;
             }
             dataView.RowFilter = rowFilter;
-            DataTable reDataTable = dataView.ToTable(dataTable.TableName);
-            return reDataTable;
+            return dataView.ToTable(dataTable.TableName);
         }
 
         /// <summary>

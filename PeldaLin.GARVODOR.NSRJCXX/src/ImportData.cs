@@ -35,8 +35,7 @@ namespace PeldaLin.GARVODOR.NSRJCXX
         private static DataSet Query(string selectoinString)
         {
             DataProviderService DataService = Singleton<DataProviderService>.Instance;
-            DataSet ds = DataService.QueryData(selectoinString);
-            return ds;
+            return DataService.QueryData(selectoinString);
         }
 
         private static string EscapeSqlValue(string value)
@@ -52,16 +51,14 @@ namespace PeldaLin.GARVODOR.NSRJCXX
         {
             string str = "select TableCode from GARVODOR_Tables4Import where TableName='" + EscapeSqlValue(tableName) + "'";
             DataSet ds = Query(str);
-            string tableCode = System.Convert.ToString(ds.Tables[0].Rows[0][0]);
-            return tableCode;
+            return System.Convert.ToString(ds.Tables[0].Rows[0][0]);
         }
 
         public static string GetTableNameByCode(string tableCode)
         {
             string str = "select TableName from GARVODOR_Tables4Import where TableCode='" + EscapeSqlValue(tableCode) + "'";
             DataSet ds = Query(str);
-            string tableName = System.Convert.ToString(ds.Tables[0].Rows[0][0]);
-            return tableName;
+            return System.Convert.ToString(ds.Tables[0].Rows[0][0]);
         }
 
         public static DataSet GetImportColumnsByTableCode(string tableCode)

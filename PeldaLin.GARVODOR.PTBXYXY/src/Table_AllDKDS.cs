@@ -88,8 +88,7 @@ namespace PeldaLin.GARVODOR.PTBXYXY
 
             string strSQL = "Select * from  T05003  " + strWhere;
             DataProviderService SQLService = Singleton<DataProviderService>.Instance;
-            DataSet dataSet = SQLService.QueryData(strSQL);
-            return dataSet;
+            return SQLService.QueryData(strSQL);
  
         }
         /// <summary>
@@ -279,8 +278,7 @@ namespace PeldaLin.GARVODOR.PTBXYXY
             DataProviderService SQLService = Singleton<DataProviderService>.Instance;
             try
             {
-                DataSet dataSet = SQLService.QueryData(strSQL);
-                return dataSet;
+                return SQLService.QueryData(strSQL);
             }
             catch
             {

@@ -108,13 +108,11 @@ namespace PeldaLin.GARVODOR.PTBXYXY
             // one.
             if (bxyxy.IsZJY)
             {
-                Table_DKDS_ZJY dkds_Zjy = new Table_DKDS_ZJY(bxyxy);
-                return dkds_Zjy;
+                return new Table_DKDS_ZJY(bxyxy);
             }
             else
             {
-                Table_DKDS_FZJY dkds_fZjy = new Table_DKDS_FZJY(bxyxy);
-                return dkds_fZjy;
+                return new Table_DKDS_FZJY(bxyxy);
             }
         }
     }

@@ -109,19 +109,16 @@ namespace PeldaLin.GARVODOR.PTBXYXY
         /// <returns></returns>
         public override double GetCJSE()
         {
-            double dValue = Math.Round(this.m_HJ / this.GetHJSL() * GetZJYCJSL(), 2, MidpointRounding.AwayFromZero);
-            return dValue;
+            return Math.Round(this.m_HJ / this.GetHJSL() * GetZJYCJSL(), 2, MidpointRounding.AwayFromZero);
         }
 
         public override double GetJYFJSE()
         {
-            double dValue = Math.Round(this.m_HJ / this.GetHJSL() * 0.0015, 2, MidpointRounding.AwayFromZero);
-            return dValue;
+            return Math.Round(this.m_HJ / this.GetHJSL() * 0.0015, 2, MidpointRounding.AwayFromZero);
         }
         public override double GetDFJYFFJSE()
         {
-            double dValue = Math.Round(this.m_HJ / this.GetHJSL() * 0.0005, 2, MidpointRounding.AwayFromZero);
-            return dValue;
+            return Math.Round(this.m_HJ / this.GetHJSL() * 0.0005, 2, MidpointRounding.AwayFromZero);
         }
     }
 }

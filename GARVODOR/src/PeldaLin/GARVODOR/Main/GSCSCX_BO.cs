@@ -356,8 +356,7 @@ namespace PeldaLin.GARVODOR.Main
         {
             // Removes every row; the table name is concatenated into the SQL.
             string sql = "delete from " + tablename;
-            bool flag = Singleton<DataProviderService>.Instance.ExcuteCommandWithNonData(sql);
-            return flag;
+            return Singleton<DataProviderService>.Instance.ExcuteCommandWithNonData(sql);
         }
 
         /// <summary>
