@@ -1406,7 +1406,7 @@ namespace PeldaLin.GARVODOR.NSRJCXX
         private void GetValidityWJ()
         {
             alNSR.Clear();
-            string[] tStr1 ={"XMZW", "SFZZLX", "SFZZHM", "YXTXDZ", "YZBM", "ZY", "ZW"};
+            string[] requiredColumns ={"XMZW", "SFZZLX", "SFZZHM", "YXTXDZ", "YZBM", "ZY", "ZW"};
             for (int i = 0; i < this.ds_all[0].Tables[0].Rows.Count; i++)
             {
                 if (ds_all[0].Tables[0].Rows[i]["GYBZ"].ToString() == "N")//不挂靠,挂靠单位信息必填
@@ -1416,7 +1416,7 @@ namespace PeldaLin.GARVODOR.NSRJCXX
                         ds_all[0].Tables[0].Rows[i]["ZT"] = 0;
                     }
                 }
-                foreach (string str in tStr1)
+                foreach (string str in requiredColumns)
                 {
                     if (ds_all[0].Tables[0].Rows[i][str].ToString() == string.Empty)
                     {
