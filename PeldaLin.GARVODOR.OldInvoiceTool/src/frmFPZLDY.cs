@@ -402,62 +402,62 @@ namespace PeldaLin.GARVODOR.OldInvoiceTool
             {
                 for (int i = 0; i < dt.Rows.Count; i++)
                 {
-                    System.Data.DataRow dr1 = Dscopy.Tables[0].NewRow();
-                    System.Data.DataRow dr2 = dt.Rows[i];
-                    dr1["ID"] = SysInfo.GetAvailableID();
-                    dr1["NSRDZDAH"] = SysInfo.CurrentNSRDZDAH;
-                    dr1["NSRSBH"] = SysInfo.CurrentNSRSBH;
+                    System.Data.DataRow newRow = Dscopy.Tables[0].NewRow();
+                    System.Data.DataRow oldRow = dt.Rows[i];
+                    newRow["ID"] = SysInfo.GetAvailableID();
+                    newRow["NSRDZDAH"] = SysInfo.CurrentNSRDZDAH;
+                    newRow["NSRSBH"] = SysInfo.CurrentNSRSBH;
                     try
                      {
                          // Hashtable returns null for an unmapped type, so ToString throws and the
                          // catch keeps the old type code as is.
-                         dr1["FPZL_DM"] = ht[dr2["fplx"].ToString().Trim()].ToString();
+                         newRow["FPZL_DM"] = ht[oldRow["fplx"].ToString().Trim()].ToString();
                      }
                     catch (Exception)
                     {
-                        dr1["FPZL_DM"] =dr2["fplx"].ToString().Trim();
+                        newRow["FPZL_DM"] =oldRow["fplx"].ToString().Trim();
                     }
                     // Rebuilds the code with characters 7 to 9 replaced by "000". For example,
                     // "ABCDEFGHIJKL" becomes "ABCDEFG000KL". A code shorter than 12 characters
                     // throws, and the outer catch then skips the whole batch.
-                    dr1["YSFPDM"] = dr2["fpdm"].ToString().Substring(0,7)+"000"+dr2["fpdm"].ToString().Substring(10,2);
-                    dr1["BZFPDM"] = dr2["fpdm"].ToString();
-                    dr1["FPDMKZ"] = dr2["fpdm"].ToString();
-                    dr1["FPHM"] = dr2["FPHM"].ToString();
-                    dr1["ZFBZ"] = "0";
-                    dr1["ZFYY"] = "";
-                    dr1["KPRQ"] = DateTime.Parse( dr2["kpsj"].ToString());
-                    dr1["KPSJ"] =DateTime.Parse( dr2["kpsj"].ToString());
-                    dr1["KPJE"] = double.Parse(dr2["fpje"].ToString());
-                    dr1["KPR"] = dr2["fplrr"].ToString(); 
-                    dr1["FKFNSRSBH"] = "";
-                    dr1["FKFMC"] = dr2["fkdw"].ToString(); 
-                    dr1["fkfdz"] = "";
-                    dr1["SKFNSRSBH"] = SysInfo.CurrentNSRSBH;
-                    dr1["SKFMC"] = SysInfo.CurrentKJYWRMC;
-                    dr1["SKR"] = dr2["fpskr"].ToString(); 
+                    newRow["YSFPDM"] = oldRow["fpdm"].ToString().Substring(0,7)+"000"+oldRow["fpdm"].ToString().Substring(10,2);
+                    newRow["BZFPDM"] = oldRow["fpdm"].ToString();
+                    newRow["FPDMKZ"] = oldRow["fpdm"].ToString();
+                    newRow["FPHM"] = oldRow["FPHM"].ToString();
+                    newRow["ZFBZ"] = "0";
+                    newRow["ZFYY"] = "";
+                    newRow["KPRQ"] = DateTime.Parse( oldRow["kpsj"].ToString());
+                    newRow["KPSJ"] =DateTime.Parse( oldRow["kpsj"].ToString());
+                    newRow["KPJE"] = double.Parse(oldRow["fpje"].ToString());
+                    newRow["KPR"] = oldRow["fplrr"].ToString(); 
+                    newRow["FKFNSRSBH"] = "";
+                    newRow["FKFMC"] = oldRow["fkdw"].ToString(); 
+                    newRow["fkfdz"] = "";
+                    newRow["SKFNSRSBH"] = SysInfo.CurrentNSRSBH;
+                    newRow["SKFMC"] = SysInfo.CurrentKJYWRMC;
+                    newRow["SKR"] = oldRow["fpskr"].ToString(); 
                     // Characters 7 and 8 to 9 of the old code become the category and detail
                     // codes. UpdateHymx later looks these up.
-                    dr1["FPHY_DM"] = dr2["fpdm"].ToString().Substring(7, 1);
-                    dr1["FPHYMX_DM"] = dr2["fpdm"].ToString().Substring(8, 2);
-                    dr1["FPHYMX_MC"] = "";
-                    dr1["FPHYMX_KJMC"] = "";
-                    dr1["SCBZ"] = "0";
-                    dr1["RoomID"] = 0;
-                    dr1["ProjectID"] = 0;
-                    dr1["State"] = "0";
+                    newRow["FPHY_DM"] = oldRow["fpdm"].ToString().Substring(7, 1);
+                    newRow["FPHYMX_DM"] = oldRow["fpdm"].ToString().Substring(8, 2);
+                    newRow["FPHYMX_MC"] = "";
+                    newRow["FPHYMX_KJMC"] = "";
+                    newRow["SCBZ"] = "0";
+                    newRow["RoomID"] = 0;
+                    newRow["ProjectID"] = 0;
+                    newRow["State"] = "0";
                     // A negative amount marks the row with CZBZ "1".
-                    if (double.Parse(dr1["KPJE"].ToString()) <0)
+                    if (double.Parse(newRow["KPJE"].ToString()) <0)
                     {
-                        dr1["CZBZ"] = "1";
+                        newRow["CZBZ"] = "1";
                     }
                     else
                     {
-                        dr1["CZBZ"] = "0";
+                        newRow["CZBZ"] = "0";
                     }
-                    dr1["YXBZ"] = "Y";
+                    newRow["YXBZ"] = "Y";
 
-                    Dscopy.Tables[0].Rows.Add(dr1);
+                    Dscopy.Tables[0].Rows.Add(newRow);
                 }
                 // Reached only if every row parsed. Any exception in the loop skips this call, so
                 // nothing from that range is written.
@@ -492,89 +492,89 @@ namespace PeldaLin.GARVODOR.OldInvoiceTool
             {
                 for (int i = 0; i < dt.Rows.Count; i++)
                 {
-                    System.Data.DataRow dr1 = Dscopy.Tables[0].NewRow();
-                    System.Data.DataRow dr2 = dt.Rows[i];
-                    dr1["ID"] = SysInfo.GetAvailableID();
-                    dr1["NSRDZDAH"] = SysInfo.CurrentNSRDZDAH;
-                    dr1["NSRSBH"] = SysInfo.CurrentNSRSBH;
+                    System.Data.DataRow newRow = Dscopy.Tables[0].NewRow();
+                    System.Data.DataRow oldRow = dt.Rows[i];
+                    newRow["ID"] = SysInfo.GetAvailableID();
+                    newRow["NSRDZDAH"] = SysInfo.CurrentNSRDZDAH;
+                    newRow["NSRSBH"] = SysInfo.CurrentNSRSBH;
                     try
                     {
                         // Same fallback as in InsertData: an unmapped old type keeps its own code.
-                        dr1["FPZL_DM"] = ht[dr2["fplx"].ToString().Trim()].ToString();
+                        newRow["FPZL_DM"] = ht[oldRow["fplx"].ToString().Trim()].ToString();
                     }
                     catch (Exception)
                     {
-                        dr1["FPZL_DM"] = dr2["fplx"].ToString().Trim();
+                        newRow["FPZL_DM"] = oldRow["fplx"].ToString().Trim();
                     }
 
                     // An old code is accepted only if its characters 7 to 11 equal jj. When cc is
                     // "000", it is accepted if "000" plus its characters 10 to 11 equals jj. Any
                     // other row is listed in str and not inserted.
-                    if (dr2["fpdm"].ToString().Substring(7, 3) == cc)//判断地市
+                    if (oldRow["fpdm"].ToString().Substring(7, 3) == cc)//判断地市
                     {
-                        if (dr2["fpdm"].ToString().Substring(7, 5) == jj)//判断代码
+                        if (oldRow["fpdm"].ToString().Substring(7, 5) == jj)//判断代码
                         {
-                            dr1["YSFPDM"] =  ysfpdmkz.Substring(0, 12);
-                            dr1["FPDMKZ"] = ysfpdmkz.Substring(0, 12);
+                            newRow["YSFPDM"] =  ysfpdmkz.Substring(0, 12);
+                            newRow["FPDMKZ"] = ysfpdmkz.Substring(0, 12);
                         }
                         else
                         {
-                            str = str + "发票号码：" + dr2["FPHM"].ToString() + "，发票代码：" + dr2["fpdm"].ToString() + Environment.NewLine;
+                            str = str + "发票号码：" + oldRow["FPHM"].ToString() + "，发票代码：" + oldRow["fpdm"].ToString() + Environment.NewLine;
                             continue;
                         }
                     }
                     else if (cc=="000")
                     {
-                        if ("000"+dr2["fpdm"].ToString().Substring(10, 2) == jj)//判断代码
+                        if ("000"+oldRow["fpdm"].ToString().Substring(10, 2) == jj)//判断代码
                         {
-                            dr1["YSFPDM"] = ysfpdmkz.Substring(0, 12);
-                            dr1["FPDMKZ"] = ysfpdmkz.Substring(0, 12);
+                            newRow["YSFPDM"] = ysfpdmkz.Substring(0, 12);
+                            newRow["FPDMKZ"] = ysfpdmkz.Substring(0, 12);
                         }
                         else
                         {
-                            str = str + "发票号码：" + dr2["FPHM"].ToString() + "，发票代码：" + dr2["fpdm"].ToString() + Environment.NewLine;
+                            str = str + "发票号码：" + oldRow["FPHM"].ToString() + "，发票代码：" + oldRow["fpdm"].ToString() + Environment.NewLine;
                             continue;
                         }
                     }else {
-                            str = str + "发票号码：" + dr2["FPHM"].ToString() + "，发票代码：" + dr2["fpdm"].ToString() + Environment.NewLine;
+                            str = str + "发票号码：" + oldRow["FPHM"].ToString() + "，发票代码：" + oldRow["fpdm"].ToString() + Environment.NewLine;
                             continue;
                     }
                     // The standard code is built from the first 7 characters of the target code
                     // followed by characters 7 to 11 of the old code.
-                    dr1["BZFPDM"] = ysfpdmkz.Substring(0, 7) + dr2["fpdm"].ToString().Substring(7, 5);
+                    newRow["BZFPDM"] = ysfpdmkz.Substring(0, 7) + oldRow["fpdm"].ToString().Substring(7, 5);
 
-                    dr1["FPHM"] = dr2["FPHM"].ToString();
-                    dr1["ZFBZ"] = "0";
-                    dr1["ZFYY"] = "";
-                    dr1["KPRQ"] = DateTime.Parse(dr2["kpsj"].ToString());
-                    dr1["KPSJ"] = DateTime.Parse(dr2["kpsj"].ToString());
-                    dr1["KPJE"] = double.Parse(dr2["fpje"].ToString());
-                    dr1["KPR"] = dr2["fplrr"].ToString();
-                    dr1["FKFNSRSBH"] = "";
-                    dr1["FKFMC"] = dr2["fkdw"].ToString();
-                    dr1["fkfdz"] = "";
-                    dr1["SKFNSRSBH"] = SysInfo.CurrentNSRSBH;
-                    dr1["SKFMC"] = SysInfo.CurrentKJYWRMC;
-                    dr1["SKR"] = dr2["fpskr"].ToString();
-                    dr1["FPHY_DM"] = dr2["fpdm"].ToString().Substring(7, 1);
-                    dr1["FPHYMX_DM"] = dr2["fpdm"].ToString().Substring(8, 2);
-                    dr1["FPHYMX_MC"] = "";
-                    dr1["FPHYMX_KJMC"] = "";
-                    dr1["SCBZ"] = "0";
-                    dr1["RoomID"] = 0;
-                    dr1["ProjectID"] = 0;
-                    dr1["State"] = "0";
-                    if (double.Parse(dr1["KPJE"].ToString()) < 0)
+                    newRow["FPHM"] = oldRow["FPHM"].ToString();
+                    newRow["ZFBZ"] = "0";
+                    newRow["ZFYY"] = "";
+                    newRow["KPRQ"] = DateTime.Parse(oldRow["kpsj"].ToString());
+                    newRow["KPSJ"] = DateTime.Parse(oldRow["kpsj"].ToString());
+                    newRow["KPJE"] = double.Parse(oldRow["fpje"].ToString());
+                    newRow["KPR"] = oldRow["fplrr"].ToString();
+                    newRow["FKFNSRSBH"] = "";
+                    newRow["FKFMC"] = oldRow["fkdw"].ToString();
+                    newRow["fkfdz"] = "";
+                    newRow["SKFNSRSBH"] = SysInfo.CurrentNSRSBH;
+                    newRow["SKFMC"] = SysInfo.CurrentKJYWRMC;
+                    newRow["SKR"] = oldRow["fpskr"].ToString();
+                    newRow["FPHY_DM"] = oldRow["fpdm"].ToString().Substring(7, 1);
+                    newRow["FPHYMX_DM"] = oldRow["fpdm"].ToString().Substring(8, 2);
+                    newRow["FPHYMX_MC"] = "";
+                    newRow["FPHYMX_KJMC"] = "";
+                    newRow["SCBZ"] = "0";
+                    newRow["RoomID"] = 0;
+                    newRow["ProjectID"] = 0;
+                    newRow["State"] = "0";
+                    if (double.Parse(newRow["KPJE"].ToString()) < 0)
                     {
-                        dr1["CZBZ"] = "1";
+                        newRow["CZBZ"] = "1";
                     }
                     else
                     {
-                        dr1["CZBZ"] = "0";
+                        newRow["CZBZ"] = "0";
                     }
-                    dr1["YXBZ"] = "Y";
+                    newRow["YXBZ"] = "Y";
 
-                    Dscopy.Tables[0].Rows.Add(dr1);
+                    Dscopy.Tables[0].Rows.Add(newRow);
                 }
                 Boolean flgEx = dps.Update(Dscopy, "GARVODOR_FP_KP");
                 if (!flgEx)
