@@ -737,20 +737,20 @@ namespace telnozo.Controls
 			string w="Z"+S;
 			if (Index<1 || Len<0 || Index>n+1 || Index+Len>n+1)
 				return "";
-			string s1="";
-			string s2="";
+			string head="";
+			string tail="";
 			for (int i=1;i<=n;i++)
 			{
 				if (i<Index)
 				{
-					s1=s1+w[i];
+					head=head+w[i];
 				}
 				else if (i>Index+Len-1)
 				{
-					s2=s2+w[i];
+					tail=tail+w[i];
 				}
 			}
-			return s1+Pattern+s2;
+			return head+Pattern+tail;
 		}
 
 		public event System.EventHandler BeforeChange

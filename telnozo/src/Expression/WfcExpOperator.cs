@@ -329,11 +329,11 @@ namespace telnozo.Expression
 					if(operands[1] == null || operands[1] == DBNull.Value) 
 						throw new Exception("like运算符不支持与空值的比较");
 					
-					string orm1 = Convert.ToString(operands[0]);
+					string text = Convert.ToString(operands[0]);
 					// Anchored, so the whole string must match. The pattern is a regex, so "ab.*"
 					// matches "abc".
-					string orm2 = "^" + Convert.ToString(operands[1]) + "$";
-					ret = Regex.IsMatch(orm1, orm2);
+					string pattern = "^" + Convert.ToString(operands[1]) + "$";
+					ret = Regex.IsMatch(text, pattern);
 					break;
 				case "&&":
 				case "and":

@@ -38,22 +38,22 @@ namespace JalveTro{
             /// The thread is returned unstarted, and the caller must call Start. The argument is
             /// captured now and passed to s when the thread runs.
             /// </summary>
-            public static System.Threading.Thread CreateThread(Start s, object arg1)
+            public static System.Threading.Thread CreateThread(Start s, object payload)
             {
                 Argument argument = new Argument();
-                argument.obj1 = arg1;
-                argument.s1 = s;
+                argument.Payload = payload;
+                argument.Callback = s;
                 System.Threading.Thread t = new System.Threading.Thread(new System.Threading.ThreadStart(argument.parse));
                 return t;
             }
             private class Argument
             {
-                public object obj1;
-                public Start s1;
+                public object Payload;
+                public Start Callback;
 
                 public void parse()
                 {
-                    this.s1(obj1);
+                    this.Callback(Payload);
                 }
             }
         }

@@ -970,14 +970,14 @@ namespace telnozo.WinForm
                     // FormToObject must run before the code and name are read below, because the
                     // tree text and the rule checks use the values just typed in.
                     FormToObject(m_DataRow);
-                    string s1 = DataUtil.FieldString(m_DataRow[m_FieldID]);
-                    string s2 = DataUtil.FieldString(m_DataRow[m_FieldName]);
+                    string code = DataUtil.FieldString(m_DataRow[m_FieldID]);
+                    string name = DataUtil.FieldString(m_DataRow[m_FieldName]);
 
                     if (m_HaveRule == false)
                     {
-                        s = s2.Trim();
+                        s = name.Trim();
                         if (m_ShowID == true)
-                            s = s1.Trim() + "[" + s + "]";
+                            s = code.Trim() + "[" + s + "]";
                         // In the no-rule case the node is added under the root before the write.
                         // On failure the catch block removes it and restores the old selection, so
                         // the tree never keeps a node with no row behind it.
@@ -1031,26 +1031,26 @@ namespace telnozo.WinForm
                     else
                     {
                         //是否有相同的分类号
-                        TreeNode FindedNode = ControlUtil.LookupTreeNode(m_CurrentTreeView.Nodes[0], s1);
+                        TreeNode FindedNode = ControlUtil.LookupTreeNode(m_CurrentTreeView.Nodes[0], code);
 						TreeNode JJNode;
                         if (FindedNode == null)//无相同的分类号
                         {
                             //录入的不是第一级,查找上一级
-                            int PreOff = telnozo.util.util.GetParentLen(m_Rule, s1.Length);
+                            int PreOff = telnozo.util.util.GetParentLen(m_Rule, code.Length);
                             
                             //找出该编码的父级别长度
                             if (PreOff > 0)//不是第一级
                             {
                                 // The parent is found by prefix. For example, with rules 2,4,7,
                                 // the code "0102005" has the parent code "0102".
-                                string ParentEquipCode = s1.Substring(0, PreOff);
+                                string ParentEquipCode = code.Substring(0, PreOff);
 
                                 //得到父级别的树结点
                                 FindedNode = ControlUtil.LookupTreeNode(m_CurrentTreeView.Nodes[0], ParentEquipCode);
                                 if (FindedNode != null)
                                 {
-                                    JJNode = ControlUtil.LookupJJTreeNode(FindedNode, s1);
-                                    AddedNode = new TreeNode(s1 + "[" + s2 + "]", 0, 1);
+                                    JJNode = ControlUtil.LookupJJTreeNode(FindedNode, code);
+                                    AddedNode = new TreeNode(code + "[" + name + "]", 0, 1);
 
                                     // The new node goes in before the sibling returned by
                                     // LookupJJTreeNode, or at the end when none is returned, so
@@ -1076,10 +1076,10 @@ namespace telnozo.WinForm
                             {
                                 // A code whose length equals m_Rule[0] is first level and hangs
                                 // directly under the root.
-                                if (s1.Length == m_Rule[0])//是第一级
+                                if (code.Length == m_Rule[0])//是第一级
                                 {
-                                    JJNode = ControlUtil.LookupJJTreeNode(m_CurrentTreeView.Nodes[0], s1);
-                                    AddedNode = new TreeNode(s1 + "[" + s2 + "]", 0, 1);
+                                    JJNode = ControlUtil.LookupJJTreeNode(m_CurrentTreeView.Nodes[0], code);
+                                    AddedNode = new TreeNode(code + "[" + name + "]", 0, 1);
                                     if (JJNode != null)
                                         m_CurrentTreeView.Nodes[0].Nodes.Insert( m_CurrentTreeView.Nodes[0].Nodes.IndexOf(JJNode),AddedNode);
                                     else
@@ -1097,7 +1097,7 @@ namespace telnozo.WinForm
                                     {
                                         if (m_Rule[Loop] == 0)
                                             break;
-                                        if (m_Rule[Loop] == s1.Length)
+                                        if (m_Rule[Loop] == code.Length)
                                         {
                                             Valid = true;
                                             break;
@@ -1230,8 +1230,8 @@ namespace telnozo.WinForm
                     m_DataRow = (System.Data.DataRow)m_CurrentTreeView.SelectedNode.Tag;
                     FormToObject(m_DataRow);
                     TreeNode SelectNode = m_CurrentTreeView.SelectedNode;
-                    string s1 = DataUtil.FieldString(m_DataRow[m_FieldID]);
-                    string s2 = DataUtil.FieldString(m_DataRow[m_FieldName]);
+                    string code = DataUtil.FieldString(m_DataRow[m_FieldID]);
+                    string name = DataUtil.FieldString(m_DataRow[m_FieldName]);
                     TreeNode tmpTree = null, AddedNode = null;
                     if (m_HaveRule == false)
                     {
@@ -1253,9 +1253,9 @@ namespace telnozo.WinForm
                             // this path.
                             AfterAdd(AddedNode);
                             trans.Commit();
-                            s = s2.Trim();
+                            s = name.Trim();
                             if (m_ShowID == true)
-                                s = s1.Trim() + "[" + s + "]";
+                                s = code.Trim() + "[" + s + "]";
                             m_CurrentTreeView.SelectedNode.Text = s;
                             DataState = DataState.DsNone;
                             if (m_CurrentTreeView.GetNodeCount(true) <= 1)
@@ -1277,7 +1277,7 @@ namespace telnozo.WinForm
                     else
                     {
                         //是否有相同的分类号
-                        TreeNode FindedNode = ControlUtil.LookupTreeNode(m_CurrentTreeView.Nodes[0], s1);
+                        TreeNode FindedNode = ControlUtil.LookupTreeNode(m_CurrentTreeView.Nodes[0], code);
                         // If the edited code is found in the tree, it is treated as unchanged or
                         // already placed, and only the node text is updated. The lookup can match
                         // the node being edited itself.
@@ -1299,7 +1299,7 @@ namespace telnozo.WinForm
                                     throw new Exception();
                                 }
                                 trans.Commit();
-                                m_CurrentTreeView.SelectedNode.Text = s1 + "[" + s2 + "]";
+                                m_CurrentTreeView.SelectedNode.Text = code + "[" + name + "]";
                                 DataState = DataState.DsNone;
 
                                 telnozo.util.ControlUtil.EnableControl(pnlClient, false);
@@ -1314,15 +1314,15 @@ namespace telnozo.WinForm
                         else
                         {
                             //录入的不是第一级,查找上一级
-                            int PreOff = telnozo.util.util.GetParentLen(m_Rule, s1.Length);
+                            int PreOff = telnozo.util.util.GetParentLen(m_Rule, code.Length);
                             //找出该编码的父级别
-                            string ParentEquipCode = s1.Substring(0, PreOff);
+                            string ParentEquipCode = code.Substring(0, PreOff);
                             //得到父级别的树结点
                             tmpTree = ControlUtil.LookupTreeNode(m_CurrentTreeView.Nodes[0], ParentEquipCode);
                             if (tmpTree != null)
                             {
-                                TreeNode JJNode = ControlUtil.LookupJJTreeNode(tmpTree, s1);
-                                AddedNode = new TreeNode(s1 + "[" + s2 + "]", 0, 1);
+                                TreeNode JJNode = ControlUtil.LookupJJTreeNode(tmpTree, code);
+                                AddedNode = new TreeNode(code + "[" + name + "]", 0, 1);
                                 if (JJNode != null)
                                     tmpTree.Nodes.Insert( tmpTree.Nodes.IndexOf(JJNode),AddedNode);
                                 else
@@ -1330,10 +1330,10 @@ namespace telnozo.WinForm
                             }
                             else//父级别的树结点没有找到，可能是第一级
                             {
-                                if (s1.Length == m_Rule[0])
+                                if (code.Length == m_Rule[0])
                                 {
-                                    TreeNode JJNode = ControlUtil.LookupJJTreeNode(m_CurrentTreeView.Nodes[0], s1);
-                                    AddedNode = new TreeNode(s1 + "[" + s2 + "]", 0, 1);
+                                    TreeNode JJNode = ControlUtil.LookupJJTreeNode(m_CurrentTreeView.Nodes[0], code);
+                                    AddedNode = new TreeNode(code + "[" + name + "]", 0, 1);
                                     if (JJNode != null)
                                         m_CurrentTreeView.Nodes[0].Nodes.Insert( m_CurrentTreeView.Nodes[0].Nodes.IndexOf(JJNode),AddedNode);
                                     else

@@ -318,18 +318,18 @@ namespace telnozo.util
 					{
 						// 最多只能是二维结构
 						// 第一维
-						object o1;
-						o1=t.InvokeMember(fs[0],
+						object firstLevel;
+						firstLevel=t.InvokeMember(fs[0],
 							BindingFlags.GetProperty 
 							| BindingFlags.Public 
 							| BindingFlags.Instance 
 							| BindingFlags.IgnoreCase,null, o, null);
 						// 第二维
-						ValueID=o1.GetType().InvokeMember(fs[1],
+						ValueID=firstLevel.GetType().InvokeMember(fs[1],
 							BindingFlags.GetProperty 
 							| BindingFlags.Public 
 							| BindingFlags.Instance 
-							| BindingFlags.IgnoreCase,null, o1, null).ToString();
+							| BindingFlags.IgnoreCase,null, firstLevel, null).ToString();
 					}
 
 					fs=FieldName.Split('.');
@@ -345,18 +345,18 @@ namespace telnozo.util
 					{
 						// 最多只能是二维结构
 						// 第一维
-						object o1;
-						o1=t.InvokeMember(fs[0],
+						object firstLevel;
+						firstLevel=t.InvokeMember(fs[0],
 							BindingFlags.GetProperty 
 							| BindingFlags.Public 
 							| BindingFlags.Instance 
 							| BindingFlags.IgnoreCase,null, o, null);
 						// 第二维
-						Name=o1.GetType().InvokeMember(fs[1],
+						Name=firstLevel.GetType().InvokeMember(fs[1],
 							BindingFlags.GetProperty 
 							| BindingFlags.Public 
 							| BindingFlags.Instance 
-							| BindingFlags.IgnoreCase,null, o1, null).ToString();
+							| BindingFlags.IgnoreCase,null, firstLevel, null).ToString();
 
 					}
 
@@ -432,18 +432,18 @@ namespace telnozo.util
 					{
 						// 最多只能是二维结构
 						// 第一维
-						object o1;
-						o1=t.InvokeMember(fs[0],
+						object firstLevel;
+						firstLevel=t.InvokeMember(fs[0],
 							BindingFlags.GetProperty 
 							| BindingFlags.Public 
 							| BindingFlags.Instance 
 							| BindingFlags.IgnoreCase,null, o, null);
 						// 第二维
-						ValueID=o1.GetType().InvokeMember(fs[1],
+						ValueID=firstLevel.GetType().InvokeMember(fs[1],
 							BindingFlags.GetProperty 
 							| BindingFlags.Public 
 							| BindingFlags.Instance 
-							| BindingFlags.IgnoreCase,null, o1, null).ToString();
+							| BindingFlags.IgnoreCase,null, firstLevel, null).ToString();
 					}
 
 					fs=FieldName.Split('.');
@@ -459,18 +459,18 @@ namespace telnozo.util
 					{
 						// 最多只能是二维结构
 						// 第一维
-						object o1;
-						o1=t.InvokeMember(fs[0],
+						object firstLevel;
+						firstLevel=t.InvokeMember(fs[0],
 							BindingFlags.GetProperty 
 							| BindingFlags.Public 
 							| BindingFlags.Instance 
 							| BindingFlags.IgnoreCase,null, o, null);
 						// 第二维
-						Name=o1.GetType().InvokeMember(fs[1],
+						Name=firstLevel.GetType().InvokeMember(fs[1],
 							BindingFlags.GetProperty 
 							| BindingFlags.Public 
 							| BindingFlags.Instance 
-							| BindingFlags.IgnoreCase,null, o1, null).ToString();
+							| BindingFlags.IgnoreCase,null, firstLevel, null).ToString();
 
 					}
 
@@ -595,18 +595,18 @@ namespace telnozo.util
 					{
 						// 最多只能是二维结构
 						// 第一维
-						object o1;
-						o1=t.InvokeMember(fs[0],
+						object firstLevel;
+						firstLevel=t.InvokeMember(fs[0],
 							BindingFlags.GetProperty 
 							| BindingFlags.Public 
 							| BindingFlags.Instance 
 							| BindingFlags.IgnoreCase,null, o, null);
 						// 第二维
-						ValueID=o1.GetType().InvokeMember(fs[1],
+						ValueID=firstLevel.GetType().InvokeMember(fs[1],
 							BindingFlags.GetProperty 
 							| BindingFlags.Public 
 							| BindingFlags.Instance 
-							| BindingFlags.IgnoreCase,null, o1, null).ToString();
+							| BindingFlags.IgnoreCase,null, firstLevel, null).ToString();
 					}
 
 					fs=FieldName.Split('.');
@@ -622,18 +622,18 @@ namespace telnozo.util
 					{
 						// 最多只能是二维结构
 						// 第一维
-						object o1;
-						o1=t.InvokeMember(fs[0],
+						object firstLevel;
+						firstLevel=t.InvokeMember(fs[0],
 							BindingFlags.GetProperty 
 							| BindingFlags.Public 
 							| BindingFlags.Instance 
 							| BindingFlags.IgnoreCase,null, o, null);
 						// 第二维
-						Name=o1.GetType().InvokeMember(fs[1],
+						Name=firstLevel.GetType().InvokeMember(fs[1],
 							BindingFlags.GetProperty 
 							| BindingFlags.Public 
 							| BindingFlags.Instance 
-							| BindingFlags.IgnoreCase,null, o1, null).ToString();
+							| BindingFlags.IgnoreCase,null, firstLevel, null).ToString();
 
 					}
 
@@ -965,27 +965,27 @@ namespace telnozo.util
 			for(I=1;I<=DestLength-Leading-DecimalLength;I++)
 			{
 				DestCellRect=new Rectangle(DestRect.Left+(CellWidth+GridLineWidth)*(DecimalNumber-(DestLength-DecimalLength)-1+I)+WorkCellOffset,DestRect.Top,CellWidth,DestRectHeight);
-				StringFormat fm1= new StringFormat();
-				fm1.Alignment=StringAlignment.Center;
-				fm1.LineAlignment=StringAlignment.Center;
+				StringFormat format= new StringFormat();
+				format.Alignment=StringAlignment.Center;
+				format.LineAlignment=StringAlignment.Center;
 				DestCellRect=new Rectangle(DestRect.Left+(CellWidth+GridLineWidth)*(DecimalNumber-(DestLength-DecimalLength)-1+I)+TextLeft+WorkCellOffset,DestRect.Top,DestCellRect.Width,DestCellRect.Height);
 				DestCanvas.DrawString(S[I-1].ToString(),
 					myFont,
 					TextBrush,
-					DestCellRect,fm1);
+					DestCellRect,format);
 			}
 			for(I=1;I<=Leading;I++)
 			{
 				DestCellWidth=CellWidth;
 				DestCellRect=new Rectangle(DestRect.Left+(CellWidth+GridLineWidth)*(DecimalNumber-Leading-1+I)+WorkCellOffset,DestRect.Top,DestCellWidth,DestRectHeight);
 				DestCellRect=new Rectangle(DestRect.Left+(CellWidth+GridLineWidth)*(DecimalNumber-Leading-1+I)+TextLeft+WorkCellOffset,DestRect.Top,DestCellRect.Width,DestCellRect.Height);
-				StringFormat fm1= new StringFormat();
-				fm1.Alignment=StringAlignment.Center;
-				fm1.LineAlignment=StringAlignment.Center;
+				StringFormat format= new StringFormat();
+				format.Alignment=StringAlignment.Center;
+				format.LineAlignment=StringAlignment.Center;
 				DestCanvas.DrawString(S[DestLength-2+I-1].ToString(),
 					myFont,
 					TextBrush,
-					DestCellRect,fm1);
+					DestCellRect,format);
 			}
 
 		}
@@ -1122,25 +1122,25 @@ namespace telnozo.util
 			for(X=1;X<=DestLength-CurrencyEdit.DecimalNumber-CurrencyEdit.DotLength;X++)
 			{
 				Rectangle DestCellRect=new Rectangle(DestRect.Left+(CellWidth+CurrencyEdit.GridLineWidth)*(CurrencyEdit.DigitalNumber - (DestLength-CurrencyEdit.DotLength) - 1 + X) + CurrencyEdit.WorkCellOffset,DestRect.Top,CellWidth,DestRectHeight);
-				StringFormat fm1= new StringFormat();
+				StringFormat format= new StringFormat();
 				DestCanvas.FillRectangle(myBrush,DestCellRect);
 				DestCellRect=new Rectangle(DestRect.Left+(CellWidth+CurrencyEdit.GridLineWidth)*(CurrencyEdit.DigitalNumber - (DestLength-CurrencyEdit.DotLength) - 1 + X)+TextLeft+CurrencyEdit.WorkCellOffset,TextTop+DestRect.Top,
 					DestCellRect.Width,DestCellRect.Height);
 				DestCanvas.DrawString(S[X-1].ToString(),
 					CurrencyEdit.Font,
 					shadowBrush,
-					DestCellRect,fm1);
+					DestCellRect,format);
 			}
 			for(X=1;X<=CurrencyEdit.DecimalNumber;X++)
 			{
 				Rectangle DestCellRect=new Rectangle(DestRect.Left+(CellWidth+CurrencyEdit.GridLineWidth)*(CurrencyEdit.DigitalNumber-CurrencyEdit.DecimalNumber-1+X)+CurrencyEdit.WorkCellOffset,DestRect.Top,CellWidth,DestRectHeight);
 				DestCanvas.FillRectangle(myBrush,DestCellRect);
 				DestCellRect=new Rectangle(DestRect.Left+(CellWidth+CurrencyEdit.GridLineWidth)*(CurrencyEdit.DigitalNumber-CurrencyEdit.DecimalNumber-1+X)+TextLeft+CurrencyEdit.WorkCellOffset,TextTop+DestRect.Top,DestCellRect.Width,DestCellRect.Height);
-				StringFormat fm1= new StringFormat();
+				StringFormat format= new StringFormat();
 				DestCanvas.DrawString(S[DestLength-CurrencyEdit.DecimalNumber+X-1].ToString(),
 					CurrencyEdit.Font,
 					shadowBrush,
-					DestCellRect,fm1);
+					DestCellRect,format);
 			}
 		}
 

@@ -323,10 +323,10 @@ namespace telnozo.util
 			Regex twoDotPattern = new Regex ( "[0-9]*[.][0-9]*[.][0-9]*");
 			Regex twoMinusPattern = new Regex ( "[0-9]*[-][0-9]*[-][0-9]*" );
 			String valid = "^([-]|[.]|[-.]|[0-9])[0-9]*[.]*[0-9]+$";
-			String valid2 = "^([-]|[0-9])[0-9]*$";
+			String validInteger = "^([-]|[0-9])[0-9]*$";
 			Regex numberPattern = new Regex (
 				"(" + valid + ")|("
-				+ valid2 + ")" );
+				+ validInteger + ")" );
 			return (	!notNumberPattern.IsMatch( strNumber)
 				&& !twoDotPattern.IsMatch( strNumber)
 				&& !twoMinusPattern.IsMatch( strNumber)
@@ -1044,14 +1044,14 @@ namespace telnozo.util
 		{
 			if (s==null) return "";
 			if (s.Length==0) return "";
-			string s0=s[0].ToString();
-			int i=int.Parse(s0);
-			for (int i1=1;i1<s.Length;i1++)
+			string joined=s[0].ToString();
+			int sum=int.Parse(joined);
+			for (int pos=1;pos<s.Length;pos++)
 			{
-				i+=int.Parse(s[i1].ToString());
-				s0=s0+"-"+i.ToString();
+				sum+=int.Parse(s[pos].ToString());
+				joined=joined+"-"+sum.ToString();
 			}
-			return s0;
+			return joined;
 		}
 
 	}
