@@ -824,15 +824,15 @@ namespace telnozoExpression
 		public object IFS(params object[] opnd)
 		{
 			string br= opnd[0].ToString();
-			string sreturn1 = opnd[1].ToString();
-			string sreturn2 = opnd[2].ToString();
+			string whenTrue = opnd[1].ToString();
+			string whenFalse = opnd[2].ToString();
 			if (br.ToString().ToUpper() == "TRUE") 
 			{
-				return util.GetEncode(sreturn1);
+				return util.GetEncode(whenTrue);
 			}
 			else 
 			{
-				return util.GetEncode(sreturn2);
+				return util.GetEncode(whenFalse);
 			}
 		}
 
@@ -2135,15 +2135,15 @@ namespace telnozoExpression
         }
         public void CalcRow(DataRow dr, double value, DataSet ds)
         {
-            double value2 = value * 0.3;
+            double deductionCap = value * 0.3;
             string name = dr["GARVODOR_JZJGMC"].ToString();
-            bool flag1 = false;
-            bool flag2 = false;
-            string temp1 = dr["GARVODOR_JZE"].ToString();
-            double value1 = 0;
-            if (temp1.Length != 0)
+            bool listed = false;
+            bool fullyDeductible = false;
+            string jzeText = dr["GARVODOR_JZE"].ToString();
+            double jze = 0;
+            if (jzeText.Length != 0)
             {
-                value1 = double.Parse(temp1);
+                jze = double.Parse(jzeText);
             }
             else
             {
@@ -2153,26 +2153,26 @@ namespace telnozoExpression
             {
                 if (name == ds.Tables[0].Rows[i]["NAME"].ToString())
                 {
-                    flag2 = bool.Parse(ds.Tables[0].Rows[i]["SFQEKC"].ToString());
-                    flag1 = true;
+                    fullyDeductible = bool.Parse(ds.Tables[0].Rows[i]["SFQEKC"].ToString());
+                    listed = true;
                     break;
                 }
             }
-            if (flag1)
+            if (listed)
             {
-                if (flag2)
+                if (fullyDeductible)
                 {
-                    dr["GARVODOR_JYKCE"] = value1;
+                    dr["GARVODOR_JYKCE"] = jze;
                     return;
                 }
-                if (value2 > value1)
+                if (deductionCap > jze)
                 {
-                    dr["GARVODOR_JYKCE"] = value1;
+                    dr["GARVODOR_JYKCE"] = jze;
                     return;
                 }
                 else
                 {
-                    dr["GARVODOR_JYKCE"] = value2;
+                    dr["GARVODOR_JYKCE"] = deductionCap;
                     return;
                 }
             }
@@ -2247,7 +2247,7 @@ namespace telnozoExpression
                 string DataSourceTableName = opnd[1].ToString();
 
                 string sSql = @"select count(*) from T05001 where cYear='" + AccYear.Year + "'";
-                int count1 = 0;
+                int count = 0;
 
                 string CPeriod = "0";
                 if (AccYear.Month < 10)
@@ -2290,14 +2290,14 @@ namespace telnozoExpression
                     string sTempS = DataSrv.GetScalar(sSql).ToString();
                     if (sTempS != "")
                     {
-                        count1 = int.Parse(sTempS);
+                        count = int.Parse(sTempS);
                     }
                 }
                 catch
                 {
-                    count1 = 0;
+                    count = 0;
                 }
-                return  count1;
+                return  count;
             }
             catch
             {
@@ -2330,8 +2330,8 @@ namespace telnozoExpression
                 sSql += " and YXBZ='Y'";
                 sSql += " and cTaxRegCode='" + GSGlobalInfo.SysInfo.CurrentNSRDZDAH.ToString() + "'";
                 string sTempS = DataSrv.GetScalar(sSql).ToString();
-                int count1 = int.Parse(sTempS);
-                return count1;
+                int count = int.Parse(sTempS);
+                return count;
             }
             catch
             {

@@ -45,14 +45,14 @@ namespace telnozoExpression
 
                     string s = Formulas[i];
                     
-                    string[] s2 = s.Split('-');
+                    string[] bounds = s.Split('-');
                     if (i == 0)
-                        if (s2.Length > 1)
-                            sql += " (" + FieldName + " >= '" + SqlText(s2[0]) + "' and " + FieldName + " <= '" + SqlText(s2[1]) + "')";
+                        if (bounds.Length > 1)
+                            sql += " (" + FieldName + " >= '" + SqlText(bounds[0]) + "' and " + FieldName + " <= '" + SqlText(bounds[1]) + "')";
                         else
                             sql += " (" + FieldName + " like '" + SqlText(s) + "')";
-                    else if (s2.Length > 1)
-                        sql += " or (" + FieldName + " >= '" + SqlText(s2[0]) + "' and " + FieldName + " <= '" + SqlText(s2[1]) + "')";
+                    else if (bounds.Length > 1)
+                        sql += " or (" + FieldName + " >= '" + SqlText(bounds[0]) + "' and " + FieldName + " <= '" + SqlText(bounds[1]) + "')";
                     else
                         sql += " or (" + FieldName + " like '" + SqlText(s) + "')";
                 }
@@ -149,14 +149,14 @@ namespace telnozoExpression
 
                     string s = Formulas[i];
                     
-                    string[] s2 = s.Split('-');
+                    string[] bounds = s.Split('-');
                     if (i == 0)
                     {
-                        if (s2.Length > 1)
+                        if (bounds.Length > 1)
                         {
-                            s2[0] = SubjectFromB(s2[0]);
-                            s2[1] = SubjectFromB(s2[1]);
-                            sql += " (" + FieldName + " >= '" + SqlText(s2[0]) + "' and " + FieldName + " <= '" + SqlText(s2[1]) + "')";
+                            bounds[0] = SubjectFromB(bounds[0]);
+                            bounds[1] = SubjectFromB(bounds[1]);
+                            sql += " (" + FieldName + " >= '" + SqlText(bounds[0]) + "' and " + FieldName + " <= '" + SqlText(bounds[1]) + "')";
                         }
                         else
                         {
@@ -164,11 +164,11 @@ namespace telnozoExpression
                             sql += " (" + FieldName + " like '" + SqlText(s) + "')";
                         }
                     }
-                    else if (s2.Length > 1)
+                    else if (bounds.Length > 1)
                     {
-                        s2[0] = SubjectFromB(s2[0]);
-                        s2[1] = SubjectFromB(s2[1]);
-                        sql += " or (" + FieldName + " >= '" + SqlText(s2[0]) + "' and " + FieldName + " <= '" + SqlText(s2[1]) + "')";
+                        bounds[0] = SubjectFromB(bounds[0]);
+                        bounds[1] = SubjectFromB(bounds[1]);
+                        sql += " or (" + FieldName + " >= '" + SqlText(bounds[0]) + "' and " + FieldName + " <= '" + SqlText(bounds[1]) + "')";
                     }
                     else
                     {
@@ -179,12 +179,12 @@ namespace telnozoExpression
             }
             else
             {
-                string[] s2 = Formula.Split('-');
-                if (s2.Length > 1)
+                string[] bounds = Formula.Split('-');
+                if (bounds.Length > 1)
                 {
-                    s2[0] = SubjectFromB(s2[0]);
-                    s2[1] = SubjectFromB(s2[1]);
-                    sql += " (" + FieldName + " >= '" + SqlText(s2[0]) + "' and " + FieldName + " <= '" + SqlText(s2[1]) + "')";
+                    bounds[0] = SubjectFromB(bounds[0]);
+                    bounds[1] = SubjectFromB(bounds[1]);
+                    sql += " (" + FieldName + " >= '" + SqlText(bounds[0]) + "' and " + FieldName + " <= '" + SqlText(bounds[1]) + "')";
                 }
                 else
                 {
@@ -391,8 +391,8 @@ namespace telnozoExpression
                 FT = "dInit + dCredit - dDebit as DData";
             else
                 return 0;
-            string sql1="select "+FT+" from FT_GL_TaxPropertyData where "+sql ;
-            return DataUtil.GetDFromSQL(sql1);
+            string selectSql="select "+FT+" from FT_GL_TaxPropertyData where "+sql ;
+            return DataUtil.GetDFromSQL(selectSql);
         }
 
         public static string TIV(string TaxInfoCode, string AccYear, string AccPeriod)
