@@ -319,8 +319,8 @@ namespace PeldaLin.GARVODOR.SBFMX
         /// </summary>
         public FTPTType GetLastPTStyle()
         {
-            string sql1 = "select SBFS from GARVODOR_SBFMX_ZB where NSRDZDAH=" + this.enterpriseid + " and PCLSH=" + SqlNumber(this.pclsh) + " and SBLSH=" + SqlNumber(this.sblsh) + " and cYear=" + SqlText(appyear) + " and cPeriod=" + SqlText(appmonth);
-            System.Data.DataTable dt = this.dataProv.GetTable(sql1);
+            string sql = "select SBFS from GARVODOR_SBFMX_ZB where NSRDZDAH=" + this.enterpriseid + " and PCLSH=" + SqlNumber(this.pclsh) + " and SBLSH=" + SqlNumber(this.sblsh) + " and cYear=" + SqlText(appyear) + " and cPeriod=" + SqlText(appmonth);
+            System.Data.DataTable dt = this.dataProv.GetTable(sql);
             // A missing row or a NULL SBFS both count as None, which means no earlier method
             // applies to the checks above.
             if (dt.Rows.Count == 0) return FTPTType.None;
