@@ -101,17 +101,17 @@ namespace SetupRgn
 
                 UpdateProgress.SetMessage("设置系统参数和业务参数信息......");
  
-                string rdMsg2 = GetTokenData(InitType.Zhscb, null);
-                if (rdMsg2 == null || rdMsg2 == "")
+                string paramMsg = GetTokenData(InitType.Zhscb, null);
+                if (paramMsg == null || paramMsg == "")
                 {
                     strT += "未能正确读取到系统参数信息！";
                     return strT;
                 }
 
                 //解析信封，获取数据               
-                DataSet ds2 = BizMsgUtils.ConvertXMLToDataSet(rdMsg2);
+                DataSet paramSet = BizMsgUtils.ConvertXMLToDataSet(paramMsg);
 
-                bRight = SaveBizParam(ds2);
+                bRight = SaveBizParam(paramSet);
                 if (!bRight)
                 {
                     strT += "未能成功保存系统参数信息！";
@@ -124,7 +124,7 @@ namespace SetupRgn
                     return strT;
                 }
 
-                bRight = SaveNetParam(ds2);
+                bRight = SaveNetParam(paramSet);
                 if (!bRight)
                 {
                     strT += "未能保存网络参数！";
