@@ -259,9 +259,9 @@ namespace PeldaLin.GARVODOR.TAXDeclaration
             mh.GARVODOR_SB_SBM = sbm;
             string bizXmlStr = BoxMsgForMedia(mh, hsArray);
             CryptoUtils cu = new CryptoUtils();
-            byte[] key1 = cu.GetKey(keyStr);
+            byte[] keyBytes = cu.GetKey(keyStr);
             byte[] bizXmlByte = Encoding.GetEncoding(CHARSET).GetBytes(bizXmlStr);
-            byte[] bizXmlEnc = cu.EncryptRC2(bizXmlByte, key1);
+            byte[] bizXmlEnc = cu.EncryptRC2(bizXmlByte, keyBytes);
             return bizXmlEnc;
 		}
 
@@ -342,9 +342,9 @@ namespace PeldaLin.GARVODOR.TAXDeclaration
             }
             string bizXmlStr = BizMsgUtils.BoxMsgForMediaTaxAll(mh, hsArray);		
             CryptoUtils cu = new CryptoUtils();
-            byte[] key1 = cu.GetKey(keyStr);
+            byte[] keyBytes = cu.GetKey(keyStr);
             byte[] bizXmlByte = Encoding.GetEncoding(CHARSET).GetBytes(bizXmlStr);
-            byte[] bizXmlEnc = cu.EncryptRC2(bizXmlByte, key1);
+            byte[] bizXmlEnc = cu.EncryptRC2(bizXmlByte, keyBytes);
             bizXmlByte = null;
             bizXmlStr = string.Empty;
             System.GC.Collect();
@@ -361,14 +361,14 @@ namespace PeldaLin.GARVODOR.TAXDeclaration
             kjywrbm = SysInfo.CurrentNSRDZDAH.ToString();
             sdnf = SysInfo.DeclarationYear;
             sdyfq = SysInfo.DeclarationMonth;
-            string msg0 = kjywrbm + "#" + sdnf + sdyfq
+            string header = kjywrbm + "#" + sdnf + sdyfq
                 + int.Parse(Singleton<BizStatusService>.Instance.GetPCLSH()).ToString("00")
                 + "#" + getDate.Replace("-", "");
-            msg0 = Convert.ToBase64String(Encoding.GetEncoding(CHARSET).GetBytes(msg0)) + "#";
-            byte[] msg0Bytes = Encoding.GetEncoding(CHARSET).GetBytes(msg0);
-            byte[] retMsg = new byte[msgBytes.Length + msg0Bytes.Length];
-            Array.Copy(msg0Bytes, retMsg, msg0Bytes.Length);
-            Array.Copy(msgBytes, 0, retMsg, msg0Bytes.Length, msgBytes.Length);
+            header = Convert.ToBase64String(Encoding.GetEncoding(CHARSET).GetBytes(header)) + "#";
+            byte[] headerBytes = Encoding.GetEncoding(CHARSET).GetBytes(header);
+            byte[] retMsg = new byte[msgBytes.Length + headerBytes.Length];
+            Array.Copy(headerBytes, retMsg, headerBytes.Length);
+            Array.Copy(msgBytes, 0, retMsg, headerBytes.Length, msgBytes.Length);
             return retMsg;
         }
 
@@ -641,10 +641,10 @@ namespace PeldaLin.GARVODOR.TAXDeclaration
             string msgStr = Encoding.GetEncoding(CHARSET).GetString(msgBytes);
             int i = msgStr.IndexOf('#');
             if (i <= 0) throw new Exception("不正确的反馈信息");
-            string msg0 = msgStr.Substring(0, i);
-            byte[] msg0Bytes = Convert.FromBase64String(msg0);
-            msg0 = Encoding.GetEncoding(CHARSET).GetString(msg0Bytes);
-            string[] safeArr = msg0.Split('#');
+            string header = msgStr.Substring(0, i);
+            byte[] headerBytes = Convert.FromBase64String(header);
+            header = Encoding.GetEncoding(CHARSET).GetString(headerBytes);
+            string[] safeArr = header.Split('#');
             if (safeArr[0].ToString() != SysInfo.CurrentNSRDZDAH.ToString())
             {
                 throw new Exception("反馈信息中未包含正确的确纳税人电子产品档案号");
@@ -762,11 +762,11 @@ namespace PeldaLin.GARVODOR.TAXDeclaration
             string bizNsrxx = bmu.BizMsgNsrxxscNew(bmh[1]);
 
             MsgUtils msgUtils = new MsgUtils();
-            MsgHelper msh2 = new MsgHelper();
-            msh2.serviceId = ServiceIDType.SBB.ToString();
-            msh2.channelId = "a002";
-            msh2.nsrdzdah = bmh[0].Nsrsbh;
-            msh2.password = keyStr + SysInfo.CPXLH + UpdateService.CurrentVersion.ToString("F2");
+            MsgHelper outMsg = new MsgHelper();
+            outMsg.serviceId = ServiceIDType.SBB.ToString();
+            outMsg.channelId = "a002";
+            outMsg.nsrdzdah = bmh[0].Nsrsbh;
+            outMsg.password = keyStr + SysInfo.CPXLH + UpdateService.CurrentVersion.ToString("F2");
             paramListType pl;
             paramListType[] plArray = new paramListType[3];
             pl = new paramListType();
@@ -781,33 +781,33 @@ namespace PeldaLin.GARVODOR.TAXDeclaration
             pl.name = "GARVODOR_SB_SBM";
             pl.value = msh.GARVODOR_SB_SBM;
             plArray[2] = pl;
-            msh2.routerSession = plArray;
+            outMsg.routerSession = plArray;
             subPackageType[] sptArray = new subPackageType[2];
             subPackageType spt = new subPackageType();
             spt.id = "sbb";
             spt.content = bizgssb;
             sptArray[0] = spt;
             paramListType[] pla = new paramListType[1];
-            paramListType pl1 = new paramListType();
-            pl1.name = "signature0";
-            pl1.value = "0";
-            pla[0] = pl1;
+            paramListType signatureParam = new paramListType();
+            signatureParam.name = "signature0";
+            signatureParam.value = "0";
+            pla[0] = signatureParam;
             spt.paramList = pla;
             spt = new subPackageType();
             spt.id = "nsrxx";
             spt.content = bizNsrxx;
             sptArray[1] = spt;
             pla = new paramListType[1];
-            pl1 = new paramListType();
-            pl1.name = "signature11";
-            pl1.value = "1";
-            pla[0] = pl1;
+            signatureParam = new paramListType();
+            signatureParam.name = "signature11";
+            signatureParam.value = "1";
+            pla[0] = signatureParam;
             spt.paramList = pla;
             System.Diagnostics.Debug.WriteLine(bizNsrxx);
-            msh2.businessContent = sptArray;
-            msh2.returnCode = "";
-            msh2.returnMessage = "";
-            string retMsg = msgUtils.boxMsg(msh2);
+            outMsg.businessContent = sptArray;
+            outMsg.returnCode = "";
+            outMsg.returnMessage = "";
+            string retMsg = msgUtils.boxMsg(outMsg);
             return retMsg;
         }
 

@@ -554,9 +554,9 @@ namespace PeldaLin.GARVODOR.TAXDeclaration
         {
             s = s.Trim();
             if (s == "") return true;
-            string pattern1 = @"^([-]|[.]|[-.]|[0-9])[0-9]*[.]*[0-9]+$";
-            string pattern2 = @"^([-]|[0-9])[0-9]*$";
-            Regex rgx = new Regex(@"(" + pattern1 + ")|(" + pattern2 + ")");
+            string decimalPattern = @"^([-]|[.]|[-.]|[0-9])[0-9]*[.]*[0-9]+$";
+            string integerPattern = @"^([-]|[0-9])[0-9]*$";
+            Regex rgx = new Regex(@"(" + decimalPattern + ")|(" + integerPattern + ")");
             return rgx.IsMatch(s);
 
         }
@@ -838,8 +838,8 @@ namespace PeldaLin.GARVODOR.TAXDeclaration
                                             Activate();
                                             LogService.WriteLog(LogType.AppLog, "[网络]" + responseMsg["ZGReturnMessage"]);
 
-                                            frmFeedBackPrompt frm1 = new frmFeedBackPrompt(responseMsg);
-                                            frm1.ShowDialog();
+                                            frmFeedBackPrompt prompt = new frmFeedBackPrompt(responseMsg);
+                                            prompt.ShowDialog();
                                             break;
                                         default:
                                             UpdateProgress.End();

@@ -152,12 +152,12 @@ namespace PeldaLin.GARVODOR.TAXDeclaration
         {
             // The period is built by joining the year and month texts, for example "2024" and "03"
             // give "202403". The months are two-digit, so the strings keep a fixed length.
-            string dateTime1 = cmbYear1.Text + cmbMonth1.Text;
-            string dateTime2 = cmbYear2.Text + cmbMonth2.Text;
+            string startPayDate = cmbYear1.Text + cmbMonth1.Text;
+            string endPayDate = cmbYear2.Text + cmbMonth2.Text;
             // The edit value is the item value from the combo: -1 undeclared, 0 not returned, 1
             // returned, 2 failed. Index 1, set on load, is therefore 0.
             string feedbackState = cmbFBState.EditValue.ToString();
-            DataSet apply_ds = Declare_BO.ShowFeedBackTaxAll(dateTime1,dateTime2,feedbackState);
+            DataSet apply_ds = Declare_BO.ShowFeedBackTaxAll(startPayDate,endPayDate,feedbackState);
             if (apply_ds == null)
             {
                 gridControl1.DataSource = null;
