@@ -165,9 +165,9 @@ namespace PeldaLin.GARVODOR.UserAdmin
                                         LogService.WriteLog( LogType.Normal, this.txtAccount.Text.Trim() + "添加失败！" );
                                         MessageDialog.Show( 1120112, new object[ 0 ] );
                                     }
-                                } catch ( Exception exception2 ) {
-                                    LogService.WriteLog( LogType.Normal, this.txtAccount.Text.Trim() + "添加失败！" + exception2 );
-                                    MessageDialog.Show( 1120113, new object[] { exception2.ToString() } );
+                                } catch ( Exception exception ) {
+                                    LogService.WriteLog( LogType.Normal, this.txtAccount.Text.Trim() + "添加失败！" + exception );
+                                    MessageDialog.Show( 1120113, new object[] { exception.ToString() } );
                                 }
                             }
                             base.DialogResult = DialogResult.OK;
@@ -197,15 +197,15 @@ namespace PeldaLin.GARVODOR.UserAdmin
 
         private int GetRoleIDBYName( string name )
         {
-            int num = -1;
-            int num2 = this.ds_role.Tables[ 0 ].Rows.Count;
-            for ( int i = 0; i < num2; i++ ) {
+            int roleId = -1;
+            int count = this.ds_role.Tables[ 0 ].Rows.Count;
+            for ( int i = 0; i < count; i++ ) {
                 if ( name == this.ds_role.Tables[ 0 ].Rows[ i ][ "description" ].ToString().Trim() ) {
-                    num = Convert.ToInt32( this.ds_role.Tables[ 0 ].Rows[ i ][ "ID" ] );
-                    return num;
+                    roleId = Convert.ToInt32( this.ds_role.Tables[ 0 ].Rows[ i ][ "ID" ] );
+                    return roleId;
                 }
             }
-            return num;
+            return roleId;
         }
 
         private void InitializeComponent()
