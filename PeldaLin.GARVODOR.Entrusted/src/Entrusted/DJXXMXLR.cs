@@ -114,28 +114,28 @@ namespace PeldaLin.GARVODOR.Entrusted
             {
                 // The 1=0 condition returns no rows, only the table's columns, so new rows can be
                 // built with the local schema.
-                DataSet set4 = DBHandle.Query("select * from GARVODOR_WTDZ_DZXXMXLR where 1=0 ");
-                DataTable table = set4.Tables[0];
-                DataTable table2 = returnData.Tables["ITEM"];
-                for (int i = 0; i < table2.Rows.Count; i++)
+                DataSet detailSet = DBHandle.Query("select * from GARVODOR_WTDZ_DZXXMXLR where 1=0 ");
+                DataTable table = detailSet.Tables[0];
+                DataTable items = returnData.Tables["ITEM"];
+                for (int i = 0; i < items.Rows.Count; i++)
                 {
                     DataRow row = table.NewRow();
                     // Server field names differ from local ones: NSRDZDAH goes to DZID, DJSBH to
                     // SBH, ZSXM to ZSPM, ZSPM to SM, and YNSSDE to YSSDE.
-                    row["DZID"] = table2.Rows[i]["NSRDZDAH"].ToString();
-                    row["NSRMC"] = table2.Rows[i]["NSRMC"].ToString();
-                    row["ZZLX"] = table2.Rows[i]["ZZLX"].ToString();
-                    row["SBH"] = table2.Rows[i]["DJSBH"].ToString();
-                    row["ZSPM"] = table2.Rows[i]["ZSXM"].ToString();
-                    row["SM"] = table2.Rows[i]["ZSPM"].ToString();
-                    row["YSSDE"] = table2.Rows[i]["YNSSDE"].ToString();
-                    row["SL"] = table2.Rows[i]["SL"].ToString();
+                    row["DZID"] = items.Rows[i]["NSRDZDAH"].ToString();
+                    row["NSRMC"] = items.Rows[i]["NSRMC"].ToString();
+                    row["ZZLX"] = items.Rows[i]["ZZLX"].ToString();
+                    row["SBH"] = items.Rows[i]["DJSBH"].ToString();
+                    row["ZSPM"] = items.Rows[i]["ZSXM"].ToString();
+                    row["SM"] = items.Rows[i]["ZSPM"].ToString();
+                    row["YSSDE"] = items.Rows[i]["YNSSDE"].ToString();
+                    row["SL"] = items.Rows[i]["SL"].ToString();
                     // Records fetched from the server are marked as already uploaded.
                     row["SCBZ"] = "Y";
-                    row["YNSE"] = table2.Rows[i]["YNSE"].ToString();
+                    row["YNSE"] = items.Rows[i]["YNSE"].ToString();
                     table.Rows.Add(row);
                 }
-                DataSet[] datas = new DataSet[] { set4 };
+                DataSet[] datas = new DataSet[] { detailSet };
                 string[] tableNames = new string[] { "GARVODOR_WTDZ_DZXXMXLR" };
                 if (DBHandle.Update(datas, tableNames))
                 {
@@ -261,16 +261,16 @@ namespace PeldaLin.GARVODOR.Entrusted
                 // Any SCZT value other than the three listed adds no condition.
                 if (queryArg.ContainsKey("SCZT") && (queryArg["SCZT"].ToString() != ""))
                 {
-                    string str2 = queryArg["SCZT"].ToString();
-                    if (str2.Equals("未上传"))
+                    string uploadState = queryArg["SCZT"].ToString();
+                    if (uploadState.Equals("未上传"))
                     {
                         str = str + " and b.scbz ='N'";
                     }
-                    else if (str2.Equals("已上传"))
+                    else if (uploadState.Equals("已上传"))
                     {
                         str = str + " and b.scbz ='Y'";
                     }
-                    else if (str2.Equals("不符合上传条件"))
+                    else if (uploadState.Equals("不符合上传条件"))
                     {
                         // Covers rows without an upload flag or without a registrant link.
                         str = str + " and (b.scbz is null or b.dzid is null ) ";
@@ -285,8 +285,8 @@ namespace PeldaLin.GARVODOR.Entrusted
         {
             DataTable table = this.loadData();
             SFZZSETSFZZ[] comboCode = codeReflection.getComboCode("身份证件类型");
-            DataTable table2 = DBHandle.Query("select * from GARVODOR_WTDZ_DM_ZSXM").Tables[0];
-            DataTable table3 = DBHandle.Query("select * from GARVODOR_WTDZ_DM_ZSPM").Tables[0];
+            DataTable zsxmTable = DBHandle.Query("select * from GARVODOR_WTDZ_DM_ZSXM").Tables[0];
+            DataTable zspmTable = DBHandle.Query("select * from GARVODOR_WTDZ_DM_ZSPM").Tables[0];
             string str = "";
             foreach (DataRow row in table.Rows)
             {
@@ -294,19 +294,19 @@ namespace PeldaLin.GARVODOR.Entrusted
                 // Keep the item code before the ZSPM column is overwritten with its name, because
                 // the SM lookup below must match on that code (ZSXM_DM), not on the display name.
                 str = row["ZSPM"].ToString();
-                for (int j = 0; j < table2.Rows.Count; j++)
+                for (int j = 0; j < zsxmTable.Rows.Count; j++)
                 {
-                    if (table2.Rows[j]["ZSXM_DM"].ToString().Equals(row["ZSPM"].ToString()))
+                    if (zsxmTable.Rows[j]["ZSXM_DM"].ToString().Equals(row["ZSPM"].ToString()))
                     {
-                        row["ZSPM"] = table2.Rows[j]["ZSXM_MC"].ToString();
+                        row["ZSPM"] = zsxmTable.Rows[j]["ZSXM_MC"].ToString();
                         break;
                     }
                 }
-                for (int k = 0; k < table3.Rows.Count; k++)
+                for (int k = 0; k < zspmTable.Rows.Count; k++)
                 {
-                    if (table3.Rows[k]["ZSXM_DM"].ToString().Equals(str) && table3.Rows[k]["ZSPM_DM"].ToString().Equals(row["SM"].ToString()))
+                    if (zspmTable.Rows[k]["ZSXM_DM"].ToString().Equals(str) && zspmTable.Rows[k]["ZSPM_DM"].ToString().Equals(row["SM"].ToString()))
                     {
-                        row["SM"] = table3.Rows[k]["ZSPM_MC"].ToString();
+                        row["SM"] = zspmTable.Rows[k]["ZSPM_MC"].ToString();
                         break;
                     }
                 }
@@ -362,7 +362,7 @@ namespace PeldaLin.GARVODOR.Entrusted
                 }
                 if (flag)
                 {
-                    DataSet set2;
+                    DataSet reply;
                     // These names become the XML root and row element names in GetXml, so the
                     // server receives <DZXXMX><ITEM>...</ITEM></DZXXMX>.
                     set.DataSetName = "DZXXMX";
@@ -375,9 +375,9 @@ namespace PeldaLin.GARVODOR.Entrusted
                         // SM is sent as the part after the underscore when it holds exactly one,
                         // e.g. "01_102" becomes "102". Other values go unchanged. This must run
                         // before GetXml below, which serializes the rows as they stand.
-                        string str5 = row["SM"].ToString();
+                        string sm = row["SM"].ToString();
                         char[] separator = new char[] { '_' };
-                        string[] strArray = str5.Split(separator);
+                        string[] strArray = sm.Split(separator);
                         if (strArray.Length == 2)
                         {
                             row["SM"] = strArray[1];
@@ -387,14 +387,14 @@ namespace PeldaLin.GARVODOR.Entrusted
                     subPackageInfo["showMsg"] = "正在同步代征明细信息...";
                     subPackageInfo["requestSubPackageId"] = "com.peldalin.gsgl.sbxx.WTDZBuinessProcess";
                     subPackageInfo["serviceIDType"] = ServiceIDType.CoreProcess;
-                    IEDSDataTrans.uploadBDZRXX("<action>uploaddzxxmx</action>" + set.GetXml(), serviceID, out errorCode, out errorMsg, out set2, subPackageInfo);
+                    IEDSDataTrans.uploadBDZRXX("<action>uploaddzxxmx</action>" + set.GetXml(), serviceID, out errorCode, out errorMsg, out reply, subPackageInfo);
                     if (errorCode.Equals("1"))
                     {
-                        DataTable table = set2.Tables["ITEM"];
+                        DataTable table = reply.Tables["ITEM"];
                         if ((table != null) && (table.Rows.Count > 0))
                         {
                             int index;
-                            string str7 = "";
+                            string idList = "";
                             // Only IDs the server returned and that were also in this upload are
                             // collected. Any other returned ID is ignored, and only the collected
                             // rows get SCBZ set to "Y".
@@ -405,23 +405,23 @@ namespace PeldaLin.GARVODOR.Entrusted
                                 {
                                     if (uploaded["ID"].ToString().Trim().Equals(returnedId))
                                     {
-                                        if (str7.Length > 0)
+                                        if (idList.Length > 0)
                                         {
-                                            str7 = str7 + ",";
+                                            idList = idList + ",";
                                         }
-                                        str7 = str7 + uploaded["ID"];
+                                        idList = idList + uploaded["ID"];
                                         break;
                                     }
                                 }
                             }
-                            if (str7.Length > 0)
+                            if (idList.Length > 0)
                             {
-                                DataSet set4 = DBHandle.Query("select * from GARVODOR_WTDZ_DZXXMXLR where ID in (" + str7 + ")");
-                                foreach (DataRow row2 in set4.Tables[0].Rows)
+                                DataSet sentSet = DBHandle.Query("select * from GARVODOR_WTDZ_DZXXMXLR where ID in (" + idList + ")");
+                                foreach (DataRow sentRow in sentSet.Tables[0].Rows)
                                 {
-                                    row2["SCBZ"] = "Y";
+                                    sentRow["SCBZ"] = "Y";
                                 }
-                                DataSet[] datas = new DataSet[] { set4 };
+                                DataSet[] datas = new DataSet[] { sentSet };
                                 string[] tableNames = new string[] { "GARVODOR_WTDZ_DZXXMXLR" };
                                 DBHandle.Update(datas, tableNames);
                             }

@@ -169,11 +169,11 @@ namespace PeldaLin.GARVODOR.Entrusted
         /// </summary>
         private static string getKeys(System.Collections.Hashtable t, string values)
         {
-            foreach (string t1 in t.Keys)
+            foreach (string key in t.Keys)
             {
-                if (t[t1].ToString().Equals(values))
+                if (t[key].ToString().Equals(values))
                 {
-                    return t1;
+                    return key;
 
                 }
             }

@@ -1104,8 +1104,8 @@ namespace PeldaLin.GARVODOR.Entrusted
 						}
 						if(idList.Length>0)
 						{
-							string sql2="("+idList+")";
-							DataSet reDs = DBHandle.Query("select * from GARVODOR_WTDZ_BDZRXXDJ where ID in "+sql2);
+							string inList="("+idList+")";
+							DataSet reDs = DBHandle.Query("select * from GARVODOR_WTDZ_BDZRXXDJ where ID in "+inList);
 							foreach(DataRow row in reDs.Tables[0].Rows)
 							{
 								row["SCBZ"]="Y";
