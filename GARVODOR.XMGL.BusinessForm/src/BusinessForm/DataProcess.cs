@@ -370,8 +370,8 @@ namespace GARVODOR.XMGL.BusinessForm
                 strSpyj = "";
             }
 
-            string strSpyj1;
-            string strSpyj2;
+            string summary;
+            string opinion;
             switch (oldLocalState)
             {
                 case 2: //考核办理
@@ -410,31 +410,31 @@ namespace GARVODOR.XMGL.BusinessForm
                         // A rejected termination stores a labelled summary of up to three
                         // opinions, each ending in CRLF. The manager line is added even when its
                         // text is empty; the other two only when non-empty.
-                        strSpyj1 = "";
-                        strSpyj2 = "";
+                        summary = "";
+                        opinion = "";
                         if (!dsTaxML.Tables["ITEM"].Columns.Contains("SSGLYYJ"))
                         {
-                            strSpyj1 = strSpyj1 + "税收管理员意见：" + dsTaxML.Tables["SSGLYYJ"].Rows[0]["CLYJ"].ToString() + "\r\n";
+                            summary = summary + "税收管理员意见：" + dsTaxML.Tables["SSGLYYJ"].Rows[0]["CLYJ"].ToString() + "\r\n";
                         }
 
                         if (!dsTaxML.Tables["ITEM"].Columns.Contains("ZGKSYJ"))
                         {
-                            strSpyj2 = dsTaxML.Tables["ZGKSYJ"].Rows[0]["CLYJ"].ToString();
-                            if (!string.IsNullOrEmpty(strSpyj2))
+                            opinion = dsTaxML.Tables["ZGKSYJ"].Rows[0]["CLYJ"].ToString();
+                            if (!string.IsNullOrEmpty(opinion))
                             {
-                                strSpyj1 = strSpyj1 + "主管科所意见：" + strSpyj2 + "\r\n";
+                                summary = summary + "主管科所意见：" + opinion + "\r\n";
                             }
                         }
 
                         if (!dsTaxML.Tables["ITEM"].Columns.Contains("ZGSWJGYJ"))
                         {
-                            strSpyj2 = dsTaxML.Tables["ZGSWJGYJ"].Rows[0]["CLYJ"].ToString();
-                            if (!string.IsNullOrEmpty(strSpyj2))
+                            opinion = dsTaxML.Tables["ZGSWJGYJ"].Rows[0]["CLYJ"].ToString();
+                            if (!string.IsNullOrEmpty(opinion))
                             {
-                                strSpyj1 = strSpyj1 + "主管税务机关意见：" + strSpyj2 + "\r\n";
+                                summary = summary + "主管税务机关意见：" + opinion + "\r\n";
                             }
                         }
-                        strSpyj = strSpyj1;
+                        strSpyj = summary;
                         rtnValue = " STATE=13,SPYJ='" + EscapeSql(strSpyj) + "' ";
                     }
                     break;
@@ -461,8 +461,8 @@ namespace GARVODOR.XMGL.BusinessForm
                 strSpyj = "";
             }
 
-            string strSpyj1;
-            string strSpyj2;
+            string summary;
+            string opinion;
 
             switch (oldLocalState)
             {
@@ -498,31 +498,31 @@ namespace GARVODOR.XMGL.BusinessForm
                     {
                         // Builds the labelled, CRLF-separated opinion summary as in the overload
                         // above. Empty section and authority opinions are skipped.
-                        strSpyj1 = "";
-                        strSpyj2 = "";
+                        summary = "";
+                        opinion = "";
                         if (!dsTaxML.Tables["ITEM"].Columns.Contains("SSGLYYJ"))
                         {
-                            strSpyj1 = strSpyj1 + "税收管理员意见：" + dsTaxML.Tables["SSGLYYJ"].Rows[row]["CLYJ"].ToString() + "\r\n";
+                            summary = summary + "税收管理员意见：" + dsTaxML.Tables["SSGLYYJ"].Rows[row]["CLYJ"].ToString() + "\r\n";
                         }
 
                         if (!dsTaxML.Tables["ITEM"].Columns.Contains("ZGKSYJ"))
                         {
-                            strSpyj2 = dsTaxML.Tables["ZGKSYJ"].Rows[row]["CLYJ"].ToString();
-                            if (!string.IsNullOrEmpty(strSpyj2))
+                            opinion = dsTaxML.Tables["ZGKSYJ"].Rows[row]["CLYJ"].ToString();
+                            if (!string.IsNullOrEmpty(opinion))
                             {
-                                strSpyj1 = strSpyj1 + "主管科所意见：" + strSpyj2 + "\r\n";
+                                summary = summary + "主管科所意见：" + opinion + "\r\n";
                             }
                         }
 
                         if (!dsTaxML.Tables["ITEM"].Columns.Contains("ZGSWJGYJ"))
                         {
-                            strSpyj2 = dsTaxML.Tables["ZGSWJGYJ"].Rows[row]["CLYJ"].ToString();
-                            if (!string.IsNullOrEmpty(strSpyj2))
+                            opinion = dsTaxML.Tables["ZGSWJGYJ"].Rows[row]["CLYJ"].ToString();
+                            if (!string.IsNullOrEmpty(opinion))
                             {
-                                strSpyj1 = strSpyj1 + "主管税务机关意见：" + strSpyj2 + "\r\n";
+                                summary = summary + "主管税务机关意见：" + opinion + "\r\n";
                             }
                         }
-                        strSpyj = strSpyj1;
+                        strSpyj = summary;
                         rtnValue = " STATE=13,SPYJ='" + EscapeSql(strSpyj) + "' ";
                     }
                     break;

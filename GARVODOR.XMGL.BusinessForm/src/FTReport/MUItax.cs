@@ -106,17 +106,17 @@ namespace GARVODOR.XMGL.FTReport
 							if (vlist[1] != null)
 							{
 								string value = vlist[1];
-								foreach (System.Reflection.PropertyInfo info1 in info)
+								foreach (System.Reflection.PropertyInfo property in info)
 								{
-									if (info1.Name == key)
+									if (property.Name == key)
 									{
-										if (value.Substring(0, 3) == "lst" && (IList)info1.GetValue(obj, null) != null)
+										if (value.Substring(0, 3) == "lst" && (IList)property.GetValue(obj, null) != null)
 										{
-											item.DataBindings.Add("Text", (IList)info1.GetValue(obj, null), value.Remove(0, 3), "{0:#,##0.00}");
+											item.DataBindings.Add("Text", (IList)property.GetValue(obj, null), value.Remove(0, 3), "{0:#,##0.00}");
 										}
-										if (value.Substring(0, 3) == "sum" && (IList)info1.GetValue(obj, null) != null)
+										if (value.Substring(0, 3) == "sum" && (IList)property.GetValue(obj, null) != null)
 										{
-											item.DataBindings.AddRange(new XRBinding[] { new XRBinding("Text", (IList)info1.GetValue(obj, null), value.Remove(0, 3)), });
+											item.DataBindings.AddRange(new XRBinding[] { new XRBinding("Text", (IList)property.GetValue(obj, null), value.Remove(0, 3)), });
 											XRSummary sum = new XRSummary();
 											sum.FormatString = "{0:#,##0.00}";
 											sum.IgnoreNullValues = true;
@@ -124,9 +124,9 @@ namespace GARVODOR.XMGL.FTReport
 											sum.Func = SummaryFunc.Sum;
 											((XRLabel)item).Summary = sum;
 										}
-										if ((IList)info1.GetValue(obj, null) != null)
+										if ((IList)property.GetValue(obj, null) != null)
 										{
-											this.DataSource = (IList)info1.GetValue(obj, null);
+											this.DataSource = (IList)property.GetValue(obj, null);
 										}
 									}
 								}

@@ -156,9 +156,9 @@ namespace GARVODOR.XMGL.ZGT
                 foreach (TreeNode node in parentNode.Nodes)
                 {
                     TreeNode sonNode = node;
-                    IXMGLEntry ixmglEntry2 = (IXMGLEntry)(sonNode.Tag);
-                    ixmglEntry.SubEntries.Add(ixmglEntry2);
-                    ixmglEntry2.ParentEntry = ixmglEntry;
+                    IXMGLEntry sonEntry = (IXMGLEntry)(sonNode.Tag);
+                    ixmglEntry.SubEntries.Add(sonEntry);
+                    sonEntry.ParentEntry = ixmglEntry;
                     SuccProcessTreeView(ref sonNode);
                 }
             }
