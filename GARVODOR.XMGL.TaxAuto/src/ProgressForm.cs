@@ -44,10 +44,10 @@ namespace GARVODOR.XMGL.TaxAuto
         {
             public delegate void Start(object obj);
 
-            public static Thread CreateThread(Start s, object arg1)
+            public static Thread CreateThread(Start s, object payload)
             {
                 Argument a = new Argument();
-                a.Payload = arg1;
+                a.Payload = payload;
                 a.Callback = s;
                 // The thread is returned unstarted, so the caller must call Start(). Argument
                 // carries the payload because ThreadStart takes no parameter.

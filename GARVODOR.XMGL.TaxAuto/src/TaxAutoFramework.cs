@@ -224,10 +224,10 @@ namespace GARVODOR.XMGL.TaxAuto
         {
             get
             {
-                DateTime temp1 = DateTime.Parse(ProjectSSYear + "-" + ProjectSSMonth + "-1");
-                DateTime temp2 = temp1.AddMonths(1);
-                temp1 = temp2.AddDays(-1);
-                return temp1.Year + "-" + temp1.Month.ToString("00") + "-" + temp1.Day.ToString("00");
+                DateTime date = DateTime.Parse(ProjectSSYear + "-" + ProjectSSMonth + "-1");
+                DateTime nextMonth = date.AddMonths(1);
+                date = nextMonth.AddDays(-1);
+                return date.Year + "-" + date.Month.ToString("00") + "-" + date.Day.ToString("00");
             }
             set
             {
@@ -239,13 +239,13 @@ namespace GARVODOR.XMGL.TaxAuto
         {
             get
             {
-                DateTime temp1 = DateTime.Parse(ProjectSSYear + "-" + ProjectSSMonth + "-1");
-                DateTime temp2 = temp1.AddMonths(1);
-                temp1 = temp2.AddDays(-1);
+                DateTime date = DateTime.Parse(ProjectSSYear + "-" + ProjectSSMonth + "-1");
+                DateTime nextMonth = date.AddMonths(1);
+                date = nextMonth.AddDays(-1);
                 if (SysInfo.DBType == DataBaseType.Access)
-                    return "#" + temp1.Year + "-" + temp1.Month.ToString("00") + "-" + temp1.Day.ToString("00") + "#";
+                    return "#" + date.Year + "-" + date.Month.ToString("00") + "-" + date.Day.ToString("00") + "#";
                 else
-                    return "'" + temp1.Year + "-" + temp1.Month.ToString("00") + "-" + temp1.Day.ToString("00") + "'";
+                    return "'" + date.Year + "-" + date.Month.ToString("00") + "-" + date.Day.ToString("00") + "'";
 
             }
         }
