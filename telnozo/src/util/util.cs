@@ -644,10 +644,10 @@ namespace telnozo.util
 
 		public static object GetDefaultValue(Type type)
 		{
-			if (type==typeof(System.Int32)) return (object)0;
-			else if (type==typeof(System.String)) return (object)"";
-			else if (type==typeof(System.Decimal)) return (object)0.00m;
-			else if (type==typeof(System.DateTime)) return (object)DateTime.Now;
+			if (type==typeof(System.Int32)) return 0;
+			else if (type==typeof(System.String)) return "";
+			else if (type==typeof(System.Decimal)) return 0.00m;
+			else if (type==typeof(System.DateTime)) return DateTime.Now;
 			else return null;
 		}
 
