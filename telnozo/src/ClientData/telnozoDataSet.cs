@@ -435,8 +435,7 @@ namespace telnozo.ClientData
 			DataRow currentRow =this.m_DataSet.Tables[CurrentTableIndex].Rows[currentRowIndex];
 			// The field must hold a DateTime; unlike the other accessors there is no DBNull
 			// default.
-			DateTime date=(DateTime)currentRow[FieldName];
-			return date;
+			return (DateTime)currentRow[FieldName];
 		}
 
 		public int FieldInt(string FieldName)

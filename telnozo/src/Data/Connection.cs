@@ -194,8 +194,7 @@ namespace telnozo.Data
 			cmd.CommandType = CommandType.Text;
 			cmd.CommandText = commandText;
 			cmd.Transaction = m_Trans;
-			XmlReader result = null;
-			return result;
+			return null;
 		}
 		
 		public static object ExecuteScalar(string commandText)
@@ -204,8 +203,7 @@ namespace telnozo.Data
 			cmd.CommandType = CommandType.Text;
 			cmd.CommandText = commandText;
 			cmd.Transaction = m_Trans;
-			object result = cmd.ExecuteScalar();
-			return result;
+			return cmd.ExecuteScalar();
 		}
 
 

@@ -152,8 +152,7 @@ namespace telnozo.Expression
 
 		public object UnaryPlus(object a)
 		{			
-			double n1 = Convert.ToDouble(a);
-			return n1;
+			return Convert.ToDouble(a);
 		}
 
 		public object CallFunction(String func, ArrayList operands)

@@ -43,8 +43,7 @@ namespace JalveTro{
                 Argument argument = new Argument();
                 argument.Payload = payload;
                 argument.Callback = s;
-                System.Threading.Thread t = new System.Threading.Thread(new System.Threading.ThreadStart(argument.parse));
-                return t;
+                return new System.Threading.Thread(new System.Threading.ThreadStart(argument.parse));
             }
             private class Argument
             {

@@ -302,8 +302,7 @@ namespace telnozo.util
 		public static string GetDllName( string type)
 		{
 			int i=type.LastIndexOf(".");
-			string s=type.Substring(0,i);
-			return s;
+			return type.Substring(0,i);
 		}
 
 		public static string GetDecimal( string Double)
@@ -660,8 +659,7 @@ namespace telnozo.util
 			{
 				type="PubDBClass.FTGLTaxPropertyDatum";
 			}
-			Type taxType = assmbly.GetType( type );
-			return taxType;
+			return assmbly.GetType( type );
 		}
 
 		public static byte[] SerializeObject(object pObj) 
@@ -743,15 +741,13 @@ namespace telnozo.util
 
 		public static DateTime FirstDayOfMonth( DateTime d) 
 		{
-			DateTime dt=new DateTime(d.Year,d.Month,1);
-			return dt;
+			return new DateTime(d.Year,d.Month,1);
 		}
 
 		public static DateTime LastDayOfMonth( DateTime d)
 		{
 			int i=DateTime.DaysInMonth(d.Year,d.Month);
-			DateTime dt=new DateTime(d.Year,d.Month,i);
-			return dt;
+			return new DateTime(d.Year,d.Month,i);
 		}
 
 		public static string DateTimeToStr(DateTime d)
