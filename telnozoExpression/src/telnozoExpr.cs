@@ -359,8 +359,7 @@ namespace telnozoExpression
 					object o = m_Exp.Eval();
 					if (o is string)
 					{
-						string s = HttpUtility.UrlDecode(o.ToString());
-						return s;
+						return HttpUtility.UrlDecode(o.ToString());
 					}
 					else
 					{
@@ -1522,8 +1521,7 @@ namespace telnozoExpression
 				{
 					s = s.Substring(0, s.Length - 1);
 					double ds = util.StrToDouble(s);
-					double d = ds / 100.0;
-					return d;
+					return ds / 100.0;
 				}
 				else
 					return util.StrToDouble(s);
@@ -1858,8 +1856,7 @@ namespace telnozoExpression
 			
 			string[] sSpilt = null;
 			sSpilt = sValue.Split('^');
-			double value1 =  util.StrToDouble(sSpilt[0]);
-			return value1;
+			return util.StrToDouble(sSpilt[0]);
 		}
 
 		public object IVTax(params object[] opnd)
@@ -1868,8 +1865,7 @@ namespace telnozoExpression
 		
 			string[] sSpilt = null;
 			sSpilt = sValue.Split('^');
-			double value1 =  util.StrToDouble(sSpilt[1]);
-			return value1;
+			return util.StrToDouble(sSpilt[1]);
 			
 		}
 
@@ -2330,8 +2326,7 @@ namespace telnozoExpression
                 sSql += " and YXBZ='Y'";
                 sSql += " and cTaxRegCode='" + GSGlobalInfo.SysInfo.CurrentNSRDZDAH.ToString() + "'";
                 string sTempS = DataSrv.GetScalar(sSql).ToString();
-                int count = int.Parse(sTempS);
-                return count;
+                return int.Parse(sTempS);
             }
             catch
             {
