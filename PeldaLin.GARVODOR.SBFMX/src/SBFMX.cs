@@ -14,8 +14,7 @@ namespace PeldaLin.GARVODOR.SBFMX{
         #region Query
 		private static DataSet Query(string selectoinString) {
 			DataProviderService dataProviderSer = Singleton<DataProviderService>.Instance;
-            DataSet tDataSet = dataProviderSer.QueryData(selectoinString);
-            return tDataSet;
+            return dataProviderSer.QueryData(selectoinString);
         }
         /// <summary>
         /// Doubling each single quote keeps a year or month value inside its quoted SQL literal.
@@ -79,8 +78,7 @@ namespace PeldaLin.GARVODOR.SBFMX{
         {
             string strSelect = @"SELECT XMZW ,SFZZHM FROM GARVODOR_NSRXX where SFZZLX = '10' and ZT = 0 and NSRDZDAH = " + _NSRDZDAH + " ";
             DataProviderService dataProviderSer = Singleton<DataProviderService>.Instance;
-            DataSet ds = dataProviderSer.QueryData(strSelect);
-            return ds;
+            return dataProviderSer.QueryData(strSelect);
         }
         /// <summary>
         /// Fills ds[1..3] from the detail tables of an earlier period; ds[0] is left untouched. Any
