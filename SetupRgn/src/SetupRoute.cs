@@ -148,8 +148,7 @@ namespace SetupRgn
                 return null;
             else
             {
-                DataSet ds = BizMsgUtils.ConvertXMLToDataSet(rdMsg);
-                return ds;
+                return BizMsgUtils.ConvertXMLToDataSet(rdMsg);
             }
         }
 
@@ -578,8 +577,7 @@ namespace SetupRgn
             }
 
             DataProviderService dps = Singleton<DataProviderService>.Instance;
-            DataSet ds = dps.QueryData(strSql);
-            return ds;
+            return dps.QueryData(strSql);
         }
         public static string _GSKYRQ = "";
         public static string _nsrdzdah = string.Empty;
