@@ -261,8 +261,7 @@ namespace PeldaLin.GARVODOR.TAXDeclaration
             CryptoUtils cu = new CryptoUtils();
             byte[] keyBytes = cu.GetKey(keyStr);
             byte[] bizXmlByte = Encoding.GetEncoding(CHARSET).GetBytes(bizXmlStr);
-            byte[] bizXmlEnc = cu.EncryptRC2(bizXmlByte, keyBytes);
-            return bizXmlEnc;
+            return cu.EncryptRC2(bizXmlByte, keyBytes);
 		}
 
 
@@ -807,8 +806,7 @@ namespace PeldaLin.GARVODOR.TAXDeclaration
             outMsg.businessContent = sptArray;
             outMsg.returnCode = "";
             outMsg.returnMessage = "";
-            string retMsg = msgUtils.boxMsg(outMsg);
-            return retMsg;
+            return msgUtils.boxMsg(outMsg);
         }
 
         public static DataSet ShowFeedBack(string startPayDate, string endPayDate, string feedBackState)
