@@ -238,7 +238,6 @@ namespace PeldaLin.GARVODOR.Entrusted
 
         public override DataTable loadData()
         {
-            DataTable table = null;
             // A detail row's DZID may hold either the registrant's local ID or its NSRDZDAH, since
             // rows fetched from the server store NSRDZDAH there. So the join accepts either.
             string str = " select a.NSRMC DZRMC,a.NSRSBH,b.* from GARVODOR_WTDZ_BDZRXXDJ a,GARVODOR_WTDZ_DZXXMXLR b where (a.ID=b.DZID or a.NSRDZDAH=b.DZID) ";
@@ -277,8 +276,7 @@ namespace PeldaLin.GARVODOR.Entrusted
                     }
                 }
             }
-            table = DBHandle.Query(str).Tables[0];
-            return table;
+            return DBHandle.Query(str).Tables[0];
         }
 
         public override DataTable loadDisplayData()
