@@ -18,8 +18,7 @@ namespace GARVODOR.XMGL.BusinessForm
         private static System.Data.DataSet Query(string selectoinString)
         {
                 PeldaLin.GARVODOR.DataProveder.Service.DataProviderService svc = PeldaLin.GARVODOR.BaseClasses.Singleton<PeldaLin.GARVODOR.DataProveder.Service.DataProviderService >.Instance;
-                System.Data.DataSet ds = svc.QueryData(selectoinString);
-                return ds ;
+                return svc.QueryData(selectoinString);
         }
     }
 }

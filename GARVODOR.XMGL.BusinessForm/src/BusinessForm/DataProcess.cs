@@ -150,8 +150,7 @@ namespace GARVODOR.XMGL.BusinessForm
             string sql = "select NSRDZDAH,sbid as QYDXMBH,XMMC,XMBH as SWDXMBH from GARVODOR_XMGL_BDCYDJB"
                 + " where nsrdzdah=" + EnterpriseInfo.NSRDZDAH + " and (state not in(0,1,4,12,14))";
 
-            DataSet ds = dataservice.QueryData(sql);
-            return ds;
+            return dataservice.QueryData(sql);
         }
 
         /// <summary>
@@ -163,8 +162,7 @@ namespace GARVODOR.XMGL.BusinessForm
             string sql = "select NSRDZDAH,sbid as QYDXMBH,XMMC,XMBH as SWDXMBH from GARVODOR_XMGL_JZYDJB"
                 + " where nsrdzdah=" + EnterpriseInfo.NSRDZDAH + " and (state not in(0,1,4,12,14))";
 
-            DataSet ds = dataservice.QueryData(sql);
-            return ds;
+            return dataservice.QueryData(sql);
         }
 
         /// <summary>
