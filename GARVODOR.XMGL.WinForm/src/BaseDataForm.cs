@@ -114,8 +114,7 @@ namespace GARVODOR.XMGL.WinForm
 		/// </summary>
 		protected string DataValid(object dataState)
 		{
-			string sMsg=CustomDataValid(dataState);
-			return sMsg;
+			return CustomDataValid(dataState);
 		}
 
 		private void BaseDataForm_KeyDown(object sender, KeyEventArgs e)
