@@ -51,8 +51,7 @@ namespace GARVODOR.XMGL.TaxAuto
                 a.Callback = s;
                 // The thread is returned unstarted, so the caller must call Start(). Argument
                 // carries the payload because ThreadStart takes no parameter.
-                Thread p = new Thread(new ThreadStart(a.parse));
-                return p;
+                return new Thread(new ThreadStart(a.parse));
             }
 
             private class Argument

@@ -303,8 +303,7 @@ namespace GARVODOR.XMGL.TaxAuto
             "and  lfdj.BDCYDJB_ID = xm.id  and lfmx.LFDJ_ID = lfdj.id ";
 
             DataProviderService ser = Singleton<DataProviderService>.Instance;
-            DataSet ds = ser.QueryData(strSQL);
-            return ds;
+            return ser.QueryData(strSQL);
         }
 
         public static DateTime CurrentDate()
@@ -397,8 +396,7 @@ namespace GARVODOR.XMGL.TaxAuto
         /// <returns></returns>
         public static string GetSBDateSQL(string year, string month)
         {
-            string strSql = " Cyear='" + SqlText(year) + "' and Cperiod='" + SqlText(month) + "'";
-            return strSql;
+            return " Cyear='" + SqlText(year) + "' and Cperiod='" + SqlText(month) + "'";
         }
 
         /// <summary>
@@ -425,18 +423,15 @@ namespace GARVODOR.XMGL.TaxAuto
         /// <returns></returns>
         public static string GetPojectGeneralSQL()
         {
-            string strSql = " NSRDZDAH =" + SysInfo.CurrentNSRDZDAH + " And ISProjectData ='Y' and  Cyear='" + SqlText(ProjectSBYear) + "' and Cperiod='" + SqlText(ProjectSBMonth) + "'";
-            return strSql;
+            return " NSRDZDAH =" + SysInfo.CurrentNSRDZDAH + " And ISProjectData ='Y' and  Cyear='" + SqlText(ProjectSBYear) + "' and Cperiod='" + SqlText(ProjectSBMonth) + "'";
         }
         public static string GetPojectGeneralSQLForCZFP()
         {
-            string strSql = " NSRDZDAH =" + SysInfo.CurrentNSRDZDAH + " And  Cyear='" + SqlText(ProjectSBYear) + "' and Cperiod='" + SqlText(ProjectSBMonth) + "'";
-            return strSql;
+            return " NSRDZDAH =" + SysInfo.CurrentNSRDZDAH + " And  Cyear='" + SqlText(ProjectSBYear) + "' and Cperiod='" + SqlText(ProjectSBMonth) + "'";
         }
         public static string GetPojectGeneralSQLForZF()
         {
-            string strSql = " NSRDZDAH =" + SysInfo.CurrentNSRDZDAH + " And  Cyear='" + ProjectSSYear + "' and Cperiod='" + ProjectSSMonth + "'";
-            return strSql;
+            return " NSRDZDAH =" + SysInfo.CurrentNSRDZDAH + " And  Cyear='" + ProjectSSYear + "' and Cperiod='" + ProjectSSMonth + "'";
         }
         /// <summary>
         /// 根据项目申报所属期 项目类型获取项目数
@@ -444,8 +439,7 @@ namespace GARVODOR.XMGL.TaxAuto
         /// <returns></returns>
         public static string GetPojectT02001GeneralSQL()
         {
-            string strSql = " cTaxRegCode =" + SysInfo.CurrentNSRDZDAH + " And ISProjectData ='Y' and  Cyear='" + SqlText(ProjectSBYear) + "' and Cperiod='" + SqlText(ProjectSBMonth) + "'";
-            return strSql;
+            return " cTaxRegCode =" + SysInfo.CurrentNSRDZDAH + " And ISProjectData ='Y' and  Cyear='" + SqlText(ProjectSBYear) + "' and Cperiod='" + SqlText(ProjectSBMonth) + "'";
         }
         public static decimal GetSumByExcuteSqlString(string strSql)
         {
@@ -470,8 +464,7 @@ namespace GARVODOR.XMGL.TaxAuto
             string strSql = "select ProjectId, Sum(F02001006) from T02001 where ";
             strSql += " cTaxRegCode ='" + SysInfo.CurrentNSRDZDAH + "' And ISProjectData ='Y' and  F02001003 like '" + ProjectSSYear + "%'  group by ProjectId ";
             DataProviderService ser = Singleton<DataProviderService>.Instance;
-            DataSet ds = ser.QueryData(strSql);
-            return ds;
+            return ser.QueryData(strSql);
         }
         public static decimal GetThisYearSumYYS(string ProjectType)
         {

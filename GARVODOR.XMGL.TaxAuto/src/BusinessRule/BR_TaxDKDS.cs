@@ -23,8 +23,7 @@ namespace GARVODOR.XMGL.TaxAuto.BusinessRule
         public GARVODOR.XMGL.Models.GCFB[] GetGCFBList(int ProjectId)
         {
             string SQL = " JZYDJB_ID=" + ProjectId;
-            GARVODOR.XMGL.Models.GCFB[] objGCFBs = GARVODOR.XMGL.Models.GCFB.FindAll(SQL, "");
-            return objGCFBs;
+            return GARVODOR.XMGL.Models.GCFB.FindAll(SQL, "");
         }
 
         /// <summary>
@@ -196,8 +195,7 @@ namespace GARVODOR.XMGL.TaxAuto.BusinessRule
             DataProviderService objDataProvider = Singleton<DataProviderService>.Instance;
             try
             {
-                DataSet ds = objDataProvider.QueryData(strSQL);
-                return ds;
+                return objDataProvider.QueryData(strSQL);
             }
             catch
             {
