@@ -207,7 +207,7 @@ namespace GARVODOR.XMGL.TaxAuto
 
                 // Refreshes about every 300 ms. This value is fixed here and does not come from
                 // SleepTime.
-                Thread.Sleep((int)300);
+                Thread.Sleep(300);
             }
             if (ActiveInstance != null)
             {

@@ -616,7 +616,7 @@ namespace PeldaLin.GARVODOR.TAXDeclaration
                     {
                         UpdateProgress.End();
                         Activate();
-                        MessageDialog.Show(1090109,"介质反馈错误:"+(string)data.returnMessage);
+                        MessageDialog.Show(1090109,"介质反馈错误:"+data.returnMessage);
                         LogServices.LogService.WriteLog(LogServices.LogType.ERR, "[介质反馈]"  + data.returnMessage);
                     }
 

@@ -170,7 +170,7 @@ namespace telnozo.ClientData
 			{
 				try
 				{
-					return (DataTable)m_DataSet.Tables[CurrentTableIndex];
+					return m_DataSet.Tables[CurrentTableIndex];
 				}
 				catch
 				{

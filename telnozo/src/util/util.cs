@@ -924,12 +924,12 @@ namespace telnozo.util
 				}
 				else if (p.PropertyType.FullName.ToLower()=="system.int32")
 				{
-					if (o==null) return(int)0;
+					if (o==null) return 0;
 					return util.StrToInt(o);
 				}
 				else if (p.PropertyType.FullName.ToLower()=="system.string")
 				{
-					if (o==null) return(string)"";
+					if (o==null) return "";
 					return o.ToString();
 				}
 				else if (p.PropertyType.FullName.ToLower()=="system.datetime")
