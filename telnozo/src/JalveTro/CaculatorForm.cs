@@ -55,7 +55,7 @@ namespace JalveTro
 	    /// code and num counts operator presses. dot and dotnum track decimal entry.
 	    /// </summary>
 	    double res = 0,tmp = 0;
-        int opt = 0, dot = 0, num = 0, dotnum = 0;
+        int opt = NULL, dot = NODOT, num = 0, dotnum = 0;
         string strOper, errormsg = "";
         int intOper;
         double cdata; //MC存储数据
@@ -681,7 +681,7 @@ namespace JalveTro
 					}
                     opt = SUB;
 					num ++;
-                    dot = 0;
+                    dot = NODOT;
 					tmp = 0 ;
 					txtexpress.Text = res.ToString();
 					break;
@@ -717,7 +717,7 @@ namespace JalveTro
                     opt = ADD;
 					num ++;
 					tmp = 0 ;
-					dot =0;
+					dot =NODOT;
 					txtexpress.Text = res.ToString();
 					break;
 				case "*":
@@ -753,7 +753,7 @@ namespace JalveTro
 					}
                     opt = MUL;
 					num ++;		
-					dot = 0;
+					dot = NODOT;
 					tmp = 0 ;
 					txtexpress.Text = res.ToString();
 					break;
@@ -800,7 +800,7 @@ namespace JalveTro
 					}
 					opt = DIV;
 					num ++;
-					dot = 0;
+					dot = NODOT;
 					tmp = 0;
 					txtexpress.Text = res.ToString();
 					break;
@@ -856,7 +856,7 @@ namespace JalveTro
 					txtexpress.Text = tmp.ToString();
 					num ++;
 					tmp =0;
-					dot = 0;					
+					dot = NODOT;					
 					break;
 				case "1/x":
 					// An empty entry takes the reciprocal of res. For example, 4 then 1/x gives
@@ -992,7 +992,7 @@ namespace JalveTro
 					res = 0;
 					tmp = 0;
 					opt = NULL;
-					dot = 0;
+					dot = NODOT;
 					num = 0;
 					dotnum = 0;
 					errormsg="";
@@ -1019,21 +1019,21 @@ namespace JalveTro
 								// Once dotnum falls back to 0, the decimal mode flag is cleared.
 								if (dotnum==0)
 								{									
-									dot = 0;
+									dot = NODOT;
 								}
 							}
 							else
 							{
 								tmp = double.Parse(tmp.ToString().Remove(tmp.ToString().Length-1, 1));
 								txtexpress.Text = tmp.ToString();
-								dot = 0;
+								dot = NODOT;
 								dotnum = 0;
 							}
 						}
 						else if (numtmp.ToString().Length==1)
 						{
 							tmp = 0;
-							dot = 0;
+							dot = NODOT;
 							dotnum = 0;
 							txtexpress.Text = tmp.ToString();
 						}
@@ -1051,14 +1051,14 @@ namespace JalveTro
 								dotnum--;								
 								if (dotnum==1)
 								{									
-									dot = 0;
+									dot = NODOT;
 								}
 							}
 							else
 							{
 								res = double.Parse(numres.ToString().Remove(numres.ToString().Length-1, 1));
 								txtexpress.Text = res.ToString();		
-								dot = 0;
+								dot = NODOT;
 								dotnum = 0;
 							}
 						}
@@ -1066,7 +1066,7 @@ namespace JalveTro
 						{
 							res = 0;
 							tmp = 0;
-							dot = 0;
+							dot = NODOT;
 							dotnum = 0;
 							txtexpress.Text = res.ToString();
 						}
