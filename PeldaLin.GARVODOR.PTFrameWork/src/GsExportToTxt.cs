@@ -2071,18 +2071,18 @@ namespace PeldaLin.GARVODOR.PTFrameWork
         private static void Zip232ExeFile(string path, string destFileName, string password)
         {
             string[] pathname = Directory.GetFiles(path, "*.*", SearchOption.TopDirectoryOnly);
-            string str2 = " -P " + password + " \"" + destFileName + "\" ";
-            foreach (string str3 in pathname)
+            string arguments = " -P " + password + " \"" + destFileName + "\" ";
+            foreach (string filePath in pathname)
             {
-                if ((str3.IndexOf(".txt") > 0) || (str3.IndexOf(".zip") > 0))
+                if ((filePath.IndexOf(".txt") > 0) || (filePath.IndexOf(".zip") > 0))
                 {
-                    str2 = str2 + " " + Path.GetFileName(str3);
+                    arguments = arguments + " " + Path.GetFileName(filePath);
                 }
             }
             ProcessStartInfo startInfo = new ProcessStartInfo();
             startInfo.FileName = "zip.exe";
             startInfo.WorkingDirectory = path;
-            startInfo.Arguments = str2;
+            startInfo.Arguments = arguments;
             startInfo.CreateNoWindow = true;
             startInfo.UseShellExecute = false;
             Process process = new Process();
@@ -2108,15 +2108,15 @@ namespace PeldaLin.GARVODOR.PTFrameWork
             // Only *.xml files are packed, and no -P option is built, so the archive is not
             // password protected.
             string[] pathname = Directory.GetFiles(path, "*.xml", SearchOption.TopDirectoryOnly);
-            string str2 = " \"" + destFileName + "\" ";
-            foreach (string str3 in pathname)
+            string arguments = " \"" + destFileName + "\" ";
+            foreach (string filePath in pathname)
             {
-                str2 = str2 + " " + Path.GetFileName(str3);
+                arguments = arguments + " " + Path.GetFileName(filePath);
             }
             ProcessStartInfo startInfo = new ProcessStartInfo();
             startInfo.FileName = "zip.exe";
             startInfo.WorkingDirectory = path;
-            startInfo.Arguments = str2;
+            startInfo.Arguments = arguments;
             startInfo.CreateNoWindow = true;
             startInfo.UseShellExecute = false;
             Process process = new Process();
