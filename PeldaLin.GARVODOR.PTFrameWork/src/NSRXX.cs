@@ -725,8 +725,8 @@ namespace PeldaLin.GARVODOR.PTFrameWork
             // also passes because only the final bracket is checked.
             if (str.LastIndexOf("[") != -1)
             {
-                string s1 = str.Substring(str.LastIndexOf("[") + 1);
-                if (s1.IndexOf("]") == -1)
+                string afterLastBracket = str.Substring(str.LastIndexOf("[") + 1);
+                if (afterLastBracket.IndexOf("]") == -1)
                     return true;
             }
 
