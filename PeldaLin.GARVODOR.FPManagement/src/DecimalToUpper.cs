@@ -29,17 +29,17 @@ namespace PeldaLin.GARVODOR.FPManagement
             // Left-pads to exactly 15 characters: three 4-digit groups (亿, 万, 元), then the point
             // at index 12, then two decimals at 13–14.
             str = new String('0', 15 - str.Length) + str;
-            string str1 = str.Substring(0, 4);
-            string str2 = str.Substring(4, 4);
-            string str3 = str.Substring(8, 4);
+            string yiGroup = str.Substring(0, 4);
+            string wanGroup = str.Substring(4, 4);
+            string yuanGroup = str.Substring(8, 4);
             string digit = str.Substring(13, 2);
 
             string upper1 = "";
             string upper2 = "";
             string upper3 = "";
-            upper1 = getupper(str1, "亿");
-            upper2 = getupper(str2, "万");
-            upper3 = getupper(str3, "元");
+            upper1 = getupper(yiGroup, "亿");
+            upper2 = getupper(wanGroup, "万");
+            upper3 = getupper(yuanGroup, "元");
             string lian1 = "";
             string lian2 = "";
             // If a group boundary has a zero on either side, a 零 is inserted between groups. For
