@@ -305,21 +305,21 @@ namespace PeldaLin.GARVODOR.FPManagement
             // Rows 1 and 2 are added only when their amount text is non-empty.
             try
             {
-                decimal num1 = Convert.ToDecimal(txt0JE.Text);
+                decimal total = Convert.ToDecimal(txt0JE.Text);
                 if (txt1JE.Text != string.Empty)
                 {
-                    num1 += Convert.ToDecimal(txt1JE.Text);
+                    total += Convert.ToDecimal(txt1JE.Text);
                 }
 
                 if (txt2JE.Text != string.Empty)
                 {
-                    num1 += Convert.ToDecimal(txt2JE.Text);
+                    total += Convert.ToDecimal(txt2JE.Text);
                 }
-                this.InvoiceAmountBox.Text = num1.ToString("F2");
+                this.InvoiceAmountBox.Text = total.ToString("F2");
                 // The figure total is parsed back from its F2 text, so the capital-character text
                 // always matches the two-decimal value shown.
-                decimal num2 = Convert.ToDecimal(InvoiceAmountBox.Text);
-                this.InvoiceAmountUpperBox.Text = DecimalToUpper.ToUpper(num2);
+                decimal roundedTotal = Convert.ToDecimal(InvoiceAmountBox.Text);
+                this.InvoiceAmountUpperBox.Text = DecimalToUpper.ToUpper(roundedTotal);
             }
             catch
             {

@@ -753,8 +753,8 @@ namespace PeldaLin.GARVODOR.FPManagement
                 this.txtFPJE.Text = d.ToString("F2");
                 // The Chinese words are built from the rounded F2 text, not from the raw sum, so
                 // the two total boxes always show the same two-decimal value.
-                decimal num2 = Convert.ToDecimal(this.txtFPJE.Text);
-                this.txtUPFPJE.Text = DecimalToUpper.ToUpper(num2);
+                decimal roundedTotal = Convert.ToDecimal(this.txtFPJE.Text);
+                this.txtUPFPJE.Text = DecimalToUpper.ToUpper(roundedTotal);
             }
             catch
             {
