@@ -398,19 +398,19 @@ namespace PeldaLin.GARVODOR.FTDeclaration
             string sql = "select min(SPRQ) from GARVODOR_XMGL_BDCYDJB where SPRQ is not null and state not in(1,6,2,4,12,14)  and NSRDZDAH =" 
                 + SysInfo.CurrentNSRDZDAH.ToString();
 
-            object obj1 = this.dataProv.GetScalar(sql);
+            object bdcyMinSprq = this.dataProv.GetScalar(sql);
             DateTime sprq = DateTime.MaxValue;
-            if (obj1 != null && obj1 != DBNull.Value)
+            if (bdcyMinSprq != null && bdcyMinSprq != DBNull.Value)
             {
-                sprq = (DateTime)obj1;
+                sprq = (DateTime)bdcyMinSprq;
             }
             sql = "select min(SPRQ) from GARVODOR_XMGL_JZYDJB where SPRQ is not null and state not in(1,6,2,4,12,14)  and NSRDZDAH ="
                 + SysInfo.CurrentNSRDZDAH.ToString();
-            object obj2 = this.dataProv.GetScalar(sql);
+            object jzyMinSprq = this.dataProv.GetScalar(sql);
             DateTime sprq2 = DateTime.MaxValue;
-            if (obj2 != null && obj2 != DBNull.Value)
+            if (jzyMinSprq != null && jzyMinSprq != DBNull.Value)
             {
-                sprq2 = (DateTime)obj2;
+                sprq2 = (DateTime)jzyMinSprq;
             }
 
             DateTime spdate = sprq < sprq2 ? sprq : sprq2;
