@@ -1651,10 +1651,10 @@ namespace PeldaLin.GARVODOR.FTDeclaration
             // fields; "cancel", in any case, leaves the cell unchanged.
             if ( (index = strVal.IndexOf(","))>0)//返回对象2个值
             {
-                string str1 = strVal.Substring(0, index);
-                string str2 = strVal.Substring(index + 1, strVal.Length - index - 1);
-                val1 = double.Parse(str1);
-                val2 = double.Parse(str2);
+                string firstText = strVal.Substring(0, index);
+                string secondText = strVal.Substring(index + 1, strVal.Length - index - 1);
+                val1 = double.Parse(firstText);
+                val2 = double.Parse(secondText);
                 grdvPTBase.SetRowCellValue(grdvPTBase.FocusedRowHandle, "F" + cBargetCode, val1);
                 grdvPTBase.SetRowCellValue(grdvPTBase.FocusedRowHandle, strCBargetCode, val2);
             }
