@@ -382,8 +382,8 @@ namespace PeldaLin.GARVODOR.FTDeclaration
 			Hashtable ht=new Hashtable();
 			if(Item=="04")
 			{
-				string str04="0101005|0101006|0101008|0101018|0101019|0101020|0101021|0101023";
-				string[] tmp04=str04.Split('|');
+				string codes04="0101005|0101006|0101008|0101018|0101019|0101020|0101021|0101023";
+				string[] tmp04=codes04.Split('|');
 				for(int i=0;i<tmp04.Length;i++)
 				{
 					ht.Add(tmp04[i].ToString(),tmp04[i].ToString());
