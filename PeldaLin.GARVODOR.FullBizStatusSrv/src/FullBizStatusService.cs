@@ -1941,18 +1941,18 @@ namespace PeldaLin.GARVODOR.FullBizStatusSrv
         public bool CanBuildXMGLData()
         {
             string sql = "select min(SPRQ) from GARVODOR_XMGL_BDCYDJB where SPRQ is not null and state not in(1,6,2,4,12,14) and NSRDZDAH =" + SysInfo.CurrentNSRDZDAH.ToString();
-            object obj1 = dataProv.GetScalar(sql);
+            object bdcyMinSprq = dataProv.GetScalar(sql);
             DateTime dtb = DateTime.MaxValue;
-            if (obj1 != null && obj1 != DBNull.Value)
+            if (bdcyMinSprq != null && bdcyMinSprq != DBNull.Value)
             {
-                dtb = Convert.ToDateTime(obj1);
+                dtb = Convert.ToDateTime(bdcyMinSprq);
             }
             sql = "select min(SPRQ) from GARVODOR_XMGL_JZYDJB where SPRQ is not null and state not in(1,6,2,4,12,14) and NSRDZDAH =" + SysInfo.CurrentNSRDZDAH.ToString();
-            object obj2 = dataProv.GetScalar(sql);
+            object jzyMinSprq = dataProv.GetScalar(sql);
             DateTime dtj = DateTime.MaxValue;
-            if (obj2 != null && obj2 != DBNull.Value)
+            if (jzyMinSprq != null && jzyMinSprq != DBNull.Value)
             {
-                dtj = Convert.ToDateTime(obj2);
+                dtj = Convert.ToDateTime(jzyMinSprq);
             }
             // Allowed when the earliest valid approval date from either table falls on or before
             // the end of last month.
