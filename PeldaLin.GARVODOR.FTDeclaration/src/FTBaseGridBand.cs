@@ -182,7 +182,7 @@ namespace PeldaLin.GARVODOR.FTDeclaration
 					for(int i =0;i<ds.Tables[0].Rows.Count;i++)
 					{
 						DataRow dr = ds.Tables[0].Rows[i];
-						cbxItem.Items.Add(new DevExpress.XtraEditors.Controls.ImageComboBoxItem(dr[1].ToString(),(object)dr[0].ToString()));
+						cbxItem.Items.Add(new DevExpress.XtraEditors.Controls.ImageComboBoxItem(dr[1].ToString(),dr[0].ToString()));
 					}
 				}
 			}

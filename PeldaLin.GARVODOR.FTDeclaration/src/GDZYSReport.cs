@@ -42,7 +42,7 @@ namespace PeldaLin.GARVODOR.FTDeclaration
             SetPrint(ReportFooter.Controls, _dt1);
 
             // The Detail band repeats once per row of _dt1.
-            DataSource = (object)_dt1;
+            DataSource = _dt1;
             DataMember = _dt1.TableName;
         }
 
@@ -109,13 +109,13 @@ namespace PeldaLin.GARVODOR.FTDeclaration
                         if (c.Name.Substring(0, 3) == "txt")
                         {
                             c.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[]{
-                                new DevExpress.XtraReports.UI.XRBinding("Text",(object)_dt,(c.Name.Remove(0,3)))});
+                                new DevExpress.XtraReports.UI.XRBinding("Text",_dt,(c.Name.Remove(0,3)))});
                         }
                         //sum
                         if (c.Name.Substring(0, 3) == "sum")
                         {
                             c.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[]{
-                                new DevExpress.XtraReports.UI.XRBinding ("Text",(object)_dt,(c.Name.Remove(0,3)))});
+                                new DevExpress.XtraReports.UI.XRBinding ("Text",_dt,(c.Name.Remove(0,3)))});
                             // Only table cells take the summary; a plain XRLabel fails the cast
                             // below and keeps just the binding.
                             DevExpress.XtraReports.UI.XRSummary system_XRSummary = new DevExpress.XtraReports.UI.XRSummary();
@@ -125,19 +125,19 @@ namespace PeldaLin.GARVODOR.FTDeclaration
                             // two decimals: 1234.5 prints as "1234.50".
                             system_XRSummary.Running = DevExpress.XtraReports.UI.SummaryRunning.Page;
                             system_XRSummary.Func = DevExpress.XtraReports.UI.SummaryFunc.Sum;
-                            ((DevExpress.XtraReports.UI.XRLabel)((DevExpress.XtraReports.UI.XRTableCell)c)).Summary = system_XRSummary;
+                            ((DevExpress.XtraReports.UI.XRTableCell)c).Summary = system_XRSummary;
                         }
                         //HJsum
                         if (c.Name.Substring(0, 5) == "HJsum")
                         {
                             c.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[]{
-                                new DevExpress.XtraReports.UI.XRBinding("Text",(object)_dt,(c.Name.Remove(0,5)))});
+                                new DevExpress.XtraReports.UI.XRBinding("Text",_dt,(c.Name.Remove(0,5)))});
                             DevExpress.XtraReports.UI.XRSummary system_XRSummary = new DevExpress.XtraReports.UI.XRSummary();
                             system_XRSummary.FormatString = "{0:f2}";
                             system_XRSummary.IgnoreNullValues = true;
                             system_XRSummary.Running = DevExpress.XtraReports.UI.SummaryRunning.Report;
                             system_XRSummary.Func = DevExpress.XtraReports.UI.SummaryFunc.Sum;
-                            ((DevExpress.XtraReports.UI.XRLabel)((DevExpress.XtraReports.UI.XRTableCell)c)).Summary = system_XRSummary;
+                            ((DevExpress.XtraReports.UI.XRTableCell)c).Summary = system_XRSummary;
                         }
                     }
                     catch (Exception) { continue; }
