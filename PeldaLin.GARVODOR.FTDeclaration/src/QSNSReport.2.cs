@@ -83,32 +83,32 @@ namespace PeldaLin.GARVODOR.FTDeclaration
        
      
             
-        private System.Data.DataTable CombineDataTable(System.Data.DataTable dt1, System.Data.DataTable dt2)
+        private System.Data.DataTable CombineDataTable(System.Data.DataTable first, System.Data.DataTable second)
         {
             // The tables are merged only when each has exactly one row. In any other case _dt1's
             // columns are not added.
-            if (dt1.Rows.Count==1&&dt2.Rows.Count==1)
+            if (first.Rows.Count==1&&second.Rows.Count==1)
             {
               
-                System.Data.DataTable dt3 = dt1.Copy();
-                foreach (System.Data.DataColumn dc in dt2.Columns)
+                System.Data.DataTable merged = first.Copy();
+                foreach (System.Data.DataColumn dc in second.Columns)
                 {
-                    if (dt3.Columns[dc.ColumnName]==null)
+                    if (merged.Columns[dc.ColumnName]==null)
                     {
                          // The added column has the default string type, so _dt1's value is stored
                          // as text. For example, a decimal 12.5 becomes "12.5".
-                         dt3.Columns.Add(dc.ColumnName);
-                         // Only row 0 is filled, which is enough because dt3 holds a single row.
-                         dt3.Rows[0][dc.ColumnName]= dt2.Rows[0][dc.ColumnName];
+                         merged.Columns.Add(dc.ColumnName);
+                         // Only row 0 is filled, which is enough because merged holds a single row.
+                         merged.Rows[0][dc.ColumnName]= second.Rows[0][dc.ColumnName];
                     }
                 }
-                return dt3;
+                return merged;
             }
             else
             {
 
               
-             return  dt1;
+             return  first;
             }
 
         }
