@@ -430,10 +430,10 @@ namespace PeldaLin.GARVODOR.FTDeclaration
         // 连接两个日期
         public static string ConnectTwoDate(string startDate, string endDate)
         {
-            DateTime dt1 = Convert.ToDateTime(startDate);
-            DateTime dt2 = Convert.ToDateTime(endDate);
-            string time = dt1.Year.ToString() + " 年 " + dt1.Month.ToString("D2") + " 月 " + dt1.Day.ToString("D2") + " 日  至  "
-                                   + dt2.Year.ToString() + " 年 " + dt2.Month.ToString("D2") + " 月 " + dt2.Day.ToString("D2") + " 日";
+            DateTime start = Convert.ToDateTime(startDate);
+            DateTime end = Convert.ToDateTime(endDate);
+            string time = start.Year.ToString() + " 年 " + start.Month.ToString("D2") + " 月 " + start.Day.ToString("D2") + " 日  至  "
+                                   + end.Year.ToString() + " 年 " + end.Month.ToString("D2") + " 月 " + end.Day.ToString("D2") + " 日";
             return time;
         }
 
