@@ -234,7 +234,7 @@ namespace PeldaLin.GARVODOR.FPManagement
                 // and 3 are parsed but do not set any flag.
                 currWorkStatus = (FPState)Enum.Parse(typeof(FPState), dr["state"].ToString());
 
-                if ((int)currWorkStatus == (int)FPState.NotUpload)
+                if (currWorkStatus == FPState.NotUpload)
                     has0 = true;
                 if (currWorkStatus == FPState.UploadButNotFeedBack)
                     has3 = true;
