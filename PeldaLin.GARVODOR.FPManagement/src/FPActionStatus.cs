@@ -225,9 +225,9 @@ namespace PeldaLin.GARVODOR.FPManagement
 
             FPState currWorkStatus = FPState.None;//当前发票开票状态
 
-            bool has0 = false;
-            bool has2 = false;
-            bool has3 = false;
+            bool hasNotUpload = false;
+            bool hasFeedBackFail = false;
+            bool hasUploadButNotFeedBack = false;
             foreach (DataRow dr in dt.Rows)
             {
                 // This throws if a state value is not an FPState number. Values other than 0, 2
@@ -235,23 +235,23 @@ namespace PeldaLin.GARVODOR.FPManagement
                 currWorkStatus = (FPState)Enum.Parse(typeof(FPState), dr["state"].ToString());
 
                 if (currWorkStatus == FPState.NotUpload)
-                    has0 = true;
+                    hasNotUpload = true;
                 if (currWorkStatus == FPState.UploadButNotFeedBack)
-                    has3 = true;
+                    hasUploadButNotFeedBack = true;
                 if (currWorkStatus == FPState.FeedBackFail)
-                    has2 = true;
+                    hasFeedBackFail = true;
             }
 
             // Failed (2) and new (0) rows are merged into one new batch, so both are re-sent
             // together under a single sbid.
-            if (has2 && has0 != false)
+            if (hasFeedBackFail && hasNotUpload != false)
             {
                 sbid = SysInfo.GetNewBusinessID;
                 sql = "update GARVODOR_FP_KP set sbid='" + sbid + "' where SCBZ='0' and (state='0' or state='2') and NSRDZDAH=" + enterpriseid;
                 dataProv.ExcuteCommandWithNonData(sql);
                 currWorkStatus = FPState.NotUpload;
             }
-            else if (has0 && has3 != false)
+            else if (hasNotUpload && hasUploadButNotFeedBack != false)
             {
                 // When new rows coexist with an unanswered batch, feedback takes priority.
                 // GetScalar returns only the first matching sbid, so this assumes all state 3 rows
@@ -261,21 +261,21 @@ namespace PeldaLin.GARVODOR.FPManagement
 
                 currWorkStatus = FPState.UploadButNotFeedBack;
             }
-            else if (has0)
+            else if (hasNotUpload)
             {
                 sbid = SysInfo.GetNewBusinessID;
                 sql = "update GARVODOR_FP_KP set sbid='" + sbid + "' where SCBZ='0' and state='0' and NSRDZDAH=" + enterpriseid;
                 dataProv.ExcuteCommandWithNonData(sql);
                 currWorkStatus = FPState.NotUpload;
             }
-            else if (has2)
+            else if (hasFeedBackFail)
             {
                 sbid = SysInfo.GetNewBusinessID;
                 sql = "update GARVODOR_FP_KP set sbid='" + sbid + "' where SCBZ='0' and state='2' and NSRDZDAH=" + enterpriseid;
                 dataProv.ExcuteCommandWithNonData(sql);
                 currWorkStatus = FPState.NotUpload;
             }
-            else if (has3)
+            else if (hasUploadButNotFeedBack)
             {
                 sql = "select sbid from GARVODOR_FP_KP where NSRDZDAH=" + enterpriseid + " and SCBZ='0' and state='3'";
                 sbid = this.dataProv.GetScalar(sql).ToString();
