@@ -198,24 +198,24 @@ namespace JalraDex.Controls
         {
             public delegate void Start(Object obj);
 
-            public static Thread CreateThread(Start s, Object threadArg)
+            public static Thread CreateThread(Start s, Object payload)
             {
                 Argument arg = new Argument();
-                arg.threadArg = threadArg;
-                arg.start = s;
+                arg.Payload = payload;
+                arg.Callback = s;
                 // The thread is only created; the caller must start it, and it then calls s with
-                // threadArg.
+                // payload.
                 return new Thread(new ThreadStart(arg.parse));
             }
 
             private class Argument
             {
-                public Object threadArg;
-                public Start start;
+                public Object Payload;
+                public Start Callback;
 
                 public void parse()
                 {
-                    start(threadArg);
+                    Callback(Payload);
 
                 }
             }
