@@ -322,9 +322,7 @@ namespace PeldaLin.GARVODOR.Main
             msgh.returnMessage = "";
 
             MsgUtils msut = new MsgUtils();
-            String uploadXml = msut.boxMsg(msgh);
-
-            return uploadXml;
+            return msut.boxMsg(msgh);
         }
 
         /// <summary>
