@@ -628,8 +628,7 @@ namespace GARVODOR.XMGL.Models
             // string literals. The taxpayer number is inserted unquoted, which matches its numeric
             // column.
             string sql = "select a.* from GARVODOR_XMGL_BDCYDJB a,GARVODOR_XMGL_NSHD b  where  a.id = b.project_id and b.zsxm_dm ='" + EscapeSql(objNSHD.ZSXM_DM) + "' and zspm_dm='" + EscapeSql(objNSHD.ZSPM_DM) + "' and a.NSRDZDAH ="+PeldaLin.GARVODOR.GlobalInfo.SysInfo.CurrentNSRDZDAH;
-            BDCYDJB[] bdcydjbs = (BDCYDJB[])GARVODOR.XMGL.Util.DataUtil.ExecuteSQL(sql, typeof(BDCYDJB));
-            return bdcydjbs;
+            return (BDCYDJB[])GARVODOR.XMGL.Util.DataUtil.ExecuteSQL(sql, typeof(BDCYDJB));
         }
 
         /// <summary>

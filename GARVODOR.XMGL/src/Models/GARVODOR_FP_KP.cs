@@ -336,8 +336,7 @@ namespace GARVODOR.XMGL.Models
             string strSQL = "select * from garvodor_fp_kp where id in (select FPKPID as id from GARVODOR_FP_XSBDCXB where KXXZ like '%预%')";
             strSQL += @" and yxbz<>'N' and kpje>0 and projectid = " + ProjectId;
             strSQL += GetDateSQL(strYear, strMonth) + GetStrCondition();
-            GARVODOR_FP_KP[] myWFList = (GARVODOR_FP_KP[])DataUtil.ExecuteSQL(strSQL, typeof(GARVODOR_FP_KP));
-            return myWFList;
+            return (GARVODOR_FP_KP[])DataUtil.ExecuteSQL(strSQL, typeof(GARVODOR_FP_KP));
         }
         /// <summary>
         /// 获取跨月跨年的冲预收款发票
@@ -356,8 +355,7 @@ namespace GARVODOR.XMGL.Models
             // treat, for example, March of two different years as the same month.
             strSQL += @" and (year(kpsj)<>year(YFPKPSJ) or  month(kpsj)<>month(YFPKPSJ))";
             strSQL += GetDateSQL(strYear, strMonth) + GetStrCondition();
-            GARVODOR_FP_KP[] myList = (GARVODOR_FP_KP[])DataUtil.ExecuteSQL(strSQL, typeof(GARVODOR_FP_KP));
-            return myList;
+            return (GARVODOR_FP_KP[])DataUtil.ExecuteSQL(strSQL, typeof(GARVODOR_FP_KP));
         }
 
         /// <summary>
@@ -377,8 +375,7 @@ namespace GARVODOR.XMGL.Models
             // month as long as it was voided in the requested one.
             strSQL += GetZFYSBDateSQL(strYear, strMonth) + @" and ZFBZ='1' and NSRDZDAH=" + SysInfo.CurrentNSRDZDAH;
 
-            GARVODOR_FP_KP[] myList = (GARVODOR_FP_KP[])DataUtil.ExecuteSQL(strSQL, typeof(GARVODOR_FP_KP));
-            return myList;
+            return (GARVODOR_FP_KP[])DataUtil.ExecuteSQL(strSQL, typeof(GARVODOR_FP_KP));
         }
 
         /// <summary>
@@ -404,8 +401,7 @@ namespace GARVODOR.XMGL.Models
             strSQL += "  and  yxbz<>'N' and  kpje<0 and projectid = " + ProjectId;
             strSQL += " and  (year(zfsj)<>year(kpsj) or month(zfsj)<>month(KPSJ)) ";
             strSQL += GetZFDateSQL(strYear, strMonth) + @" and ZFBZ='1' and czbz='1' and NSRDZDAH=" + SysInfo.CurrentNSRDZDAH;
-            GARVODOR_FP_KP[] myList = (GARVODOR_FP_KP[])DataUtil.ExecuteSQL(strSQL, typeof(GARVODOR_FP_KP));
-            return myList;
+            return (GARVODOR_FP_KP[])DataUtil.ExecuteSQL(strSQL, typeof(GARVODOR_FP_KP));
         }
 
         /// <summary>
@@ -422,8 +418,7 @@ namespace GARVODOR.XMGL.Models
             strSQL += " and (year(zfsj)<>year(kpsj) or month(zfsj)<>month(KPSJ) )";
             strSQL += GetZFDateSQL(strYear, strMonth) + " and ZFBZ='1' and czbz='1' and NSRDZDAH=" + SysInfo.CurrentNSRDZDAH;
 
-            GARVODOR_FP_KP[] myList = (GARVODOR_FP_KP[])DataUtil.ExecuteSQL(strSQL, typeof(GARVODOR_FP_KP));
-            return myList;
+            return (GARVODOR_FP_KP[])DataUtil.ExecuteSQL(strSQL, typeof(GARVODOR_FP_KP));
         }
 
         /// <summary>
@@ -438,8 +433,7 @@ namespace GARVODOR.XMGL.Models
             string strSQL = "select * from garvodor_fp_kp where id in (select FPKPID as id from GARVODOR_FP_XSBDCXB where KXXZ like '%3.购房款%')";
             strSQL += @" and kpje>0  and projectid = " + ProjectId;
             strSQL += GetDateSQL(strYear, strMonth) + GetStrCondition();            
-            GARVODOR_FP_KP[] myWFList = (GARVODOR_FP_KP[])DataUtil.ExecuteSQL(strSQL, typeof(GARVODOR_FP_KP));
-            return myWFList;
+            return (GARVODOR_FP_KP[])DataUtil.ExecuteSQL(strSQL, typeof(GARVODOR_FP_KP));
         }
         /// <summary>
         /// 根据ProjectId获取非冲账的结算发票
@@ -451,8 +445,7 @@ namespace GARVODOR.XMGL.Models
             string strSQL = "select * from garvodor_fp_kp where id in (select FPKPID as id from GARVODOR_FP_XSBDCXB where KXXZ like '%3.购房款%')";
             strSQL += @" and kpje>0 and czbz='0'  and projectid = " + ProjectId;
             strSQL += GetDateSQL(strYear, strMonth) + GetStrCondition();
-            GARVODOR_FP_KP[] myWFList = (GARVODOR_FP_KP[])DataUtil.ExecuteSQL(strSQL, typeof(GARVODOR_FP_KP));
-            return myWFList;
+            return (GARVODOR_FP_KP[])DataUtil.ExecuteSQL(strSQL, typeof(GARVODOR_FP_KP));
         }
 
         /// <summary>
@@ -471,8 +464,7 @@ namespace GARVODOR.XMGL.Models
             strSQL += "  and KPje>0 and  (year(zfsj)<>year(kpsj) or month(zfsj)<>month(KPSJ)) ";
 
             strSQL += GetZFYSBDateSQL(strYear, strMonth) + @" and ZFBZ='1' and NSRDZDAH=" + SysInfo.CurrentNSRDZDAH;
-            GARVODOR_FP_KP[] myWFList = (GARVODOR_FP_KP[])DataUtil.ExecuteSQL(strSQL, typeof(GARVODOR_FP_KP));
-            return myWFList;
+            return (GARVODOR_FP_KP[])DataUtil.ExecuteSQL(strSQL, typeof(GARVODOR_FP_KP));
         }
 
         /// <summary>
@@ -487,8 +479,7 @@ namespace GARVODOR.XMGL.Models
             // issued (KPRQ), not by the original's month.
             strSQL += " and (year(kpsj)<>year(YFPKPSJ) or  month(kpsj)<>month(YFPKPSJ))";
             strSQL += GetDateSQL(strYear, strMonth) + GetStrCondition();
-            GARVODOR_FP_KP[] myWFList = (GARVODOR_FP_KP[])DataUtil.ExecuteSQL(strSQL, typeof(GARVODOR_FP_KP));
-            return myWFList;
+            return (GARVODOR_FP_KP[])DataUtil.ExecuteSQL(strSQL, typeof(GARVODOR_FP_KP));
         }
         /// <summary>
         /// 获取查询作废时间不一致时加的限定条件
@@ -530,8 +521,7 @@ namespace GARVODOR.XMGL.Models
             strSQL += @" and kpje<0  and czbz='1' and YXBZ<>'N' and year(YFPKPSJ) =year(KPSJ) and month(YFPKPSJ)=month(KPSJ) and projectid = " + ProjectId;
             strSQL += GetDateSQL(strYear, strMonth) + GetStrCondition();
             
-            GARVODOR_FP_KP[] myWFList = (GARVODOR_FP_KP[])DataUtil.ExecuteSQL(strSQL, typeof(GARVODOR_FP_KP));
-            return myWFList;
+            return (GARVODOR_FP_KP[])DataUtil.ExecuteSQL(strSQL, typeof(GARVODOR_FP_KP));
         }
         /// <summary>
         /// 获取冲同月结算款发票
@@ -545,8 +535,7 @@ namespace GARVODOR.XMGL.Models
             string strSQL = "select * from garvodor_fp_kp where  id in (select FPKPID as id from GARVODOR_FP_XSBDCXB where KXXZ like '%3.购房款%')";
             strSQL += @" and kpje<0  and czbz='1' and year(YFPKPSJ) =year(KPSJ) and month(YFPKPSJ)=month(KPSJ) and projectid = " + ProjectId;
             strSQL += GetDateSQL(strYear, strMonth) + GetStrCondition();
-            GARVODOR_FP_KP[] myWFList = (GARVODOR_FP_KP[])DataUtil.ExecuteSQL(strSQL, typeof(GARVODOR_FP_KP));
-            return myWFList;
+            return (GARVODOR_FP_KP[])DataUtil.ExecuteSQL(strSQL, typeof(GARVODOR_FP_KP));
         }
 
         //-----------------------同地找字段----------------
@@ -684,8 +673,7 @@ namespace GARVODOR.XMGL.Models
             Strsql += GetDateSQL(strYear, strMonth) + GetStrCondition();
             Strsql += ") a,GARVODOR_XMGL_LFMX b   where a.Roomid = b.id";
             DataProviderService dataProviderService = PeldaLin.GARVODOR.BaseClasses.Singleton<DataProviderService>.Instance;
-            DataSet ds = dataProviderService.QueryData(Strsql);
-            return ds;
+            return dataProviderService.QueryData(Strsql);
         }
 
         /// <summary>
@@ -841,8 +829,7 @@ namespace GARVODOR.XMGL.Models
             Strsql += " and YXBZ<>'N'";
             Strsql += @"   and czbz='0' and projectid = " + ProjectId;
             Strsql += GetStrCondition();
-            GARVODOR_FP_KP[] myWFList = (GARVODOR_FP_KP[])DataUtil.ExecuteSQL(Strsql, typeof(GARVODOR_FP_KP));
-            return myWFList;
+            return (GARVODOR_FP_KP[])DataUtil.ExecuteSQL(Strsql, typeof(GARVODOR_FP_KP));
         }
                
 
@@ -863,8 +850,7 @@ namespace GARVODOR.XMGL.Models
             Strsql += GetStrCondition();
             Strsql += " group by roomid ";           
             DataProviderService dataProviderService = PeldaLin.GARVODOR.BaseClasses.Singleton<DataProviderService>.Instance;
-            DataSet ds = dataProviderService.QueryData(Strsql);
-            return ds;
+            return dataProviderService.QueryData(Strsql);
         }
         /// <summary>
         /// 获取所有结算款发票roomid
@@ -891,8 +877,7 @@ namespace GARVODOR.XMGL.Models
             Strsql += GetStrCondition();
             Strsql += " group by roomid ";
             DataProviderService dataProviderService = PeldaLin.GARVODOR.BaseClasses.Singleton<DataProviderService>.Instance;
-            DataSet ds = dataProviderService.QueryData(Strsql);
-            return ds;
+            return dataProviderService.QueryData(Strsql);
         }
         /// <summary>
         /// 获取每个房子结算款发票金额总和
@@ -909,8 +894,7 @@ namespace GARVODOR.XMGL.Models
             Strsql += " and roomid=" + ToSqlNumber(RoomID) + "  ";
             Strsql += GetStrCondition();
             DataProviderService dataProviderService = PeldaLin.GARVODOR.BaseClasses.Singleton<DataProviderService>.Instance;
-            DataSet ds = dataProviderService.QueryData(Strsql);
-            return ds;
+            return dataProviderService.QueryData(Strsql);
         }
 
         /// <summary>
@@ -938,8 +922,7 @@ namespace GARVODOR.XMGL.Models
             }
             Strsql += GetStrCondition();
             DataProviderService dataProviderService = PeldaLin.GARVODOR.BaseClasses.Singleton<DataProviderService>.Instance;
-            DataSet ds = dataProviderService.QueryData(Strsql);
-            return ds;
+            return dataProviderService.QueryData(Strsql);
         }
 
         /// <summary>
@@ -1034,8 +1017,8 @@ namespace GARVODOR.XMGL.Models
             // Shared tail for most queries: keeps only records with ZFBZ='0' and the current
             // NSRDZDAH. Voided-record queries skip this and append ZFBZ='1' with the same NSRDZDAH
             // instead, so the two sets never overlap.
-            string  strWhere = @" and ZFBZ='0' and NSRDZDAH=" + SysInfo.CurrentNSRDZDAH;//其他条件
-            return strWhere;
+            //其他条件
+            return @" and ZFBZ='0' and NSRDZDAH=" + SysInfo.CurrentNSRDZDAH;
         }
 
         /// <summary>
@@ -1120,8 +1103,7 @@ namespace GARVODOR.XMGL.Models
                 strSQL += " and KPRQ<=#" + ST.ToString("yyyy-MM-dd") + "#";
             }
             strSQL += GetStrCondition();
-            GARVODOR_FP_KP[] myList = (GARVODOR_FP_KP[])DataUtil.ExecuteSQL(strSQL, typeof(GARVODOR_FP_KP));
-            return myList;
+            return (GARVODOR_FP_KP[])DataUtil.ExecuteSQL(strSQL, typeof(GARVODOR_FP_KP));
         }
 
         /// <summary>
@@ -1149,8 +1131,7 @@ namespace GARVODOR.XMGL.Models
             }
             strSQL += @" and  year(kpsj)=year(yfpkpsj) and  month(kpsj)=month(yfpkpsj)  ";
             strSQL += GetStrCondition();
-            GARVODOR_FP_KP[] myList = (GARVODOR_FP_KP[])DataUtil.ExecuteSQL(strSQL, typeof(GARVODOR_FP_KP));
-            return myList;
+            return (GARVODOR_FP_KP[])DataUtil.ExecuteSQL(strSQL, typeof(GARVODOR_FP_KP));
         }
 
         /// <summary>
@@ -1164,8 +1145,7 @@ namespace GARVODOR.XMGL.Models
             strSQL += "  and  yxbz='Y' and  kpje<0 and projectid = " + ProjectId;
             strSQL += " and  (year(zfsj)<>year(kpsj) or month(zfsj)<>month(KPSJ)) ";
             strSQL += GetZFDateSQL(strYear, strMonth) + @" and ZFBZ='1' and czbz='1' and NSRDZDAH=" + SysInfo.CurrentNSRDZDAH;
-            GARVODOR_FP_KP[] myList = (GARVODOR_FP_KP[])DataUtil.ExecuteSQL(strSQL, typeof(GARVODOR_FP_KP));
-            return myList;
+            return (GARVODOR_FP_KP[])DataUtil.ExecuteSQL(strSQL, typeof(GARVODOR_FP_KP));
         }
 
         /// <summary>
@@ -1177,8 +1157,7 @@ namespace GARVODOR.XMGL.Models
             strSQL += GetDateSQL(strYear, strMonth);
             strSQL += @" and ( year(kpsj)<>year(yfpkpsj) or  month(kpsj)<>month(yfpkpsj))  ";
             strSQL += GetStrCondition();
-            GARVODOR_FP_KP[] myList = (GARVODOR_FP_KP[])DataUtil.ExecuteSQL(strSQL, typeof(GARVODOR_FP_KP));
-            return myList;
+            return (GARVODOR_FP_KP[])DataUtil.ExecuteSQL(strSQL, typeof(GARVODOR_FP_KP));
         }
 
         /// <summary>
@@ -1192,8 +1171,7 @@ namespace GARVODOR.XMGL.Models
             // ZFBZ and NSRDZDAH are appended by hand rather than through GetStrCondition, because
             // that helper would force ZFBZ='0'.
             strSQL += @" and zFbz='1'  and  nsrdzdah="+SysInfo.CurrentNSRDZDAH;
-            GARVODOR_FP_KP[] myList = (GARVODOR_FP_KP[])DataUtil.ExecuteSQL(strSQL, typeof(GARVODOR_FP_KP));
-            return myList;
+            return (GARVODOR_FP_KP[])DataUtil.ExecuteSQL(strSQL, typeof(GARVODOR_FP_KP));
         }
 
         /// <summary>
@@ -1206,8 +1184,7 @@ namespace GARVODOR.XMGL.Models
         {
             string strSQL = "select * from garvodor_fp_kp where fphy_dm='2' and fphymx_dm='02'  and kpje>0 ";
             strSQL += GetDateSQL(strYear, strMonth) + GetStrCondition();
-            GARVODOR_FP_KP[] myList = (GARVODOR_FP_KP[])DataUtil.ExecuteSQL(strSQL, typeof(GARVODOR_FP_KP));
-            return myList;
+            return (GARVODOR_FP_KP[])DataUtil.ExecuteSQL(strSQL, typeof(GARVODOR_FP_KP));
         }
 
         /// <summary>
@@ -1221,8 +1198,7 @@ namespace GARVODOR.XMGL.Models
             string strSQL = "select * from garvodor_fp_kp where fphy_dm='2' and fphymx_dm='02'  and kpje<0 ";
             strSQL += " and year(kpsj)=year(yfpkpsj) and month(kpsj) =month(yfpkpsj) ";
             strSQL += GetDateSQL(strYear, strMonth) + GetStrCondition();
-            GARVODOR_FP_KP[] myList = (GARVODOR_FP_KP[])DataUtil.ExecuteSQL(strSQL, typeof(GARVODOR_FP_KP));
-            return myList;
+            return (GARVODOR_FP_KP[])DataUtil.ExecuteSQL(strSQL, typeof(GARVODOR_FP_KP));
         }
 
         /// <summary>
@@ -1236,8 +1212,7 @@ namespace GARVODOR.XMGL.Models
             string strSQL = "select * from garvodor_fp_kp where fphy_dm='2' and fphymx_dm='02' and czbz='1' and kpje<0 ";
             strSQL += " and (year(kpsj)<>year(yfpkpsj) or month(kpsj)<>month(YFPKPSJ)) ";
             strSQL += GetDateSQL(strYear, strMonth) + GetStrCondition();
-            GARVODOR_FP_KP[] myList = (GARVODOR_FP_KP[])DataUtil.ExecuteSQL(strSQL, typeof(GARVODOR_FP_KP));
-            return myList;
+            return (GARVODOR_FP_KP[])DataUtil.ExecuteSQL(strSQL, typeof(GARVODOR_FP_KP));
         }
 
         /// <summary>
@@ -1251,8 +1226,7 @@ namespace GARVODOR.XMGL.Models
             string strSQL = "select * from garvodor_fp_kp where fphy_dm='2' and fphymx_dm='02' and kpje<0 ";
             strSQL += " and (year(zfsj)<>year(kpsj) or  month(zfsj)<>month(kpsj)) ";
             strSQL += GetZFDateSQL(strYear, strMonth) + " and ZFBZ='1' and NSRDZDAH=" + SysInfo.CurrentNSRDZDAH;
-            GARVODOR_FP_KP[] myList = (GARVODOR_FP_KP[])DataUtil.ExecuteSQL(strSQL, typeof(GARVODOR_FP_KP));
-            return myList;
+            return (GARVODOR_FP_KP[])DataUtil.ExecuteSQL(strSQL, typeof(GARVODOR_FP_KP));
         }
 
         /// <summary>
@@ -1269,8 +1243,7 @@ namespace GARVODOR.XMGL.Models
             // Same cross-month void test as the other queries, with the month and year comparisons
             // in the opposite order; the result is the same.
             strSQL += @" and  (month(zfsj)<>month(kpsj)  or year(zfsj)<>year(kpsj))";           
-            GARVODOR_FP_KP[] myList = (GARVODOR_FP_KP[])DataUtil.ExecuteSQL(strSQL, typeof(GARVODOR_FP_KP));
-            return myList;
+            return (GARVODOR_FP_KP[])DataUtil.ExecuteSQL(strSQL, typeof(GARVODOR_FP_KP));
         }
 
         /// <summary>
@@ -1298,8 +1271,7 @@ namespace GARVODOR.XMGL.Models
                 strSQL += " and KPRQ<=#" + ST.ToString("yyyy-MM-dd") + "#";
             }
             strSQL += GetStrCondition();
-            GARVODOR_FP_KP[] myList = (GARVODOR_FP_KP[])DataUtil.ExecuteSQL(strSQL, typeof(GARVODOR_FP_KP));
-            return myList;
+            return (GARVODOR_FP_KP[])DataUtil.ExecuteSQL(strSQL, typeof(GARVODOR_FP_KP));
         }
 
         /// <summary>
@@ -1326,8 +1298,7 @@ namespace GARVODOR.XMGL.Models
                 strSQL += " and KPRQ<=#" + ST.ToString("yyyy-MM-dd") + "#";
             }
             strSQL += GetStrCondition();
-            GARVODOR_FP_KP[] myList = (GARVODOR_FP_KP[])DataUtil.ExecuteSQL(strSQL, typeof(GARVODOR_FP_KP));
-            return myList;
+            return (GARVODOR_FP_KP[])DataUtil.ExecuteSQL(strSQL, typeof(GARVODOR_FP_KP));
         }
 
         /// <summary>
