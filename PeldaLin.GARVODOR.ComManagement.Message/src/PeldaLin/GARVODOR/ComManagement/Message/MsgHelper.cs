@@ -140,9 +140,7 @@ namespace PeldaLin.GARVODOR.ComManagement.Message
             // content string was produced; changing CompressUtils output without changing these
             // flags breaks the receiver. The value under GARVODOR_VERSION joins cpxh and mqbbh with
             // '#'.
-            string msg = ":>><?xml version=\"1.0\" encoding=\"gb2312\"?><tiripPackage xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\" xmlns:xsd=\"http://www.w3.org/2001/XMLSchema\" version=\"SW-LN-2006\"><identity><serviceId>" + serviceId + "</serviceId><channelId>a001</channelId><nsrdzdah>" + nsrdzdah + "</nsrdzdah><password></password></identity><contentControl><zip><isZip>true</isZip><zipType>GZip</zipType></zip><encrypt><isEncrypt>false</isEncrypt></encrypt><code><isCode>true</isCode><codeType>Base64</codeType></code></contentControl><routerSession><paramList><name>GARVODOR_VERSION</name><value>" + cpxh + "#" + mqbbh + "</value></paramList></routerSession><businessContent><subPackage><id>bbxxcx</id><content>" + s + "</content></subPackage></businessContent><returnState><returnCode/><returnMessage/></returnState></tiripPackage>";
-
-            return msg;
+            return ":>><?xml version=\"1.0\" encoding=\"gb2312\"?><tiripPackage xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\" xmlns:xsd=\"http://www.w3.org/2001/XMLSchema\" version=\"SW-LN-2006\"><identity><serviceId>" + serviceId + "</serviceId><channelId>a001</channelId><nsrdzdah>" + nsrdzdah + "</nsrdzdah><password></password></identity><contentControl><zip><isZip>true</isZip><zipType>GZip</zipType></zip><encrypt><isEncrypt>false</isEncrypt></encrypt><code><isCode>true</isCode><codeType>Base64</codeType></code></contentControl><routerSession><paramList><name>GARVODOR_VERSION</name><value>" + cpxh + "#" + mqbbh + "</value></paramList></routerSession><businessContent><subPackage><id>bbxxcx</id><content>" + s + "</content></subPackage></businessContent><returnState><returnCode/><returnMessage/></returnState></tiripPackage>";
         }
 
         /// <summary>
@@ -161,9 +159,7 @@ namespace PeldaLin.GARVODOR.ComManagement.Message
             string s = "<?xml version=\"1.0\" encoding=\"utf-8\"?><taxML xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\" xmlns:xsd=\"http://www.w3.org/2001/XMLSchema\" version=\"SW-LN-2006\"><nsrdzdah>" + nsrdzdah + "</nsrdzdah><nsrmc>" + nsrmc + "</nsrmc><cpxh>" + cpxh + "</cpxh><mqbbh>" + mqbbh + "</mqbbh></taxML>";
             s = CompressUtils.GZipCompress(s);
 
-            string msg = ":>><?xml version=\"1.0\" encoding=\"gb2312\"?><tiripPackage xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\" xmlns:xsd=\"http://www.w3.org/2001/XMLSchema\" version=\"SW-LN-2006\"><identity><serviceId>" + serviceId + "</serviceId><channelId>a001</channelId><nsrdzdah>" + nsrdzdah + "</nsrdzdah><password></password></identity><contentControl><zip><isZip>true</isZip><zipType>GZip</zipType></zip><encrypt><isEncrypt>false</isEncrypt></encrypt><code><isCode>true</isCode><codeType>Base64</codeType></code></contentControl><routerSession><paramList><name>GARVODOR_VERSION</name><value>" + cpxh + "#" + mqbbh + "</value></paramList></routerSession><businessContent><subPackage><id>bbxxcx</id><content>" + s + "</content></subPackage></businessContent><returnState><returnCode/><returnMessage/></returnState></tiripPackage>";
-
-            return msg;
+            return ":>><?xml version=\"1.0\" encoding=\"gb2312\"?><tiripPackage xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\" xmlns:xsd=\"http://www.w3.org/2001/XMLSchema\" version=\"SW-LN-2006\"><identity><serviceId>" + serviceId + "</serviceId><channelId>a001</channelId><nsrdzdah>" + nsrdzdah + "</nsrdzdah><password></password></identity><contentControl><zip><isZip>true</isZip><zipType>GZip</zipType></zip><encrypt><isEncrypt>false</isEncrypt></encrypt><code><isCode>true</isCode><codeType>Base64</codeType></code></contentControl><routerSession><paramList><name>GARVODOR_VERSION</name><value>" + cpxh + "#" + mqbbh + "</value></paramList></routerSession><businessContent><subPackage><id>bbxxcx</id><content>" + s + "</content></subPackage></businessContent><returnState><returnCode/><returnMessage/></returnState></tiripPackage>";
         }
 
         /// <summary>
