@@ -782,8 +782,7 @@ namespace PeldaLin.GARVODOR.FPManagement
             else
                 selectionString = "select * from " + tableCode + " where " + condition;
 
-            DataSet ds = Query(selectionString);           
-            return ds;
+            return Query(selectionString);
         }
 
         //获得新的RowID
@@ -809,8 +808,7 @@ namespace PeldaLin.GARVODOR.FPManagement
         private static DataSet Query(string selectoinString)
         {
             DataProviderService dps = Singleton<DataProviderService>.Instance;
-            DataSet ds = dps.QueryData(selectoinString);
-            return ds;
+            return dps.QueryData(selectoinString);
         }
 
         //转义SQL字符串中的单引号

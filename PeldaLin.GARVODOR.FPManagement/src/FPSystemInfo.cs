@@ -188,9 +188,7 @@ namespace PeldaLin.GARVODOR.FPManagement
             strSql += " order by FPHY_MC ";
 
             DataProviderService dps = Singleton<DataProviderService>.Instance;
-            DataSet ds = dps.QueryData(strSql);
-
-            return ds;
+            return dps.QueryData(strSql);
         }
         /// <summary>
         /// 得到会员明细信息
@@ -217,9 +215,7 @@ namespace PeldaLin.GARVODOR.FPManagement
             strSql += " and FPHY_DM='" + SqlText(kjhydm) + "' order by FPHYMX_MC ";
 
             DataProviderService dps = Singleton<DataProviderService>.Instance;
-            DataSet ds = dps.QueryData(strSql);
-
-            return ds;
+            return dps.QueryData(strSql);
         }
         /// <summary>
         /// 得到会员明细映射信息
@@ -236,9 +232,7 @@ namespace PeldaLin.GARVODOR.FPManagement
             strSql += " and FPHY_DM='" + SqlText(kjhydm) + "' order by FPHYMX_KJMC ";
 
             DataProviderService dps = Singleton<DataProviderService>.Instance;
-            DataSet ds = dps.QueryData(strSql);
-
-            return ds;
+            return dps.QueryData(strSql);
         }
         /// <summary>
         /// 得到会员明细名称
@@ -277,9 +271,7 @@ namespace PeldaLin.GARVODOR.FPManagement
 
             DataProviderService dps = Singleton<DataProviderService>.Instance;
 
-            DataSet ds = dps.QueryData(strSql);
-
-            return ds;
+            return dps.QueryData(strSql);
         }
 
         #region 是否可以开票
@@ -518,9 +510,7 @@ namespace PeldaLin.GARVODOR.FPManagement
             }
 
             DataProviderService dps = Singleton<DataProviderService>.Instance;
-            DataSet ds = dps.QueryData(strSql);
-
-            return ds;
+            return dps.QueryData(strSql);
         }
 
         /// <summary>
@@ -535,9 +525,7 @@ namespace PeldaLin.GARVODOR.FPManagement
 
             DataProviderService dps = Singleton<DataProviderService>.Instance;
 
-            DataSet ds = dps.QueryData(strSql);
-
-            return ds;
+            return dps.QueryData(strSql);
         }
 
         /// <summary>
@@ -552,9 +540,7 @@ namespace PeldaLin.GARVODOR.FPManagement
 
             DataProviderService dps = Singleton<DataProviderService>.Instance;
 
-            DataSet ds = dps.QueryData(strSql);
-
-            return ds;
+            return dps.QueryData(strSql);
         }
 
         /// <summary>
@@ -578,9 +564,7 @@ namespace PeldaLin.GARVODOR.FPManagement
 
             DataProviderService dps = Singleton<DataProviderService>.Instance;
 
-            DataSet ds = dps.QueryData(strSql);
-
-            return ds;
+            return dps.QueryData(strSql);
         }
 
         /// <summary>

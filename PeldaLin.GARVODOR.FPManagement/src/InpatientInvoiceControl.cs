@@ -201,7 +201,7 @@ namespace PeldaLin.GARVODOR.FPManagement
             // Each XMXH number must match an entry with the same XMXH in GetPrintFormat, which
             // gives its position and font. Items 13 to 34 are the entered values, 35 to 56 the
             // fixed captions, and 57 to 62 the three extra fee names and amounts.
-            string InvoiceSendInfo =
+            return
             "<DYNRXM XMXH='13' ZHXH='1'>" + this.txtZYH.Text + "</DYNRXM>"
             + "<DYNRXM XMXH='14' ZHXH='1'>" + this.txtKB.Text + "</DYNRXM>"
 
@@ -261,8 +261,6 @@ namespace PeldaLin.GARVODOR.FPManagement
             + "<DYNRXM XMXH='54' ZHXH='1'>截止日期：</DYNRXM>"
             + "<DYNRXM XMXH='55' ZHXH='1'>金额(大写)</DYNRXM>"
             + "<DYNRXM XMXH='56' ZHXH='1'>金额(小写)</DYNRXM>";
-
-            return InvoiceSendInfo;
         }
 
         /// <summary>
@@ -285,7 +283,7 @@ namespace PeldaLin.GARVODOR.FPManagement
             // Every XMXH emitted by GetPrintData needs an entry here; the extra fee names and
             // amounts (57 to 62) take the free cells after the "other" fee, so moving one item
             // means checking its neighbours on the same Y row.
-            string InvoiceSendFormat =
+            return
             "<DYGSXM XMXH='13' X='30' Y='44' DYZT='宋体' DYZH='10' ZHXH='1'/>"
             + "<DYGSXM XMXH='14' X='30' Y='60' DYZT='宋体' DYZH='10' ZHXH='1'/>"
 
@@ -356,8 +354,6 @@ namespace PeldaLin.GARVODOR.FPManagement
 
             + "<DYGSXM XMXH='55' X='30' Y='76' DYZT='宋体' DYZH='10' ZHXH='1'/>"
             + "<DYGSXM XMXH='56' X='116' Y='76' DYZT='宋体' DYZH='10' ZHXH='1'/>";
-
-            return InvoiceSendFormat;
         }
         #endregion
 

@@ -126,9 +126,7 @@ namespace PeldaLin.GARVODOR.FPManagement
         {
             // XMXH 120 pairs this reversal item with the layout entry of the same number in
             // GetCZPrintFormat. If either number changes, the item has no position on the print.
-            string strReturn = "<DYNRXM XMXH='120' ZHXH='1'>" + CZYY + "</DYNRXM>";
-
-            return strReturn;
+            return "<DYNRXM XMXH='120' ZHXH='1'>" + CZYY + "</DYNRXM>";
         }
         /// <summary>
         /// 获取冲账发票打印格式
@@ -138,8 +136,7 @@ namespace PeldaLin.GARVODOR.FPManagement
         {
             // Places item 120 at X=62, Y=72 in size 9, one size larger than the size 8 used by the
             // main invoice items.
-            string strReturn = "<DYGSXM XMXH='120' X='62' Y='72' DYZT='宋体' DYZH='9' ZHXH='1'/>";
-            return strReturn;
+            return "<DYGSXM XMXH='120' X='62' Y='72' DYZT='宋体' DYZH='9' ZHXH='1'/>";
         }
         #endregion
 
@@ -187,7 +184,7 @@ namespace PeldaLin.GARVODOR.FPManagement
             // XMXH 13–42 carry the field values and 43–68 carry the printed captions. Each number
             // must match a DYGSXM entry in GetPrintFormat, and the reversal item 120 is appended
             // last.
-            string strReturn = "<DYNRXM XMXH='13' ZHXH='1'>" + txtSFZH.Text + "</DYNRXM>" +
+            return "<DYNRXM XMXH='13' ZHXH='1'>" + txtSFZH.Text + "</DYNRXM>" +
                 "<DYNRXM XMXH='14' ZHXH='1'>" + txtCLLX.Text + "</DYNRXM>" +
                 "<DYNRXM XMXH='15' ZHXH='1'>" + txtCPXH.Text + "</DYNRXM>" +
                 "<DYNRXM XMXH='16' ZHXH='1'>" + txtCD.Text + "</DYNRXM>" +
@@ -244,8 +241,6 @@ namespace PeldaLin.GARVODOR.FPManagement
                 "<DYNRXM XMXH='67' ZHXH='1'>金额(大写)：</DYNRXM>" +
                 "<DYNRXM XMXH='68' ZHXH='1'>金额(小写)：</DYNRXM>" +
                 GetCZPrintData();
-
-            return strReturn;
         }
         /// <summary>
         /// 获取打印格式
@@ -255,7 +250,7 @@ namespace PeldaLin.GARVODOR.FPManagement
         {
             // Coordinates are keyed by XMXH. Each caption sits to the left of its value on the
             // same Y; for example, caption 43 is at X=30 and value 13 at X=65, both on Y=40.
-            string strReturn = "<DYGSXM XMXH='13' X='65' Y='40' DYZT='宋体' DYZH='8' ZHXH='1'/>" +
+            return "<DYGSXM XMXH='13' X='65' Y='40' DYZT='宋体' DYZH='8' ZHXH='1'/>" +
                 "<DYGSXM XMXH='14' X='106' Y='40' DYZT='宋体' DYZH='8' ZHXH='1'/>" +
                 "<DYGSXM XMXH='15' X='140' Y='40' DYZT='宋体' DYZH='8' ZHXH='1'/>" +
                 "<DYGSXM XMXH='16' X='39' Y='43' DYZT='宋体' DYZH='8' ZHXH='1'/>" +
@@ -312,8 +307,6 @@ namespace PeldaLin.GARVODOR.FPManagement
                 "<DYGSXM XMXH='67' X='30' Y='76' DYZT='宋体' DYZH='8' ZHXH='1'/>" +
                 "<DYGSXM XMXH='68' X='116' Y='76' DYZT='宋体' DYZH='8' ZHXH='1'/>" +
                 GetCZPrintFormat();
-
-            return strReturn;
         }
 
         /// <summary>

@@ -110,9 +110,7 @@ namespace PeldaLin.GARVODOR.FPManagement
 		{
 			DataProveder.Service.DataProviderService svc = Singleton<DataProveder.Service.DataProviderService>.Instance;
 			
-			DataSet ds = svc.QueryData(selectoinString) ;
-
-			return ds;
+			return svc.QueryData(selectoinString) ;
 		}
 		/// <summary>
 		/// 获取某种发票指定区间发票已使用的数量

@@ -429,8 +429,7 @@ namespace PeldaLin.GARVODOR.FPManagement
         private DataSet Query(string sql)
         {
             DataProviderService ds = Singleton<DataProviderService>.Instance;
-            DataSet dataset = ds.QueryData(sql);
-            return dataset;
+            return ds.QueryData(sql);
         }
     }
 }

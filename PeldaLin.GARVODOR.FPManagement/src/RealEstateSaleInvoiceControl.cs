@@ -335,8 +335,7 @@ namespace PeldaLin.GARVODOR.FPManagement
         /// </summary>
         public string GetCZPrintData()
         {
-            string strReturn = "<DYNRXM XMXH='120' ZHXH='1'>" + this.CZYY + "</DYNRXM>";
-            return strReturn;
+            return "<DYNRXM XMXH='120' ZHXH='1'>" + this.CZYY + "</DYNRXM>";
         }
 
         public string GetCZPrintFormat()
@@ -435,7 +434,7 @@ namespace PeldaLin.GARVODOR.FPManagement
                 // A single-line ID uses font size 10. A split ID uses 9 so two lines fit.
                 strAddFormat += "<DYGSXM XMXH='140' X='145' Y='68' DYZT='宋体' DYZH='10' ZHXH='1'/>";
             }
-            string Msg = "<DYGSXM XMXH='11' X='145' Y='79' DYZT='宋体' DYZH='10' ZHXH='1'/>"
+            return "<DYGSXM XMXH='11' X='145' Y='79' DYZT='宋体' DYZH='10' ZHXH='1'/>"
                                    + "<DYGSXM XMXH='13' X='44' Y='105' DYZT='宋体' DYZH='10' ZHXH='1'/>"
                                    + "<DYGSXM XMXH='24' X='114' Y='105' DYZT='宋体' DYZH='10' ZHXH='1'/>"
                                    + "<DYGSXM XMXH='15' X='114' Y='115' DYZT='宋体' DYZH='10' ZHXH='1'/>"
@@ -448,7 +447,6 @@ namespace PeldaLin.GARVODOR.FPManagement
                                    + "<DYGSXM XMXH='23' X='160' Y='149' DYZT='宋体' DYZH='10' ZHXH='1'/>"
                                    + "<DYGSXM XMXH='27' X='75' Y='161' DYZT='宋体' DYZH='10' ZHXH='1'/>"
                                    + strAddFormat;
-            return Msg;
         }
         #endregion
         /// <summary>

@@ -47,16 +47,14 @@ namespace PeldaLin.GARVODOR.FPManagement
         {
             // CZYY comes from the base class and is placed as-is into the element text. Its item
             // number 120 must match the one in GetCZPrintFormat.
-            string strPrintData = "<DYNRXM XMXH='120' ZHXH='1'>" + this.CZYY + "</DYNRXM>";
-            return strPrintData;
+            return "<DYNRXM XMXH='120' ZHXH='1'>" + this.CZYY + "</DYNRXM>";
         }
 
         public string GetCZPrintFormat()
         {
             // This places item 120, the reversal reason, at X 62, Y 71, on the same row as the
             // payment method fields.
-            string strPrint = "<DYGSXM XMXH='120' X='62' Y='71' DYZT='宋体' DYZH='10' ZHXH='1'/>";
-            return strPrint;
+            return "<DYGSXM XMXH='120' X='62' Y='71' DYZT='宋体' DYZH='10' ZHXH='1'/>";
         }
 
         #region UcBase代码
@@ -176,7 +174,7 @@ namespace PeldaLin.GARVODOR.FPManagement
             // Rental lines 1 to 4 print at Y 51, 56, 61 and 66, under the caption row at Y 46.
             // Columns sit at X 30, 65, 85, 115 and 155. Period and date use size 9 to fit their
             // column.
-            string strPrint = "<DYGSXM XMXH='13' X='50' Y='40' DYZT='宋体' DYZH='10' ZHXH='1'/>"
+            return "<DYGSXM XMXH='13' X='50' Y='40' DYZT='宋体' DYZH='10' ZHXH='1'/>"
                 + "<DYGSXM XMXH='14' X='30' Y='51' DYZT='宋体' DYZH='10' ZHXH='1'/>"
                 + "<DYGSXM XMXH='15' X='65' Y='51' DYZT='宋体' DYZH='10' ZHXH='1'/>"
                 + "<DYGSXM XMXH='16' X='85' Y='51' DYZT='宋体' DYZH='9' ZHXH='1'/>"
@@ -212,7 +210,6 @@ namespace PeldaLin.GARVODOR.FPManagement
                 + "<DYGSXM XMXH='45' X='116' Y='76' DYZT='宋体' DYZH='10' ZHXH='1'/>"
 
                 + GetCZPrintFormat();//增加冲账格式信息
-            return strPrint;
         }
 
         ///<summary>

@@ -100,8 +100,7 @@ namespace PeldaLin.GARVODOR.FPManagement
         public string GetCZPrintFormat()
         {
             // Prints at X 62, Y 70, on the same row as the payment method.
-            string ICCardPrintFormat = "<DYGSXM XMXH='120' X='62' Y='70' DYZT='宋体' DYZH='9' ZHXH='1'/>";
-            return ICCardPrintFormat;
+            return "<DYGSXM XMXH='120' X='62' Y='70' DYZT='宋体' DYZH='9' ZHXH='1'/>";
         }
         #endregion
         #region 发票数据检查

@@ -45,17 +45,14 @@ namespace PeldaLin.GARVODOR.FPManagement
         {
             // Item 120 carries the reversal reason. It is paired with the layout entry of the same
             // XMXH in GetCZPrintFormat.
-            string data = "<DYNRXM XMXH='120' ZHXH='1'>" + CZYY + "</DYNRXM>";
-
-            return data;
+            return "<DYNRXM XMXH='120' ZHXH='1'>" + CZYY + "</DYNRXM>";
         }
 
         public string GetCZPrintFormat()
         {
             // Places item 120 at X=62, Y=71, on the same row as the payment-method label (item 40,
             // Y=71).
-            string format = "<DYGSXM XMXH='120' X='62' Y='71' DYZT='宋体' DYZH='9' ZHXH='1'/>";
-            return format;
+            return "<DYGSXM XMXH='120' X='62' Y='71' DYZT='宋体' DYZH='9' ZHXH='1'/>";
         }
 
         #region 发票数据检查及打印方法

@@ -878,7 +878,7 @@ namespace PeldaLin.GARVODOR.FPManagement
                 s1 = "<DYGSXM XMXH='031' X='30' Y='83' DYZT='宋体' DYZH='10' ZHXH='1'/>";
             }
 
-            string s = "<DYGS>"
+            return "<DYGS>"
                 + "<DYGSXM XMXH='012' X='106' Y='83' DYZT='宋体' DYZH='10' ZHXH='1'/>"
                 + "<DYGSXM XMXH='013' X='141' Y='83' DYZT='宋体' DYZH='10' ZHXH='1'/>"
                 + "<DYGSXM XMXH='014' X='30' Y='21' DYZT='宋体' DYZH='10' ZHXH='1'/>"
@@ -892,8 +892,6 @@ namespace PeldaLin.GARVODOR.FPManagement
                 + ucBase.GetPrintFormat()
                 + s1
                 + "</DYGS>";
-
-            return s;
         }
 
 		/// <summary>
