@@ -52,8 +52,7 @@ namespace PeldaLin.GARVODOR.FPServer
         private static DataSet Query(string selectoinString)
         {
             PeldaLin.GARVODOR.DataProveder.Service.DataProviderService dps = PeldaLin.GARVODOR.BaseClasses.Singleton<PeldaLin.GARVODOR.DataProveder.Service.DataProviderService>.Instance;
-            DataSet ds = dps.QueryData(selectoinString);
-            return ds;
+            return dps.QueryData(selectoinString);
         }
 
         private static string SqlText(string value)
@@ -109,16 +108,14 @@ namespace PeldaLin.GARVODOR.FPServer
                 selectCmd = selectCmd + " where NSRDZDAH=" + SysInfo.CurrentNSRDZDAH + " and ClientID=" + SysInfo.GetClientID();
                 selectCmd += " and SCBZ='0'";
             }
-            DataSet ds = dps.QueryData(selectCmd);
-            return ds;
+            return dps.QueryData(selectCmd);
         }
 
         public DataSet getKgXX()
         {
             string selectCmd = "";
             selectCmd = "select fpzl_dm,fpzl_mc from GARVODOR_FP_ZL where nsrdzdah=" + SysInfo.CurrentNSRDZDAH;
-            DataSet ds = dps.QueryData(selectCmd);
-            return ds;
+            return dps.QueryData(selectCmd);
         }
 
         internal static bool UpdateDataSetsWithTransaction(DataSet[] dss, string[] tableNames)

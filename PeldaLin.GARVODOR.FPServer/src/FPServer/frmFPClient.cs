@@ -117,9 +117,7 @@ namespace PeldaLin.GARVODOR.FPServer
         private DataSet GetFpKgXX()
         {
             FPServer server = new FPServer();
-            DataSet dsKgXX = server.getKgXX();
-
-            return dsKgXX;
+            return server.getKgXX();
         }
 
         private bool CanExportInfo()

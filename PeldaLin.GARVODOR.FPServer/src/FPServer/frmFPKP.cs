@@ -335,8 +335,7 @@ namespace PeldaLin.GARVODOR.FPServer
             string strSql = "select distinct FPHYMX_DM,FPHYMX_MC from GARVODOR_FP_HYMX where NSRDZDAH=" + GlobalInfo.SysInfo.CurrentNSRDZDAH;
             strSql += " order by FPHYMX_MC ";
             PeldaLin.GARVODOR.DataProveder.Service.DataProviderService theService = Singleton<PeldaLin.GARVODOR.DataProveder.Service.DataProviderService>.Instance;
-            DataSet ds = theService.QueryData(strSql);
-            return ds;
+            return theService.QueryData(strSql);
         }// 得到会计行业明细
 
         public static DataSet GetKJHY()
@@ -344,8 +343,7 @@ namespace PeldaLin.GARVODOR.FPServer
             string strSql = "select distinct FPHY_DM,FPHY_MC from GARVODOR_FP_HYMX where NSRDZDAH=" + GlobalInfo.SysInfo.CurrentNSRDZDAH;
             strSql += " order by FPHY_MC ";
             PeldaLin.GARVODOR.DataProveder.Service.DataProviderService theService = Singleton<PeldaLin.GARVODOR.DataProveder.Service.DataProviderService>.Instance;
-            DataSet ds = theService.QueryData(strSql);
-            return ds;
+            return theService.QueryData(strSql);
         }// 得到会计行业
        
         #region 界面控件
