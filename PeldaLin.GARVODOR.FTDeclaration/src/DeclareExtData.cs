@@ -858,8 +858,7 @@ namespace PeldaLin.GARVODOR.FTDeclaration
             string key = GetCredit(nsrsbh);
             CryptoUtils sectest = new CryptoUtils();
             byte[] keyIV = sectest.GetKey(key);
-            byte[] cypherText = sectest.EncryptRC2(bytes, keyIV);
-            return cypherText;
+            return sectest.EncryptRC2(bytes, keyIV);
         }
 
         /// <summary>
@@ -874,8 +873,7 @@ namespace PeldaLin.GARVODOR.FTDeclaration
             string key = GetCredit(nsrsbh);
             CryptoUtils sectest = new CryptoUtils();
             byte[] keyIV = sectest.GetKey(key);           
-            byte[] plainText = sectest.DecryptRC2(bytes, keyIV);
-            return plainText;
+            return sectest.DecryptRC2(bytes, keyIV);
         }
 
         /// <summary>

@@ -17,9 +17,7 @@ namespace PeldaLin.GARVODOR.FTDeclaration
             
             sQLString = sQLString + " and cYear = '" + FTCommonCheck.EscapeSql(cYear) + "' and cPeriod = '" + FTCommonCheck.EscapeSql(cMonth) +"')";
 
-            DataSet ds = Singleton<DataProviderService>.Instance.QueryData(sQLString);
-            
-            return ds;
+            return Singleton<DataProviderService>.Instance.QueryData(sQLString);
         }
     }
 }

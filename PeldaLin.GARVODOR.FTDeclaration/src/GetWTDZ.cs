@@ -31,9 +31,7 @@ namespace PeldaLin.GARVODOR.FTDeclaration
                 sQLString = sQLString + "  and sblsh=" + iSBLSH;
             }
 
-            DataSet ds = Singleton<DataProviderService>.Instance.QueryData(sQLString);
-
-            return ds;
+            return Singleton<DataProviderService>.Instance.QueryData(sQLString);
         }
 
         /// <summary>
@@ -54,9 +52,7 @@ namespace PeldaLin.GARVODOR.FTDeclaration
                 sQLString = sQLString + "  and sblsh=" + iSBLSH;
             }
 
-            DataSet ds = Singleton<DataProviderService>.Instance.QueryData(sQLString);
-
-            return ds;
+            return Singleton<DataProviderService>.Instance.QueryData(sQLString);
         }
 
         /// <summary>
@@ -71,9 +67,7 @@ namespace PeldaLin.GARVODOR.FTDeclaration
             // together.
             sQLString = @"SELECT ZSPM_DM,ZSPM_MC,ZSXM_DM FROM GARVODOR_DM_ZSPM WHERE ZSPM_DM <>'9900' order by ZSXM_DM ";
 
-            DataSet ds = Singleton<DataProviderService>.Instance.QueryData(sQLString);
-
-            return ds;
+            return Singleton<DataProviderService>.Instance.QueryData(sQLString);
         }
 
         /// <summary>

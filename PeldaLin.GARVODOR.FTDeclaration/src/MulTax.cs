@@ -432,9 +432,8 @@ namespace PeldaLin.GARVODOR.FTDeclaration
         {
             DateTime start = Convert.ToDateTime(startDate);
             DateTime end = Convert.ToDateTime(endDate);
-            string time = start.Year.ToString() + " 年 " + start.Month.ToString("D2") + " 月 " + start.Day.ToString("D2") + " 日  至  "
+            return start.Year.ToString() + " 年 " + start.Month.ToString("D2") + " 月 " + start.Day.ToString("D2") + " 日  至  "
                                    + end.Year.ToString() + " 年 " + end.Month.ToString("D2") + " 月 " + end.Day.ToString("D2") + " 日";
-            return time;
         }
 
         // SQL 字符串文本中的单引号转义
@@ -1227,9 +1226,7 @@ namespace PeldaLin.GARVODOR.FTDeclaration
             inserSQL +=" and hsbz="+hsbz; 
 
 
-            bool bret = Singleton<DataProviderService>.Instance.ExcuteCommandWithNonData(inserSQL);
-
-            return bret;
+            return Singleton<DataProviderService>.Instance.ExcuteCommandWithNonData(inserSQL);
         }
 
         /// <summary>
