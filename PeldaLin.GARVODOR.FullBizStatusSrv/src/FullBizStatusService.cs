@@ -268,8 +268,7 @@ namespace PeldaLin.GARVODOR.FullBizStatusSrv
             // Substring throws.
             string sql = "select count(*) from GARVODOR_TIntegration where NSRDZDAH=" + enterpriseid.ToString() + " and cYear='" + applydate.Substring(0, 4) + "' and cPeriod='" + applydate.Substring(4) + "' and SBLSH=" + applySerno.ToString();
             DataProviderService dataprov = Singleton<DataProviderService>.Instance;
-            int num = int.Parse(dataprov.GetScalar(sql).ToString());
-            return num;
+            return int.Parse(dataprov.GetScalar(sql).ToString());
 
         }
 
