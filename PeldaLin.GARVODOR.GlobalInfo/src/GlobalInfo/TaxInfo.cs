@@ -206,9 +206,7 @@ namespace PeldaLin.GARVODOR.GlobalInfo
             strSQL += "and ZSPM_DM <>'9900'  and  yxbz='Y' and xybz='Y'  ORDER BY ZSPM_DM ";
 
             DataProviderService dispatchProvider = Singleton<DataProviderService>.Instance;
-            DataSet zszmDataSet = dispatchProvider.QueryData(strSQL);
-
-            return zszmDataSet;
+            return dispatchProvider.QueryData(strSQL);
         }
 
         /// <summary>
