@@ -100,7 +100,7 @@ namespace PeldaLin.GARVODOR.OldInvoiceTool
 			{
 				ControlString="<DYNRXM XMXH='031' ZHXH='1'>"+this.txtSKFMC+"</DYNRXM>";
 			}
-            string contentString = "<DYNR>\n" +
+            return "<DYNR>\n" +
                  "<DYNRXM XMXH='012' ZHXH='1'>" + this.dr["fpskr"].ToString() + "</DYNRXM>" +//收款人
                  "<DYNRXM XMXH='013' ZHXH='1'>" + SysInfo.CurrentOperatorName + "</DYNRXM>" +//开票人
                  "<DYNRXM XMXH='014' ZHXH='1'>" + this.fp.FPHM + "</DYNRXM>" +//发票号码
@@ -118,7 +118,6 @@ namespace PeldaLin.GARVODOR.OldInvoiceTool
                  "<DYNRXM XMXH='26' ZHXH='1'>" + this.txtUPFPJE + "</DYNRXM>" +
                  "<DYNRXM XMXH='27' ZHXH='1'>" + this.money.ToString() + "</DYNRXM>" +
                  "</DYNR>";
-            return contentString;
 		}
 		#endregion
 		#region 得到模板的格式数据
@@ -138,7 +137,7 @@ namespace PeldaLin.GARVODOR.OldInvoiceTool
 			{
 				ControlString="<DYGSXM XMXH='031' X='30' Y='83' DYZT='宋体' DYZH='10' ZHXH='1'/>";
 			}
-			string formatString=
+			return
 				"<DYGS>"+
 				"<DYGSXM XMXH='012' X='106' Y='83' DYZT='宋体' DYZH='10' ZHXH='1'/>"+
 				"<DYGSXM XMXH='013' X='141' Y='83' DYZT='宋体' DYZH='10' ZHXH='1'/>"+
@@ -157,7 +156,6 @@ namespace PeldaLin.GARVODOR.OldInvoiceTool
 				"<DYGSXM XMXH='26' X='53' Y='76' DYZT='宋体' DYZH='10' ZHXH='1'/>"+
 				"<DYGSXM XMXH='27' X='141' Y='76' DYZT='宋体' DYZH='10' ZHXH='1'/>"+
 				"</DYGS>";
-			return formatString;
 		}
 		#endregion
 		#endregion
@@ -177,7 +175,7 @@ namespace PeldaLin.GARVODOR.OldInvoiceTool
 			{
 				ControlString="<DYNRXM XMXH='14' ZHXH='1'>"+this.txtSKFMC+"</DYNRXM>";
 			}
-			string contentString=
+			return
 				"<DYNR>"+				
 				"<DYNRXM XMXH='1' ZHXH='1'>"+DateTime.Now.ToShortDateString()+"</DYNRXM>"+//开票日期				
                 ControlString +//收款单位				
@@ -188,7 +186,6 @@ namespace PeldaLin.GARVODOR.OldInvoiceTool
 				"<DYNRXM XMXH='20' ZHXH='1'>"+money.ToString()+"</DYNRXM>"+//价税合计
 				"<DYNRXM XMXH='21' ZHXH='1'>"+this.GetCZYY()+"</DYNRXM>"+//冲账原因
 				"</DYNR>";
-			return contentString;
 		}		
 		#endregion
 		#region 得到模板的格式数据
@@ -205,7 +202,7 @@ namespace PeldaLin.GARVODOR.OldInvoiceTool
 			{
 				ControlString="<DYGSXM XMXH='14' X='40' Y='98' DYZT='宋体' DYZH='10' ZHXH='1'/>";
 			}
-			string formatString="<DYGS>"+
+			return "<DYGS>"+
 				"<DYGSXM XMXH='1' X='33' Y='33' DYZT='宋体' DYZH='10' ZHXH='1'/>"+				
 				ControlString +
 				"<DYGSXM XMXH='8' X='140' Y='98' DYZT='宋体' DYZH='10' ZHXH='1'/>"+
@@ -215,7 +212,6 @@ namespace PeldaLin.GARVODOR.OldInvoiceTool
 				"<DYGSXM XMXH='20' X='145' Y='70' DYZT='宋体' DYZH='10' ZHXH='1'/>"+	
 				"<DYGSXM XMXH='21' X='35' Y='87' DYZT='宋体' DYZH='10' ZHXH='1'/>"+
 				"</DYGS>";
-			return formatString;		
 		}
 		#endregion
 		#endregion
@@ -244,7 +240,7 @@ namespace PeldaLin.GARVODOR.OldInvoiceTool
 			{
 				ControlString+="<DYGSXM XMXH='33' X='50' Y='79' DYZT='宋体' DYZH='9' ZHXH='1'/>";
 			}
-			string formatString=
+			return
 				"<DYGS>"+
 				"<DYGSXM XMXH='1' X='37' Y='28' DYZT='宋体' DYZH='10' ZHXH='1'/>"+
 				"<DYGSXM XMXH='4' X='50' Y='39' DYZT='宋体' DYZH='10' ZHXH='1'/>"+
@@ -259,7 +255,6 @@ namespace PeldaLin.GARVODOR.OldInvoiceTool
 				"<DYGSXM XMXH='30' X='163' Y='149' DYZT='宋体' DYZH='10' ZHXH='1'/>"+
 				ControlString+
 				"</DYGS>";
-			return formatString;
 		}
 		#region 预览时用到的模板格式数据
 		public string Xsbdcxb_GetFormatString()
@@ -283,7 +278,7 @@ namespace PeldaLin.GARVODOR.OldInvoiceTool
 			{
 				ControlString+="<DYGSXM XMXH='33' X='50' Y='79' DYZT='宋体' DYZH='9' ZHXH='1'/>";
 			}
-			string formatString=
+			return
 				"<DYGS>"+
 				"<DYGSXM XMXH='1' X='37' Y='28' DYZT='宋体' DYZH='10' ZHXH='1'/>"+
 				"<DYGSXM XMXH='4' X='50' Y='39' DYZT='宋体' DYZH='10' ZHXH='1'/>"+
@@ -298,7 +293,6 @@ namespace PeldaLin.GARVODOR.OldInvoiceTool
 				"<DYGSXM XMXH='30' X='163' Y='149' DYZT='宋体' DYZH='10' ZHXH='1'/>"+
 				ControlString+
 				"</DYGS>";
-			return formatString;		
 		}
 		#endregion
 		#endregion
@@ -326,7 +320,7 @@ namespace PeldaLin.GARVODOR.OldInvoiceTool
 				ControlString=ControlString+"<DYNRXM XMXH='33' ZHXH='1'>"+ SysInfo.CurrentKJYWRMC+"</DYNRXM>";
 			}
 
-			string contentString=
+			return
 				"<DYNR>"+
 				"<DYNRXM XMXH='1' ZHXH='1'>"+DateTime.Now.ToShortDateString()+"</DYNRXM>"+//开票日期				
 				"<DYNRXM XMXH='4' ZHXH='1'>"+this.fp.BZFPDM+"</DYNRXM>"+//发票代码
@@ -341,7 +335,6 @@ namespace PeldaLin.GARVODOR.OldInvoiceTool
 				"<DYNRXM XMXH='30' ZHXH='1'>"+ SysInfo.CurrentZGSWJG_DM+"</DYNRXM>"+
 				ControlString+
 				"</DYNR>";
-			return contentString;
 		}
 		public string Xsbdcxb_GetContentString()
 		{
@@ -366,7 +359,7 @@ namespace PeldaLin.GARVODOR.OldInvoiceTool
 				ControlString=ControlString+"<DYNRXM XMXH='33' ZHXH='1'>"+ SysInfo.CurrentKJYWRMC+"</DYNRXM>";
 			}
 
-			string contentString=
+			return
 				"<DYNR>"+
 				"<DYNRXM XMXH='1' ZHXH='1'>"+DateTime.Now.ToShortDateString()+"</DYNRXM>"+//开票日期				
 				"<DYNRXM XMXH='4' ZHXH='1'>"+this.fp.BZFPDM+"</DYNRXM>"+//发票代码
@@ -381,7 +374,6 @@ namespace PeldaLin.GARVODOR.OldInvoiceTool
 				"<DYNRXM XMXH='30' ZHXH='1'>"+ SysInfo.CurrentZGSWJG_DM+"</DYNRXM>"+
 				ControlString+
 				"</DYNR>";
-			return contentString;
 		}
 		/// <summary>
 		/// getFPType always assigns one of the four layouts before preview. An empty result would
