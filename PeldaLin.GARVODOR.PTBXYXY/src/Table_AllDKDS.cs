@@ -102,9 +102,7 @@ namespace PeldaLin.GARVODOR.PTBXYXY
 
             string strSQL = "Select * from  GARVODOR_TDKDS   " + strWhere;
             DataProviderService SQLService = Singleton<DataProviderService>.Instance;
-            DataSet dataSet = SQLService.QueryData(strSQL);
-
-            return dataSet;
+            return SQLService.QueryData(strSQL);
 
         }
         /// <summary>
