@@ -187,8 +187,7 @@ namespace PeldaLin.GARVODOR.PTFrameWork
             string sqlStr = "";
             sqlStr = "select * from " + tn + " where  YXBZ='Y' And  Cyear='" + SysInfo.GSSKSSYear + "' and cPeriod ='" + SysInfo.GSSKSSMonth + "'  and nsrid=" + NsrId;
             DataProviderService ds = Singleton<DataProviderService>.Instance;
-            DataSet dataInfoSet = ds.QueryData(sqlStr);
-            return dataInfoSet;
+            return ds.QueryData(sqlStr);
         }
 
 
@@ -228,8 +227,7 @@ namespace PeldaLin.GARVODOR.PTFrameWork
             sqlStr = sqlStr + " and  a.cTaxRegCode='" + SysInfo.CurrentNSRDZDAH + "'";
 
             DataProviderService ds = Singleton<DataProviderService>.Instance;
-            DataSet dataInfoSet = ds.QueryData(sqlStr);
-            return dataInfoSet;
+            return ds.QueryData(sqlStr);
         }
         /// <summary>
         /// 获取当前采集月份的数据集
@@ -245,8 +243,7 @@ namespace PeldaLin.GARVODOR.PTFrameWork
             }
             sqlStr = sqlStr + " and YXBZ='Y'";
             DataProviderService ds = Singleton<DataProviderService>.Instance;
-            DataSet dataInfoSet = ds.QueryData(sqlStr);
-            return dataInfoSet;
+            return ds.QueryData(sqlStr);
         }
 
         /// <summary>
@@ -283,8 +280,7 @@ namespace PeldaLin.GARVODOR.PTFrameWork
             sqlStr = sqlStr + " and  cTaxRegCode='" + SysInfo.CurrentNSRDZDAH + "'";
             sqlStr = sqlStr + " and  NSRID=" + NsrId;
             DataProviderService ds = Singleton<DataProviderService>.Instance;
-            DataSet dataInfoSet = ds.QueryData(sqlStr);
-            return dataInfoSet;
+            return ds.QueryData(sqlStr);
         }
 
         public static DataSet GetThisPeriodDataBF_T5001(int NsrId)
@@ -295,8 +291,7 @@ namespace PeldaLin.GARVODOR.PTFrameWork
             sqlStr = sqlStr + " and  cTaxRegCode='" + SysInfo.CurrentNSRDZDAH + "'";
             sqlStr = sqlStr + " and  NSRID=" + NsrId;
             DataProviderService ds = Singleton<DataProviderService>.Instance;
-            DataSet dataInfoSet = ds.QueryData(sqlStr);
-            return dataInfoSet;
+            return ds.QueryData(sqlStr);
         }
         public static DataSet GetThisPeriodData(TableInfo ti, int NsrId)
         {
@@ -309,8 +304,7 @@ namespace PeldaLin.GARVODOR.PTFrameWork
             sqlStr = sqlStr + " and  cTaxRegCode='" + SysInfo.CurrentNSRDZDAH + "'";
             sqlStr = sqlStr + " and  NSRID=" + NsrId;
             DataProviderService ds = Singleton<DataProviderService>.Instance;
-            DataSet dataInfoSet = ds.QueryData(sqlStr);
-            return dataInfoSet;
+            return ds.QueryData(sqlStr);
         }
 
         public static DataSet GetT05001PeriodDataForBF(string strYear, string strMonth)
@@ -320,8 +314,7 @@ namespace PeldaLin.GARVODOR.PTFrameWork
             sqlStr = sqlStr + " and YXBZ='Y'";
             sqlStr = sqlStr + " and  cTaxRegCode='" + SysInfo.CurrentNSRDZDAH + "'";
             DataProviderService ds = Singleton<DataProviderService>.Instance;
-            DataSet dataInfoSet = ds.QueryData(sqlStr);
-            return dataInfoSet;
+            return ds.QueryData(sqlStr);
         }
         /// <summary>
         /// 获取当前采集月份的数据集
@@ -337,8 +330,7 @@ namespace PeldaLin.GARVODOR.PTFrameWork
             sqlStr = sqlStr + " and YXBZ='Y'";
             sqlStr = sqlStr + " and  cTaxRegCode='" + SysInfo.CurrentNSRDZDAH + "'";
             DataProviderService ds = Singleton<DataProviderService>.Instance;
-            DataSet dataInfoSet = ds.QueryData(sqlStr);
-            return dataInfoSet;
+            return ds.QueryData(sqlStr);
         }
 
         /// <summary>
@@ -349,8 +341,7 @@ namespace PeldaLin.GARVODOR.PTFrameWork
         {
             string sqlStr = "select * from " + ti.TableName + " where Cyear='" + SysInfo.GSSKSSYear + "' and  cPeriod ='" + SysInfo.GSSKSSMonth + "' and  bfyf='" + SysInfo.CompensateMonth + "' and  bfnf ='" + SysInfo.CompensateYear + "' and YXBZ ='Y'   and cTaxRegCode='" + SysInfo.CurrentNSRDZDAH + "'";
             DataProviderService ds = Singleton<DataProviderService>.Instance;
-            DataSet dataInfoSet = ds.QueryData(sqlStr);
-            return dataInfoSet;
+            return ds.QueryData(sqlStr);
         }
 
         /// <summary>
@@ -362,16 +353,14 @@ namespace PeldaLin.GARVODOR.PTFrameWork
             string sqlStr = "";
             sqlStr = "select * from " + TableName.T05001 + " where  YXBZ='Y' and  Cyear='" + SysInfo.CompensateYear + "' and cPeriod ='" + SysInfo.CompensateMonth + "'  and cTaxRegCode='" + SysInfo.CurrentNSRDZDAH + "' " + LoadCondition;
             DataProviderService ds = Singleton<DataProviderService>.Instance;
-            DataSet dataInfoSet = ds.QueryData(sqlStr);
-            return dataInfoSet;
+            return ds.QueryData(sqlStr);
         }
         public static DataSet GetT05001ThisPeriodData(string LoadCondition)
         {
             string sqlStr = "";
             sqlStr = "select * from " + TableName.T05001 + " where  YXBZ='Y' and  Cyear='" + SysInfo.GSSKSSYear + "' and cPeriod ='" + SysInfo.GSSKSSMonth + "'  and cTaxRegCode='" + SysInfo.CurrentNSRDZDAH + "' " + LoadCondition;
             DataProviderService ds = Singleton<DataProviderService>.Instance;
-            DataSet dataInfoSet = ds.QueryData(sqlStr);
-            return dataInfoSet;
+            return ds.QueryData(sqlStr);
         }
 
         /// <summary>
@@ -834,8 +823,7 @@ namespace PeldaLin.GARVODOR.PTFrameWork
             sql += "from T05010 where YXBZ='Y'  and cyear ='" + year + "' and cTaxRegCode='" + SysInfo.CurrentNSRDZDAH + "'  group by F05010010,F05010020,F05010030,F05010040,F05010050,NSRID,GJ_DM,ZJLX_DM";
 
             DataProviderService _service = Singleton<DataProviderService>.Instance;
-            DataSet ds = _service.QueryData(sql);
-            return ds;
+            return _service.QueryData(sql);
         }
         public static DataSet GetWholeYearT05010SumData(string IdType, string IdCode)
         {
@@ -849,8 +837,7 @@ namespace PeldaLin.GARVODOR.PTFrameWork
             sql += " group by F05010010,F05010020,F05010030,F05010040,F05010050,NSRID,GJ_DM,ZJLX_DM";
 
             DataProviderService _service = Singleton<DataProviderService>.Instance;
-            DataSet ds = _service.QueryData(sql);
-            return ds;
+            return _service.QueryData(sql);
         }
 
 
@@ -1062,8 +1049,7 @@ namespace PeldaLin.GARVODOR.PTFrameWork
         {
             string sql = "select shpjgz,bs,nd,fd from GARVODOR_DM_JCHT_MZE where yxbz='Y'and nd<=" + nd + " order by nd desc LIMIT 1";
             DataProviderService _service = Singleton<DataProviderService>.Instance;
-            DataTable dt = _service.GetTable(sql);
-            return dt;
+            return _service.GetTable(sql);
         }
         /// <summary>
         /// 获取某年的执行期间
@@ -1270,8 +1256,7 @@ namespace PeldaLin.GARVODOR.PTFrameWork
             sqls.Add(sql);
 
             DataProviderService _service = Singleton<DataProviderService>.Instance;
-            bool result = _service.ExcuteCommandWithNonData(sqls.ToArray ());
-            return result;
+            return _service.ExcuteCommandWithNonData(sqls.ToArray ());
         }
 
         /// <summary>

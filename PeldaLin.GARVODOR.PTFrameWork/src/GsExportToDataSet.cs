@@ -71,8 +71,7 @@ namespace PeldaLin.GARVODOR.PTFrameWork
             sql[9] = "update  T05015 set scbz='Y' " + whereMonth;
             sql[10] = "update  T05018 set scbz='Y' " + whereMonth;
             sql[11] = "update  T05017 set scbz='Y' " + whereMonth;
-            bool t = dps.ExcuteCommandWithNonData(sql);
-            return t;
+            return dps.ExcuteCommandWithNonData(sql);
         }
 
         /// <summary>
@@ -128,8 +127,7 @@ namespace PeldaLin.GARVODOR.PTFrameWork
             {
                 message += "   自然人间接登记失败\n";
             }
-            bool t = dps.ExcuteCommandWithNonData(sql);
-            return t;
+            return dps.ExcuteCommandWithNonData(sql);
         }
 
         /// <summary>
@@ -280,8 +278,7 @@ namespace PeldaLin.GARVODOR.PTFrameWork
             }
             if (sql.Trim().EndsWith("all")) sql = sql.Remove(sql.LastIndexOf("union all"), 9);
             sql += ") group by sdxm";
-            var dsy = dps.QueryData(sql);
-            return dsy;
+            return dps.QueryData(sql);
         }
 
         private DataSet GetData_ZHB_WJ(string sssq_q, string sssq_z)
@@ -302,8 +299,7 @@ namespace PeldaLin.GARVODOR.PTFrameWork
                 whereMonth +
                 " union select count(cid) as NSRCZS,sum(F05017130) as SRZE,sum(F05017170) as YNSSDZE,sum(F05017190) as YNSZE, 0 as JMSEZE,sum(F05017200+F05017210) as YKJSZE from T05017 " +
                 whereMonth + " and gj_dm<>'156' )";
-            var dsy = dps.QueryData(sql);
-            return dsy;
+            return dps.QueryData(sql);
         }
 
         private void CreateZHBFile(DataSet dsZhb)
@@ -602,8 +598,7 @@ namespace PeldaLin.GARVODOR.PTFrameWork
             // The bytes are then decoded with the same GB2312 encoding used to write them.
             byte[] buf = stream.ToArray();
             tTextWriter.Close();
-            string xml = Encoding.GetEncoding("gb2312").GetString(buf);
-            return xml;
+            return Encoding.GetEncoding("gb2312").GetString(buf);
         }
 
         private string str2str(string str)

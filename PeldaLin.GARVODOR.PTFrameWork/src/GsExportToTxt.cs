@@ -121,8 +121,7 @@ namespace PeldaLin.GARVODOR.PTFrameWork
             // literal '01', so their sums fold into a single '01' row. T05003 and T05017
             // contribute their own codes taken from the prefix of sdxm_dm.
             strSql += ") group by sdxm";
-            DataSet dsResult = this.dps.QueryData(strSql);
-            return dsResult;
+            return this.dps.QueryData(strSql);
         }
         DataSet GetData_ZHB_WJ(string sssq_q, string sssq_z)
         {
@@ -130,8 +129,7 @@ namespace PeldaLin.GARVODOR.PTFrameWork
             // The outer query sums one total row per source table into a single row. T05003,
             // T05013 and T05017 contribute only rows with gj_dm<>'156'.
             strSql = "select sum(NSRCZS) as NSRCZS_,sum(SRZE) as SRZE_,sum(YNSSDZE) as YNSSDZE_,sum(YNSZE) as YNSZE_,sum(JMSEZE) as JMSEZE_,sum(YKJSZE) as YKJSZE_ from (select count(cid) as NSRCZS,sum(F05002090) as SRZE,sum(F05002140) as YNSSDZE,sum(F05002170) as YNSZE, sum(F05002180) as JMSEZE,sum(F05002901+F05002902) as YKJSZE from T05002 " + this.whereMonth + " union select count(cid) as NSRCZS,sum(F05003012) as SRZE,sum(F05003017) as YNSSDZE,sum(F05003020) as YNSZE, sum(F05003021) as JMSEZE,sum(F05003025+F05003902) as YKJSZE from T05003 " + this.whereMonth + " and gj_dm<>'156'  union select  count(cid) as NSRCZS,sum(F05005100) as SRZE, sum(F05005110) as YNSSDZE,sum(F05005140) as YNSZE,  0 as JMSEZE ,sum(F05005150+F05005160) as YKJSZE  from T05005 " + this.whereMonth + " union  select count(cid) as NSRCZS,sum(F05013080) as SRZE, sum(F05013100) as YNSSDZE,sum(F05013130) as YNSZE,  0 as JMSEZE, sum(F05013140+F05013150) as YKJSZE      from T05013,GARVODOR_NSRXX  " + this.whereMonth + " and gj_dm<>'156'  union select count(cid) as NSRCZS,sum(F05011080) as SRZE, sum(F05011190) as YNSSDZE,sum(F05011240) as YNSZE, 0 as JMSEZE,sum(F05011908+F05011909) as YKJSZE  from T05011 " + this.whereMonth + " union select count(cid) as NSRCZS,sum(F05014100) as SRZE ,sum(F05014110) as YNSSDZE,sum(F05014140) as YNSZE,  0 as JMSEZE  ,sum(F05014150+F05014160) as YKJSZE from T05014 " + this.whereMonth + " union select count(cid) as NSRCZS,sum(F05017130) as SRZE,sum(F05017170) as YNSSDZE,sum(F05017190) as YNSZE, 0 as JMSEZE,sum(F05017200+F05017210) as YKJSZE from T05017 " + this.whereMonth + " and gj_dm<>'156' )";
-            DataSet dsResult = this.dps.QueryData(strSql);
-            return dsResult;
+            return this.dps.QueryData(strSql);
         }
         /// <summary>
         /// This writes the summary XML: a header block that points to the MX archive, then one ITEM

@@ -198,8 +198,7 @@ namespace PeldaLin.GARVODOR.PTFrameWork
                 + " union select count(cid) as NSRCZS,sum(F05017130) as SRZE,sum(F05017170) as YNSSDZE,sum(F05017190) as YNSZE, 0 as JMSEZE,sum(F05017200+F05017210) as YKJSZE from T05017 "
                 + whereMonth
                 + " and gj_dm<>'156' )";
-            DataSet da = dps.QueryData(strSql);
-            return da;
+            return dps.QueryData(strSql);
 
         }
 
@@ -538,8 +537,7 @@ namespace PeldaLin.GARVODOR.PTFrameWork
             writer.Flush();
             byte[] buffer = ms.ToArray();
             writer.Close();
-            string clearBufferXml = Encoding.GetEncoding("gb2312").GetString(buffer);
-            return clearBufferXml;
+            return Encoding.GetEncoding("gb2312").GetString(buffer);
         }
 
         /// <summary>

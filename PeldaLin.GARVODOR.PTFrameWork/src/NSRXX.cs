@@ -54,8 +54,7 @@ namespace PeldaLin.GARVODOR.PTFrameWork
             // GARVODOR_NSRXX, or the UNION fails. UNION also drops duplicate rows.
             string sql = "SELECT * FROM GARVODOR_NSRXX where wjrybz='N' and NSRDZDAH = '" + _NSRDZDAH + "' union select a.id,a.gdbz,a.gybz,a.wjrybz,b.xmyw as xmzw,a.sfzzlx,a.sfzzhm,a.xl,a.zy,a.zw,a.ssbm, a.gh,a.dzyxdz,a.yxlxdh,a.yxtxdz,a.yzbm,a.hjszd,a.gzdwmc,a.gj,a.sfcjylbx,a.sfcjjbylbx,a.sfcjjbsybx,a.sfcjzfgjj,a.synchronized,a.zt,a.operator,a.createdtime,a.modifiedtime,a.djzclx_dm,a.hy_dm,a.nsr_swjg_dm,a.nsrdzdah,a.nsrlx_dm,a.xzqh_dm,a.isxsfydbgry,a.sftshyry,a.isxgzjyry,a.isbxyxy,a.iszs,a.jmyylx,a.xb,a.isxg,a.csrq ,a.IsCJLSGL,a.BZ,a.DJXH,a.NSRSBH  from GARVODOR_NSRXX a ,GARVODOR_NSRXX_WJ b where a.ID = b.NSR_ID and a.wjrybz='Y' and NSRDZDAH = '" + _NSRDZDAH + "' ";
             DataProviderService svc = Singleton<DataProviderService>.Instance;
-            DataSet mds = svc.QueryData(sql);
-            return mds;
+            return svc.QueryData(sql);
         }
 
         /// <summary>
@@ -76,9 +75,7 @@ namespace PeldaLin.GARVODOR.PTFrameWork
             DataProviderService svc = Singleton<DataProviderService>.Instance;
             // The four statements are handed over as one batch, and the returned flag is passed
             // straight back to the caller.
-            bool isSuccess = svc.ExcuteCommandWithNonData(sql);
-
-            return isSuccess;
+            return svc.ExcuteCommandWithNonData(sql);
         }
         /// <summary>
         /// 查询纳税人信息(非外籍、外籍)
@@ -90,8 +87,7 @@ namespace PeldaLin.GARVODOR.PTFrameWork
             // returned.
             string sql = "SELECT * FROM GARVODOR_NSRXX where NSRDZDAH = '" + _NSRDZDAH + "' and SFZZLX not in ('208','233' )";
             DataProviderService svc = Singleton<DataProviderService>.Instance;
-            DataSet mds = svc.QueryData(sql);
-            return mds;
+            return svc.QueryData(sql);
         }
 
         /// <summary>
@@ -131,8 +127,7 @@ namespace PeldaLin.GARVODOR.PTFrameWork
                     GARVODOR_NSRXX_WJ AS b
                      ON   b.NSR_ID = a.ID WHERE  (a.NSRDZDAH = '" + _NSRDZDAH + "' ) AND  (a.SFZZLX   IN ('208','233','210','213','219','220','221')  )";
             DataProviderService svc = Singleton<DataProviderService>.Instance;
-            DataSet mds = svc.QueryData(sql);
-            return mds;
+            return svc.QueryData(sql);
         }
 
         /// <summary>
@@ -197,8 +192,7 @@ namespace PeldaLin.GARVODOR.PTFrameWork
         {
             string sql = "SELECT * FROM GARVODOR_QTRZDW_WJ where NSR_ID = " + id + " ";
             DataProviderService svc = Singleton<DataProviderService>.Instance;
-            DataSet mds = svc.QueryData(sql);
-            return mds;
+            return svc.QueryData(sql);
         }
 
         /// <summary>
@@ -209,8 +203,7 @@ namespace PeldaLin.GARVODOR.PTFrameWork
         {
             string sql = "SELECT * FROM GARVODOR_CRJJL_WJ where NSR_ID = " + id + " ";
             DataProviderService svc = Singleton<DataProviderService>.Instance;
-            DataSet mds = svc.QueryData(sql);
-            return mds;
+            return svc.QueryData(sql);
         }
 
         /// <summary>
@@ -366,9 +359,7 @@ namespace PeldaLin.GARVODOR.PTFrameWork
         {
             string sql = "SELECT * FROM GARVODOR_NSRXX where ID = " + id + " ";
             DataProviderService svc = Singleton<DataProviderService>.Instance;
-            DataSet mds = svc.QueryData(sql);
-
-            return mds;
+            return svc.QueryData(sql);
         }
 
         /// <summary>
@@ -379,8 +370,7 @@ namespace PeldaLin.GARVODOR.PTFrameWork
         {
             string sql = "SELECT * FROM GARVODOR_NSRXX_GD where NSR_ID = " + id + " ";
             DataProviderService svc = Singleton<DataProviderService>.Instance;
-            DataSet mds = svc.QueryData(sql);
-            return mds;
+            return svc.QueryData(sql);
         }
 
         /// <summary>
@@ -391,8 +381,7 @@ namespace PeldaLin.GARVODOR.PTFrameWork
         {
             string sql = "select * from GARVODOR_Nsrxx_gd_zg   where zjhm='" + SqlText(zjhm) + "'";
             DataProviderService svc = Singleton<DataProviderService>.Instance;
-            DataSet mds = svc.QueryData(sql);
-            return mds;
+            return svc.QueryData(sql);
         }
 
         /// <summary>
@@ -403,9 +392,7 @@ namespace PeldaLin.GARVODOR.PTFrameWork
         {
             string sql = "SELECT * FROM GARVODOR_NSRXX_WJ where NSR_ID = " + id + " ";
             DataProviderService svc = Singleton<DataProviderService>.Instance;
-            DataSet mds = svc.QueryData(sql);
-
-            return mds;
+            return svc.QueryData(sql);
         }
 
         /// <summary>
@@ -439,9 +426,7 @@ namespace PeldaLin.GARVODOR.PTFrameWork
             string sql = "SELECT * FROM GARVODOR_NSRXX WHERE (GH = '" + SqlText(GH) + "') and (NSRDZDAH = '" + _NSRDZDAH + "') and (ZT = 0 or ZT = 1) ";
             DataProviderService svc = Singleton<DataProviderService>.Instance;
             DataSet mds = svc.QueryData(sql);
-            int i = mds.Tables[0].Rows.Count;
-
-            return i;
+            return mds.Tables[0].Rows.Count;
         }
 
         /// <summary>
@@ -456,8 +441,7 @@ namespace PeldaLin.GARVODOR.PTFrameWork
             string sql = "SELECT * FROM GARVODOR_NSRXX_WJ WHERE (NSRBM = '" + SqlText(BM) + "')";
             DataProviderService svc = Singleton<DataProviderService>.Instance;
             DataSet mds = svc.QueryData(sql);
-            int i = mds.Tables[0].Rows.Count;
-            return i;
+            return mds.Tables[0].Rows.Count;
         }
 
         /// <summary>
@@ -471,9 +455,7 @@ namespace PeldaLin.GARVODOR.PTFrameWork
             string sql = "SELECT * FROM GARVODOR_NSRXX where id <> " + id + " and SFZZLX = '" + SqlText(ZZLX) + "' and SFZZHM = '" + SqlText(SFZZ) + "' and GJ = '" + SqlText(gj) + "' and NSRDZDAH = '" + _NSRDZDAH + "' and (ZT = 0 or ZT = 1) ";
             DataProviderService svc = Singleton<DataProviderService>.Instance;
             DataSet mds = svc.QueryData(sql);
-            int i = mds.Tables[0].Rows.Count;
-
-            return i;
+            return mds.Tables[0].Rows.Count;
         }
         /// <summary>根据工号检测是否存在重复数据
         /// 
@@ -487,9 +469,7 @@ namespace PeldaLin.GARVODOR.PTFrameWork
             string sql = "SELECT * FROM GARVODOR_NSRXX WHERE id <> " + id + " and (GH = '" + SqlText(GH) + "') and (NSRDZDAH = '" + _NSRDZDAH + "') and (ZT = 0 or ZT = 1) ";
             DataProviderService svc = Singleton<DataProviderService>.Instance;
             DataSet mds = svc.QueryData(sql);
-            int i = mds.Tables[0].Rows.Count;
-
-            return i;
+            return mds.Tables[0].Rows.Count;
         }
 
         /// <summary>
@@ -504,9 +484,7 @@ namespace PeldaLin.GARVODOR.PTFrameWork
             string sql = "SELECT * FROM GARVODOR_NSRXX_WJ WHERE NSR_ID <> " + id + " and (NSRBM = '" + SqlText(BM) + "')";
             DataProviderService svc = Singleton<DataProviderService>.Instance;
             DataSet mds = svc.QueryData(sql);
-            int i = mds.Tables[0].Rows.Count;
-
-            return i;
+            return mds.Tables[0].Rows.Count;
         }
 
         /// <summary>
@@ -526,9 +504,7 @@ namespace PeldaLin.GARVODOR.PTFrameWork
 
 
             DataProviderService svc = Singleton<DataProviderService>.Instance;
-            DataSet mds = svc.QueryData(sql);
-
-            return mds;
+            return svc.QueryData(sql);
         }
 
 
@@ -538,9 +514,7 @@ namespace PeldaLin.GARVODOR.PTFrameWork
             // data.
             string sql = @"SELECT   GH, XMZW, SFZZLX, SFZZHM, GYBZ, GJ , ID , ID as NSRID, JMYYLX   FROM GARVODOR_NSRXX a where WJRYBZ = 'N' and GYBZ = 'Y' and ZT = 0 and NSRDZDAH = '" + _NSRDZDAH + "' and SFTSHYRY='Y'";
             DataProviderService svc = Singleton<DataProviderService>.Instance;
-            DataSet mds = svc.QueryData(sql);
-
-            return mds;
+            return svc.QueryData(sql);
         }
 
         public static DataSet GetFWGYTYNSRXX_t05018()
@@ -549,9 +523,7 @@ namespace PeldaLin.GARVODOR.PTFrameWork
             // match.
             string sql = @"SELECT  GH,XMZW,SFZZLX,SFZZHM,GYBZ,GJ ,ID ,ID as NSRID,JMYYLX   FROM GARVODOR_NSRXX a where WJRYBZ = 'N' and GYBZ = 'Y' and BZ='领取年金' and  ZT = 0 and NSRDZDAH = '" + _NSRDZDAH + "'";
             DataProviderService svc = Singleton<DataProviderService>.Instance;
-            DataSet mds = svc.QueryData(sql);
-
-            return mds;
+            return svc.QueryData(sql);
         }
 
 
@@ -565,9 +537,7 @@ namespace PeldaLin.GARVODOR.PTFrameWork
             sql += " where  WJRYBZ = 'N' and  ZT = 0 and  NSRDZDAH = '" + _NSRDZDAH + "' ";
 
             DataProviderService svc = Singleton<DataProviderService>.Instance;
-            DataSet mds = svc.QueryData(sql);
-
-            return mds;
+            return svc.QueryData(sql);
         }
         /// <summary>
         /// 查询外籍
@@ -579,8 +549,7 @@ namespace PeldaLin.GARVODOR.PTFrameWork
             sql += " where  WJRYBZ = 'Y' and  ZT = 0 and  NSRDZDAH = '" + _NSRDZDAH + "' ";
 
             DataProviderService svc = Singleton<DataProviderService>.Instance;
-            DataSet mds = svc.QueryData(sql);
-            return mds;
+            return svc.QueryData(sql);
         }
 
         /// <summary>
@@ -593,8 +562,7 @@ namespace PeldaLin.GARVODOR.PTFrameWork
             sql += " where     ZT = 0 and gybz ='Y'  and  NSRDZDAH = '" + _NSRDZDAH + "' ";
 
             DataProviderService svc = Singleton<DataProviderService>.Instance;
-            DataSet mds = svc.QueryData(sql);
-            return mds;
+            return svc.QueryData(sql);
         }
 
 
@@ -611,9 +579,7 @@ namespace PeldaLin.GARVODOR.PTFrameWork
             sql += " where a.WJRYBZ = 'Y' and a.ZT = 0 and a.gybz ='Y' and a.NSRDZDAH = '" + _NSRDZDAH + "' ";
 
             DataProviderService svc = Singleton<DataProviderService>.Instance;
-            DataSet mds = svc.QueryData(sql);
-
-            return mds;
+            return svc.QueryData(sql);
         }
 
         /// <summary>
@@ -629,9 +595,7 @@ namespace PeldaLin.GARVODOR.PTFrameWork
             sql += " where a.WJRYBZ = 'Y' and a.NSRDZDAH = '" + _NSRDZDAH + "' ";
 
             DataProviderService svc = Singleton<DataProviderService>.Instance;
-            DataSet mds = svc.QueryData(sql);
-
-            return mds;
+            return svc.QueryData(sql);
         }
 
         /// <summary>
@@ -649,9 +613,7 @@ namespace PeldaLin.GARVODOR.PTFrameWork
             sql += " where a.WJRYBZ = 'Y' and a.ZT = 0 and a.NSRDZDAH = '" + _NSRDZDAH + "' ";
 
             DataProviderService svc = Singleton<DataProviderService>.Instance;
-            DataSet mds = svc.QueryData(sql);
-
-            return mds;
+            return svc.QueryData(sql);
         }
 
 

@@ -23,9 +23,7 @@ namespace PeldaLin.GARVODOR.PTFrameWork
             // quoting.
             string sql = "select * from GARVODOR_WJRYXJMXB where WJRYID= " + iWJRYID + " and TableCode ='" + (strTableCode ?? "").Replace("'", "''") + "' and CID=" + CID;
             DataProviderService dataService = Singleton<DataProviderService>.Instance;
-            DataSet dataSet = dataService.QueryData(sql);
-
-            return dataSet;
+            return dataService.QueryData(sql);
         }
 
         ///<summary>
@@ -38,9 +36,7 @@ namespace PeldaLin.GARVODOR.PTFrameWork
 
             // Saves the whole DataSet to GARVODOR_WJRYXJMXB, the same table GetWJRYXX reads, and
             // returns the provider's success flag.
-            bool blReasult = dataService.Update(DevGridDataSet, "GARVODOR_WJRYXJMXB");
-
-            return blReasult;
+            return dataService.Update(DevGridDataSet, "GARVODOR_WJRYXJMXB");
         }
     }
 }

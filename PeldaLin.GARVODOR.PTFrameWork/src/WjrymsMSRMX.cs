@@ -21,8 +21,7 @@ namespace PeldaLin.GARVODOR.PTFrameWork
            
               
             DataProviderService StaffSetService = Singleton<DataProviderService>.Instance;
-             DataSet StaffDataInfo = StaffSetService.QueryData(strTest);
-             return StaffDataInfo;
+             return StaffSetService.QueryData(strTest);
             
         
         }
@@ -34,8 +33,7 @@ namespace PeldaLin.GARVODOR.PTFrameWork
 
             // The table name must match the one queried in GetWJRYXX, so edited rows are written
             // back to GARVODOR_WJRYMSMXB.
-            bool updateSuccess = RelatedSetService.Update(DevGridDataSet, "GARVODOR_WJRYMSMXB");
-            return updateSuccess;
+            return RelatedSetService.Update(DevGridDataSet, "GARVODOR_WJRYMSMXB");
 
         }
         #endregion   
