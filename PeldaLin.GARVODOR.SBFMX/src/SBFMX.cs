@@ -473,9 +473,8 @@ namespace PeldaLin.GARVODOR.SBFMX{
 		/// </summary>
 		public static string GetDateWithCharactor(DateTime dateTime) {
 			DateTime date = dateTime;
-			string str = date.Year.ToString() + "年" + date.Month.ToString("D2") + "月"
+			return date.Year.ToString() + "年" + date.Month.ToString("D2") + "月"
 				+ date.Day.ToString("D2") + "日";
-			return str;
 		}
 		#endregion
 		#region 数据特殊字符控制		
