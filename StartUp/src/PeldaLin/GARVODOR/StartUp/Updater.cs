@@ -99,7 +99,7 @@ namespace PeldaLin.GARVODOR.StartUp
             }
             NsrXMl += "</taxML>";
             NsrXMl = GZipCompress(NsrXMl);
-            String NsrRequestXml = ":>><?xml version=\"1.0\" encoding=\"gb2312\"?>" +
+            return ":>><?xml version=\"1.0\" encoding=\"gb2312\"?>" +
                                 "<tiripPackage" +
                                 " xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\"" +
                                 " xmlns:xsd=\"http://www.w3.org/2001/XMLSchema\"" +
@@ -140,7 +140,6 @@ namespace PeldaLin.GARVODOR.StartUp
                                  "<returnMessage/>" +
                                  "</returnState>" +
                                  "</tiripPackage>";
-            return NsrRequestXml;
 
         }
 
