@@ -15,9 +15,9 @@ namespace PeldaLin.GARVODOR.BaseClasses
 
         private uint message;
 
-        private uint wParam;
+        private IntPtr wParam;
 
-        private int lParam;
+        private IntPtr lParam;
 
         private uint time;
 

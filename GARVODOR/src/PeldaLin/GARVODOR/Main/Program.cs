@@ -251,8 +251,8 @@ namespace PeldaLin.GARVODOR.Main
     {
         IntPtr hwnd;
         uint message;
-        uint wParam;
-        int lParam;
+        IntPtr wParam;
+        IntPtr lParam;
         uint time;
         POINT pt;
     }
