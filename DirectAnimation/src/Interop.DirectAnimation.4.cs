@@ -60,8 +60,18 @@ namespace DirectAnimation
         [DispId(0x6002000d)]
         bool IsReady([In] bool bBlock);
         /// <summary>
+        /// The base colour members (0x6003 DispId range) follow the behaviour block and keep their
+        /// native order.
+        /// </summary>
+        DANumber Red { [DispId(0x60030000)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+        DANumber Green { [DispId(0x60030001)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+        DANumber Blue { [DispId(0x60030002)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+        DANumber Hue { [DispId(0x60030003)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+        DANumber Saturation { [DispId(0x60030004)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+        DANumber Lightness { [DispId(0x60030005)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+        /// <summary>
         /// This is the only member added by this interface, in the 0x6004 DispId range. Its slot
-        /// follows directly after IsReady.
+        /// follows directly after the colour members.
         /// </summary>
         [DispId(0x60040000)]
         [return: MarshalAs(UnmanagedType.Interface)]
