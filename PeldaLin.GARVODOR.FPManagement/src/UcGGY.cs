@@ -7,8 +7,8 @@ namespace PeldaLin.GARVODOR.FPManagement
 {
     /// <summary>
     /// Invoice panel for one invoice type with a fixed three-row grid of line items. Row 0 is
-    /// always used. Rows 1 and 2 count only when their item box (txtNXM) has text, and validation,
-    /// saving and reloading all follow that rule.
+    /// always used. Rows 1 and 2 count only when their item box (txtNXM) has text, and saving and
+    /// reloading follow that rule; validation refuses a row with an amount but no item.
     /// </summary>
     public class UcGGY : UcBase
     {
@@ -86,9 +86,10 @@ namespace PeldaLin.GARVODOR.FPManagement
                 MessageBox.Show("该项不能为空！"); return false;
             }
 
-            // Row 1 is checked only when its item has text. A row with only a quantity or price
-            // but no item passes unchecked.
-            if (txt1XM.Text != "")
+            // Row 1 is checked when its item or its amount has text, so an amount that counts in
+            // the total cannot be left out of the saved rows. A row with only a quantity or price
+            // and no amount passes unchecked.
+            if (txt1XM.Text != "" || txt1JE.Text != "")
             {
                 if (InvoiceCheck.TextIsEmpty(txt1XM) || InvoiceCheck.TextIsEmpty(txt1DW) || InvoiceCheck.TextIsEmpty(txt1SL) || InvoiceCheck.TextIsEmpty(txt1DJ) || InvoiceCheck.TextIsEmpty(txt1JE))
                 {
@@ -96,7 +97,7 @@ namespace PeldaLin.GARVODOR.FPManagement
                 }
             }
 
-            if (txt2XM.Text != "")
+            if (txt2XM.Text != "" || txt2JE.Text != "")
             {
                 if (InvoiceCheck.TextIsEmpty(txt2XM) || InvoiceCheck.TextIsEmpty(txt2DW) || InvoiceCheck.TextIsEmpty(txt2SL) || InvoiceCheck.TextIsEmpty(txt2DJ) || InvoiceCheck.TextIsEmpty(txt2JE))
                 {
