@@ -145,18 +145,16 @@ namespace PeldaLin.GARVODOR.FPManagement
 
         public override bool CheckData()
         {
-            // Line 0 is always required in full. Lines 1 to 3 are checked only when their service
-            // type is filled, so a line with amounts but no service type passes, and
-            // GetInvoiceContext then does not save it.
+            // Line 0 is always required in full. Lines 1 to 3 are checked when their service type
+            // or amount is filled, so a line whose amount counts in the total cannot pass without
+            // the service type GetInvoiceContext needs to save it.
             if (InvoiceCheck.TextIsEmpty(this.txt0YWZL) || InvoiceCheck.TextIsEmpty(this.txt0SL) || InvoiceCheck.TextIsEmpty(this.txt0YF) || InvoiceCheck.TextIsEmpty(this.txt0QTF) || InvoiceCheck.TextIsEmpty(this.txt0JE))
             {
                 MessageBox.Show("该项不能为空！");
                 return false;
             }
 
-            // The outer test already proves txt1YWZL is non-empty, so the inner check matters only
-            // for quantity, postage, other fees and amount.
-            if (this.txt1YWZL.Text != string.Empty)
+            if (this.txt1YWZL.Text != string.Empty || this.txt1JE.Text != string.Empty)
             {
                 if (InvoiceCheck.TextIsEmpty(this.txt1YWZL) || InvoiceCheck.TextIsEmpty(this.txt1SL) || InvoiceCheck.TextIsEmpty(this.txt1YF) || InvoiceCheck.TextIsEmpty(this.txt1QTF) || InvoiceCheck.TextIsEmpty(this.txt1JE))
                 {
@@ -165,7 +163,7 @@ namespace PeldaLin.GARVODOR.FPManagement
                 }
             }
 
-            if (this.txt2YWZL.Text != string.Empty)
+            if (this.txt2YWZL.Text != string.Empty || this.txt2JE.Text != string.Empty)
             {
                 if (InvoiceCheck.TextIsEmpty(this.txt2YWZL) || InvoiceCheck.TextIsEmpty(this.txt2SL) || InvoiceCheck.TextIsEmpty(this.txt2YF) || InvoiceCheck.TextIsEmpty(this.txt2QTF) || InvoiceCheck.TextIsEmpty(this.txt2JE))
                 {
@@ -174,7 +172,7 @@ namespace PeldaLin.GARVODOR.FPManagement
                 }
             }
 
-            if (this.txt3YWZL.Text != string.Empty)
+            if (this.txt3YWZL.Text != string.Empty || this.txt3JE.Text != string.Empty)
             {
                 if (InvoiceCheck.TextIsEmpty(this.txt3YWZL) || InvoiceCheck.TextIsEmpty(this.txt3SL) || InvoiceCheck.TextIsEmpty(this.txt3YF) || InvoiceCheck.TextIsEmpty(this.txt3QTF) || InvoiceCheck.TextIsEmpty(this.txt3JE))
                 {
