@@ -86,9 +86,9 @@ namespace PeldaLin.GARVODOR.FPManagement
                 return false;
             }
 
-            // Rows 1 to 3 count as used only when their item name is filled. A row with an empty
-            // item name is not checked, even if its other fields hold values.
-            if (txt1XM.Text != string.Empty)
+            // Rows 1 to 3 are checked when their item name is filled or their amount counts in the
+            // total, so no amount in the total is left out of the saved rows.
+            if (txt1XM.Text != string.Empty || Utility.ToDecimal(txt1JE.Text) != 0)
             {
                 if (InvoiceCheck.TextIsEmpty(txt1XM) || InvoiceCheck.TextIsEmpty(txt1ZYDD) || InvoiceCheck.TextIsEmpty(txt1HWMC) ||
                     InvoiceCheck.TextIsEmpty(txt1DW) || InvoiceCheck.TextIsEmpty(txt1JL) || InvoiceCheck.TextIsEmpty(txt1JFSL) ||
@@ -99,7 +99,7 @@ namespace PeldaLin.GARVODOR.FPManagement
                 }
             }
 
-            if (txt2XM.Text != string.Empty)
+            if (txt2XM.Text != string.Empty || Utility.ToDecimal(txt2JE.Text) != 0)
             {
                 if (InvoiceCheck.TextIsEmpty(txt2XM) || InvoiceCheck.TextIsEmpty(txt2ZYDD) || InvoiceCheck.TextIsEmpty(txt2HWMC) ||
                     InvoiceCheck.TextIsEmpty(txt2DW) || InvoiceCheck.TextIsEmpty(txt2JL) || InvoiceCheck.TextIsEmpty(txt2JFSL) ||
@@ -110,7 +110,7 @@ namespace PeldaLin.GARVODOR.FPManagement
                 }
             }
 
-            if (txt3XM.Text != string.Empty)
+            if (txt3XM.Text != string.Empty || Utility.ToDecimal(txt3JE.Text) != 0)
             {
                 if (InvoiceCheck.TextIsEmpty(txt3XM) || InvoiceCheck.TextIsEmpty(txt3ZYDD) || InvoiceCheck.TextIsEmpty(txt3HWMC) ||
                     InvoiceCheck.TextIsEmpty(txt3DW) || InvoiceCheck.TextIsEmpty(txt3JL) || InvoiceCheck.TextIsEmpty(txt3JFSL) || 
@@ -260,7 +260,8 @@ namespace PeldaLin.GARVODOR.FPManagement
             // Row 0 is always saved, whatever it contains.
             dsContext.Tables[0].Rows.Add(dr);
 
-            // As in CheckData, a row is saved only when its item name is filled.
+            // A row is saved only when its item name is filled; CheckData refuses one whose
+            // amount counts in the total without it.
             if (txt1XM.Text!=string.Empty)
             {
                 dr = dsContext.Tables[0].NewRow();
