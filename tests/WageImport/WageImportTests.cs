@@ -71,6 +71,22 @@ namespace Enterprise.Tests.WageImport
             Assert.Equal("0", Workbench.Scalar("select count(*) from PT_WA_DataImportInfo"));
         }
 
+        // An item added in the dialog and then renamed from the list in the same session keeps the new name.
+        [Fact]
+        public void ItemAddedAndRenamedInOneSessionKeepsTheNewName()
+        {
+            LoggedIn();
+            bool added = false;
+            List<string> shown = Open<WageItemForm>("0805", f => { Workbench.Click(f, "btnAdd_Click"); Workbench.Click(f, "btnEdit_Click"); f.Close(); }, DialogResult.OK, f =>
+            {
+                Workbench.Field<TextBox>(f, "txtWAItem").Text = added ? "岗位工资" : "基本工资";
+                if (added) Workbench.Click(f, "btnOk_Click");
+                else { Workbench.Click(f, "btnAdd_Click"); added = true; f.Close(); }
+            });
+            Assert.Empty(shown);
+            Assert.Equal("岗位工资", Workbench.Scalar("select group_concat(cName) from PT_WA_Item"));
+        }
+
         // A formula typed for a tax item is checked by the expression engine and saved with its computable form
         // (wage-item names become WA('...')); a formula the engine rejects is reported and not saved.
         [Theory]
