@@ -1355,7 +1355,8 @@ namespace telnozo.WinForm
                                 System.Data.IDbTransaction trans = Connection.BeginTransaction();
                                 try
                                 {
-                                    ((DataRow)SelectNode.Tag).Delete();
+                                    // The node's row is the edited row itself (m_DataRow), so it is
+                                    // written as a change under its new code, not deleted.
                                     bool Result;
                                     Result = DataAccess.UpdateDataSet(m_DataSet);
                                     if (Result)
