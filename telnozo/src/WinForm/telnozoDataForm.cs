@@ -1316,7 +1316,9 @@ namespace telnozo.WinForm
                             //录入的不是第一级,查找上一级
                             int PreOff = telnozo.util.util.GetParentLen(m_Rule, code.Length);
                             //找出该编码的父级别
-                            string ParentEquipCode = code.Substring(0, PreOff);
+                            // A first-level code (PreOff -1) has no parent code, so the lookup
+                            // below finds no node and the first-level branch places it.
+                            string ParentEquipCode = PreOff > 0 ? code.Substring(0, PreOff) : "";
                             //得到父级别的树结点
                             tmpTree = ControlUtil.LookupTreeNode(m_CurrentTreeView.Nodes[0], ParentEquipCode);
                             if (tmpTree != null)
