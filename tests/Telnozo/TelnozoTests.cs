@@ -47,6 +47,24 @@ namespace Enterprise.Tests.Telnozo
             Assert.Equal(0, DataAccess.getDataSet("GARVODOR_ExchangeRates", "rateYear = 2026", "ID", false).MainTable.Rows.Count);
         }
 
+        // Two data sets loaded before either saves, each adding rate 7: the second insert fails, and the save says so.
+        [Fact]
+        public void DataAccessReportsARowThatFailedToSave()
+        {
+            TestDatabase.Reset();
+            telnozoDataSet first = DataAccess.getDataSet("GARVODOR_ExchangeRates", "rateYear = 2026", "ID", false);
+            telnozoDataSet second = DataAccess.getDataSet("GARVODOR_ExchangeRates", "rateYear = 2026", "ID", false);
+            foreach (telnozoDataSet ds in new[] { first, second })
+            {
+                DataRow row = ds.MainTable.NewRow();
+                row["ID"] = 7; row["BZ_DM"] = "USD"; row["BZ_MC"] = "美元"; row["rateYear"] = 2026; row["rateMonth"] = 12; row["Rate"] = ds == first ? 7.1m : 6.9m;
+                ds.MainTable.Rows.Add(row);
+            }
+            Assert.True(DataAccess.UpdateDataSet(first));
+            Assert.False(DataAccess.UpdateDataSet(second));
+            Assert.Equal(7.1m, Convert.ToDecimal(DataAccess.getDataSet("GARVODOR_ExchangeRates", "rateYear = 2026", "ID", false).MainTable.Rows[0]["Rate"]));
+        }
+
         [Fact]
         public void DeletedT05002RowIsSaved()
         {

@@ -742,13 +742,16 @@ namespace telnozo.Data
 					switch (dr.RowState)
 					{
 						case DataRowState.Added:
-							DataPerdure.InsertDataRow(dr,ds);
+							if (!DataPerdure.InsertDataRow(dr,ds))
+								return false;
 							break;
 						case DataRowState.Modified:
-							DataPerdure.UpdateDataRow(dr, ds);
+							if (!DataPerdure.UpdateDataRow(dr, ds))
+								return false;
 							break;
 						case DataRowState.Deleted:
-                            DataPerdure.DeleteDataRow(dr, ds);
+                            if (!DataPerdure.DeleteDataRow(dr, ds))
+                                return false;
 							break;
 					}
 				}
