@@ -597,11 +597,11 @@ namespace PubDBClass
                         // Every formula column is overwritten from the row with the same code and
                         // taxpayer in the prior period. Max() reduces several matching rows to one
                         // value. When the prior period has no such row, the aggregate over an
-                        // empty set yields NULL, so that column becomes NULL and the template
-                        // value is not kept. The year and month are written from the int values
-                        // without padding, for example '2015' and '11' or '3'. Prior-period rows
+                        // empty set yields NULL, and coalesce keeps the template value just
+                        // copied (the selected period's). The year and month are written from the
+                        // int values without padding, for example '2015' and '11' or '3'. Prior-period rows
                         // therefore match only if cPeriod was stored in that same form.
-                        string execSql2 = "update PT_WA_Barget set cFormula = (select Max(B.cFormula) from PT_WA_Barget as B where PT_WA_Barget.cbargetcode =  B.cbargetcode and PT_WA_Barget.cTaxRegCode = B.cTaxRegCode and B.cYear = '" + year + "' and B.cPeriod = '" + month + "'), cCompFormula = (select Max(B.cCompFormula) from PT_WA_Barget as B where PT_WA_Barget.cbargetcode =  B.cbargetcode and PT_WA_Barget.cTaxRegCode = B.cTaxRegCode and B.cYear = '" + year + "' and B.cPeriod = '" + month + "') ,cMappingName = (select Max(B.cMappingName) from PT_WA_Barget as B where PT_WA_Barget.cbargetcode =  B.cbargetcode and PT_WA_Barget.cTaxRegCode = B.cTaxRegCode and B.cYear = '" + year + "' and B.cPeriod = '" + month + "') where PT_WA_Barget.cyear = '" + SqlText(AccYear) + "' and PT_WA_Barget.cTaxRegCode = '" + SqlText(TaxRegCode) + "' and PT_WA_Barget.cPeriod = '" + SqlText(AccPeriod) + "'";
+                        string execSql2 = "update PT_WA_Barget set cFormula = coalesce((select Max(B.cFormula) from PT_WA_Barget as B where PT_WA_Barget.cbargetcode =  B.cbargetcode and PT_WA_Barget.cTaxRegCode = B.cTaxRegCode and B.cYear = '" + year + "' and B.cPeriod = '" + month + "'), cFormula), cCompFormula = coalesce((select Max(B.cCompFormula) from PT_WA_Barget as B where PT_WA_Barget.cbargetcode =  B.cbargetcode and PT_WA_Barget.cTaxRegCode = B.cTaxRegCode and B.cYear = '" + year + "' and B.cPeriod = '" + month + "'), cCompFormula) ,cMappingName = coalesce((select Max(B.cMappingName) from PT_WA_Barget as B where PT_WA_Barget.cbargetcode =  B.cbargetcode and PT_WA_Barget.cTaxRegCode = B.cTaxRegCode and B.cYear = '" + year + "' and B.cPeriod = '" + month + "'), cMappingName) where PT_WA_Barget.cyear = '" + SqlText(AccYear) + "' and PT_WA_Barget.cTaxRegCode = '" + SqlText(TaxRegCode) + "' and PT_WA_Barget.cPeriod = '" + SqlText(AccPeriod) + "'";
                         Data.Connection.ExecuteNonQuery(execSql2);
                       
                         // Commit happens only after both statements succeed. An exception from
