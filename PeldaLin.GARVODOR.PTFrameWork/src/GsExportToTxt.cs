@@ -2079,7 +2079,7 @@ namespace PeldaLin.GARVODOR.PTFrameWork
             }
             ProcessStartInfo startInfo = new ProcessStartInfo();
             startInfo.FileName = "zip.exe";
-            startInfo.WorkingDirectory = path;
+            startInfo.WorkingDirectory = path.TrimEnd('\\'); // Mono starts no process in a directory named with a trailing backslash
             startInfo.Arguments = arguments;
             startInfo.CreateNoWindow = true;
             startInfo.UseShellExecute = false;
@@ -2113,7 +2113,7 @@ namespace PeldaLin.GARVODOR.PTFrameWork
             }
             ProcessStartInfo startInfo = new ProcessStartInfo();
             startInfo.FileName = "zip.exe";
-            startInfo.WorkingDirectory = path;
+            startInfo.WorkingDirectory = path.TrimEnd('\\'); // Mono starts no process in a directory named with a trailing backslash
             startInfo.Arguments = arguments;
             startInfo.CreateNoWindow = true;
             startInfo.UseShellExecute = false;
