@@ -2086,9 +2086,9 @@ namespace PeldaLin.GARVODOR.PTFrameWork
             Process process = new Process();
             try
             {
-                // Start returns as soon as the tool is launched. The archive may still be
-                // incomplete when the caller goes on.
+                // The tool is waited for, so the archive is complete when the caller goes on.
                 process = Process.Start(startInfo);
+                process.WaitForExit();
             }
             catch (Exception info)
             {

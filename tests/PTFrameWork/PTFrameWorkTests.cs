@@ -1,10 +1,15 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using PeldaLin.GARVODOR.BaseClasses;
 using PeldaLin.GARVODOR.GlobalInfo;
 using PeldaLin.GARVODOR.MsgService;
 using PeldaLin.GARVODOR.PTFrameWork;
+using ICSharpCode.SharpZipLib.Zip;
 using Xunit;
 
 namespace Enterprise.Tests.PTFrameWork
@@ -84,6 +89,40 @@ namespace Enterprise.Tests.PTFrameWork
             ds.Tables[0].Rows.Add(null, 9, 5, "T05002");
             Assert.True(WJRYMSSRMX.UpdateSet(ds));
             Assert.Single(WJRYMSSRMX.GetWJRYXX(5, "T05002", 9).Tables[0].Rows);
+        }
+
+        // Runs export with the folder dialog answered with a new folder and message boxes answered OK (their texts kept);
+        // returns the folder's files as export left them.
+        static string[] ExportedFiles(Func<GsExportToTxt, bool> export, List<string> shown)
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "gsexp" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            bool done = false;
+            Workbench.Drive(f =>
+            {
+                FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                if (text != null) { shown.Add(text.GetValue(f).ToString()); f.DialogResult = DialogResult.OK; return; }
+                FieldInfo owner = typeof(CommonDialog).GetNestedTypes(BindingFlags.NonPublic).Select(t => t.GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic)).FirstOrDefault(o => o != null && o.DeclaringType.IsInstanceOfType(f));
+                FolderBrowserDialog fbd = owner == null ? null : owner.GetValue(f) as FolderBrowserDialog;
+                if (fbd != null) { fbd.SelectedPath = dir; f.DialogResult = DialogResult.OK; }
+            }, () => done = export(new GsExportToTxt()));
+            Assert.True(done);
+            return Directory.GetFiles(dir);
+        }
+
+        // Job: the temp-folder export (zip.exe) of the month's declaration: when it reports success the summary archive is
+        // in the chosen folder, holding the detail archive and the summary file.
+        [Fact]
+        public void ExportWithZipToolLeavesCompleteArchive()
+        {
+            Workbench.LoggedIn();
+            var shown = new List<string>();
+            string[] files = ExportedFiles(g => g.ExportToZip232("2020-03-01", "2020-03-31"), shown);
+            Assert.Equal(new[] { "导出非外籍数据成功！" }, shown);
+            string zip = Assert.Single(files);
+            using (var zf = new ZipFile(zip) { Password = "ZIP_PASSWORD_PLACEHOLDER" })
+                Assert.Equal(new[] { "HZ_", "MX_" }, zf.Cast<ZipEntry>().Select(en => en.Name.Substring(0, 3)).OrderBy(n => n));
+            Directory.Delete(Path.GetDirectoryName(zip), true);
         }
     }
 }
