@@ -124,5 +124,19 @@ namespace Enterprise.Tests.PTFrameWork
                 Assert.Equal(new[] { "HZ_", "MX_" }, zf.Cast<ZipEntry>().Select(en => en.Name.Substring(0, 3)).OrderBy(n => n));
             Directory.Delete(Path.GetDirectoryName(zip), true);
         }
+
+        // Job: the foreign-staff export: when it reports success the archive in the chosen folder holds the XML file.
+        [Fact]
+        public void ForeignStaffExportLeavesArchiveWithTheXml()
+        {
+            Workbench.LoggedIn();
+            var shown = new List<string>();
+            string[] files = ExportedFiles(g => g.ExportToZip232_WJ("2020-03-01", "2020-03-31"), shown);
+            Assert.Equal(new[] { "导出外籍数据成功！" }, shown);
+            string zip = Assert.Single(files);
+            using (var zf = new ZipFile(zip))
+                Assert.Equal(Path.GetFileNameWithoutExtension(zip) + ".xml", zf.Cast<ZipEntry>().Single().Name);
+            Directory.Delete(Path.GetDirectoryName(zip), true);
+        }
     }
 }
