@@ -2121,6 +2121,7 @@ namespace PeldaLin.GARVODOR.PTFrameWork
             try
             {
                 process = Process.Start(startInfo);
+                process.WaitForExit();
             }
             catch (Exception info)
             {
