@@ -1232,7 +1232,7 @@ namespace PeldaLin.GARVODOR.PTFrameWork
                 decimal fd = Convert.ToDecimal(tmp);
                 tmp = string.IsNullOrEmpty(dt.Rows[0][2].ToString()) ? "0" : dt.Rows[0][2].ToString();
                 decimal srepdbz = Convert.ToDecimal(tmp);
-                jcfy = sre - mse > srepdbz ? sre * fd : ed;
+                jcfy = sre - mse > srepdbz ? (sre - mse) * fd : ed;
                 jcfy = Math.Round(jcfy, 2, MidpointRounding.AwayFromZero);
             }
             return jcfy;
