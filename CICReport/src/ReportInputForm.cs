@@ -395,11 +395,11 @@ namespace Report
             {
                 if (Convert.ToInt32(ApplicationConfig.AccYear) > 2007)
                 {
-                    oldOverpayIncomeTax = Cell1.GetCellDouble(4, 15, 0);
+                    oldOverpayIncomeTax = Cell1.GetCellDouble(7, 19, 0);
                 }
                 else
                 {
-                    oldOverpayIncomeTax = Cell1.GetCellDouble(7, 19, 0);
+                    oldOverpayIncomeTax = Cell1.GetCellDouble(6, 17, 0);
                 }
             }
             else
