@@ -771,9 +771,10 @@ namespace PeldaLin.GARVODOR.CICTaxModule
 				dr["bAccountStop"]="1";
 			else
 				dr["bAccountStop"]="0";
-			// Every row written from this form is stored as a non-system account, so a protected
-			// built-in account can never be created here.
-			dr["bSystem"]="0";
+			// Every row added from this form is stored as a non-system account, so a protected
+			// built-in account can never be created here; an edited row keeps its own flag.
+			if(dr.RowState==DataRowState.Added)
+				dr["bSystem"]="0";
 		}
 
 		private void tbarrutfDataForm_ButtonClick(object sender, System.Windows.Forms.ToolBarButtonClickEventArgs e)

@@ -97,6 +97,22 @@ namespace Enterprise.Tests.CICTaxModule
             Assert.Equal("系统管理员 ,op1 fourth", Workbench.Scalar("select group_concat(cUserName||' '||ifnull(cUserMemo,''), ',') from FT_Menu_User"));
         }
 
+        // Rule: the built-in operator changed through the menu's 修改 keeps its built-in mark, so it still cannot be deleted.
+        [Fact]
+        public void BuiltInOperatorEditedStaysBuiltIn()
+        {
+            LoggedIn();
+            List<string> shown = Open<UserMForm>("0707", f =>
+            {
+                Workbench.Click(f, "mnuOperationEdit_Click");
+                Workbench.Field<TextBox>(f, "txtUserMemo").Text = "main";
+                Workbench.Click(f, "mnuOperationSave_Click");
+                Workbench.Click(f, "mnuOperationDelete_Click");
+            });
+            Assert.Equal(new[] { "系统用户不允许删除！" }, shown);
+            Assert.Equal("系统管理员 main 1", Workbench.Scalar("select group_concat(cUserName||' '||ifnull(cUserMemo,'')||' '||bSystem) from FT_Menu_User"));
+        }
+
         static void Sql(params string[] sql)
         {
             Singleton<DataProviderService>.Instance.ExcuteCommandWithNonData(sql);
