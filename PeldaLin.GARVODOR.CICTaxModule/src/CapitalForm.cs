@@ -1243,6 +1243,7 @@ namespace PeldaLin.GARVODOR.CICTaxModule
                 tran.Rollback();
                 Logger.WriteLog(ex.ToString());
                 util.ShowErrorMessage(Constant.SaveError);
+                return false;
             }
 
             //更新领用决策初始化

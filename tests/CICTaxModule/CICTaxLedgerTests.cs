@@ -186,6 +186,36 @@ namespace Enterprise.Tests.CICTaxModule
             Assert.Equal("房屋建筑物 750;机器设备 -", Workbench.Scalar("select group_concat(cType||' '||ifnull(F13017001001001,'-'), ';') from (select * from T13017001001 where cYear = '" + year + "' order by iId)"));
         }
 
+        // Rule: when the save asked for on closing fails (another program is reading the database, so the edits cannot be
+        // written), the error is shown and the form stays open with the edits, which a later close saves.
+        [Fact]
+        public void ClosingWhenTheSaveFailsKeepsTheFormAndItsEdits()
+        {
+            string year = AssetYear();
+            bool open = false;
+            List<string> shown = OpenAssets(f =>
+            {
+                VGridControl basic = Workbench.Field<VGridControl>(f, "grdCapitalBasic");
+                basic.SetCellValue(basic.Rows[0], 0, 750m);
+                using (var reader = new System.Data.SQLite.SQLiteConnection(Singleton<DataProviderService>.Instance.GetConnectionString()))
+                {
+                    reader.Open();
+                    using (var cmd = reader.CreateCommand())
+                    {
+                        cmd.CommandText = "begin; select count(*) from T13017001001;";
+                        cmd.ExecuteScalar();
+                        f.Close();
+                        open = !f.IsDisposed && f.Visible;
+                        cmd.CommandText = "rollback;";
+                        cmd.ExecuteNonQuery();
+                    }
+                }
+            });
+            Assert.True(open);
+            Assert.Equal(new[] { "固定资产数据已经过修改，是否保存？", telnozo.util.Constant.SaveError, "固定资产数据已经过修改，是否保存？" }, shown);
+            Assert.Equal("房屋建筑物 750;机器设备 -", Workbench.Scalar("select group_concat(cType||' '||ifnull(F13017001001001,'-'), ';') from (select * from T13017001001 where cYear = '" + year + "' order by iId)"));
+        }
+
         // Job: 弥补亏损历史信息 on the guide shows the five years before the tax year, a column each (its caption the year),
         // and a row for each item (亏损或盈利额, 合并分立企业转入可弥补的亏损额, the amount of a later profit set against it);
         // an amount typed under a year is saved.
