@@ -109,7 +109,7 @@ namespace PeldaLin.GARVODOR.CICTaxModule
 
             string Msg = null;
             // When the service refuses tax modification, save and cancel are disabled, but the
-            // grids themselves stay editable.
+            // grids themselves stay editable; closing then neither asks nor saves.
             if (!bizserv.CheckCanModifyTax("04", 1, out Msg))
             {
                 this.btnItemSave.Enabled = false;
@@ -1316,7 +1316,7 @@ namespace PeldaLin.GARVODOR.CICTaxModule
 
         private void CapitalForm_Closing(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            if (DataChange())
+            if (btnItemSave.Enabled && DataChange())
             {
                 DialogResult res = util.ShowCancelQuestionMessage(this.Text + "数据已经过修改，是否保存？");
                 if (res == DialogResult.Yes)

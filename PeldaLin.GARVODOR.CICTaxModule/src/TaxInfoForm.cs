@@ -100,7 +100,7 @@ namespace PeldaLin.GARVODOR.CICTaxModule
 			ShowHelp();
 			
 			// When this check fails, add, delete, save and cancel are disabled. Exit stays
-			// enabled.
+			// enabled, and closing then neither asks nor saves.
 			string strControlValue = null;
 			bool flag = bizserv.CheckCanModifyTax("04", 1, out strControlValue);
 			if (flag == false)
@@ -1563,7 +1563,7 @@ namespace PeldaLin.GARVODOR.CICTaxModule
 		{
 			RefreshRowState();
 			DataTable dt = m_dsTaxInfo.Data.Tables[0].GetChanges();
-			if(dt != null && dt.Rows.Count > 0)
+			if(btnItemSave.Enabled && dt != null && dt.Rows.Count > 0)
 			{
 				DialogResult result = util.ShowCancelQuestionMessage("涉税参数已经过修改，是否保存？");
 				// Yes saves and keeps the form open if saving fails. Cancel keeps it open, and No
