@@ -803,7 +803,7 @@ namespace PeldaLin.GARVODOR.CICTaxModule
 				if (b == false)
 				{
 					er.Enabled = b ;
-					return;
+					continue;
 				}
 				else
 					er.Enabled = b ;
