@@ -1012,6 +1012,8 @@ namespace PeldaLin.GARVODOR.CICTaxModule
 			}
 			else
 			{
+				// The field rules likewise run with this record current.
+				ApplicationConfig.CurrentBargetRow = RecordIndex;
 				for(int i = 0; i < grdEditTZ.Rows.Count;i++)
 				{
 
@@ -1034,9 +1036,9 @@ namespace PeldaLin.GARVODOR.CICTaxModule
 							}
 							else if(!util.StringIsEmpty(Barget.CDataValid))
 							{
-								// The cell value is pushed into the engine before the field's rule
-								// is evaluated, so the rule sees the value being checked.
-								telnozoExpr.ExpressionEngine.SetBargetValue(o.ToString(),Barget.CBargetCode,grdEditTZ.FocusedRecord);
+								// The cell value is pushed into the engine at this record before the
+								// field's rule is evaluated, so the rule sees the value being checked.
+								telnozoExpr.ExpressionEngine.SetBargetValue(o.ToString(),Barget.CBargetCode,RecordIndex);
 								String[] sValids = Barget.CDataValid.Split('|');
 								telnozoExpr.ExpressionEngine.Expression = sValids[0];
 								if (telnozoExpr.ExpressionEngine.Result.ToString().ToLower() !="true")
@@ -1053,7 +1055,7 @@ namespace PeldaLin.GARVODOR.CICTaxModule
 							}
 							else if(!util.StringIsEmpty(Barget.CDataValid))
 							{
-								telnozoExpr.ExpressionEngine.SetBargetValue(o.ToString(),Barget.CBargetCode,grdEditTZ.FocusedRecord);
+								telnozoExpr.ExpressionEngine.SetBargetValue(o.ToString(),Barget.CBargetCode,RecordIndex);
 								String[] sValids = Barget.CDataValid.Split('|');
 								telnozoExpr.ExpressionEngine.Expression = sValids[0];
 								if (telnozoExpr.ExpressionEngine.Result.ToString().ToLower() !="true")
@@ -1070,7 +1072,7 @@ namespace PeldaLin.GARVODOR.CICTaxModule
 							}
 							else if(!util.StringIsEmpty(Barget.CDataValid))
 							{
-								telnozoExpr.ExpressionEngine.SetBargetValue(o.ToString(),Barget.CBargetCode,grdEditTZ.FocusedRecord);
+								telnozoExpr.ExpressionEngine.SetBargetValue(o.ToString(),Barget.CBargetCode,RecordIndex);
 								String[] sValids = Barget.CDataValid.Split('|');
 								telnozoExpr.ExpressionEngine.Expression = sValids[0];
 								if (telnozoExpr.ExpressionEngine.Result.ToString().ToLower() !="true")
