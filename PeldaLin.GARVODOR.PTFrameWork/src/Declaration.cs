@@ -241,9 +241,12 @@ namespace PeldaLin.GARVODOR.PTFrameWork
             {
                 sqlStr = sqlStr + " and cPeriod ='" + SysInfo.GSSKSSMonth + "' ";
             }
-            sqlStr = sqlStr + " and YXBZ='Y'";
+            sqlStr = sqlStr + " and YXBZ='Y' and cTaxRegCode=@nsr";
             DataProviderService ds = Singleton<DataProviderService>.Instance;
-            return ds.QueryData(sqlStr);
+            IDbDataParameter pa = ds.GetDbFactory().CreateParameter();
+            pa.ParameterName = "@nsr";
+            pa.Value = SysInfo.CurrentNSRDZDAH.ToString();
+            return ds.DoDataSet(sqlStr, new IDbDataParameter[] { pa });
         }
 
         /// <summary>
@@ -1356,8 +1359,6 @@ namespace PeldaLin.GARVODOR.PTFrameWork
         {
             string wheresql = " where  cYear='" + SysInfo.GSSKSSYear + "' and cTaxRegCode='" + SysInfo.CurrentNSRDZDAH + "' and cPeriod='" + SysInfo.GSSKSSMonth + "' and YXBZ='Y'";
             
-            string wheresql2 = " where  cYear='" + SysInfo.GSSKSSYear + "' and cPeriod='" + SysInfo.GSSKSSMonth + "' and YXBZ='Y'";
-            
             string wheresql3 = "cYear='" + SysInfo.GSSKSSYear + "' and cTaxRegCode='" + SysInfo.CurrentNSRDZDAH + "' and cPeriod='" + SysInfo.GSSKSSMonth + "' and YXBZ='Y'";
             string delsql4 = "";
             string delsql5 = "";
@@ -1379,7 +1380,7 @@ namespace PeldaLin.GARVODOR.PTFrameWork
             }
             else if (tablename == "T05018")
             {
-                sqlstr = "delete from " + tablename + wheresql2;
+                sqlstr = "delete from " + tablename + wheresql;
             }
             else
             {

@@ -6,6 +6,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using PeldaLin.GARVODOR.BaseClasses;
+using PeldaLin.GARVODOR.DataProveder.Service;
 using PeldaLin.GARVODOR.GlobalInfo;
 using PeldaLin.GARVODOR.MsgService;
 using PeldaLin.GARVODOR.PTFrameWork;
@@ -72,6 +73,19 @@ namespace Enterprise.Tests.PTFrameWork
             var ti = new TableInfo(TableName.T05001);
             Assert.Equal(new DateTime(2020, 3, 1), Declaration.StartDate(ti));
             Assert.Equal(new DateTime(2020, 3, 31), Declaration.EndDate(ti));
+        }
+
+        // Another taxpayer's annuity row of the same period: the current taxpayer's period check does not see it and
+        // deleting the current taxpayer's month data keeps it.
+        [Fact]
+        public void PeriodDataIsTheCurrentTaxpayers()
+        {
+            TestDatabase.Reset();
+            Period();
+            Singleton<DataProviderService>.Instance.ExcuteCommandWithNonData("insert into T05018(CTaxRegCode,cYear,cPeriod,NSRID,YXBZ) values('1002','2020','03',1,'Y')");
+            Assert.False(Declaration.ExistThisPeriodData(new TableInfo(TableName.T05018)));
+            Assert.True(Declaration.deleteMonthData("T05018"));
+            Assert.Equal("1", Workbench.Scalar("select count(*) from T05018"));
         }
 
         [Fact]
