@@ -714,10 +714,10 @@ namespace PeldaLin.GARVODOR.GlobalInfo
 		/// <returns>汇率（0读取错误）</returns>
 		private static double GetExchangeRateFromList(string CurrencyCode,int rYear,int rMonth)
 		{
-			// Returns 0 only when the cache is empty. It returns -1 when the cache has entries but
-			// none match. If several entries match, the last one wins.
+			// Returns 0 when the cache holds no rate of the period. It returns -1 when the period is
+			// cached but the currency is not. If several entries match, the last one wins.
 			double rate=-1;
-			if(currencyList.Count!=0)
+			if(CurrencyInList(rYear,rMonth))
 			{
 				CurrencyCode=CurrencyCode.Trim();
 				for(int i=0;i<currencyList.Count;i++)
@@ -818,8 +818,8 @@ namespace PeldaLin.GARVODOR.GlobalInfo
 		public static double GetExchangeRate(string CurrencyCode,int rYear,int rMonth)
 		{
 			double rate= GetExchangeRateFromList(CurrencyCode,rYear,rMonth);
-			// The database is queried only when the cache is empty (0). A -1 miss against a
-			// non-empty cache is returned without a reload.
+			// The database is queried only when the cache holds no rate of the period (0). A -1
+			// miss, the period cached but not the currency, is returned without a reload.
 			if(rate == 0)
 			{	
 				string strSql="SELECT * FROM GARVODOR_ExchangeRates WHERE " ;
@@ -842,7 +842,7 @@ namespace PeldaLin.GARVODOR.GlobalInfo
 						currencyList.Add(curr);
 					}
 				}
-				// If the period has no rows, this still returns 0 or -1.
+				// If the period has no rows, this still returns 0.
 				rate = GetExchangeRateFromList(CurrencyCode, rYear, rMonth);
 			}
 
