@@ -434,7 +434,7 @@ namespace PeldaLin.GARVODOR.GlobalInfo
 
 			if(ds.Tables.Count>0)
 			{
-                if (ds.Tables[0].Rows.Count > 0)
+                if (ds.Tables[0].Rows.Count > 0 && ds.Tables[0].Rows[0][0] != DBNull.Value)
                 {
                     tempYear = int.Parse(ds.Tables[0].Rows[0][0].ToString());
                 }
