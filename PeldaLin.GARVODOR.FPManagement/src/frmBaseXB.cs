@@ -659,8 +659,9 @@ namespace PeldaLin.GARVODOR.FPManagement
                 this.btnPrint.Enabled = false;
                 this.btnPreview.Enabled = false;
                 // For project invoices the upload runs before SaveData. A rejected upload returns
-                // with nothing saved and the buttons re-enabled.
-                if (IsItem){
+                // with nothing saved and the buttons re-enabled. A test print, which saves
+                // nothing, uploads nothing and leaves the room record as it is.
+                if (IsItem && !this.isPrintTest){
                     DataTable sourceTableHead = GetCurrentInvoiceInfo();
                     bool b_result = false;
                     b_result = UploadInvoice(sourceTableHead);
@@ -672,7 +673,7 @@ namespace PeldaLin.GARVODOR.FPManagement
                         return;
                     }
                 }
-                else if (this.type == FPBillType.ChongZhang ) {
+                else if (this.type == FPBillType.ChongZhang && !this.isPrintTest) {
                     string sql;
                     long roomId = 0;
                     int ifKekai = 0;

@@ -555,6 +555,7 @@ namespace Enterprise.Tests.XMGL
                             c("PriceEdit").Text = "2000";
                             c("txtJE").Text = "100000";
                             c("InvoiceAmountBox").Text = "100000";
+                            Press(f, "btnPrintTest_Click");
                             Press(f, "btnPrint_Click");
                             f.Close();
                         }
@@ -568,7 +569,7 @@ namespace Enterprise.Tests.XMGL
             Assert.Empty(shown);
             Assert.Equal("示例花园", project);
             Assert.Equal("1", redrawn);
-            Assert.Contains("<FH>1-1-1</FH>", uploaded);
+            Assert.Single(System.Text.RegularExpressions.Regex.Matches(uploaded, "<FH>1-1-1</FH>")); // the test print uploads nothing
             Assert.Equal("1", Workbench.Scalar("select FPKJLX from GARVODOR_XMGL_LFMX where FH='1-1-1'"));
             Assert.Equal("100000|00001001", Workbench.Scalar("select (KPJE+0)||'|'||FPHM from GARVODOR_FP_KP where RoomID=(select id from GARVODOR_XMGL_LFMX where FH='1-1-1')"));
         }
