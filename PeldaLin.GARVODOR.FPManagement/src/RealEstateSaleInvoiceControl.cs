@@ -537,13 +537,14 @@ namespace PeldaLin.GARVODOR.FPManagement
                         this.AmountInWordsBox.Text = DecimalToUpper.ToUpper(Convert.ToDecimal(this.InvoiceAmountBox.Text));
                         return;
                     }
-                    // Editing the amount back-fills the unit price to four decimals, for example
-                    // 1074000.00 / 89.5 = 12000.0000. A zero or unparsable area throws here, the
-                    // catch swallows it, and the price is left unchanged.
-                    decimal dJE = Convert.ToDecimal(this.txtJE.Text) / Convert.ToDecimal(this.AreaEdit.Text);
-                    this.PriceEdit.Text = dJE.ToString("F4");
                     this.InvoiceAmountBox.Text = this.txtJE.Text;
                     this.AmountInWordsBox.Text = DecimalToUpper.ToUpper(Convert.ToDecimal(this.InvoiceAmountBox.Text));
+                    // Editing the amount back-fills the unit price to four decimals, for example
+                    // 1074000.00 / 89.5 = 12000.0000. A zero or unparsable area throws here, the
+                    // catch swallows it, and the price is left unchanged; the invoice amount and
+                    // its words are already updated above.
+                    decimal dJE = Convert.ToDecimal(this.txtJE.Text) / Convert.ToDecimal(this.AreaEdit.Text);
+                    this.PriceEdit.Text = dJE.ToString("F4");
                 }
                 catch
                 {

@@ -233,6 +233,32 @@ namespace Enterprise.Tests.FPManagement
             File.Delete(spool);
         }
 
+        // A 销售不动产 invoice (9/04) whose amount is typed while its area is still zero takes that amount as its total.
+        [Fact]
+        public void RealEstateAmountTypedWithNoAreaIsTheTotal()
+        {
+            Seed();
+            string total = null;
+            Workbench.Open("1001", f =>
+            {
+                if (f is frmFPGL)
+                {
+                    DataGridView g = Workbench.Field<DataGridView>(f, "gridHYMX");
+                    g.CurrentCell = g.Rows.Cast<DataGridViewRow>().First(r => r.Cells["FPHY_DM"].Value.ToString() == "9").Cells[0];
+                    Workbench.Click(f, "btnKJ_Click");
+                }
+                else if (f is frmBaseXB)
+                {
+                    RealEstateSaleInvoiceControl uc = Workbench.Field<RealEstateSaleInvoiceControl>(f, "ucBase");
+                    uc.txtJE.Focus();
+                    uc.txtJE.Text = "8000";
+                    total = uc.InvoiceAmountBox.Text + " " + uc.AmountInWordsBox.Text;
+                }
+                f.Close();
+            });
+            Assert.Equal("8000 捌仟元整", total);
+        }
+
         // The capitals printed on every invoice: zeros inside, jiao without fen, fen without jiao, negatives, an empty 万 group.
         [Theory]
         [InlineData("1005.30", "壹仟零伍元叁角整")]
