@@ -582,6 +582,10 @@ namespace PeldaLin.GARVODOR.OldInvoiceTool
                     System.Windows.Forms.MessageBox.Show("导入失败！");
 
                 }
+                if (str != "")
+                {
+                    System.Windows.Forms.MessageBox.Show("以下发票的代码与发票库存的代码不符，未导入：" + Environment.NewLine + str, "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                }
             }
             catch (Exception ex)
             {

@@ -92,6 +92,25 @@ namespace Enterprise.Tests.OldInvoiceTool
                 S.Rows("select FPHM,FPHY_DM,FPHYMX_DM,FPHYMX_MC,FPHYMX_KJMC from GARVODOR_FP_KP order by FPHM"));
         }
 
+        // An old invoice whose code is not of the stock's code stays out, and the import names it before reporting success.
+        [Fact]
+        public void OldInvoiceOfAnotherCodeIsNamedAsNotImported()
+        {
+            Seed();
+            OldDatabase(Issued("00001003", "2026-05-06 10:00:00", "120.5", "沈阳某物流有限公司"),
+                Issued("00001004", "2026-05-07 10:00:00", "80", "沈阳某商店").Replace(Fpdm, "221010970902"));
+            List<string> shown = S.Open("1021", f =>
+            {
+                Workbench.Field<ComboBoxEdit>(f, "comboBoxEdit1").SelectedIndex = 0;
+                Workbench.Field<ImageComboBoxEdit>(f, "imageComboBoxEdit1").SelectedIndex = 0;
+                Workbench.Click(f, "btnOK_Click");
+            });
+            Assert.Equal(2, shown.Count);
+            Assert.Contains("发票号码：00001004，发票代码：221010970902", shown[0]);
+            Assert.Equal("衔接历史数据成功！", shown[1]);
+            Assert.Equal("00001003", S.Rows("select FPHM from GARVODOR_FP_KP"));
+        }
+
         // Job 5b: an old invoice is reversed: the next number of the stock is issued negative with the reason naming the
         // old invoice, and printed; a second reversal of it is refused.
         [Fact]
