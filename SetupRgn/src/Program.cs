@@ -137,8 +137,8 @@ namespace SetupRgn
             }
 
             // Reached whenever DataProcessNoKey returns normally, for example when the wizard is
-            // cancelled or the personal tax edition skips it, so only an accepted wizard ends with
-            // code 0.
+            // cancelled, so only an accepted wizard, or the personal tax edition that has none,
+            // ends with code 0.
             Environment.Exit(1722);
 
         }
@@ -317,6 +317,8 @@ namespace SetupRgn
                     if (sw.ShowDialog() == DialogResult.OK)
                         Environment.Exit(0);
                 }
+                else
+                    Environment.Exit(0);
             }
             catch (Exception exp)
             {

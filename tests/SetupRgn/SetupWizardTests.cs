@@ -157,6 +157,19 @@ namespace Enterprise.Tests.SetupRgn
             Assert.Contains("选择的业务初始化文件和上一步中导入的企业基础信息不匹配", shown[0]);
             Assert.Equal("0", Workbench.Scalar("select count(*) from GARVODOR_DJ_SZ"));
         }
+        // The personal tax edition has no wizard: SetupRgn.exe NOINST (a copy of the program set to that edition) ends with success.
+        [Fact]
+        public void PersonalTaxEditionSetupEndsWithSuccess()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "setup-prtax");
+            Startup.TaxServerProcess.Copy(TestDatabase.Bin, dir);
+            string cfg = Path.Combine(dir, "PeldaLin.System.Config");
+            File.WriteAllText(cfg, File.ReadAllText(cfg).Replace("EditionType=\"Standard\"", "EditionType=\"PRTax\""));
+            Process p = Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(dir, "SetupRgn.exe") + "\" NOINST") { UseShellExecute = false, WorkingDirectory = dir });
+            Assert.True(p.WaitForExit(60000));
+            Assert.Equal(0, p.ExitCode);
+            Directory.Delete(dir, true);
+        }
         // Single-taxpayer editions (T2_LOCAL, T2_NET_SERVER) refuse the company file of a second taxpayer.
         [Fact]
         public void SingleTaxpayerEditionRefusesSecondTaxpayer()
