@@ -514,10 +514,12 @@ namespace PeldaLin.GARVODOR.FTDeclaration
 
                     DealwithData(m_grid);                   
                   
-                    // A validation error is only reported here; the save below still goes ahead.
+                    // As on the tab pages, a grid with validation errors is not written.
                     if (m_grid.IsHaveError)
                     {
                         MessageDialog.Show((int)Messages.申报明细数据效验异常);
+                        isSuccessSave = false;
+                        return;
                     }
 
                     // Nothing is written when the DataSet holds no pending changes.
