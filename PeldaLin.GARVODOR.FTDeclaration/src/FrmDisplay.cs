@@ -544,7 +544,10 @@ namespace PeldaLin.GARVODOR.FTDeclaration
                 }
             }
             catch
-            { }
+            {
+                MessageDialog.Show((int)Messages.申报明细数据保存失败);
+                isSuccessSave = false;
+            }
         }
         //处理数据：防止更新时只有最后一行的数据被更新
         private void DealwithData(FTBaseGrid fGrid)
