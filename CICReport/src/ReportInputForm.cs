@@ -815,7 +815,7 @@ namespace Report
         }
 
         #region 数据处理
-        public void SaveData()
+        public bool SaveData()
         {
             ProgressForm.ShowProgress("系统正在保存报表数据，请稍侯...", true);
             try
@@ -825,7 +825,7 @@ namespace Report
                 System.Data.IDbTransaction tx = Connection.BeginTransaction();
                 // The old rows for this report, year, period and enterprise are deleted and every
                 // cell in the save list is inserted again, all inside one transaction. Any
-                // exception rolls it back, is logged and shows an error message.
+                // exception rolls it back, is logged, shows an error message and returns false.
                 try
                 {
                     //删除
@@ -906,12 +906,14 @@ namespace Report
                     tx.Rollback();
                     Logger.WriteLog(err.ToString());
                     util.ShowErrorMessage(Constant.ReportSaveError);
+                    return false;
                 }
             }
             finally
             {
                 ProgressForm.CloseProgress();
             }
+            return true;
         }
         #endregion
 
@@ -946,7 +948,7 @@ namespace Report
         private void btnSave_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             // thisLock stops a second save from starting while one is still running. Every exit
-            // after it is set must clear it again, as the validation failure below does.
+            // after it is set must clear it again, as the validation and save failures below do.
             lock ((object)thisLock)
             {
                 if (thisLock)
@@ -961,7 +963,11 @@ namespace Report
                 thisLock = false;
                 return;
             }
-            SaveData();
+            if (!SaveData())
+            {
+                thisLock = false;
+                return;
+            }
             IsHasSave = true;
             //情况三：A报表数据是依据B报表的数据计算而来
             //由于C报表是依据B报表的数据而计算而来，因此需要在保存B报表的同时，
@@ -1484,9 +1490,9 @@ namespace Report
         }
 
         /// <summary>
-        /// Yes saves only if validation passes; otherwise the close is cancelled so the entries can
-        /// be corrected. No closes without saving, and Cancel keeps the form open. No prompt is
-        /// shown when the report is read-only.
+        /// Yes saves only if validation passes; otherwise, or when the save fails, the close is
+        /// cancelled so the entries can be corrected. No closes without saving, and Cancel keeps
+        /// the form open. No prompt is shown when the report is read-only.
         /// </summary>
         private void ReportInputForm_FormClosing(object sender, FormClosingEventArgs e)
         {
@@ -1502,6 +1508,7 @@ namespace Report
                     else
                     {
                         btnSave_ItemClick(this, null);
+                        e.Cancel = uiModified;
                     }
                 }
                 if (result == DialogResult.Cancel)

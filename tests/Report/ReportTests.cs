@@ -163,6 +163,31 @@ namespace Enterprise.Tests.Report
             Assert.Equal("0", Workbench.Scalar("select count(*) from FT_CL_CellData where cRepCode='21001409'"));
         }
 
+        // Rule: a save the database refuses (another program is reading it) is not taken as done: the schedule still
+        // counts as edited, so closing asks to save it.
+        [Fact]
+        public void ScheduleTheDatabaseRefusedIsStillToBeSaved()
+        {
+            IncomeTaxYear();
+            System.Collections.Generic.List<string> saving = null, closing = null;
+            EditLossSchedule(form =>
+            {
+                Type(form.Cell1, 6, 8, "-500");
+                using (var reader = new System.Data.SQLite.SQLiteConnection(Singleton<DataProviderService>.Instance.GetConnectionString()))
+                {
+                    reader.Open();
+                    using (var read = reader.BeginTransaction(IsolationLevel.ReadCommitted))
+                    {
+                        new System.Data.SQLite.SQLiteCommand("select count(*) from FT_CL_CellData", reader, read).ExecuteScalar();
+                        saving = ModalDialogs.Run(() => Press(form, "保存"), DialogResult.No);
+                    }
+                }
+                closing = ModalDialogs.Run(form.Close, DialogResult.No);
+            });
+            Assert.Contains(saving, s => s.Contains("保存报表数据时发生错误"));
+            Assert.Contains(closing, s => s.Contains("是否保存"));
+        }
+
         // Job: 附表五's 所属行业 and 附表六's 国家（地区） are list cells: Enter opens the cell's list, the item chosen is put in with
         // Enter as typed text is; saved (the industry as its code) and shown when 0701 opens them again.
         [Fact]
