@@ -490,7 +490,7 @@ namespace Report
             // The expression engine holds a single grid, and ApplicationConfig.RepCode is a single
             // global as well. Formulas therefore read from and write to whichever form ran
             // CreateReport last. Every hidden form built by AutoCaluGLReport reassigns both of
-            // them.
+            // them, and AutoCaluGLReport points them back at its own form afterwards.
             ElriVia.telnozoExpr.ExpressionEngine.FCell = Cell1;
             ApplicationConfig.RepCode = Report.CRepCode;
         }
@@ -2280,6 +2280,9 @@ namespace Report
                 frm.btnSave_ItemClick(null, null);
                 frm.Close();
             }
+            // The hidden forms left the engine and the report code on their own grids.
+            ElriVia.telnozoExpr.ExpressionEngine.FCell = Cell1;
+            ApplicationConfig.RepCode = m_report.CRepCode;
             // For these two codes the dependent list contains this same report, so a hidden save
             // has already rewritten its stored cells. The grid is reloaded from the database to
             // match.

@@ -228,6 +228,32 @@ namespace Enterprise.Tests.Report
             Assert.Equal("392 日本", Saved("21001411", 0, 7, 2));
         }
 
+        // Rule: saving 附表三 also saves the stored 主表 built from it in a hidden form; 附表三's formulas then still read
+        // its own sheet and report code, not the hidden form's.
+        [Fact]
+        public void FormulasKeepToTheScheduleWhoseDependentsWereSaved()
+        {
+            IncomeTaxYear();
+            object[] engine = null;
+            Workbench.Open("0701", f =>
+            {
+                if (f is PeldaLin.GARVODOR.CICTaxModule.CICTaxShellForm shell)
+                {
+                    Control view = shell.Workspace.SelectedTab.Controls[0];
+                    foreach (string code in new[] { "21001401", "21001408" }) Call(view, "ReportLink_Click", view.Controls["lnk" + code], null);
+                    f.Close();
+                }
+                else if (f is ReportInputForm form)
+                {
+                    Assert.True(form.Cell1.InputText("100"));
+                    Assert.Empty(ModalDialogs.Run(() => Press(form, "保存"), DialogResult.No));
+                    engine = new object[] { global::ElriVia.telnozoExpr.ExpressionEngine.FCell == form.Cell1, ApplicationConfig.RepCode };
+                    form.Close();
+                }
+            });
+            Assert.Equal(new object[] { true, "21001408" }, engine);
+        }
+
         // Job: saved reports are listed read-only with their stored values.
         [Fact]
         public void SavedScheduleIsShown()
