@@ -201,6 +201,18 @@ namespace Enterprise.Tests.Startup
             Assert.Equal("0", Scalar("select count(*) from GARVODOR_DM_SL"));
         }
 
+        // Job 4's tax table sync: a newer reply one of whose rows lacks a field fails and leaves the table as the last
+        // sync wrote it, so the next sync asks for those rows again.
+        [Fact]
+        public void TaxTableReplyWithIncompleteRowKeepsTable()
+        {
+            TestDatabase.Reset();
+            string reply = "<business><CtaisSession>" + File.ReadAllText(Path.Combine(TestDatabase.Bin, "..", "stubs", "TaxServer", "data", "gscs.xml")) + "</CtaisSession></business>";
+            Assert.Equal("解析报文，更新税率成功", GSCSCX_BO.ResoveReturnMsg(reply));
+            Assert.Equal("解析报文，更新税率失败", GSCSCX_BO.ResoveReturnMsg(reply.Replace("2026-01-01", "2026-06-01").Replace("<SSKCS>1410</SSKCS>", "")));
+            Assert.Equal("7 20260101", Scalar("select count(*) from GARVODOR_DM_SL") + " " + GSCSCX_BO.getZHXGRQ("GARVODOR_DM_SL"));
+        }
+
         // A message box's code (its text when it has none); null for another form.
         static string Msg(Form f)
         {

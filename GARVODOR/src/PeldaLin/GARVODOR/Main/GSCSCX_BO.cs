@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using System.Text;
@@ -208,8 +209,10 @@ namespace PeldaLin.GARVODOR.Main
             xmldoc.LoadXml(returnMsg);
             string returnBodyConXmlPath = "/business/CtaisSession/RETURNCONTENT";
             XmlNode subxml;
-            // Any missing child element (null node), bad number or bad date lands in the catch.
-            // Deletes and inserts done before the failure are not restored here.
+            // Any missing child element (null node), bad number or bad date lands in the catch
+            // before anything is written: the deletes and inserts are collected and run at the end
+            // in one transaction.
+            List<string> sqlList = new List<string>();
             try
             {
                 subxml = xmldoc.DocumentElement.SelectSingleNode(returnBodyConXmlPath + "/DM_SB_SZ_SSKCS");
@@ -218,7 +221,7 @@ namespace PeldaLin.GARVODOR.Main
                 if (subxml != null)
                 {
                     // Full replace: the table then holds exactly the rows of this reply.
-                    delDataFromDB("GARVODOR_DM_SL");
+                    sqlList.Add("delete from GARVODOR_DM_SL");
 
                     foreach (XmlNode node in subxml.ChildNodes)
                     {
@@ -245,7 +248,7 @@ namespace PeldaLin.GARVODOR.Main
                         strSql = "insert into GARVODOR_DM_SL(Code,LXDM,HSBZ,JS,SLXX,SLSX,SL,KCS,XYBZ,YXBZ,XGRQ,YYQSRQ,YYJZRQ) values(" + quoteSql(fomartSql(ZSXM_DM)) + ","
                             + quoteSql(fomartSql(ZSPM_DM)) + "," + quoteSql(fomartSql(HSBZ)) + "," + JSXH + "," + LOW + "," + HIGH + ", " + SL + "," + SSKCS + ",'Y','Y',"
                             + quoteSql(XGRQ) + "," + quoteSql(YYQSRQ) + "," + quoteSql(YYJZRQ) + ")";
-                        Singleton<DataProviderService>.Instance.ExcuteCommandWithNonData(strSql);
+                        sqlList.Add(strSql);
                     }
                 }
 
@@ -254,7 +257,7 @@ namespace PeldaLin.GARVODOR.Main
                 subxml = xmldoc.DocumentElement.SelectSingleNode(returnBodyConXmlPath + "/DM_ZCGZ_KCBZ");
                 if (subxml != null)
                 {
-                    delDataFromDB("GARVODOR_DM_ZCGZ_KCBZ");
+                    sqlList.Add("delete from GARVODOR_DM_ZCGZ_KCBZ");
                     foreach (XmlNode node in subxml.ChildNodes)
                     {
                         SDXMCODE = node.SelectSingleNode("SDXMCODE").InnerText;
@@ -271,13 +274,13 @@ namespace PeldaLin.GARVODOR.Main
                                      + "," + SREXX + "," + FYKCBZ + "," + SZBFB + ", '" + YYQSRQ + "','" + YYJZRQ + "','" + XGRQ + "')";
                         //替换null
                         strSql = strSql.Replace("'null'", "null");
-                        Singleton<DataProviderService>.Instance.ExcuteCommandWithNonData(strSql);
+                        sqlList.Add(strSql);
                     }
                 }
                 subxml = xmldoc.DocumentElement.SelectSingleNode(returnBodyConXmlPath + "/DM_FZCGZ_KCBZ");
                 if (subxml != null)
                 {
-                    delDataFromDB("GARVODOR_DM_FZCGZ_KCBZ");
+                    sqlList.Add("delete from GARVODOR_DM_FZCGZ_KCBZ");
                     foreach (XmlNode node in subxml.ChildNodes)
                     {
                         ID = node.SelectSingleNode("ID").InnerText;
@@ -297,13 +300,13 @@ namespace PeldaLin.GARVODOR.Main
                                      + "," + FYKCBZ + "," + SZBFB + ",'Y', '" + YYQSRQ + "','" + YYJZRQ + "','" + XGRQ + "')";
                         //替换null
                         strSql = strSql.Replace("'null'", "null");
-                        Singleton<DataProviderService>.Instance.ExcuteCommandWithNonData(strSql);
+                        sqlList.Add(strSql);
                     }
                 }
                 subxml = xmldoc.DocumentElement.SelectSingleNode(returnBodyConXmlPath + "/DM_JCHT_MZE");
                 if (subxml != null)
                 {
-                    delDataFromDB("GARVODOR_DM_JCHT_MZE");
+                    sqlList.Add("delete from GARVODOR_DM_JCHT_MZE");
                     foreach (XmlNode node in subxml.ChildNodes)
                     {
                         CODE = node.SelectSingleNode("CODE").InnerText;
@@ -320,13 +323,13 @@ namespace PeldaLin.GARVODOR.Main
                                      + "," + BS + "," + ED + "," + FD + ",'" + fomartSql(YXBZ) + "','" + XGRQ + "')";
                         //替换null
                         strSql = strSql.Replace("'null'", "null");
-                        Singleton<DataProviderService>.Instance.ExcuteCommandWithNonData(strSql);
+                        sqlList.Add(strSql);
                     }
                 }
                 subxml = xmldoc.DocumentElement.SelectSingleNode(returnBodyConXmlPath + "/DM_JMRYLX");
                 if (subxml != null)
                 {
-                    delDataFromDB("GARVODOR_DM_JMRYLX");
+                    sqlList.Add("delete from GARVODOR_DM_JMRYLX");
                     foreach (XmlNode node in subxml.ChildNodes)
                     {
                         CODE = node.SelectSingleNode("CODE").InnerText;
@@ -336,10 +339,13 @@ namespace PeldaLin.GARVODOR.Main
                         strSql = "insert into GARVODOR_DM_JMRYLX(Code,NAME,XGRQ) values('" + fomartSql(CODE) + "','" + fomartSql(NAME) + "','" + XGRQ + "')";
                         //替换null
                         strSql = strSql.Replace("'null'", "null");
-                        Singleton<DataProviderService>.Instance.ExcuteCommandWithNonData(strSql);
+                        sqlList.Add(strSql);
                     }
                 }
-                // Absent sections still count as success.
+                // Absent sections still count as success. A failed statement rolls back the whole
+                // batch, leaving every table as it was.
+                if (!Singleton<DataProviderService>.Instance.ExcuteCommandWithNonData(sqlList.ToArray()))
+                    return "解析报文，更新税率失败";
                 return "解析报文，更新税率成功";
             }
             catch (Exception)
