@@ -666,11 +666,17 @@ namespace PeldaLin.GARVODOR.NSRJCXX
         /// <returns></returns>
         public string CheckData()
         {
-            // The mapping runs once; TransformInfo keeps the messages from that first run.
+            // The mapping runs once; TransformInfo keeps the messages from that first run. A failed
+            // lookup of the import tables has shown its message and leaves DataSetForDB null, and
+            // the next read tries the mapping again.
             if (!mapChecked)
             {
                 dataSetNoRepeat = TransformGridDataToDBData(dataSetNoRepeatNoTrans);
                 dataSetForDB = dataSetNoRepeat;
+                if (dataSetForDB == null)
+                {
+                    return TransformInfo;
+                }
                 Trans15To18(dataSetForDB);
                 mapChecked = true;
             }

@@ -452,7 +452,8 @@ namespace PeldaLin.GARVODOR.NSRJCXX
             {
                 return;
             }
-            if (excelData.DataSetForGrid == null)
+            // DataSetForDB is null when the lookup of the import tables failed; its message is shown.
+            if (excelData.DataSetForGrid == null || excelData.DataSetForDB == null)
             {
                 return;
             }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data.SQLite;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -9,6 +10,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
 using PeldaLin.GARVODOR.BaseClasses;
+using PeldaLin.GARVODOR.DataProveder.Service;
 using PeldaLin.GARVODOR.NSRJCXX;
 using Xunit;
 
@@ -249,6 +251,27 @@ namespace Enterprise.Tests.NSRJCXX
             Assert.Equal("王五 201 " + ID18 + " 女 Y 0 0 " + Workbench.Djxh + ";孙七 201 110105198001010032 男 Y 0 0 " + Workbench.Djxh, Staff());
             Assert.Contains(shown, t => t.Contains("共有3条数据未通过检查") && t.Contains("证照号码重复"));
             Assert.Contains("导入完成：未导入1条，共导入2条，其中新增2条，更新0条。", shown);
+        }
+
+        // A check while another program holds the database locked: the lookup's error is shown, nothing is checked
+        // and Import stays off.
+        [Fact]
+        public void CheckWithDatabaseLockedShowsLookupError()
+        {
+            Workbench.LoggedIn();
+            List<string> shown = Open<ImportDataDlg>("0402", d =>
+            {
+                Workbench.Click(d, "btnOpen_Click");
+                using (SQLiteConnection c = new SQLiteConnection(Singleton<DataProviderService>.Instance.GetConnectionString()))
+                {
+                    c.Open();
+                    new SQLiteCommand("begin exclusive", c).ExecuteNonQuery();
+                    Workbench.Click(d, "btnCheck_Click");
+                }
+                Assert.False(Workbench.Field<Button>(d, "btnImport").Enabled);
+            }, null, Sheet(new[] { "王五", "身份证", ID18, "100032" }));
+            Assert.Contains(shown, t => t.StartsWith("读取导入配置出错"));
+            Assert.Equal("", Staff());
         }
 
         [Fact]
