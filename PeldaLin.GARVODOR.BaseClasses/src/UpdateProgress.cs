@@ -207,20 +207,26 @@ namespace PeldaLin.GARVODOR.BaseClasses
 
         /// <summary>
         /// When the disabled parent is activated, the pop-up is brought forward so it stays in
-        /// front.
+        /// front. The worker may be ending meanwhile: the field is read once, and BeginInvoke does
+        /// not wait on a thread that no longer pumps messages; a form already gone needs no activating.
         /// </summary>
         private static void ActivProgress(Object sender, EventArgs ags)
         {
-            if (progressForm != null)
+            ProgressUi form = progressForm;
+            if (form != null)
             {
-                progressForm.Invoke(setVisibleMethod);
+                try { form.BeginInvoke(setVisibleMethod); } catch { }
             }
             
         }
 
         private static void SetProcActiv()
         {
-            progressForm.Activate();
+            ProgressUi form = progressForm;
+            if (form != null)
+            {
+                form.Activate();
+            }
         }
         /// <summary>
         /// End procedure depend on begin process
