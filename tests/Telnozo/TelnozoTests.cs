@@ -26,6 +26,14 @@ namespace Enterprise.Tests.Telnozo
         }
 
         [Fact]
+        public void WfcExpAsksTheVariableHandlerForAnUnknownName()
+        {
+            var exp = new WfcExp();
+            exp.WfcExpVariableHandler = delegate (string name, ArrayList tag, out object value) { value = 5.0; return name == "X"; };
+            Assert.Equal(6.0, exp.Eval("X + 1"));
+        }
+
+        [Fact]
         public void DataAccessSavesAddedChangedAndDeletedRows()
         {
             TestDatabase.Reset();

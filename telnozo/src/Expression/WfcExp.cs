@@ -67,7 +67,13 @@ namespace telnozo.Expression
         public WfcExpVariableHandler WfcExpVariableHandler
         {
             get { return _wfcExpVariableHandler; }
-            set { _wfcExpVariableHandler = value; }
+            set
+            {
+                _wfcExpVariableHandler = value;
+                // Lookups run in the operator, so it gets the handler too.
+                WfcExpOperator op = this._operator as WfcExpOperator;
+                if (op != null) op.WfcExpVariableHandler = value;
+            }
         }
         
 
