@@ -794,8 +794,8 @@ namespace PeldaLin.GARVODOR.CICTaxModule
         private void InitCapitalData()
         {
             // Datasets are cached per asset type, so going back to a type shows its unsaved edits
-            // instead of reloading. Save and DataChange work only on the datasets of the type
-            // currently shown.
+            // instead of reloading. Save, DataChange and cancel work on the datasets of every type
+            // shown so far.
             if (m_dictData1.ContainsKey(m_Type) && m_dictData2.ContainsKey(m_Type))
             {
                 m_dsData1 = m_dictData1[m_Type];
@@ -1220,23 +1220,29 @@ namespace PeldaLin.GARVODOR.CICTaxModule
             IDbTransaction tran = Connection.BeginTransaction();
             try
             {
-                if (!DataAccess.UpdateDataSet(m_dsData1))
+                foreach (string type in m_dictData1.Keys)
                 {
-                    tran.Rollback();
-                    util.ShowErrorMessage(Constant.SaveError);
-                    return false;
-                }
-                if (!DataAccess.UpdateDataSet(m_dsData2))
-                {
-                    tran.Rollback();
-                    util.ShowErrorMessage(Constant.SaveError);
-                    return false;
+                    if (!DataAccess.UpdateDataSet(m_dictData1[type]))
+                    {
+                        tran.Rollback();
+                        util.ShowErrorMessage(Constant.SaveError);
+                        return false;
+                    }
+                    if (!DataAccess.UpdateDataSet(m_dictData2[type]))
+                    {
+                        tran.Rollback();
+                        util.ShowErrorMessage(Constant.SaveError);
+                        return false;
+                    }
                 }
                 tran.Commit();
                 // AcceptChanges runs only after the commit. After a rollback the rows stay marked
                 // as changed and DataChange still reports them.
-                m_dsData1.Data.AcceptChanges();
-                m_dsData2.Data.AcceptChanges();
+                foreach (string type in m_dictData1.Keys)
+                {
+                    m_dictData1[type].Data.AcceptChanges();
+                    m_dictData2[type].Data.AcceptChanges();
+                }
             }
             catch (Exception ex)
             {
@@ -1290,27 +1296,33 @@ namespace PeldaLin.GARVODOR.CICTaxModule
             // would not show up in GetChanges.
             RefreshRowState();
             // GetChanges returns null when the table has no added, modified or deleted rows.
-            DataTable changesbas = m_dsData1.Data.Tables[0].GetChanges();
-            if (changesbas != null && changesbas.Rows.Count > 0)
+            foreach (string type in m_dictData1.Keys)
             {
-                return true;
-            }
-            DataTable changeschg = m_dsData2.Data.Tables[0].GetChanges();
-            if (changeschg != null && changeschg.Rows.Count > 0)
-            {
-                return true;
+                DataTable changesbas = m_dictData1[type].Data.Tables[0].GetChanges();
+                if (changesbas != null && changesbas.Rows.Count > 0)
+                {
+                    return true;
+                }
+                DataTable changeschg = m_dictData2[type].Data.Tables[0].GetChanges();
+                if (changeschg != null && changeschg.Rows.Count > 0)
+                {
+                    return true;
+                }
             }
             return false;
         }
 
         private void mnuOperationCancel_Click(object sender, System.EventArgs e)
         {
-            // Asks only when something has changed. RejectChanges returns both datasets to their
+            // Asks only when something has changed. RejectChanges returns the datasets to their
             // state at the last load or successful save.
             if (DataChange() && util.ShowQuestionMessage("是否确认取消所做的修改？"))
             {
-                m_dsData1.Data.RejectChanges();
-                m_dsData2.Data.RejectChanges();
+                foreach (string type in m_dictData1.Keys)
+                {
+                    m_dictData1[type].Data.RejectChanges();
+                    m_dictData2[type].Data.RejectChanges();
+                }
             }
         }
 

@@ -186,6 +186,22 @@ namespace Enterprise.Tests.CICTaxModule
             Assert.Equal("房屋建筑物 750;机器设备 -", Workbench.Scalar("select group_concat(cType||' '||ifnull(F13017001001001,'-'), ';') from (select * from T13017001001 where cYear = '" + year + "' order by iId)"));
         }
 
+        // Rule: closing after switching to another asset type still asks about the edits of the type left; Yes saves them.
+        [Fact]
+        public void ClosingOnAnotherAssetTypeAsksAndSavesTheEdits()
+        {
+            string year = AssetYear();
+            List<string> shown = OpenAssets(f =>
+            {
+                VGridControl basic = Workbench.Field<VGridControl>(f, "grdCapitalBasic");
+                basic.SetCellValue(basic.Rows[0], 0, 750m);
+                TreeView tree = Workbench.Field<TreeView>(f, "treTaxInfo");
+                tree.SelectedNode = tree.Nodes[0].Nodes[1];
+            });
+            Assert.Equal(new[] { "无形资产数据已经过修改，是否保存？" }, shown);
+            Assert.Equal("房屋建筑物 750;机器设备 -", Workbench.Scalar("select group_concat(cType||' '||ifnull(F13017001001001,'-'), ';') from (select * from T13017001001 where cYear = '" + year + "' order by iId)"));
+        }
+
         // Rule: when the save asked for on closing fails (another program is reading the database, so the edits cannot be
         // written), the error is shown and the form stays open with the edits, which a later close saves.
         [Fact]
