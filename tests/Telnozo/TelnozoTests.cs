@@ -1,6 +1,8 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.Data;
+using System.Windows.Forms;
 using telnozo.ClientData;
 using telnozo.Data;
 using telnozo.Expression;
@@ -71,6 +73,44 @@ namespace Enterprise.Tests.Telnozo
             Assert.True(DataAccess.UpdateDataSet(first));
             Assert.False(DataAccess.UpdateDataSet(second));
             Assert.Equal(7.1m, Convert.ToDecimal(DataAccess.getDataSet("GARVODOR_ExchangeRates", "rateYear = 2026", "ID", false).MainTable.Rows[0]["Rate"]));
+        }
+
+        // A currency list kept by code rule (three letters, one level), as a form derived from the tree form keeps it.
+        class CurrencyForm : telnozo.WinForm.telnozoSingleTreeForm
+        {
+            public TextBox Code = new TextBox();
+            protected override void PreFormLoad()
+            {
+                m_Rule[0] = 3;
+                base.PreFormLoad();
+                m_Caption = m_FieldTitle = "币种"; m_FieldID = "BZ_DM"; m_FieldName = "BZ_MC"; m_HaveRule = true;
+                m_DataSet = DataAccess.getDataSet("GARVODOR_ExchangeRates", "rateYear = 2026", "ID", false);
+                pnlClient.Controls.Add(Code);
+            }
+            protected override void FormToObject(object o) { ((DataRow)o)["BZ_DM"] = Code.Text; }
+        }
+
+        // Rule: in rule mode, changing a record's code to one another record has is refused, as adding it is.
+        [Fact]
+        public void RuleFormRefusesAnEditedCodeAnotherRecordHas()
+        {
+            TestDatabase.Reset();
+            telnozo.Data.Connection.IConnection = PeldaLin.GARVODOR.BaseClasses.Singleton<PeldaLin.GARVODOR.DataProveder.Service.DataProviderService>.Instance.CurrentDbConnection;
+            telnozoDataSet ds = DataAccess.getDataSet("GARVODOR_ExchangeRates", "rateYear = 2026", "ID", false);
+            foreach (string code in new[] { "EUR", "USD" })
+                ds.MainTable.Rows.Add(code == "EUR" ? 1 : 2, code, code, 2026, 12, 7m);
+            Assert.True(DataAccess.UpdateDataSet(ds));
+            Func<string, System.Reflection.MethodInfo> handler = name => typeof(telnozo.WinForm.telnozoDataForm).GetMethod(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            List<string> shown;
+            using (CurrencyForm f = new CurrencyForm())
+            {
+                f.Show();
+                handler("mnuOperationEdit_Click").Invoke(f, new object[] { null, EventArgs.Empty });
+                f.Code.Text = "USD";
+                shown = ModalDialogs.Run(() => handler("mnuOperationSave_Click").Invoke(f, new object[] { null, EventArgs.Empty }));
+            }
+            Assert.EndsWith("录入的币种已经存在，请重新录入！", Assert.Single(shown));
+            Assert.Equal("EUR,USD", Workbench.Scalar("select group_concat(BZ_DM) from (select BZ_DM from GARVODOR_ExchangeRates order by ID)"));
         }
 
         [Fact]

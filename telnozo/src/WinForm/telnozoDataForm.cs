@@ -1278,9 +1278,17 @@ namespace telnozo.WinForm
                     {
                         //是否有相同的分类号
                         TreeNode FindedNode = ControlUtil.LookupTreeNode(m_CurrentTreeView.Nodes[0], code);
-                        // If the edited code is found in the tree, it is treated as unchanged or
-                        // already placed, and only the node text is updated. The lookup can match
-                        // the node being edited itself.
+                        // A code held by another record is refused, as on the add path.
+                        if (FindedNode != null && FindedNode != SelectNode)
+                        {
+                            telnozo.util.util.ShowInfoMessage("录入的" + m_FieldTitle + "已经存在，请重新录入！");
+                            Control tmpCtl = ControlUtil.FindFirstControl(pnlClient);
+                            if (tmpCtl != null)
+                                tmpCtl.Focus();
+                            return;
+                        }
+                        // If the edited code is the node's own, it is unchanged, and only the node
+                        // text is updated.
                         if (FindedNode != null)
                         {
                             System.Data.IDbTransaction trans = Connection.BeginTransaction();
