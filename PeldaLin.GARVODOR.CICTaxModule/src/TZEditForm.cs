@@ -89,7 +89,7 @@ namespace PeldaLin.GARVODOR.CICTaxModule
 			{
 				NewRecord();
 				grdEditTZ.DataSource = dsData.Data.Tables[0] ;
-				grdEditTZ.FocusedRecord = dsData.Data.Tables[0].Rows.Count - 1 ;
+				grdEditTZ.FocusedRecord = grdEditTZ.RecordCount - 1 ;
 				return;
 			}
 			grdEditTZ.DataSource = dsData.Data.Tables[0] ;
@@ -814,9 +814,9 @@ namespace PeldaLin.GARVODOR.CICTaxModule
 					{
 						o = cx.Items[0];
 						SetTZValue(tz,bChild,o);
-						// The new record is the last table row, so Count-1 is its index for the
-						// engine.
-						telnozoExpr.ExpressionEngine.SetBargetValue(o.ToString(),bChild.CBargetCode,tz.Table.Rows.Count-1);
+						// The new record is the last row the grid shows (deleted rows are not
+						// counted), so Count-1 is its index for the engine.
+						telnozoExpr.ExpressionEngine.SetBargetValue(o.ToString(),bChild.CBargetCode,tz.Table.DefaultView.Count-1);
 					}
 				}
 				if (er.Properties.RowEdit is RepositoryItemComboBox || er.Properties.RowEdit is RepositoryItemLookUpEdit)

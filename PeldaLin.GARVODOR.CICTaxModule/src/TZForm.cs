@@ -481,8 +481,9 @@ namespace PeldaLin.GARVODOR.CICTaxModule
 			// The engine is static and shared. Clearing it here drops every value set before, so
 			// the whole table is fed again from scratch.
 			ElriVia.telnozoExpr.ExpressionEngine.ClearList();
-			// The index passed to the engine is the DataTable position. Deleted rows are skipped
-			// but keep their position, so later rows are not renumbered.
+			// The index passed to the engine is the row's record index in the grids, so deleted
+			// rows are skipped and not counted.
+			int iRecord = 0;
 			for(int i=0; i<dsData.Data.Tables[0].Rows.Count; i++)
 			{
 				System.Data.DataRow dr = dsData.Data.Tables[0].Rows[i];
@@ -504,8 +505,9 @@ namespace PeldaLin.GARVODOR.CICTaxModule
 						else
 							BargetValue = "0";
 					}
-					ElriVia.telnozoExpr.ExpressionEngine.SetBargetValue(BargetValue.ToString(), barget.CBargetCode, i);
+					ElriVia.telnozoExpr.ExpressionEngine.SetBargetValue(BargetValue.ToString(), barget.CBargetCode, iRecord);
 				}
+				iRecord++;
 			}
 		}
 		#endregion
@@ -521,15 +523,16 @@ namespace PeldaLin.GARVODOR.CICTaxModule
 			if(!util.StringIsEmpty(m_ParentBarget.CReturnExpression)) 
 			{
 				double totReturn = 0;
+				int iRecord = 0;
 				// Sums the return expression over every grid row. Rows that evaluate to 10, 0 and
 				// 2.5 give 12.5.
 				for(int i=0; i<m_dsData.Data.Tables[0].Rows.Count; i++)
 				{
 					if(m_dsData.Data.Tables[0].Rows[i].RowState == System.Data.DataRowState.Deleted)
 						continue;
-					// The current row is set before the expression is assigned and its Result
-					// read, so each pass reads that row.
-					ApplicationConfig.CurrentBargetRow = i;
+					// The current row (its record index, as the engine is filled) is set before the
+					// expression is assigned and its Result read, so each pass reads that row.
+					ApplicationConfig.CurrentBargetRow = iRecord++;
 					ElriVia.telnozoExpr.ExpressionEngine.Expression = m_ParentBarget.CReturnExpression;
 					double retValue = util.StrToDouble(ElriVia.telnozoExpr.ExpressionEngine.Result.ToString());
 					totReturn += retValue;

@@ -312,5 +312,32 @@ namespace Enterprise.Tests.CICTaxModule
             Assert.Equal(new[] { "固定资产台账:原值", "800", "-" }, seen);
             Assert.True(colours > 1); // 修改 shows the focused row's 原值
         }
+
+        // Rule: after a ledger row is deleted, 添加 opens the row editor on the new row, and the rule engine holds the
+        // row left at the record index the editor shows it at.
+        [Fact]
+        public void AddingAfterADeleteEditsTheNewRow()
+        {
+            AssetYear();
+            OpenAssets(f =>
+            {
+                Workbench.Field<DevExpress.XtraEditors.ComboBoxEdit>(f, "cbxCapitalType").SelectedIndex = 1;
+                VGridControl basic = Workbench.Field<VGridControl>(f, "grdCapitalBasic");
+                basic.SetCellValue(basic.Rows[0], 0, 900m);
+                Workbench.Click(f, "mnuOperationSave_Click");
+            });
+            int focused = -1;
+            string kept = null;
+            Workbench.Open("0708", f =>
+            {
+                if (f is TZEditForm) { focused = Workbench.Field<VGridControl>(f, "grdEditTZ").FocusedRecord; kept = global::ElriVia.telnozoExpr.ExpressionEngine.FindBarget("13017001001001", 0); f.Close(); return; }
+                if (Text(f) != null) { f.DialogResult = DialogResult.Yes; return; }
+                CICTaxSettingsTests.Press(f, "删除");
+                CICTaxSettingsTests.Press(f, "添加");
+                f.Close();
+            });
+            Assert.Equal(1, focused);
+            Assert.Equal(900m, decimal.Parse(kept));
+        }
     }
 }
