@@ -541,6 +541,7 @@ namespace GARVODOR.XMGL.BusinessForm
             DataTable dtResultDisp = new DataTable();
             DataTable dtSucCoSBIDs = new DataTable();
             bool flag = false;
+            bool bdcFailed = false;
             errcode = "";
             errmsg = "";
 
@@ -594,11 +595,15 @@ namespace GARVODOR.XMGL.BusinessForm
                                 // Tax items are replaced only after the state updates succeeded.
                                 flag = DataProcess.SyncNSSXHDXX(dsResult,"B");
                             }
+                            bdcFailed = !flag;
                         }
                     }
                 }
             }
 
+            // The first table's outcome is kept, so that the second table's result cannot hide
+            // its failure.
+            string bdcErrcode = errcode, bdcErrmsg = errmsg;
             if (isJZQY)
             {
                 dsUnAudit = DataProcess.GetUnauditJZ();
@@ -613,13 +618,21 @@ namespace GARVODOR.XMGL.BusinessForm
                             flag = DataProcess.SyncXMGLJZState(dsResult);
                             if (flag)
                             {
-                                // This overwrites the result of the first table, so the returned
-                                // flag reflects the last table that was synced.
                                 flag = DataProcess.SyncNSSXHDXX(dsResult, "J");
                             }
                         }
                     }
                 }
+            }
+            if (bdcErrcode != "" && bdcErrcode != "1")
+            {
+                errcode = bdcErrcode;
+                errmsg = bdcErrmsg;
+                bdcFailed = true;
+            }
+            if (bdcFailed)
+            {
+                flag = false;
             }
 
             // Merge with MissingSchemaAction.Add combines both result sets into one table, even
