@@ -655,7 +655,7 @@ namespace GARVODOR.XMGL.WinForm
 					if(util.ShowQuestionMessage("确认要删除该记录吗？删除的记录将不能恢复！" ))
 					{
                         // The database delete and the removal from the list and grid run in one
-                        // transaction scope; any exception votes rollback and is swallowed.
+                        // transaction scope; any exception votes rollback and is shown in the help panel.
                         using (TransactionScope ts = new TransactionScope())
                         {
                             try
@@ -683,9 +683,12 @@ namespace GARVODOR.XMGL.WinForm
                                 // deleted one, because m_Child was reassigned above.
                                 AfterDelete(m_Child);
                             }
-                            catch (Exception)
+                            catch (Exception ex)
                             {
                                 ts.VoteRollBack();
+                                txtHelp.Text = ex.Message;
+                                m_IsOpen = false;
+                                this.picHelp_Click(null,null);
                             }
                         }
 					}
