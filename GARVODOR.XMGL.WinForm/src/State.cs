@@ -110,7 +110,7 @@ namespace GARVODOR.XMGL.WinForm
         public override void Modify(ProjectFSM name)
         {
             name.EditRecord();
-            // The record is edited but not saved here; Modified.Modify saves on later edits.
+            name.SaveRecord();
             name.SetState(name.GetItsModifiedState());
         }
 

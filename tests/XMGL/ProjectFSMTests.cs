@@ -42,5 +42,23 @@ namespace Enterprise.Tests.XMGL
             Assert.Equal(14, Run(5, f => f.Cancel(), f => f.Audit(), f => f.Success(), f => f.Exit()));
             Assert.Equal(5, Run(11, f => f.Refuse(), f => f.CancelCancelled()));
         }
+
+        class Saving : ProjectFSM
+        {
+            public int Saves;
+            public Saving(int start) : base(start) { }
+            public override void SaveRecord() { Saves++; }
+        }
+
+        // A change edited again after its refusal (9) is saved, as an edit of a project in use is, before it is resubmitted.
+        [Fact]
+        public void ChangeEditedAfterRefusal_IsSaved()
+        {
+            Saving fsm = new Saving(9);
+            fsm.Modify();
+            fsm.Audit();
+            Assert.Equal(1, fsm.Saves);
+            Assert.Equal(7, fsm.GetCurrentState().StateValue());
+        }
     }
 }
