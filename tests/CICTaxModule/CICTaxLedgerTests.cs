@@ -172,33 +172,25 @@ namespace Enterprise.Tests.CICTaxModule
                 + "' union all select b.cType||' '||F13017006001001||' '||F13017006002001||' '||F13017006002002 from T13017006001 b join T13017006002 c on c.cType = b.cType and c.F13017006002002 <> 0 where b.cYear = '" + year + "')"));
         }
 
-        // Rule: closing with unsaved edits asks whether to save; Yes saves them.
-        [Fact]
-        public void ClosingWithEditsAsksAndSaves()
+        // Rule: closing with unsaved edits asks whether to save, also after switching to another asset type (it asks
+        // about the type shown then, and saves the edits of the type left); Yes saves them.
+        [Theory]
+        [InlineData(false, "固定资产数据已经过修改，是否保存？")]
+        [InlineData(true, "无形资产数据已经过修改，是否保存？")]
+        public void ClosingWithEditsAsksAndSaves(bool switchType, string asked)
         {
             string year = AssetYear();
             List<string> shown = OpenAssets(f =>
             {
                 VGridControl basic = Workbench.Field<VGridControl>(f, "grdCapitalBasic");
                 basic.SetCellValue(basic.Rows[0], 0, 750m);
+                if (switchType)
+                {
+                    TreeView tree = Workbench.Field<TreeView>(f, "treTaxInfo");
+                    tree.SelectedNode = tree.Nodes[0].Nodes[1];
+                }
             });
-            Assert.Equal(new[] { "固定资产数据已经过修改，是否保存？" }, shown);
-            Assert.Equal("房屋建筑物 750;机器设备 -", Workbench.Scalar("select group_concat(cType||' '||ifnull(F13017001001001,'-'), ';') from (select * from T13017001001 where cYear = '" + year + "' order by iId)"));
-        }
-
-        // Rule: closing after switching to another asset type still asks about the edits of the type left; Yes saves them.
-        [Fact]
-        public void ClosingOnAnotherAssetTypeAsksAndSavesTheEdits()
-        {
-            string year = AssetYear();
-            List<string> shown = OpenAssets(f =>
-            {
-                VGridControl basic = Workbench.Field<VGridControl>(f, "grdCapitalBasic");
-                basic.SetCellValue(basic.Rows[0], 0, 750m);
-                TreeView tree = Workbench.Field<TreeView>(f, "treTaxInfo");
-                tree.SelectedNode = tree.Nodes[0].Nodes[1];
-            });
-            Assert.Equal(new[] { "无形资产数据已经过修改，是否保存？" }, shown);
+            Assert.Equal(new[] { asked }, shown);
             Assert.Equal("房屋建筑物 750;机器设备 -", Workbench.Scalar("select group_concat(cType||' '||ifnull(F13017001001001,'-'), ';') from (select * from T13017001001 where cYear = '" + year + "' order by iId)"));
         }
 

@@ -52,6 +52,17 @@ namespace Enterprise.Tests.OldInvoiceTool
             FPManagement.InvoiceStockTests.SyncStock();
         }
 
+        // 历史发票数据衔接 with the first old type mapped to the first new one; the messages shown.
+        static List<string> LinkFirstTypes()
+        {
+            return S.Open("1021", f =>
+            {
+                Workbench.Field<ComboBoxEdit>(f, "comboBoxEdit1").SelectedIndex = 0;
+                Workbench.Field<ImageComboBoxEdit>(f, "imageComboBoxEdit1").SelectedIndex = 0;
+                Workbench.Click(f, "btnOK_Click");
+            });
+        }
+
         // Job 5a: the old type 服务业 is mapped to 21001; the old invoices of the stock's range issued since it was received
         // come over with their industry names, the one voided in the old system voided.
         [Fact]
@@ -81,12 +92,7 @@ namespace Enterprise.Tests.OldInvoiceTool
             Seed();
             OldDatabase(Issued("00001003", "2026-05-06 10:00:00", "120.5", "沈阳某物流有限公司"),
                 Issued("00001004", "2026-05-07 10:00:00", "80", "沈阳某宾馆").Replace(Fpdm, "221010970501"));
-            List<string> shown = S.Open("1021", f =>
-            {
-                Workbench.Field<ComboBoxEdit>(f, "comboBoxEdit1").SelectedIndex = 0;
-                Workbench.Field<ImageComboBoxEdit>(f, "imageComboBoxEdit1").SelectedIndex = 0;
-                Workbench.Click(f, "btnOK_Click");
-            });
+            List<string> shown = LinkFirstTypes();
             Assert.Equal(new[] { "衔接历史数据成功！" }, shown);
             Assert.Equal("00001003 7 09 仓储业 辽宁省仓储业统一发票;00001004 7 05 旅店业 辽宁省旅店业统一发票",
                 S.Rows("select FPHM,FPHY_DM,FPHYMX_DM,FPHYMX_MC,FPHYMX_KJMC from GARVODOR_FP_KP order by FPHM"));
@@ -99,12 +105,7 @@ namespace Enterprise.Tests.OldInvoiceTool
             Seed();
             OldDatabase(Issued("00001003", "2026-05-06 10:00:00", "120.5", "沈阳某物流有限公司"),
                 Issued("00001004", "2026-05-07 10:00:00", "80", "沈阳某商店").Replace(Fpdm, "221010970902"));
-            List<string> shown = S.Open("1021", f =>
-            {
-                Workbench.Field<ComboBoxEdit>(f, "comboBoxEdit1").SelectedIndex = 0;
-                Workbench.Field<ImageComboBoxEdit>(f, "imageComboBoxEdit1").SelectedIndex = 0;
-                Workbench.Click(f, "btnOK_Click");
-            });
+            List<string> shown = LinkFirstTypes();
             Assert.Equal(2, shown.Count);
             Assert.Contains("发票号码：00001004，发票代码：221010970902", shown[0]);
             Assert.Equal("衔接历史数据成功！", shown[1]);
