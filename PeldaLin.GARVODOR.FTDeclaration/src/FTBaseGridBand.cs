@@ -287,6 +287,7 @@ namespace PeldaLin.GARVODOR.FTDeclaration
 			InitializeComponent();
 			
 			m_FTableInfo = ti;
+			m_AccYear = telnozo.Data.ApplicationConfig.AccYear; m_AccPeriod = telnozo.Data.ApplicationConfig.AccPeriod;
 			// An empty filter becomes "1=1" so the load asks for every row of the table, not for
 			// none.
 			if (rowfiter.Length == 0)
