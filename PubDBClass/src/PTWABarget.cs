@@ -284,8 +284,8 @@ namespace PubDBClass
                 wabarget.CFormulaSQL = sr["cFormulaSql"].ToString();
                 wabarget.CHelp = sr["cHelp"].ToString();
                 wabarget.CShowExpression = sr["cShowExpression"].ToString();
-                wabarget.IOrder = Convert.ToInt16(sr["iOrder"].ToString());
-                wabarget.IBargetID = Convert.ToInt16(sr["iBargetID"].ToString());
+                wabarget.IOrder = Convert.ToInt32(sr["iOrder"].ToString());
+                wabarget.IBargetID = Convert.ToInt32(sr["iBargetID"].ToString());
                 wabarget.BIsBasic = sr["bIsBasic"].ToString();
                 wabarget.BIsPrimary = sr["bIsPrimary"].ToString();
                 wabarget.CDefaultFormula = sr["cDefaultFormula"].ToString();
