@@ -139,6 +139,22 @@ namespace Enterprise.Tests.PTFrameWork
             Directory.Delete(Path.GetDirectoryName(zip), true);
         }
 
+        // The foreign-staff export's summary of a month with one foreign 财产租赁 row while the staff list has two people
+        // counts that row and its income once. (Its summary query is called directly: the export's detail query needs
+        // columns of garvodor_wjryxjmxb the shipped schema lacks, so an export with any foreign detail row fails here.)
+        [Fact]
+        public void ForeignStaffSummaryCountsEachRentRowOnce()
+        {
+            TestDatabase.Reset();
+            Period();
+            var dps = Singleton<DataProviderService>.Instance;
+            dps.ExcuteCommandWithNonData("insert into GARVODOR_NSRXX(wjrybz,xmzw) values('Y','A'),('N','B')");
+            dps.ExcuteCommandWithNonData("insert into T05013(CTaxRegCode,cYear,cPeriod,NSRID,YXBZ,cid,gj_dm,F05013080) values('1001','2020','03',1,'Y',1,'840',1000)");
+            var zhb = (DataSet)typeof(GsExportToTxt).GetMethod("GetData_ZHB_WJ", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(new GsExportToTxt(), new object[] { "2020-03-01", "2020-03-31" });
+            Assert.Equal("1", zhb.Tables[0].Rows[0]["NSRCZS_"].ToString());
+            Assert.Equal("1000", zhb.Tables[0].Rows[0]["SRZE_"].ToString());
+        }
+
         // Job: the foreign-staff export: when it reports success the archive in the chosen folder holds the XML file.
         [Fact]
         public void ForeignStaffExportLeavesArchiveWithTheXml()
