@@ -596,9 +596,9 @@ namespace PeldaLin.GARVODOR.PTFrameWork
             // restarts only here. Each GetGsmx_ method continues from where the previous one
             // stopped. Changing the call order changes which rows get which numbers.
             this.m_xtbh = 0L;
-            // Every table result is prefixed with '\n', even when it is null. The caller's length
-            // check at ExportToZip232 relies on this exact count of twelve separators, so adding
-            // or removing a table here shifts that threshold.
+            // Every table result is prefixed with '\n', even when it is null. The callers' length
+            // checks in ExportToZip and ExportToZip232 rely on this exact count of twelve
+            // separators, so adding or removing a table here shifts that threshold.
             string msg = '\n' + this.GetGsmx_05001();
             msg = msg + '\n' + this.GetGsmx_05003();
             msg = msg + '\n' + this.GetGsmx_05004();
@@ -1795,13 +1795,14 @@ namespace PeldaLin.GARVODOR.PTFrameWork
         }
 
         /// <summary>
-        /// This export uses SharpZipLib and the application folder as its workspace. It does not
-        /// stop on ID errors: the messages from CreateNsrxxFile and CreateGsmxFile are ignored.
+        /// This export uses SharpZipLib and the application folder as its workspace. Like
+        /// ExportToZip232, it stops with the check dialog when any ID number is rejected.
         /// </summary>
         public bool ExportToZip(string sssq_q, string sssq_z)
         {
             m_sssq_q = sssq_q;
             m_sssq_z = sssq_z;
+            string msg01;
             string mxPath = Application.StartupPath + "\\gs_export\\";
             string hzPath = Application.StartupPath + "\\gs_zip\\";
             string stm = null;
@@ -1821,9 +1822,21 @@ namespace PeldaLin.GARVODOR.PTFrameWork
                 if (fbd.ShowDialog() == DialogResult.OK)
                 {
                     filename_nsrxx = mxPath + "MX_TW_PTNSRJBXXB_" + fileCommon + ".txt";
-                    this.CreateNsrxxFile("N");
+                    msg01 = this.CreateNsrxxFile("N");
                     filename_nsmx = mxPath + "MX_TW_SRJNSMXB_" + fileCommon + ".txt";
-                    this.CreateGsmxFile();
+                    msg01 += this.CreateGsmxFile();
+                    // The same length test as in ExportToZip232: a clean run returns only the
+                    // twelve separators of CreateGsmxFile.
+                    if (msg01.Length >= 15)
+                    {
+                        DataCheckMsgDlg dlg = new DataCheckMsgDlg();
+                        dlg.LblString = "检查结果如下：";
+                        dlg.Text = "检查结果";
+                        dlg.MessageString = msg01;
+                        dlg.ShowDialog();
+                        // The finally block still deletes the work folders.
+                        return false;
+                    }
                     filename_dkb = mxPath + "MX_TW_YQSQDJSKBQDKB_" + fileCommon + ".txt";
                     this.CreateDkbFile();
                     //压缩文件

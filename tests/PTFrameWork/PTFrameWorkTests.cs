@@ -116,6 +116,8 @@ namespace Enterprise.Tests.PTFrameWork
             {
                 FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
                 if (text != null) { shown.Add(text.GetValue(f).ToString()); f.DialogResult = DialogResult.OK; return; }
+                DataCheckMsgDlg check = f as DataCheckMsgDlg;
+                if (check != null) { shown.Add(check.MessageString.Trim()); f.DialogResult = DialogResult.OK; return; }
                 FieldInfo owner = typeof(CommonDialog).GetNestedTypes(BindingFlags.NonPublic).Select(t => t.GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic)).FirstOrDefault(o => o != null && o.DeclaringType.IsInstanceOfType(f));
                 FolderBrowserDialog fbd = owner == null ? null : owner.GetValue(f) as FolderBrowserDialog;
                 if (fbd != null) { fbd.SelectedPath = dir; f.DialogResult = DialogResult.OK; }
@@ -137,6 +139,18 @@ namespace Enterprise.Tests.PTFrameWork
             using (var zf = new ZipFile(zip) { Password = "ZIP_PASSWORD_PLACEHOLDER" })
                 Assert.Equal(new[] { "HZ_", "MX_" }, zf.Cast<ZipEntry>().Select(en => en.Name.Substring(0, 3)).OrderBy(n => n));
             Directory.Delete(Path.GetDirectoryName(zip), true);
+        }
+
+        // Job: the export to the chosen folder (SharpZipLib) with a staff member whose 身份证 number is too short: the check's
+        // message is shown and no archive is made, as in the temp-folder export.
+        [Fact]
+        public void ExportStopsOnAnInvalidIdNumber()
+        {
+            Workbench.LoggedIn();
+            Singleton<DataProviderService>.Instance.ExcuteCommandWithNonData("insert into GARVODOR_NSRXX(wjrybz,xmzw,sfzzlx,sfzzhm) values('N','张三','身份证','1234')");
+            var shown = new List<string>();
+            Assert.Empty(ExportedFiles(g => !g.ExportToZip("2020-03-01", "2020-03-31"), shown));
+            Assert.Equal(new[] { "纳税人基础信息中姓名为:张三  身份证号码为1234的身份证号码是错误的，请修改后再导出！" }, shown);
         }
 
         // The foreign-staff export's summary of a month with one foreign 财产租赁 row while the staff list has two people
