@@ -57,6 +57,21 @@ namespace Enterprise.Tests.Telnozo
             Assert.Equal(0, DataAccess.getDataSet("GARVODOR_ExchangeRates", "rateYear = 2026", "ID", false).MainTable.Rows.Count);
         }
 
+        // A text field cleared on a saved row is saved cleared, as '' when emptied and as NULL when set to no value.
+        [Fact]
+        public void DataAccessSavesAClearedField()
+        {
+            TestDatabase.Reset();
+            telnozoDataSet ds = DataAccess.getDataSet("GARVODOR_ExchangeRates", "rateYear = 2026", "ID", false);
+            ds.MainTable.Rows.Add(7, "USD", "美元", 2026, 12, 7.1m);
+            Assert.True(DataAccess.UpdateDataSet(ds));
+            ds = DataAccess.getDataSet("GARVODOR_ExchangeRates", "rateYear = 2026", "ID", false);
+            ds.MainTable.Rows[0]["BZ_MC"] = "";
+            ds.MainTable.Rows[0]["BZ_DM"] = DBNull.Value;
+            Assert.True(DataAccess.UpdateDataSet(ds));
+            Assert.Equal("|1", Workbench.Scalar("select BZ_MC || '|' || (BZ_DM is null) from GARVODOR_ExchangeRates where ID = 7"));
+        }
+
         // Two data sets loaded before either saves, each adding rate 7: the second insert fails, and the save says so.
         [Fact]
         public void DataAccessReportsARowThatFailedToSave()

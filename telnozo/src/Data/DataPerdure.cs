@@ -110,6 +110,18 @@ namespace telnozo.Data
 			}
 		}
 
+		/// <summary>
+		/// 字段值的SQL文本：无值时为NULL，其余加引号（空串为''）
+		/// </summary>
+		public static string FieldSqlString(System.Data.DataRow dr,string FieldName)
+		{
+			if(dr[FieldName]==System.Convert.DBNull)
+			{
+				return "NULL";
+			}
+			return "'"+FieldString(dr,FieldName).Replace("'","''")+"'";
+		}
+
 		private static bool IsKeyColumn(string ColumnName,IList keyColumns)
 		{
 			for (int i=0;i<keyColumns.Count;i++)
@@ -191,18 +203,12 @@ namespace telnozo.Data
 						isexe=true;
 						break;
 					case "System.DateTime":
-						if(!util.util.StringIsEmpty(FieldString(row,alUpdateColumns[0].ToString())))
-						{
-							ltmpstr=ltmpstr+" set "+ alUpdateColumns[0] +"='"+FieldString(row,alUpdateColumns[0].ToString())+"'";
-							isexe=true;
-						}
+						ltmpstr=ltmpstr+" set "+ alUpdateColumns[0] +"="+FieldSqlString(row,alUpdateColumns[0].ToString());
+						isexe=true;
 						break;
 					default:
-						if(!util.util.StringIsEmpty(FieldString(row,alUpdateColumns[0].ToString())))
-						{
-							ltmpstr=ltmpstr+" set "+ alUpdateColumns[0] +"='"+FieldString(row,alUpdateColumns[0].ToString()).Replace("'","''")+"'";
-							isexe=true;
-						}
+						ltmpstr=ltmpstr+" set "+ alUpdateColumns[0] +"="+FieldSqlString(row,alUpdateColumns[0].ToString());
+						isexe=true;
 						break;
 				}
 			}
@@ -267,31 +273,25 @@ namespace telnozo.Data
 						}
 						break;
 					case "System.DateTime":
-						if(!util.util.StringIsEmpty(FieldString(row,alUpdateColumns[i].ToString())))
+						if(isexe)
 						{
-							if(isexe)
-							{
-								ltmpstr=ltmpstr+" , "+alUpdateColumns[i]+"='"+FieldString(row,alUpdateColumns[i].ToString())+"'";
-							}
-							else
-							{
-								ltmpstr=ltmpstr+" set "+alUpdateColumns[i]+"='"+FieldString(row,alUpdateColumns[i].ToString())+"'";
-								isexe=true;
-							}
+							ltmpstr=ltmpstr+" , "+alUpdateColumns[i]+"="+FieldSqlString(row,alUpdateColumns[i].ToString());
+						}
+						else
+						{
+							ltmpstr=ltmpstr+" set "+alUpdateColumns[i]+"="+FieldSqlString(row,alUpdateColumns[i].ToString());
+							isexe=true;
 						}
 						break;
 					default:
-						if(!util.util.StringIsEmpty(FieldString(row,alUpdateColumns[i].ToString())))
+						if(isexe)
 						{
-							if(isexe)
-							{
-								ltmpstr=ltmpstr+" , "+alUpdateColumns[i]+"='"+FieldString(row,alUpdateColumns[i].ToString()).Replace("'","''")+"'";
-							}
-							else
-							{
-								ltmpstr=ltmpstr+" set "+alUpdateColumns[i]+"='"+FieldString(row,alUpdateColumns[i].ToString()).Replace("'","''")+"'";
-								isexe=true;
-							}
+							ltmpstr=ltmpstr+" , "+alUpdateColumns[i]+"="+FieldSqlString(row,alUpdateColumns[i].ToString());
+						}
+						else
+						{
+							ltmpstr=ltmpstr+" set "+alUpdateColumns[i]+"="+FieldSqlString(row,alUpdateColumns[i].ToString());
+							isexe=true;
 						}
 						break;
 				}
