@@ -456,6 +456,15 @@ namespace PeldaLin.GARVODOR.NSRJCXX
                     MessageDialog.Show(1050203);
                     return false;
                 }
+                //股东须录入数字的个人股本
+                decimal grgb;
+                if (chkIsGD.Checked && !decimal.TryParse(txtGRGB.Text.Trim(), out grgb))
+                {
+                    xtraTabControl1.SelectedTabPage = xtraTabPage3;
+                    txtGRGB.Focus();
+                    MessageDialog.Show(1050215);
+                    return false;
+                }
             }
             return true;
         }

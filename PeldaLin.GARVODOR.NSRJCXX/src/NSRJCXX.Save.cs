@@ -207,9 +207,11 @@ namespace PeldaLin.GARVODOR.NSRJCXX
             {
                 ds_NSRXX.Tables[0].Rows[0]["GDBZ"] = "Y";
                 ds_NSRXXGD.Tables[0].Rows[0]["GSGBTZZE"] = SysInfo.GetGSGB();
-                // txtGRGB must hold a decimal number. An empty or non-numeric value makes
-                // decimal.Parse throw out of SetValue.
-                ds_NSRXXGD.Tables[0].Rows[0]["GRGBTZE"] = decimal.Parse(txtGRGB.Text.Trim());               
+                // An empty or non-numeric amount is stored as empty instead of throwing out of
+                // SetValue (the change check calls it too). The checks before a save refuse it;
+                // paging with a status other than 在职 runs none, so there it is saved empty.
+                decimal grgb;
+                ds_NSRXXGD.Tables[0].Rows[0]["GRGBTZE"] = decimal.TryParse(txtGRGB.Text.Trim(), out grgb) ? (object)grgb : DBNull.Value;
             }
             else
             {

@@ -197,11 +197,12 @@ namespace PeldaLin.GARVODOR.NSRJCXX
             //股东信息录入开启，个人股本为必须录入项
             if (chkIsGD.Checked == true)
             {
-                // A shareholder must enter a capital amount greater than zero. A blank field gets
-                // a different message from a zero or negative amount.
-                if (txtGRGB.Text.Trim() != string.Empty)
+                // A shareholder must enter a capital amount greater than zero. A blank or
+                // non-numeric field gets a different message from a zero or negative amount.
+                decimal grgb;
+                if (decimal.TryParse(txtGRGB.Text.Trim(), out grgb))
                 {
-                    if (Convert.ToDecimal(txtGRGB.Text.Trim()) <= 0)
+                    if (grgb <= 0)
                     {
                         xtraTabControl1.SelectedTabPage = xtraTabPage3;
                         txtGRGB.Focus();

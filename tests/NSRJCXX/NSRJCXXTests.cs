@@ -143,6 +143,57 @@ namespace Enterprise.Tests.NSRJCXX
             Assert.Equal("张三 201 " + ID18 + " 女 Y 0 0 " + Workbench.Djxh, Staff());
         }
 
+        // A shareholder's amount left empty (状态 离职, which needs few fields) or a lone "." (在职) is refused with the
+        // form's own message, and nothing is saved.
+        [Fact]
+        public void ShareholderWithoutANumericAmountIsRefused()
+        {
+            Workbench.LoggedIn();
+            List<string> shown = Open<NSRJCXXCX>("0401", list => Workbench.Click(list, "btnAdd_Click"), d =>
+            {
+                FillEmployee((PeldaLin.GARVODOR.NSRJCXX.NSRJCXX)d, "张三", ID18);
+                F<CheckEdit>(d, "chkIsGD").Checked = true;
+                foreach (var c in new[] { Tuple.Create(3, ""), Tuple.Create(0, ".") })
+                {
+                    F<ComboBoxEdit>(d, "cmbZT").SelectedIndex = c.Item1;
+                    F<BaseTextBox>(d, "txtGRGB").Text = c.Item2;
+                    Workbench.Click(d, "btnOK_Click");
+                }
+                d.Close();
+            });
+            Assert.Equal(new[] { "股东必须输入个人股本！", "股东必须输入个人股本！" }, shown.Where(t => !t.Contains("是否保存")));
+            Assert.Equal("", Staff());
+        }
+
+        // A shareholder opened by 修改 whose address is changed and amount cleared is not closed as if unchanged:
+        // the form asks whether to save.
+        [Fact]
+        public void ShareholderEditedWithTheAmountClearedIsAskedToBeSaved()
+        {
+            Workbench.LoggedIn();
+            Open<NSRJCXXCX>("0401", list => Workbench.Click(list, "btnAdd_Click"), d =>
+            {
+                FillEmployee((PeldaLin.GARVODOR.NSRJCXX.NSRJCXX)d, "张三", ID18);
+                F<CheckEdit>(d, "chkIsGD").Checked = true;
+                F<BaseTextBox>(d, "txtGRGB").Text = "100";
+                Workbench.Click(d, "btnOK_Click");
+                d.Close();
+            });
+            List<string> shown = Open<NSRJCXXCX>("0401", list =>
+            {
+                F<GridView>(list, "gridView1").FocusedRowHandle = 0;
+                Workbench.Click(list, "btnEdit_Click");
+            }, d =>
+            {
+                F<BaseTextBox>(d, "txtYXTXDZ").Focus();
+                F<BaseTextBox>(d, "txtYXTXDZ").Text = "新地址";
+                F<BaseTextBox>(d, "txtGRGB").Text = "";
+                d.Close();
+            }, null, () => false);
+            Assert.Equal(new[] { "数据已经修改，是否保存？" }, shown);
+            Assert.Equal("100", Workbench.Scalar("select GRGBTZE from GARVODOR_NSRXX_GD"));
+        }
+
         [Fact]
         public void EditedPersonIsSavedWhenPagingToTheNext()
         {
