@@ -259,6 +259,8 @@ namespace PeldaLin.GARVODOR.IOService
             }
             catch
             {
+                // The caller reports the failure; the file was not saved.
+                throw;
             }
         }
         /// <summary>
@@ -737,7 +739,7 @@ namespace PeldaLin.GARVODOR.IOService
                                 {
                                     const string myfile = "企业信息同步.dat";
                                     // The enterprise data file goes into the same folder.
-                                    // WriteBytesToFile already swallows its own errors.
+                                    // A failure to write it is ignored here.
                                     WriteBytesToFile(madinsPath + "\\" + myfile, entData);
                                 }
                                 catch

@@ -35,6 +35,14 @@ namespace Enterprise.Tests.Core
             Assert.Equal(new object[] { "120101", "天津公司" }, back.Rows[1].ItemArray);
         }
 
+        // A file that cannot be written (here: its folder is missing) is reported to the caller, not taken as saved.
+        [Fact]
+        public void WritingBytesToAnUnwritablePathFails()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "no-such-folder-" + System.Guid.NewGuid().ToString("N"), "a.xml");
+            Assert.ThrowsAny<IOException>(() => IOSrvice.WriteBytesToFile(file, new byte[] { 1 }));
+        }
+
         [Fact]
         public void MessageDialogShowsShippedCodeWithArguments()
         {
