@@ -240,9 +240,8 @@ namespace PeldaLin.GARVODOR.IOService
         /// </summary>
         public Stream DoPost_stream(string p_strCer, byte[] bData, string strUser, string strPwd, string strUri, string strHost)
         {
-            // On any failure the result stays Stream.Null, which is an empty, non-null stream.
-            // Callers cannot tell an error from an empty reply. The diagnostic text built in
-            // strResult is thrown away.
+            // On any failure a WebException carrying the diagnostic text built in strResult is
+            // thrown, so an error is never taken for an empty reply.
             Stream myStream = Stream.Null;
             string strResult = string.Empty;
             string strMethod = METHOD;
@@ -330,6 +329,8 @@ namespace PeldaLin.GARVODOR.IOService
             {
                 strResult += ex.Message;
             }
+            if (myStream == Stream.Null)
+                throw new WebException(strResult);
             return myStream;
         }
 
@@ -470,7 +471,7 @@ namespace PeldaLin.GARVODOR.IOService
         /// <returns>Stream</returns>
         public Stream DoRequestB(string p_strCer, string p_strLogin, string p_strPwd, Stream p_strData, string p_strURI, string p_strMethod, string p_host)
         {
-            // Returns null on any failure, unlike DoPost_stream, which returns Stream.Null. All
+            // Returns null on any failure, unlike DoPost_stream, which throws. All
             // exceptions, including errors from the reply, are swallowed.
             Stream myStream = null;
 

@@ -1257,7 +1257,7 @@ namespace PeldaLin.GARVODOR.IOService
                     var web_response = (global::System.Net.HttpWebResponse)web_request.GetResponse();
                     var stream_response = web_response.GetResponseStream();
                     // The response body is copied into memory before the response is closed, so
-                    // the returned stream stays readable. Callers receive Stream.Null on failure.
+                    // the returned stream stays readable.
                     var buffer = new global::System.IO.MemoryStream();
                     var chunk = new byte[8192];
                     int count;
@@ -1285,10 +1285,12 @@ namespace PeldaLin.GARVODOR.IOService
             }
             catch (global::System.Exception eAll)
             {
-                // Failures are collected into message but never returned. Callers only see
-                // Stream.Null.
                 message += eAll.Message;
             }
+            // A failure is thrown with the collected message, so it is never taken for an empty
+            // reply.
+            if (result == global::System.IO.Stream.Null)
+                throw new global::System.Net.WebException(message);
             return result;
         }
 

@@ -1,5 +1,6 @@
 using System.Data;
 using System.IO;
+using System.Net;
 using System.Text;
 using PeldaLin.GARVODOR.Generic.Compression;
 using PeldaLin.GARVODOR.IOService;
@@ -41,6 +42,15 @@ namespace Enterprise.Tests.Core
         {
             string file = Path.Combine(Path.GetTempPath(), "no-such-folder-" + System.Guid.NewGuid().ToString("N"), "a.xml");
             Assert.ThrowsAny<IOException>(() => IOSrvice.WriteBytesToFile(file, new byte[] { 1 }));
+        }
+
+        // A post that fails (nothing listens on the port) is reported with its error, not returned as an empty reply.
+        [Fact]
+        public void FailedStreamPostIsReported()
+        {
+            const string uri = "http://127.0.0.1:1/";
+            Assert.NotEmpty(Assert.Throws<WebException>(() => new HttpPostSync().DoPost_stream(null, new byte[] { 1 }, uri, "127.0.0.1")).Message);
+            Assert.NotEmpty(Assert.Throws<WebException>(() => new HttpPost().DoPost_stream(null, new byte[] { 1 }, uri, "127.0.0.1")).Message);
         }
 
         [Fact]
