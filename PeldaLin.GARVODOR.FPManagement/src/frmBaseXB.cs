@@ -661,6 +661,8 @@ namespace PeldaLin.GARVODOR.FPManagement
                 // For project invoices the upload runs before SaveData. A rejected upload returns
                 // with nothing saved and the buttons re-enabled. A test print, which saves
                 // nothing, uploads nothing and leaves the room record as it is.
+                long roomId = 0;
+                int ifKekai = 0;
                 if (IsItem && !this.isPrintTest){
                     DataTable sourceTableHead = GetCurrentInvoiceInfo();
                     bool b_result = false;
@@ -675,8 +677,6 @@ namespace PeldaLin.GARVODOR.FPManagement
                 }
                 else if (this.type == FPBillType.ChongZhang && !this.isPrintTest) {
                     string sql;
-                    long roomId = 0;
-                    int ifKekai = 0;
                     decimal jine = 0;
                     DataProviderService dss = BaseClasses.Singleton<DataProviderService>.Instance;
                     DataTable tab = null;
@@ -744,8 +744,7 @@ namespace PeldaLin.GARVODOR.FPManagement
                                 }
                                 jine = Convert.ToDecimal(this.txtCZJE.Text);
                                 // The room record is updated only after the upload has succeeded
-                                // and before SaveData. A later save failure does not undo this
-                                // call.
+                                // and before SaveData. A later save failure sets it back below.
                                 LFMX.CountervailInvoice(roomId, ifKekai, jine);
                             }
                         }
@@ -758,6 +757,8 @@ namespace PeldaLin.GARVODOR.FPManagement
                 else
                 {
                     MessageBox.Show("保存失败！");
+                    // The reversal was not saved, so the room goes back to the status its invoices give without it.
+                    if (roomId != 0) LFMX.CountervailInvoice(roomId, ifKekai, 0);
                     this.btnPrint.Enabled = true;
                     this.btnSetting.Enabled = true;
                     this.btnPreview.Enabled = true;
