@@ -1043,7 +1043,7 @@ namespace PeldaLin.GARVODOR.CICTaxModule
 								telnozoExpr.ExpressionEngine.Expression = sValids[0];
 								if (telnozoExpr.ExpressionEngine.Result.ToString().ToLower() !="true")
 								{
-									return sValids[1];
+									return sValids.Length == 1 ? "录入的的数据不符合规则！" : sValids[1];
 								}
 							}
 						}
@@ -1060,7 +1060,7 @@ namespace PeldaLin.GARVODOR.CICTaxModule
 								telnozoExpr.ExpressionEngine.Expression = sValids[0];
 								if (telnozoExpr.ExpressionEngine.Result.ToString().ToLower() !="true")
 								{
-									return sValids[1];
+									return sValids.Length == 1 ? "录入的的数据不符合规则！" : sValids[1];
 								}
 							}							
 						}
@@ -1077,7 +1077,7 @@ namespace PeldaLin.GARVODOR.CICTaxModule
 								telnozoExpr.ExpressionEngine.Expression = sValids[0];
 								if (telnozoExpr.ExpressionEngine.Result.ToString().ToLower() !="true")
 								{
-									return sValids[1];
+									return sValids.Length == 1 ? "录入的的数据不符合规则！" : sValids[1];
 								}
 							}							
 						}
@@ -1191,7 +1191,7 @@ namespace PeldaLin.GARVODOR.CICTaxModule
 		private void grdEditTZ_ValidatingEditor(object sender, DevExpress.XtraEditors.Controls.BaseContainerValidateEditorEventArgs e)
 		{
 			// With no rule on the field any value is accepted. Otherwise the typed value goes to
-			// the engine first, and the rule's part 0 decides. Part 1 becomes the error text.
+			// the engine first, and the rule's part 0 decides. Part 1, or a general message when the rule has none, becomes the error text.
 			if (grdEditTZ.FocusedRow.Index >= 0)
 			{
 				int BargetIndex = grdEditTZ.FocusedRow.Index; 
@@ -1212,7 +1212,7 @@ namespace PeldaLin.GARVODOR.CICTaxModule
 				else
 				{
 					e.Valid = false ;
-					e.ErrorText = sValids[1];
+					e.ErrorText = sValids.Length == 1 ? "录入的的数据不符合规则！" : sValids[1];
 
 				}
 			}
