@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Data;
+using System.Reflection;
 using System.Windows.Forms;
 using telnozo.ClientData;
 using telnozo.Data;
@@ -105,27 +106,59 @@ namespace Enterprise.Tests.Telnozo
             protected override void FormToObject(object o) { ((DataRow)o)["BZ_DM"] = Code.Text; }
         }
 
-        // Rule: in rule mode, changing a record's code to one another record has is refused, as adding it is.
-        [Fact]
-        public void RuleFormRefusesAnEditedCodeAnotherRecordHas()
+        // Without a code rule, as a flat list is kept; records which save hook ran on which record.
+        class FlatCurrencyForm : CurrencyForm
+        {
+            public List<string> Hooks = new List<string>();
+            protected override void PreFormLoad() { base.PreFormLoad(); m_HaveRule = false; }
+            protected override void AfterEdit(TreeNode node) { Hooks.Add("edit " + ((DataRow)node.Tag)["BZ_DM"]); }
+            protected override void AfterAdd(TreeNode node) { Hooks.Add("add " + (node == null ? "null" : node.Text)); }
+        }
+
+        static readonly Func<string, MethodInfo> handler = name => typeof(telnozo.WinForm.telnozoDataForm).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance);
+
+        static void Currencies(params string[] codes)
         {
             TestDatabase.Reset();
             telnozo.Data.Connection.IConnection = PeldaLin.GARVODOR.BaseClasses.Singleton<PeldaLin.GARVODOR.DataProveder.Service.DataProviderService>.Instance.CurrentDbConnection;
             telnozoDataSet ds = DataAccess.getDataSet("GARVODOR_ExchangeRates", "rateYear = 2026", "ID", false);
-            foreach (string code in new[] { "EUR", "USD" })
-                ds.MainTable.Rows.Add(code == "EUR" ? 1 : 2, code, code, 2026, 12, 7m);
+            for (int i = 0; i < codes.Length; i++)
+                ds.MainTable.Rows.Add(i + 1, codes[i], codes[i], 2026, 12, 7m);
             Assert.True(DataAccess.UpdateDataSet(ds));
-            Func<string, System.Reflection.MethodInfo> handler = name => typeof(telnozo.WinForm.telnozoDataForm).GetMethod(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+        }
+
+        // Opens the first record for editing, types the code and saves, as 修改 then 保存 do; returns the messages shown.
+        static List<string> EditAndSave(CurrencyForm f, string code)
+        {
+            f.Show();
+            handler("mnuOperationEdit_Click").Invoke(f, new object[] { null, EventArgs.Empty });
+            f.Code.Text = code;
+            return ModalDialogs.Run(() => handler("mnuOperationSave_Click").Invoke(f, new object[] { null, EventArgs.Empty }));
+        }
+
+        // Rule: in rule mode, changing a record's code to one another record has is refused, as adding it is.
+        [Fact]
+        public void RuleFormRefusesAnEditedCodeAnotherRecordHas()
+        {
+            Currencies("EUR", "USD");
             List<string> shown;
             using (CurrencyForm f = new CurrencyForm())
-            {
-                f.Show();
-                handler("mnuOperationEdit_Click").Invoke(f, new object[] { null, EventArgs.Empty });
-                f.Code.Text = "USD";
-                shown = ModalDialogs.Run(() => handler("mnuOperationSave_Click").Invoke(f, new object[] { null, EventArgs.Empty }));
-            }
+                shown = EditAndSave(f, "USD");
             Assert.EndsWith("录入的币种已经存在，请重新录入！", Assert.Single(shown));
             Assert.Equal("EUR,USD", Workbench.Scalar("select group_concat(BZ_DM) from (select BZ_DM from GARVODOR_ExchangeRates order by ID)"));
+        }
+
+        // Without a code rule, saving an edit runs the edit hook on the edited record, not the add hook.
+        [Fact]
+        public void FormWithoutRuleRunsTheEditHookWhenAnEditIsSaved()
+        {
+            Currencies("EUR");
+            using (FlatCurrencyForm f = new FlatCurrencyForm())
+            {
+                Assert.Empty(EditAndSave(f, "GBP"));
+                Assert.Equal(new[] { "edit GBP" }, f.Hooks);
+            }
+            Assert.Equal("GBP", Workbench.Scalar("select group_concat(BZ_DM) from GARVODOR_ExchangeRates"));
         }
 
         [Fact]

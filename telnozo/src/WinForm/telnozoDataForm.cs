@@ -1249,9 +1249,7 @@ namespace telnozo.WinForm
                                 m_DataSet.Data.RejectChanges();
                                 throw new Exception();
                             }
-                            // AddedNode is still null at this point, so AfterAdd receives null on
-                            // this path.
-                            AfterAdd(AddedNode);
+                            AfterEdit(SelectNode);
                             trans.Commit();
                             s = name.Trim();
                             if (m_ShowID == true)
