@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using telnozo.ClientData;
@@ -159,6 +160,19 @@ namespace Enterprise.Tests.Telnozo
                 Assert.Equal(new[] { "edit GBP" }, f.Hooks);
             }
             Assert.Equal("GBP", Workbench.Scalar("select group_concat(BZ_DM) from GARVODOR_ExchangeRates"));
+        }
+
+        // The calculator's memory: a value stored with MS and recalled with MR is the number the next operator takes.
+        [Fact]
+        public void CalculatorComputesWithTheRecalledValue()
+        {
+            using (var f = new JalveTro.CaculatorForm())
+            {
+                f.Show();
+                foreach (string key in new[] { "7", "MS", "C", "MR", "+", "3", "=" })
+                    f.Controls.OfType<Button>().Single(b => b.Text == key).PerformClick();
+                Assert.Equal("10", f.Controls.OfType<TextBox>().Single().Text);
+            }
         }
 
         [Fact]

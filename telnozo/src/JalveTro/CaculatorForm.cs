@@ -963,10 +963,10 @@ namespace JalveTro
 					cdata = 0;
 					tmp = 0;
 					break;
-				// The recalled value goes to the display only. tmp is reset, not set to it.
+				// The recalled value is shown and becomes the entry, so the next operator takes it.
 				case "MR":
 					txtexpress.Text=cdata.ToString();
-					tmp = 0;
+					tmp = cdata;
 					break;
 				case "MS":
 					// Stores whatever the display currently parses to.
