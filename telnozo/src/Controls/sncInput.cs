@@ -1023,10 +1023,10 @@ namespace telnozo.Controls
 				if (idataObj.GetDataPresent(DataFormats.Text)) 
 				{
 					string strVal = (string)idataObj.GetData(DataFormats.Text);
-					// Paste replaces the whole value, sign included, and is not blocked by
-					// ReadOnly.
+					// Paste replaces the whole value, sign included, and is blocked by ReadOnly
+					// like every other edit key.
 					decimal decVal = util.util.StrToFloat(strVal);
-					ChangeValue(decVal);
+					if (!m_ReadOnly) ChangeValue(decVal);
 				}
 			}
 			else if (intKeyData == (int)Keys.Subtract)
