@@ -1770,7 +1770,7 @@ namespace ElriVia
 			{
 				string strDirection = GetDirectionWhere(opnd[3].ToString());
 				strSql = "select " + cFieldName + " as DData  from " + cTableName
-					+ " where cYear = '" + JalraDex.Data.ApplicationConfig.AccYear
+					+ " where cYear = '" + (opnd.Length > 5 && !JalraDex.util.util.StringIsEmpty(opnd[4].ToString()) ? opnd[4].ToString().Replace("'", "''") : JalraDex.Data.ApplicationConfig.AccYear)
 					+ "' and iEnpInfoID = " + JalraDex.Data.ApplicationConfig.EnpInfoID.ToString();
 				if (!JalraDex.util.util.StringIsEmpty(cWhere))
 					strSql = strSql + " and " + cWhere;
@@ -1802,7 +1802,7 @@ namespace ElriVia
 			{
 				string strDirection = GetDirectionWhere(opnd[3].ToString());
 				strSql = "select sum(" + cFieldName + ") as DData  from " + cTableName
-					+ " where cYear = '" + JalraDex.Data.ApplicationConfig.AccYear
+					+ " where cYear = '" + (opnd.Length > 5 && !JalraDex.util.util.StringIsEmpty(opnd[4].ToString()) ? opnd[4].ToString().Replace("'", "''") : JalraDex.Data.ApplicationConfig.AccYear)
 					+ "' and iEnpInfoID = " + JalraDex.Data.ApplicationConfig.EnpInfoID.ToString();
 				if (!JalraDex.util.util.StringIsEmpty(cWhere))
 					strSql = strSql + " and " + cWhere;

@@ -1661,7 +1661,7 @@ namespace telnozoExpression
 			}
 			else 
 			{
-				string ayear = ApplicationConfig.AccYear;
+				string ayear = opnd[4].ToString().Replace("'", "''");
 				string sFlag = opnd[3].ToString();
                 if (sFlag == "DC")
                     Direction = " bDirection = '1'";
@@ -1720,7 +1720,7 @@ namespace telnozoExpression
             }
             else
             {
-                string ayear = ApplicationConfig.AccYear;
+                string ayear = opnd[4].ToString().Replace("'", "''");
                 string sFlag = opnd[3].ToString();
                 if (sFlag == "DC")
                     Direction = " bDirection = '1'";

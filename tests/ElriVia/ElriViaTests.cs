@@ -61,6 +61,27 @@ namespace Enterprise.Tests.ElriVia
             Assert.Equal("100", DataUtil.GetSFromSQL("select cTaxInfoValue from FT_TaxInfo_TaxInfo where cYear = '2025'"));
         }
 
+        // A ledger sum given a year (TZVALUE/TZSVALUE's fifth argument) reads that year's rows, not the current year's.
+        [Fact]
+        public void LedgerSumReadsTheYearItIsGiven()
+        {
+            TestDatabase.Reset();
+            telnozo.Data.Connection.IConnection = Singleton<DataProviderService>.Instance.CurrentDbConnection;
+            ApplicationConfig.DatabaseType = telnozo.Data.ConnectionType.GARVODOR;
+            ApplicationConfig.AccYear = "2025"; ApplicationConfig.AccPeriod = "3"; ApplicationConfig.EnpInfoID = 1001;
+            Singleton<DataProviderService>.Instance.ExcuteCommandWithNonData(new[] {
+                "insert into T13800(cYear,iEnpInfoID,F13800002) values('2024',1001,10)",
+                "insert into T13800(cYear,iEnpInfoID,F13800002) values('2025',1001,20)" });
+            telnozoExpr engine = telnozoExpr.ExpressionEngine;
+            foreach (string f in new[] { "TZVALUE", "TZSVALUE" })
+            {
+                engine.Expression = f + "('T13800','F13800002','','','2024','')";
+                Assert.Equal(10.0, System.Convert.ToDouble(engine.Result));
+                engine.Expression = f + "('T13800','F13800002','','')";
+                Assert.Equal(20.0, System.Convert.ToDouble(engine.Result));
+            }
+        }
+
         // A ledger indicator summed over its rows (BFVDS).
         [Fact]
         public void LedgerIndicatorIsSummedOverItsRows()

@@ -59,6 +59,25 @@ namespace Enterprise.Tests.TelnozoExpression
             Assert.Equal(7500.5, System.Convert.ToDouble(e.Result), 6);
         }
 
+        // A ledger sum given a year (TZVALUE/TZSVALUE's fifth argument) reads that year's rows, not the current year's.
+        [Fact]
+        public void LedgerSumReadsTheYearItIsGiven()
+        {
+            telnozoExpr e = Engine();
+            Connection.IConnection = Singleton<DataProviderService>.Instance.CurrentDbConnection;
+            ApplicationConfig.AccYear = "2020"; ApplicationConfig.AccPeriod = "3"; ApplicationConfig.EnpInfoID = 1001;
+            Assert.True(Singleton<DataProviderService>.Instance.ExcuteCommandWithNonData(new[] {
+                "INSERT INTO T13800(cYear,iEnpInfoID,F13800002) VALUES('2019',1001,10)",
+                "INSERT INTO T13800(cYear,iEnpInfoID,F13800002) VALUES('2020',1001,20)" }));
+            foreach (string f in new[] { "TZVALUE", "TZSVALUE" })
+            {
+                e.Expression = f + "('T13800','F13800002','','','2019','')";
+                Assert.Equal(10.0, System.Convert.ToDouble(e.Result), 6);
+                e.Expression = f + "('T13800','F13800002','','','','')";
+                Assert.Equal(20.0, System.Convert.ToDouble(e.Result), 6);
+            }
+        }
+
         // WHENIF's last argument is its default: taken when no case matches.
         [Fact]
         public void WhenIfFallsBackToItsDefault()
